@@ -1,0 +1,11 @@
+namespace LanviTix.WinUI.Core;
+
+/// <summary>
+/// Values are fixed explicitly; keep them stable if they are stored.
+/// </summary>
+public enum AlertUsageType
+{
+    None = 0,
+    MapPolygons = 1,
+    PushNotifications = 2,
+}

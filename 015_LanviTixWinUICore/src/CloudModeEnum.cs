@@ -1,0 +1,11 @@
+namespace LanviTix.WinUI.Core;
+
+/// <summary>
+/// Cloud layer colouring modes.
+/// </summary>
+public enum CloudModeEnum {
+    Normal,
+    Aviation,
+    Rainbow,
+    WaterVapor
+}

@@ -1,0 +1,11 @@
+namespace LanviTix.WinUI.Core.Enums
+{
+    /// <summary>
+    /// Units available for crosswind speed.
+    /// </summary>
+    public enum CrosswindSpeedUnit {
+        Knots,
+        MilesPerHour,
+        MetresPerSecond
+    }
+}

@@ -1,0 +1,28 @@
+namespace LanviTix.WinUI.Core.Enums.ToastPush;
+
+/// <summary>
+/// Sources of toast alerts; None means no source.
+/// </summary>
+public enum ToastAlertType {
+    None,
+    Nws,
+    Rain,
+    Lightning,
+    Hurricane,
+    Earthquake,
+    Video,
+    Aqi,
+    Aus,
+    Avalanche,
+    Can,
+    Hermes,
+    Hotspot,
+    Icy,
+    Mex,
+    Nwem,
+    UK,
+    Webvideo,
+    Hail,
+    SPC_MCD,
+    METNOTE
+}

@@ -1,0 +1,12 @@
+namespace LanviTix.WinUI.Core.Enums.Webhook;
+
+/// <summary>
+/// Each value names the provisioning field that failed.
+/// </summary>
+public enum WebhookProvisionDetailError {
+    InvalidUrl,
+    InvalidLabel,
+    InvalidLatitude,
+    InvalidLongitude,
+    InvalidPlace
+}

@@ -1,0 +1,8 @@
+namespace LanviTix.WinUI.Presentation.Classes.Blade;
+
+public enum BladeSectionLayout
+{
+	Inset,
+	FullWidth,
+	InsetOnBlack
+}

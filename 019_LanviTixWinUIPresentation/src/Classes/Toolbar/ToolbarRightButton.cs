@@ -1,0 +1,11 @@
+namespace LanviTix.WinUI.Presentation.Classes.Toolbar;
+
+public enum ToolbarRightButton
+{
+	GaleChat,
+	Share,
+	Upload,
+	Forecast,
+	EnterpriseSettings,
+	Settings
+}

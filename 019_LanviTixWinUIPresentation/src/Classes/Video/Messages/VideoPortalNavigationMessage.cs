@@ -1,0 +1,7 @@
+namespace LanviTix.WinUI.Presentation.Classes.Video.Messages
+{
+    /// <summary>
+    /// Carries no data; receiving the message is itself the signal.
+    /// </summary>
+    public class VideoPortalNavigationMessage { }
+}

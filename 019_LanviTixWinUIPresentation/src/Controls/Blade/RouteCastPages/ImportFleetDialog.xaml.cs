@@ -1,0 +1,50 @@
+#pragma warning disable
+
+using CommunityToolkit.WinUI;
+using CommunityToolkit.WinUI.Converters;
+using CommunityToolkit.WinUI.Controls;
+using CommunityToolkit.WinUI.Extensions;
+using Microsoft.UI;
+using Microsoft.UI.Dispatching;
+using Microsoft.UI.Input;
+using Microsoft.UI.Text;
+using Microsoft.UI.Windowing;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Automation;
+using Microsoft.UI.Xaml.Automation.Peers;
+using Microsoft.UI.Xaml.Automation.Provider;
+using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Controls.Primitives;
+using Microsoft.UI.Xaml.Data;
+using Microsoft.UI.Xaml.Documents;
+using Microsoft.UI.Xaml.Input;
+using Microsoft.UI.Xaml.Markup;
+using Microsoft.UI.Xaml.Media;
+using Microsoft.UI.Xaml.Media.Animation;
+using Windows.Foundation;
+using Windows.Foundation.Collections;
+using Windows.UI;
+using Windows.UI.Xaml.Interop;
+using LanviTix.WinUI.Core.Extensions;
+using LanviTix.WinUI.Presentation.Controls.AirSigmet;
+using LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages;
+using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages.Satellite;
+using LanviTix.WinUI.Presentation.Controls.Conference;
+using LanviTix.WinUI.Presentation.Controls.Presets;
+
+
+namespace LanviTix.WinUI.Presentation.Controls.Blade.RouteCastPages
+{
+    public sealed partial class ImportFleetDialog : ContentDialog
+    {
+        /// <summary>
+        /// This dialog defines no content or buttons of its own, so anything it shows has to be set
+        /// on the instance before it is displayed.
+        /// </summary>
+        public ImportFleetDialog()
+        {
+            // InitializeComponent loads the empty XAML body.
+            this.InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using Microsoft.UI.Xaml;
+using LanviTix.WinUI.Common.Settings.Attributes;
+using LanviTix.WinUI.Presentation.Classes.Blade;
+using LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages;
+using LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages.LayerPages;
+using LanviTix.WinUI.Presentation.Interfaces.Controls.Blade.MapObjectDetailPages;
+using LanviTix.WinUI.Presentation.Interfaces.Controls.PushNotification.Pages;
+using LanviTix.WinUI.Services.Settings;
+
+namespace LanviTix.WinUI.Presentation.Controls.PushNotification.Pages;
+
+/// <summary>
+/// Base for notification pages; adds a settings frame container to the map-object detail page.
+/// </summary>
+public abstract class PushNotificationPage : MapObjectDetailPage
+{
+    #region Public properties
+
+
+    [BindingProp(Microsoft.UI.Xaml.Data.BindingMode.TwoWay)]
+    public SectionFrameContainer SettingsFrameContainer
+    {
+        get { return (SectionFrameContainer)GetValue(SettingsFrameContainerProperty); }
+        set { SetValue(SettingsFrameContainerProperty, value); }
+    }
+
+    #endregion
+
+    #region Public fields
+
+
+    /// <summary>
+    /// Registered name must match the property for bindings to find it; default null, so the getter
+    /// returns null until set.
+    /// </summary>
+    public static readonly DependencyProperty SettingsFrameContainerProperty =
+        DependencyProperty.Register("SettingsFrameContainer", typeof(SectionFrameContainer), typeof(PushNotificationPage), new PropertyMetadata(null));
+
+    #endregion
+}

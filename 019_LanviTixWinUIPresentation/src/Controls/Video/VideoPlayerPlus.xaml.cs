@@ -1,0 +1,3 @@
+namespace LanviTix.WinUI.Presentation.Controls.Video
+{
+}

@@ -1,0 +1,7 @@
+namespace LanviTix.WinUI.Presentation.Enums.PageNavigation;
+
+public enum MVVMServiceType
+{
+	Singleton,
+	Transient
+}

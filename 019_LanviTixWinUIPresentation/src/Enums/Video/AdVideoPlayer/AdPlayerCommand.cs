@@ -1,0 +1,7 @@
+namespace LanviTix.WinUI.Presentation.Enums.Video.AdVideoPlayer;
+
+public enum AdPlayerCommand
+{
+	RequestAd,
+	ResumeAd
+}

@@ -1,0 +1,8 @@
+namespace LanviTix.WinUI.Presentation.Enums.Video;
+
+public enum AdaptiveMSCErrorType
+{
+	None,
+	StreamingOrServerIssue,
+	UnsupportedFormatOrEncodeIssue
+}

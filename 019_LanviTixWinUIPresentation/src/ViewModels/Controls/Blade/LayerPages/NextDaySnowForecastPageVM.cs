@@ -1,0 +1,26 @@
+using LanviTix.Extensions;
+using LanviTix.Services;
+using LanviTix.WinUI.Core.Interfaces;
+using LanviTix.WinUI.Core.Interfaces.PageNavigation;
+using LanviTix.WinUI.Core.Services;
+using LanviTix.WinUI.Presentation.ViewModels;
+using LanviTix.Languages;
+
+namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.LayerPages;
+
+/// <summary>
+/// Page for the next-day snow forecast layer. It exposes the settings for binding, and its title
+/// comes from generated localized resources.
+/// </summary>
+public class NextDaySnowForecastPageVM(ITectonicSettings tectonicSettings, IFrameContainer frameContainer) : BladePageVM(frameContainer)
+{
+    public ITectonicSettings TectonicSettings { get; } = tectonicSettings;
+
+    public override string Title
+    {
+        get
+        {
+            return Localized.Presentation.Nextdaysnowforecastpage.Title;
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Controls.Primitives;
+using Microsoft.UI.Xaml.Data;
+using Microsoft.UI.Xaml.Input;
+using Microsoft.UI.Xaml.Media;
+using Microsoft.UI.Xaml.Navigation;
+using Microsoft.UI.Xaml.Shapes;
+using LanviTix.WinUI.Core.Interfaces;
+using LanviTix.WinUI.Core.Interfaces.PageNavigation;
+using LanviTix.WinUI.Presentation.Controls.Blade.LayerPages;
+using Windows.Foundation;
+using Windows.Foundation.Collections;
+
+
+namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.LayerPages
+{
+    /// <summary>
+    /// View model for the storm-chaser and live-camera page; it exposes the settings object only.
+    /// </summary>
+    public class VideoStormAndLivePageVM : BladePageVM
+    {
+        public ITectonicSettings TectonicSettings { get; }
+
+        public VideoStormAndLivePageVM(
+            ITectonicSettings tectonicSettings,
+            IFrameContainer frameContainer) : base(frameContainer)
+        {
+            TectonicSettings = tectonicSettings;
+        }
+
+        /// <summary>
+        /// This title is a fixed English string and does not follow the selected language.
+        /// </summary>
+        public override string Title => "Storm Chasers/Live Cameras";
+    }
+}

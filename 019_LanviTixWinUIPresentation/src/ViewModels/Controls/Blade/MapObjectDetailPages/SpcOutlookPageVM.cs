@@ -1,0 +1,34 @@
+using Windows.Storage;
+using LanviTix.WinUI.Core.Classes.Services;
+using LanviTix.WinUI.Core.Interfaces;
+using LanviTix.WinUI.Core.Interfaces.PageNavigation;
+using LanviTix.WinUI.Core.Interfaces.Services;
+using LanviTix.WinUI.Core.Models;
+using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade;
+using TectonicWinUI.Models;
+
+namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailPages
+{
+    /// <summary>
+    /// Detail page for an SPC outlook map object; only the title is supplied here, the rest comes
+    /// from the base page.
+    /// </summary>
+    public class SpcOutlookPageVM
+        : MapObjectDetailPageVM<SpcOutlook>
+    {
+        public IStringResourceObtainer StringResourceObtainer { get; }
+        public SpcOutlookPageVM(IStringResourceObtainer stringResourceObtainer ,IFrameContainer frameContainer, SpcOutlook model)
+           : base(frameContainer, model)
+        {
+            StringResourceObtainer = stringResourceObtainer;
+        }
+
+        public override string Title
+        {
+            get
+            {
+                return this.StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault("SpcOutlookPage", "Title", "Spc Outlook");
+            }
+        }
+    }
+}

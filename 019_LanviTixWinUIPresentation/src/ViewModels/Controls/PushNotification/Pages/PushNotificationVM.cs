@@ -1,0 +1,40 @@
+using CommunityToolkit.Mvvm.Input;
+using LanviTix.WinUI.Presentation.Classes.Blade.MapObjectDetailPages;
+using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages;
+using LanviTix.WinUI.Presentation.Interfaces.PushNotification;
+using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailPages;
+
+namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification.Pages;
+
+public abstract partial class PushNotificationVM<TModel> : MapObjectDetailPageVM<TModel>, IPushNotificationPageVM<TModel>
+{
+    public PushNotificationVM(ILanviTixLogger logger, IStringResourceObtainer stringResourceObtainer, IClientSettings clientSettings, ITectonicSettings tectonicSettings,
+        IFrameContainer frameContainer, TModel model, ILanviTixApp lanviTixApp, IWinUISyncProvider winUISyncProvider) : base(logger,
+        stringResourceObtainer, clientSettings, tectonicSettings, frameContainer, model, lanviTixApp,
+         winUISyncProvider)
+    {
+    }
+
+    /// <summary>
+    /// Set from outside after construction; NotificationSetting throws NullReferenceException if it
+    /// is still null.
+    /// </summary>
+    public SettingsFrameContainer? SettingsFrameContainer { get; set; }
+
+    [RelayCommand]
+    public void Dismiss()
+    {
+        IsSelected = false;
+    }
+
+    /// <summary>
+    /// Deselects this page before opening notification preferences; the navigation task is
+    /// discarded, so its failures are not observed here.
+    /// </summary>
+    [RelayCommand]
+    private void NotificationSetting()
+    {
+        IsSelected = false;
+        _ = SettingsFrameContainer!.NavigateWhenDifferent<NotificationPreferencesPage>();
+    }
+}

@@ -1,0 +1,8 @@
+namespace LanviTix.WinUI.Presentation.ViewModels.MapConfigConfirm;
+
+public enum MapConfigConfirmStep
+{
+	None,
+	Layers,
+	MapType
+}

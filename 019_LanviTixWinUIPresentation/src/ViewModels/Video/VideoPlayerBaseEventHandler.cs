@@ -1,0 +1,3 @@
+namespace LanviTix.WinUI.Presentation.ViewModels.Video;
+
+public delegate void VideoPlayerBaseEventHandler(VideoPlayerBaseVM videoPlayerVM);

@@ -1,0 +1,8 @@
+namespace LanviTix.WinUI.Common.Classes.ToastPush;
+
+/// <summary>
+/// Notification payload with no fields beyond the base payload.
+/// </summary>
+public class AqiPayload : ToastPayloadBase
+{
+}

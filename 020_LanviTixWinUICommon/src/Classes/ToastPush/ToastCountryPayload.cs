@@ -1,0 +1,16 @@
+using Newtonsoft.Json;
+
+namespace LanviTix.WinUI.Common.Classes.ToastPush
+{
+    public class ToastCountryPayload : ToastPayloadBase
+    {
+        [JsonProperty("details_url")]
+        public string DetailsUrl { get; set; }
+
+        /// <summary>
+        /// Maps the "id" key and hides the base Id, which uses "notification".
+        /// </summary>
+        [JsonProperty("id")]
+        public string Id { get; set; }
+    }
+}

@@ -1,0 +1,86 @@
+using Newtonsoft.Json;
+
+namespace LanviTix.WinUI.Common.RemoteConfig;
+
+/// <summary>
+/// Default endpoints. A remote JSON config can overwrite any property that has a setter and a
+/// JsonProperty name.
+/// </summary>
+internal class UrlOverrides
+{
+    // for non-public url's that the team still needs to access
+    private const string rootUrlForReadonlyApi = "readonly.weatherapp.example";
+
+    /// <summary>
+    /// Getter-only, so deserialization cannot change it. The JSON key only affects serialization.
+    /// </summary>
+    [JsonProperty(PropertyName = "historicalHurricanesUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string HistoricalHurricanesUrl => "https://cycloneshistoric.weatherapp.example/v2/cyclones/historical/full";
+
+    /// <summary>
+    /// JsonProperty lets Newtonsoft use the private setter. A null in the config is ignored, so the
+    /// default stays.
+    /// </summary>
+    [JsonProperty(PropertyName = "forecastUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string ForecastUrl { get; private set; } = "https://forecast.weatherapp.example/v2/forecast";
+
+    [JsonProperty(PropertyName = "climateStripGraphic", NullValueHandling = NullValueHandling.Ignore)]
+    public string ClimateStripGraphicUrl { get; internal set; } = "https://climatestripe.weatherapp.example/images/tempstripes";
+
+    [JsonProperty(PropertyName = "historicalRadarUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string HistoricalRadarUrl { get; private set; } = "https://histradar.weatherapp.example/v2/ref_d/^j";
+
+    /// <summary>
+    /// Typed as object, so a config value may arrive as any JSON type, not only a string.
+    /// </summary>
+    [JsonProperty(PropertyName = "classicRadarTilesUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public object ClassicRadarTilesUrl { get; internal set; } = "https://sdradcache.weatherapp.example/c/tile.py/1.0.0/ridge::USCOMP-N0Q-^j";
+
+    [JsonProperty(PropertyName = "videosListUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string VideosListUrl { get; internal set; } = $"https://{rootUrlForReadonlyApi}/api/v2/gallery.json";
+
+    [JsonProperty(PropertyName = "PoweroutageListUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string PoweroutageListUrl { get; internal set; } = "https://poweroutages.weatherapp.example/v1/outages/current";
+
+    [JsonProperty(PropertyName = "videosListUrlV3", NullValueHandling = NullValueHandling.Ignore)]
+    public string VideosListUrlV3 { get; internal set; } = $"https://{rootUrlForReadonlyApi}/api/v3/gallery.json";
+
+    /// <summary>
+    /// The {0} placeholder is filled with a category via string.Format by callers.
+    /// </summary>
+    [JsonProperty(PropertyName = "videoCategoryVideoListUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string VideoCategoryVideoListUrl { get; internal set; } = "https://video-portal-cdn.weatherapp.example/api/v1/categories/{0}/videos.json";
+
+    [JsonProperty(PropertyName = "videoCategoryVideoListUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string VideoCategoryVideoListUrlV3 { get; internal set; } = "https://readonly.weatherapp.example/api/v2/categories/{0}/videos.json";
+
+    [JsonProperty(PropertyName = "WebVideoUrlV3", NullValueHandling = NullValueHandling.Ignore)]
+    public string WebVideoUrlV3 { get; internal set; } = "https://readonly.weatherapp.example/api/v2/web_videos/{0}.json";
+
+    [JsonProperty(PropertyName = "VideoUrlV3", NullValueHandling = NullValueHandling.Ignore)]
+    public string VideoUrlV3 { get; internal set; } = "https://readonly.weatherapp.example/api/v2/videos/{0}.json";
+
+    [JsonProperty(PropertyName = "streamologyVideotUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string StreamologyVideoUrl { get; internal set; } = "https://livestreams.weatherapp.example/v2/streams/streamology";
+
+    [JsonProperty(PropertyName = "stormChaserVideoUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string StormChaserVideoUrl { get; internal set; } = "https://livestreams.weatherapp.example/v2/livestreams/published";
+
+    [JsonProperty(PropertyName = "videoLiveBroadcastUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string VideoLiveBroadcastUrl { get; internal set; } = $"https://{rootUrlForReadonlyApi}/api/v1/broadcast";
+
+    [Obsolete("/api/v2/messages/{platform}/{language} is declared obsolete, based on https://admin-staging.weatherapp.example/api-docs/index.html")]
+    [JsonProperty(PropertyName = "startupMessagesUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string StartupMessagesUrl { get; private set; } = $"https://{rootUrlForReadonlyApi}/api/v2/messages/";// suggests that the endpoint is /api/v2/messages/{platform}/{language}
+
+    [JsonProperty(PropertyName = "startupMessagesUrlV3", NullValueHandling = NullValueHandling.Ignore)]
+    public string StartupMessagesUrlV3 { get; private set; } = $"https://{rootUrlForReadonlyApi}/api/v3/messages/";
+
+    /// <summary>
+    /// No JsonProperty, so Newtonsoft maps it by its C# name, "RouteCastRootUrl".
+    /// </summary>
+    public string RouteCastRootUrl { get; internal set; } = "https://routecast.weatherapp.example/";
+
+    [JsonProperty(PropertyName = "deviceInstallUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string DeviceInstallUrl { get; internal set; } = "https://installs.weatherapp.example/microsoft/v1/installs";
+}
