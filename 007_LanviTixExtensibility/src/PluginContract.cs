@@ -3,17 +3,6 @@ using System.Text.Json.Serialization;
 
 namespace LanviTix.Extensibility;
 
-/// <summary>
-/// Serialized through PluginStatusLevelConverter rather than as the default enum number.
-/// </summary>
-[JsonConverter(typeof(PluginStatusLevelConverter))]
-public enum PluginStatusLevel
-{
-    Green,
-    Yellow,
-    Red
-}
-
 public static class PluginContract
 {
     public const int ApiVersion = 4;

@@ -159,7 +159,9 @@ public sealed class PluginStatusPayload
 
 /// <summary>
 ///     How severe a plugin's own status is.
+///     Serialized through PluginStatusLevelConverter rather than as the default enum number.
 /// </summary>
+[JsonConverter(typeof(PluginStatusLevelConverter))]
 public enum PluginStatusLevel
 {
     /// <summary>Nothing the plugin depends on is missing.</summary>
