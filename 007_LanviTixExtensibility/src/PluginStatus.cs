@@ -98,9 +98,8 @@ public sealed class PluginStatusPayload
         IssueText == other.IssueText;
 
     /// <summary>
-    /// Level has no JsonConverter attribute and these options register no
-    /// PluginStatusLevelConverter, so with this configuration the level is written and read as an
-    /// enum number, not as the lower-case string.
+    /// Level is written and read as its lower-case string through the enum's
+    /// PluginStatusLevelConverter attribute.
     /// </summary>
     private static readonly JsonSerializerOptions SerializerOptions = new()
     {

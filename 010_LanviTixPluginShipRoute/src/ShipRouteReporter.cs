@@ -222,7 +222,7 @@ public sealed class ShipRouteReporter : IAsyncDisposable
         if (!config.ApiKey.HasValue)
         {
             SetStatus(new ShipRouteReportStatus(
-                PluginStatusLevel.Error,
+                PluginStatusLevel.Red,
                 3001,
                 "The Notify portal needs an API key — enter one in this plugin's settings"));
             return;
@@ -232,7 +232,7 @@ public sealed class ShipRouteReporter : IAsyncDisposable
         if (assetId is null)
         {
             SetStatus(new ShipRouteReportStatus(
-                PluginStatusLevel.Error,
+                PluginStatusLevel.Red,
                 3006,
                 "Nothing to report the ship as: the SHIP_DATA document carries no IMO number " +
                 "— enter an asset id in this plugin's settings"));
@@ -267,7 +267,7 @@ public sealed class ShipRouteReporter : IAsyncDisposable
             // accepted, so the failure run is cleared.
             _failuresInARow = 0;
             SetStatus(new ShipRouteReportStatus(
-                PluginStatusLevel.Info,
+                PluginStatusLevel.Green,
                 0,
                 $"Reporting {assetId} to {host}; the SHIP_DATA document carries no route"));
             return;
@@ -321,7 +321,7 @@ public sealed class ShipRouteReporter : IAsyncDisposable
             _failuresInARow = 0;
             Log($"route refused as out of date — {delivered.FailureReason}");
             SetStatus(new ShipRouteReportStatus(
-                PluginStatusLevel.Warning,
+                PluginStatusLevel.Yellow,
                 3007,
                 $"Reporting {assetId} to {host}, but the portal refused the route as older than the " +
                 $"one it holds ({delivered.FailureReason})"));
@@ -336,7 +336,7 @@ public sealed class ShipRouteReporter : IAsyncDisposable
     /// <summary>The status of a report that has gone through, with the number of waypoints in the route.</summary>
     private static ShipRouteReportStatus Reporting(string assetId, string host, int waypoints)
         => new(
-            PluginStatusLevel.Info,
+            PluginStatusLevel.Green,
             0,
             $"Reporting {assetId} to {host}; route of {waypoints} waypoints sent");
 
@@ -369,7 +369,7 @@ public sealed class ShipRouteReporter : IAsyncDisposable
                 ? "The Notify portal refused the built-in beta key" + detail + " — enter the key you were given in this plugin's settings"
                 : "The Notify portal refused the API key" + detail + " — check the key in this plugin's settings";
 
-            return new ShipRouteReportStatus(PluginStatusLevel.Error, 3002, advice);
+            return new ShipRouteReportStatus(PluginStatusLevel.Red, 3002, advice);
         }
 
         // A request the portal understood and found wrong is the same again, whatever kind
@@ -378,14 +378,14 @@ public sealed class ShipRouteReporter : IAsyncDisposable
         if (result.Rejected)
         {
             return new ShipRouteReportStatus(
-                PluginStatusLevel.Error,
+                PluginStatusLevel.Red,
                 3005,
                 "The Notify portal rejected the " + what + detail);
         }
 
         // Here failuresInARow already includes the current failure. With FailuresBeforeRed at 3,
         // the first and second failures give a Warning and the third gives an Error.
-        var level = failuresInARow >= FailuresBeforeRed ? PluginStatusLevel.Error : PluginStatusLevel.Warning;
+        var level = failuresInARow >= FailuresBeforeRed ? PluginStatusLevel.Red : PluginStatusLevel.Yellow;
 
         // A status code means the portal answered. Without one, no answer arrived at all, which is
         // treated as unreachable.

@@ -866,7 +866,7 @@ internal sealed class ManagedPlugin
 
         // An error becomes the log's error line; other levels share the ordinary one.
         string message = $"\"{PluginId}\" status {status.Area} {status.Level} #{status.IssueId}: {status.IssueText}";
-        if (status.Level is PluginStatusLevel.Error)
+        if (status.Level is PluginStatusLevel.Red)
         {
             LogError(message);
         }

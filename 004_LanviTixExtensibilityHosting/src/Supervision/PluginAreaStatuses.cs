@@ -9,7 +9,7 @@ public static class PluginAreaStatuses
 {
     /// <summary>
     /// Whether <paramref name="area"/> is not working across the <b>running</b> <paramref name="publishers"/>: <c>null</c> as soon as any of
-    /// them reports <see cref="PluginStatusLevel.Ok"/> for it; otherwise the first one reporting <see cref="PluginStatusLevel.Error"/>
+    /// them reports <see cref="PluginStatusLevel.Green"/> for it; otherwise the first one reporting <see cref="PluginStatusLevel.Red"/>
     /// (with its source — two plugins publishing the same area otherwise look like one), else <c>null</c>.
     /// </summary>
     public static (PluginRuntimeInfo Info, PluginStatusPayload Status)? NotWorking(
@@ -25,10 +25,10 @@ public static class PluginAreaStatuses
             if (info.Runtime != PluginRuntimeState.Running || info.StatusOf(area) is not { } status) continue;
             // One working publisher is enough for the area to count as working, even when others
             // report Error.
-            if (status.Level == PluginStatusLevel.Ok) return null;
+            if (status.Level == PluginStatusLevel.Green) return null;
             // The first Error is kept with its source plugin. Later Errors are ignored, and levels
             // other than Ok and Error are skipped.
-            if (status.Level == PluginStatusLevel.Error) firstError ??= (info, status);
+            if (status.Level == PluginStatusLevel.Red) firstError ??= (info, status);
         }
 
         // Null when there are no publishers, no running ones report the area, or none report

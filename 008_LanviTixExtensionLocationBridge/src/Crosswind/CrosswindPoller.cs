@@ -39,16 +39,16 @@ public sealed class CrosswindPoller : IAsyncDisposable
     public static readonly TimeSpan RepollDelay = TimeSpan.FromMilliseconds(300);
 
     public static readonly CrosswindWatchStatus SwitchedOff =
-        new(PluginStatusLevel.Ok, 0, "Crosswind Watch is off");
+        new(PluginStatusLevel.Green, 0, "Crosswind Watch is off");
 
     public static readonly CrosswindWatchStatus ForecastReceived =
-        new(PluginStatusLevel.Ok, 0, "Crosswind forecast received");
+        new(PluginStatusLevel.Green, 0, "Crosswind forecast received");
 
     public static readonly CrosswindWatchStatus NoCoverage =
-        new(PluginStatusLevel.Ok, 0, "No crosswind forecast covers this position");
+        new(PluginStatusLevel.Green, 0, "No crosswind forecast covers this position");
 
     public static readonly CrosswindWatchStatus WaitingForPosition =
-        new(PluginStatusLevel.Warning, 2006, "Waiting for a position to ask the crosswind service about");
+        new(PluginStatusLevel.Yellow, 2006, "Waiting for a position to ask the crosswind service about");
 
     private sealed record OwnPosition(bool HasFix, double Lat, double Lon, double? Heading)
     {
@@ -549,12 +549,12 @@ public sealed class CrosswindPoller : IAsyncDisposable
         // no key, 2002 a refused one.
         if (result.KeyRejected)
             return new CrosswindWatchStatus(
-                PluginStatusLevel.Error,
+                PluginStatusLevel.Red,
                 key.HasValue ? 2002 : 2001,
                 DescribeKeyProblem(key, result.FailureReason));
 
         // E.g. with FailuresBeforeRed at 3, polls one and two warn and the third turns red.
-        var level = failuresInARow >= FailuresBeforeRed ? PluginStatusLevel.Error : PluginStatusLevel.Warning;
+        var level = failuresInARow >= FailuresBeforeRed ? PluginStatusLevel.Red : PluginStatusLevel.Yellow;
         var reason = string.IsNullOrEmpty(result.FailureReason) ? string.Empty : " (" + result.FailureReason + ")";
 
         // A status code means the service answered; no raw body means no answer arrived; otherwise

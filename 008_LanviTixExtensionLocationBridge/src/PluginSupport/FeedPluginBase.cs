@@ -220,14 +220,14 @@ public abstract class FeedPluginBase : IPlugin, IAsyncDisposable
     {
         if (status.Ok)
         {
-            ReportStatusAsync(SourceStatusArea, PluginStatusLevel.Ok, 0, status.Message);
+            ReportStatusAsync(SourceStatusArea, PluginStatusLevel.Green, 0, status.Message);
             return;
         }
 
         // An issue id of 0 means the source named none, which would otherwise publish as "no
         // issue".
         var issueId = status.IssueId == 0 ? ConnectionFailedIssueId : status.IssueId;
-        ReportStatusAsync(SourceStatusArea, PluginStatusLevel.Error, issueId, status.Message);
+        ReportStatusAsync(SourceStatusArea, PluginStatusLevel.Red, issueId, status.Message);
     }
 
     /// <summary>

@@ -118,8 +118,8 @@ public abstract class PositionPluginBase : FeedPluginBase
         // The flag lets the next parsed fix clear the warning (see OnFixReceived).
         lock (_positionGate) { _wrongFormat = true; }
         ReportStatusAsync("position",
-            PluginStatusLevel.Warning,
-            IssueCatalog.FeedReadableWrongFormat,
+            PluginStatusLevel.Yellow,
+            PluginIssueIds.PositionWrongFormat,
             $"the feed is sending data in another format (lines begin with '{lead}') — check the source mode");
     }
 

@@ -58,10 +58,10 @@ internal static class PluginStatusFormatter
             // Null means no area has reported; with no stale data that leaves severity None.
             PluginStatusLevel? worst = info.WorstStatusLevel;
 
-            if (worst == PluginStatusLevel.NotWorking)
+            if (worst == PluginStatusLevel.Red)
                 return PluginAttentionSeverity.Warning;
             // Stale data alone gives Caution even when every area reports Working.
-            if (info.DataStale || worst == PluginStatusLevel.WorkingWithIssues)
+            if (info.DataStale || worst == PluginStatusLevel.Yellow)
                 return PluginAttentionSeverity.Caution;
         }
 
@@ -124,7 +124,7 @@ internal static class PluginStatusFormatter
     {
         // Order here mirrors Severity: NotWorking beats stale data beats WorkingWithIssues, so the
         // text and the tint agree.
-        PluginStatusPayload? issueArea = info.AreaStatuses.FirstOrDefault(s => s.Level == PluginStatusLevel.NotWorking);
+        PluginStatusPayload? issueArea = info.AreaStatuses.FirstOrDefault(s => s.Level == PluginStatusLevel.Red);
         if (issueArea is not null)
         {
             return $"Running — {AreaLabel(issueArea.Area).ToLowerInvariant()} not working: {issueArea.IssueText}";
@@ -137,7 +137,7 @@ internal static class PluginStatusFormatter
             return $"Running — no data for more than {info.StaleAfterSeconds} s (caution)";
         }
 
-        PluginStatusPayload? cautionArea = info.AreaStatuses.FirstOrDefault(s => s.Level == PluginStatusLevel.WorkingWithIssues);
+        PluginStatusPayload? cautionArea = info.AreaStatuses.FirstOrDefault(s => s.Level == PluginStatusLevel.Yellow);
         if (cautionArea is not null)
         {
             return $"Running — {AreaLabel(cautionArea.Area).ToLowerInvariant()}: {cautionArea.IssueText} (caution)";
@@ -168,8 +168,8 @@ internal static class PluginStatusFormatter
     /// <summary>The bare working-state phrase for a payload's <see cref="PluginStatusPayload.Level"/>.</summary>
     public static string LevelText(PluginStatusLevel level) => level switch
     {
-        PluginStatusLevel.NotWorking => "Not working",
-        PluginStatusLevel.WorkingWithIssues => "Working, with issues",
+        PluginStatusLevel.Red => "Not working",
+        PluginStatusLevel.Yellow => "Working, with issues",
         _ => "Working",
     };
 
@@ -185,8 +185,8 @@ internal static class PluginStatusFormatter
         string detailed = status.IssueText.Length == 0 ? LevelText(status.Level) : status.IssueText;
         string qualifier = status.Level switch
         {
-            PluginStatusLevel.WorkingWithIssues when status.IssueText.Length > 0 => "Caution: ",
-            PluginStatusLevel.NotWorking when status.IssueText.Length > 0 => "Not working: ",
+            PluginStatusLevel.Yellow when status.IssueText.Length > 0 => "Caution: ",
+            PluginStatusLevel.Red when status.IssueText.Length > 0 => "Not working: ",
             _ => string.Empty,
         };
         // Zero means no issue id; e.g. WorkingWithIssues, "GPS lag", id 12 gives "Caution: GPS lag
