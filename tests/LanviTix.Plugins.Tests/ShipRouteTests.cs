@@ -1,0 +1,240 @@
+using System.Collections.Concurrent;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Text.Json.Nodes;
+using LanviTix.Extensibility;
+using LanviTix.Extension.LocationBridge.PluginSupport;
+using LanviTix.Extension.LocationBridge.Sources.ShipData;
+using LanviTix.Plugin.ShipRoute;
+using LanviTix.Stubs.NotifyPortal;
+using Xunit;
+
+namespace LanviTix.Plugins.Tests;
+
+public sealed class ShipRouteTests
+{
+    private const string Imo = "imo:9234567";
+
+    private const string ShipDataXml = """
+        <SHIP_DATA GMT_DATETIME="2025-03-01T10:00:00Z">
+          <POSITION TS="2025-03-01T09:59:30Z"><LATITUDE>51.95</LATITUDE><LONGITUDE>4.05</LONGITUDE></POSITION>
+          <SHIP_DIRECTION><HEADING>271.5</HEADING></SHIP_DIRECTION>
+          <SHIP_SPEED><OVER_GROUND>12.4</OVER_GROUND></SHIP_SPEED>
+          <NAUTIC><NEXT_PORT>Hamburg</NEXT_PORT><ETA_DATE>03/03</ETA_DATE><ETA_TIME>14:30</ETA_TIME></NAUTIC>
+          <ROUTE TS="2025-03-01T08:00:00Z" TYPE="planned">
+            <WAYPOINT LAT="51.95" LON="4.05" WP_NAME="Maas" />
+            <WAYPOINT LAT="bad" LON="6.0" />
+            <WAYPOINT LAT="53.9" LON="8.6" WP_NAME="Elbe 1" />
+          </ROUTE>
+          <AIS_TARGET><AIS_TARGET IsAivdo="true" IMO="9234567" NAME="MV Example" /></AIS_TARGET>
+        </SHIP_DATA>
+        """;
+
+    private static readonly ShipDataDocument Document = ShipDataXmlParser.TryParseDocument(ShipDataXml, out _)!;
+
+    [Fact]
+    public async Task Job4_ShipDataBecomesRoutePayloads_AndPositionAndRouteReachThePortal()
+    {
+        await using var feed = new XmlFeed(ShipDataXml);
+        await using var portal = new NotifyPortalServer(FreePort(), "key-1");
+        var host = new TestHost(new JsonObject
+        {
+            ["url"] = feed.Url.ToString(), ["pollSeconds"] = 1, ["reportSeconds"] = 1,
+            ["apiBaseUrl"] = portal.BaseUrl + "api/v1", ["apiKey"] = "key-1",
+        });
+
+        await using (IPlugin plugin = new ShipRoutePlugin())
+        {
+            await plugin.InitializeAsync(host, CancellationToken.None);
+            await Until(() => portal.Routes.ContainsKey(Imo) && host.Statuses("report").Any());
+        }
+
+        var route = RouteChannelPayload.FromJsonNode(host.Published.First(p => p.Channel == "route").Payload)!;
+        Assert.Equal([Imo, "Maas", "Elbe 1"], [route.AssetId!, .. route.Waypoints.Select(w => w.Name!)]);
+        Assert.Equal("MV Example", (string?)portal.Positions[0]["name"]);
+        Assert.Equal(2, portal.Routes[Imo]["waypoints"]!.AsArray().Count);
+        Assert.Equal(PluginStatusLevel.Green, host.Statuses("report").First().Level);
+    }
+
+    [Fact]
+    public void RoutePayloads_TakeAssetIdNameAndEtaFromConfigOrDocument_AndNoRouteSendsNone()
+    {
+        var config = ShipRouteConfig.Default;
+        var channel = ShipRouteChannel.Build(config, Document, DateTimeOffset.UnixEpoch);
+        Assert.Equal(Imo, channel.AssetId);
+        Assert.Equal(new DateTimeOffset(2025, 3, 1, 8, 0, 0, TimeSpan.Zero), channel.IssuedUtc);
+        Assert.Equal(new RouteDestination { Name = "Hamburg", EtaUtc = new DateTimeOffset(2025, 3, 3, 14, 30, 0, TimeSpan.Zero) }, channel.Destination);
+        Assert.Equal(12.4, channel.SpeedKnots);
+
+        var named = config with { AssetId = "vessel-7", ShipName = "Own Name" };
+        Assert.Equal("vessel-7", ShipRouteChannel.Build(named, Document, DateTimeOffset.UnixEpoch).AssetId);
+        Assert.Equal("Own Name", NotifyPayloads.ResolveName(named, Document));
+        Assert.Null(NotifyPayloads.ResolveAssetId(config, Document with { OwnShip = null }));
+
+        var position = NotifyPayloads.Position(Imo, null, Document, DateTimeOffset.UnixEpoch);
+        Assert.False(position.ContainsKey("name"));
+        Assert.Equal(Document.PositionUtc, position["timestampUtc"]!.GetValue<DateTimeOffset>());
+
+        // The signature tells portals apart, and a document without a route sends none.
+        Assert.NotEqual(NotifyPayloads.RouteSignature(new Uri("http://a.example"), Imo, Document, true),
+                        NotifyPayloads.RouteSignature(new Uri("http://b.example"), Imo, Document, true));
+        var noRoute = Document with { Route = null };
+        Assert.Empty(ShipRouteChannel.Build(config, noRoute, DateTimeOffset.UnixEpoch).Waypoints);
+        Assert.Null(NotifyPayloads.Route("x", noRoute, true, DateTimeOffset.UnixEpoch));
+        Assert.Null(NotifyPayloads.RouteSignature(config.ApiBaseUrl, Imo, noRoute, true));
+    }
+
+    [Fact]
+    public async Task Reporter_WarnsOnFailuresInARow_ErrsAtTheThird_AndASuccessClearsTheRun()
+    {
+        var port = FreePort();
+        await using var reporter = Reporter(port, PluginSecret.Configured("key-1"));
+        var levels = new List<PluginStatusLevel>();
+        for (var i = 0; i < ShipRouteReporter.FailuresBeforeRed; i++)
+        {
+            await reporter.ReportAsync(Document, CancellationToken.None);
+            levels.Add(reporter.Status.Level);
+        }
+
+        Assert.Equal([PluginStatusLevel.Yellow, PluginStatusLevel.Yellow, PluginStatusLevel.Red], levels);
+        Assert.Equal(3003, reporter.Status.IssueId);
+
+        await using (new NotifyPortalServer(port, "key-1"))
+        {
+            await reporter.ReportAsync(Document, CancellationToken.None);
+            Assert.Equal(PluginStatusLevel.Green, reporter.Status.Level);
+        }
+
+        await reporter.ReportAsync(Document with { Route = null }, CancellationToken.None);
+        Assert.Equal((PluginStatusLevel.Yellow, 3003), (reporter.Status.Level, reporter.Status.IssueId));
+    }
+
+    [Fact]
+    public async Task Reporter_KeyRejectedOrMissing_IsAnErrorAtOnce_AndThePortalKeepsNothing()
+    {
+        var port = FreePort();
+        await using var portal = new NotifyPortalServer(port, "key-1");
+
+        await using var wrong = Reporter(port, PluginSecret.Configured("wrong"));
+        await wrong.ReportAsync(Document, CancellationToken.None);
+        Assert.Equal((PluginStatusLevel.Red, 3002), (wrong.Status.Level, wrong.Status.IssueId));
+        Assert.Contains("check the key", wrong.Status.Text);
+
+        await using var builtIn = Reporter(port, PluginSecret.BuiltIn("wrong"));
+        await builtIn.ReportAsync(Document, CancellationToken.None);
+        Assert.Contains("built-in beta key", builtIn.Status.Text);
+
+        await using var none = Reporter(port, PluginSecret.None);
+        await none.ReportAsync(Document, CancellationToken.None);
+        Assert.Equal((PluginStatusLevel.Red, 3001), (none.Status.Level, none.Status.IssueId));
+
+        Assert.Empty(portal.Positions);
+        Assert.Empty(portal.Routes);
+    }
+
+    [Fact]
+    public async Task Reporter_RouteOlderThanThePortals_IsAWarning_AndNotSentAgain()
+    {
+        var port = FreePort();
+        await using var portal = new NotifyPortalServer(port, "key-1");
+        var log = new ConcurrentQueue<string>();
+        await using var reporter = Reporter(port, PluginSecret.Configured("key-1"), log.Enqueue);
+        var newer = Document with { Route = Document.Route! with { IssuedUtc = Document.Route.IssuedUtc!.Value.AddHours(1) } };
+
+        await reporter.ReportAsync(newer, CancellationToken.None);
+        await reporter.ReportAsync(Document, CancellationToken.None);
+        Assert.Equal((PluginStatusLevel.Yellow, 3007), (reporter.Status.Level, reporter.Status.IssueId));
+        await reporter.ReportAsync(Document, CancellationToken.None);
+
+        Assert.Equal(3007, reporter.Status.IssueId);
+        Assert.Equal(2, log.Count(l => l.StartsWith("[Report] PUT", StringComparison.Ordinal)));
+        Assert.Equal(3, portal.Positions.Count);
+    }
+
+    private static ShipRouteReporter Reporter(int port, PluginSecret key, Action<string>? log = null)
+    {
+        var config = new ShipRouteConfig(new Uri($"http://127.0.0.1:{port}/api/v1"), key, null, null, true);
+        return new ShipRouteReporter(() => config, log);
+    }
+
+    private static int FreePort()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        return port;
+    }
+
+    private static async Task Until(Func<bool> condition)
+    {
+        for (var waited = 0; !condition() && waited < 15_000; waited += 50)
+            await Task.Delay(50);
+        Assert.True(condition(), "timed out");
+    }
+
+    /// <summary>Serves one SHIP_DATA document to every GET, on 127.0.0.1.</summary>
+    private sealed class XmlFeed : IAsyncDisposable
+    {
+        private readonly HttpListener _listener = new();
+        private readonly Task _loop;
+
+        public XmlFeed(string xml)
+        {
+            Url = new Uri($"http://127.0.0.1:{FreePort()}/ship_data.xml");
+            _listener.Prefixes.Add(Url.GetLeftPart(UriPartial.Authority) + "/");
+            _listener.Start();
+            _loop = Task.Run(async () =>
+            {
+                while (_listener.IsListening)
+                {
+                    try
+                    {
+                        var context = await _listener.GetContextAsync();
+                        var bytes = Encoding.UTF8.GetBytes(xml);
+                        await context.Response.OutputStream.WriteAsync(bytes);
+                        context.Response.Close();
+                    }
+                    catch (Exception) when (!_listener.IsListening)
+                    {
+                    }
+                }
+            });
+        }
+
+        public Uri Url { get; }
+
+        public async ValueTask DisposeAsync()
+        {
+            _listener.Close();
+            await _loop;
+        }
+    }
+
+    private sealed class TestHost(JsonNode configuration) : IPluginHostContext, IPluginLogger
+    {
+        public ConcurrentQueue<(string Channel, JsonNode Payload)> Published { get; } = new();
+
+        public IEnumerable<PluginStatusPayload> Statuses(string area) =>
+            Published.Where(p => p.Channel == "status").Select(p => PluginStatusPayload.FromJsonNode(p.Payload)!).Where(s => s.Area == area);
+
+        public int HostApiVersion => PluginContract.ApiVersion;
+        public IPluginLogger Logger => this;
+        public IPluginSettings Settings => null!;
+        public Task<JsonNode> RequestUserInputAsync(JsonNode schema, CancellationToken cancellationToken) => Task.FromResult(configuration.DeepClone());
+
+        public Task PublishAsync(string channel, JsonNode payload, CancellationToken cancellationToken)
+        {
+            Published.Enqueue((channel, payload));
+            return Task.CompletedTask;
+        }
+
+        public Task HeartbeatAsync(CancellationToken cancellationToken) => Task.CompletedTask;
+        public void Debug(string messageTemplate, params object[] args) { }
+        public void Information(string messageTemplate, params object[] args) { }
+        public void Warning(string messageTemplate, params object[] args) { }
+        public void Error(string messageTemplate, params object[] args) { }
+        public void Error(Exception exception, string messageTemplate, params object[] args) { }
+    }
+}
