@@ -11,6 +11,7 @@ public abstract class LoopbackHttpServer : IAsyncDisposable
     private readonly TcpListener _listener;
     private readonly CancellationTokenSource _stop = new();
     private Task? _accept;
+    private int _disposed;
 
     protected LoopbackHttpServer(int port, Action<string>? log)
     {
@@ -87,6 +88,7 @@ public abstract class LoopbackHttpServer : IAsyncDisposable
 
     public async ValueTask DisposeAsync()
     {
+        if (Interlocked.Exchange(ref _disposed, 1) != 0) return;
         _stop.Cancel();
         _listener.Stop();
         if (_accept is not null) await _accept;

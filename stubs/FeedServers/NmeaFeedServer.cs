@@ -16,6 +16,7 @@ public sealed class NmeaFeedServer : IAsyncDisposable
     private readonly CancellationTokenSource _stop = new();
     private readonly List<Task> _clients = [];
     private Task? _accept;
+    private int _disposed;
 
     public NmeaFeedServer(int port, IReadOnlyList<string> lines, TimeSpan interval, Action<string>? log = null)
     {
@@ -69,6 +70,7 @@ public sealed class NmeaFeedServer : IAsyncDisposable
 
     public async ValueTask DisposeAsync()
     {
+        if (Interlocked.Exchange(ref _disposed, 1) != 0) return;
         _stop.Cancel();
         _listener.Stop();
         if (_accept is not null) await _accept;
