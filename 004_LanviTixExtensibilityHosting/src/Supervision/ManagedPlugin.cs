@@ -414,7 +414,7 @@ internal sealed class ManagedPlugin
             // still shows how many times in a row the plugin faulted.
             int failures = ++RestartCount;
 
-            if (_policy.Mode is not PluginRestartMode.OnFailure)
+            if (_policy.Mode is not PluginRestartMode.Automatic)
             {
                 SetState(PluginRuntimeState.Faulted);
                 LogError($"\"{PluginId}\" faulted ({faultReason}); policy is {_policy.Mode} — not restarting");

@@ -7,7 +7,7 @@ namespace LanviTix.Extensibility.Hosting.Supervision;
 /// </summary>
 public sealed class PluginRestartPolicy
 {
-    /// <summary>Restart mode. <see cref="ClampTo"/> switches it to <see cref="PluginRestartMode.OperatorOnly"/> when the plugin does not declare automatic restart safe.</summary>
+    /// <summary>Restart mode. <see cref="ClampTo"/> switches it to <see cref="PluginRestartMode.ManualOnly"/> when the plugin does not declare automatic restart safe.</summary>
     public PluginRestartMode Mode { get; init; }
 
     /// <summary>Base restart backoff; doubles per consecutive automatic failure up to <see cref="MaxRestartDelay"/>.</summary>
@@ -43,7 +43,7 @@ public sealed class PluginRestartPolicy
         // The plugin can only raise the base backoff. Example: a 2s default with a 5s floor gives
         // 5s, and a 2s default with a 1s floor stays 2s.
         var baseDelay = BaseRestartDelay < floor ? floor : BaseRestartDelay;
-        var mode = characteristics.SafeToAutoRestart || Mode != PluginRestartMode.Disabled ? Mode : PluginRestartMode.OperatorOnly;
+        var mode = characteristics.SafeToAutoRestart || Mode == PluginRestartMode.DisableOnFirstFailure ? Mode : PluginRestartMode.ManualOnly;
         // The maximum delay is lifted to at least the new base delay, so doubling never starts
         // above its own cap. Example: a 90s floor with a 60s maximum makes both 90s. The restart
         // limit is only ever lowered by the declared hint. The health window and heartbeat

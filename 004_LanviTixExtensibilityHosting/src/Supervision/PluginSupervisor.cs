@@ -582,9 +582,9 @@ public sealed class PluginSupervisor : IPluginSupervisor
             entry.Discovered,
             _proxyFactory,
             entry.Policy,
-            forward: (m, channel, payload) => GetSubject(channel).OnNext(payload),
-            onStateChanged: m => PluginStateChanged?.Invoke(this, m.Info),
-            requestUserInput: OnUserInputRequested,
+            forwardValidatedPayload: (m, channel, payload) => GetSubject(channel).OnNext(payload),
+            stateChanged: m => PluginStateChanged?.Invoke(this, m.Info),
+            forwardUserInput: OnUserInputRequested,
             log: _log,
             settingsRegistry: _settingsRegistry,
             () => LimitsFor(manifest.Id));

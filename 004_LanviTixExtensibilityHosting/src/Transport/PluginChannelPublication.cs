@@ -47,3 +47,24 @@ public sealed class PluginSettingsSnapshotRequest
 
     public void Complete(JsonObject snapshot) => _completion.TrySetResult(snapshot);
 }
+
+/// <summary>
+/// A request from a loaded plugin to assign one of its declared writable settings.
+/// <see cref="Completion"/> is completed with whether the application accepted the write.
+/// </summary>
+public sealed class PluginSettingWriteRequest
+{
+    private readonly TaskCompletionSource<bool> _completion =
+        new(TaskCreationOptions.RunContinuationsAsynchronously);
+
+    public required string PluginId { get; init; }
+
+    public required string Name { get; init; }
+
+    public JsonNode? Value { get; init; }
+
+    /// <summary>Completed with true when the write was accepted.</summary>
+    public Task<bool> Completion => _completion.Task;
+
+    public void Complete(bool accepted) => _completion.TrySetResult(accepted);
+}

@@ -14,16 +14,3 @@ public interface IPluginTrustPolicy
     /// </summary>
     Task<PluginTrustResult> VerifyDirectoryAsync(string pluginDirectory, CancellationToken cancellationToken = default);
 }
-
-public enum PluginTrustFailureReason
-{
-    /// <summary>
-    /// The reasons run roughly in the order verification proceeds, from reading the directory to
-    /// checking the signer.
-    /// </summary>
-    DirectoryUnreadable,
-    MissingOrInvalidSignature,
-    SignerCertificateUnreadable,
-    CertificateChainInvalid,
-    SignerNotAllowed,
-}
