@@ -64,7 +64,7 @@ internal static class PluginHostLog
         _file = new RollingFileLog(
             directory,
             PluginLogFiles.BaseNameFor(options.PluginDirectory),
-            prefix: $"[pid {Environment.ProcessId}] ");
+            linePrefix: $"[pid {Environment.ProcessId}] ");
 
         // The startup lines bypass the level filter, so they are written even at Warning.
         WriteUnfiltered("INF", $"LanviTix.PluginHost {HostVersion} starting — {RuntimeInformation.FrameworkDescription}, {RuntimeInformation.ProcessArchitecture}, {RuntimeInformation.OSDescription}");
