@@ -121,10 +121,10 @@ sealed class XamlFile
         if (rootType == null && known) UnknownRoot = root.Name.LocalName;
         Visit(root, isRoot: true, inTemplate: false, scope: "", deferred: false, inResources: false);
 
-        string Kind(string name) => DerivesFrom(rootSym, "Microsoft.UI.Xaml." + name) || root.Name.LocalName == name ? name : "";
-        var finder = Kind("Window") != "" ? "((global::Microsoft.UI.Xaml.FrameworkElement)this.Content).FindName(\"{0}\")"
-            : Kind("ResourceDictionary") != "" ? "this[\"{0}\"]"
-            : Kind("Application") != "" ? "this.Resources[\"{0}\"]"
+        bool Is(string type) => DerivesFrom(rootSym, "Microsoft.UI.Xaml." + type) || root.Name.LocalName == type;
+        var finder = Is("Window") ? "((global::Microsoft.UI.Xaml.FrameworkElement)this.Content).FindName(\"{0}\")"
+            : Is("ResourceDictionary") ? "this[\"{0}\"]"
+            : Is("Application") ? "this.Resources[\"{0}\"]"
             : "this.FindName(\"{0}\")";
 
         var dot = cls!.Trim().LastIndexOf('.');
