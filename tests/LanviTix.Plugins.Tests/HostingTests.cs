@@ -12,6 +12,7 @@ using LanviTix.Extensibility.Hosting.Forms;
 using LanviTix.Extensibility.Hosting.Supervision;
 using LanviTix.Extensibility.Hosting.Transport;
 using LanviTix.Extensibility.Hosting.Trust;
+using LanviTix.Stubs.Authenticode;
 using Xunit;
 
 namespace LanviTix.Plugins.Tests;
@@ -188,7 +189,7 @@ public sealed class HostingTests : IAsyncLifetime
     }
 
     [Fact]
-    public async Task DiscoveryRefusesBadManifestWrongContractAndListsTheEligible()
+    public async Task DiscoveryRefusesBadManifestWrongContractUnsignedAndListsTheEligible()
     {
         _fixture.AddPlugin(HostingFixture.Manifest(), "a-good");
         _fixture.AddPlugin(HostingFixture.Manifest(contractApiVersion: 3), "b-old-contract");
@@ -204,6 +205,11 @@ public sealed class HostingTests : IAsyncLifetime
             found.Select(p => p.State));
         Assert.Equal(["entryType is missing"], found[2].Problems);
         Assert.Contains("contract API version 3", found[1].Problems.Single());
+
+        // Under the real signature check (osslsigncode) the same eligible folder, left unsigned, is refused.
+        DiscoveredPlugin unsigned = (await _fixture.DiscoverAsync(new OsslsigncodeAuthenticodeVerifier()))[0];
+        Assert.Equal(PluginDiscoveryState.Untrusted, unsigned.State);
+        Assert.Contains("not Authenticode-signed", unsigned.Problems.Single());
     }
 
     [Fact]
