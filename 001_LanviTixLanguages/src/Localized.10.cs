@@ -70,7 +70,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_lightningsettingspage-lightning_warning_label_text");
+					return global::LanviTix.Languages.Strings.Get("-presentation_lightningsettingspage-lightning_warning_label_text");
 				}
 			}
 
@@ -78,7 +78,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_lightningsettingspage-show_flashes_text_block_text");
+					return global::LanviTix.Languages.Strings.Get("-presentation_lightningsettingspage-show_flashes_text_block_text");
 				}
 			}
 
@@ -86,7 +86,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_lightningsettingspage-show_markers_text_block_text");
+					return global::LanviTix.Languages.Strings.Get("-presentation_lightningsettingspage-show_markers_text_block_text");
 				}
 			}
 
@@ -94,7 +94,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_lightningsettingspage-title");
+					return global::LanviTix.Languages.Strings.Get("-presentation_lightningsettingspage-title");
 				}
 			}
 

@@ -1,6 +1,6 @@
 namespace LanviTix.Languages
 {
-	using Microsoft.Windows.ApplicationModel.Resources.Projection;
+	using Microsoft.Windows.ApplicationModel.Resources;
 	using System.Collections.Generic;
 	public static partial class Localized
 	{

@@ -55,7 +55,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_liveindicator-live_text_block_text");
+					return global::LanviTix.Languages.Strings.Get("-presentation_liveindicator-live_text_block_text");
 				}
 			}
 

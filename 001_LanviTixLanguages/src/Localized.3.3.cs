@@ -53,7 +53,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_loading-loading_text_block_text");
+					return global::LanviTix.Languages.Strings.Get("-presentation_loading-loading_text_block_text");
 				}
 			}
 

@@ -54,7 +54,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_locationsearch-location_search_text_block_text");
+					return global::LanviTix.Languages.Strings.Get("-presentation_locationsearch-location_search_text_block_text");
 				}
 			}
 

@@ -92,7 +92,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mainpage-location_finder_text_block_label");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mainpage-location_finder_text_block_label");
 				}
 			}
 
@@ -100,7 +100,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mainpage-video_portal_text_block_text");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mainpage-video_portal_text_block_text");
 				}
 			}
 
@@ -108,7 +108,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mainpage-upload_toggle_button_label");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mainpage-upload_toggle_button_label");
 				}
 			}
 
@@ -116,7 +116,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mainpage-upload_toggle_button_tooltipservice_tooltip");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mainpage-upload_toggle_button_tooltipservice_tooltip");
 				}
 			}
 
@@ -124,7 +124,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mainpage-storm_chaser_stream_deep_link_content_unavailable_title");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mainpage-storm_chaser_stream_deep_link_content_unavailable_title");
 				}
 			}
 
@@ -132,7 +132,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mainpage-storm_chaser_stream_deep_link_content_unavailable_message");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mainpage-storm_chaser_stream_deep_link_content_unavailable_message");
 				}
 			}
 
@@ -149,7 +149,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mainpage-storm_chaser_stream_deep_link_update_required_title");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mainpage-storm_chaser_stream_deep_link_update_required_title");
 				}
 			}
 
@@ -157,7 +157,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mainpage-storm_chaser_stream_deep_link_update_required_message");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mainpage-storm_chaser_stream_deep_link_update_required_message");
 				}
 			}
 
@@ -174,7 +174,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mainpage-storm_chaser_stream_not_live_title");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mainpage-storm_chaser_stream_not_live_title");
 				}
 			}
 
@@ -182,7 +182,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mainpage-storm_chaser_stream_not_live_message");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mainpage-storm_chaser_stream_not_live_message");
 				}
 			}
 

@@ -54,7 +54,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapandpushalertgroupbase-some");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapandpushalertgroupbase-some");
 				}
 			}
 

@@ -89,7 +89,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapdrawbar-draw_tool_toggle_button_label");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapdrawbar-draw_tool_toggle_button_label");
 				}
 			}
 
@@ -97,7 +97,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapdrawbar-draw_tool_toggle_button_tooltip");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapdrawbar-draw_tool_toggle_button_tooltip");
 				}
 			}
 
@@ -105,7 +105,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapdrawbar-inspector_toggle_button_label");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapdrawbar-inspector_toggle_button_label");
 				}
 			}
 
@@ -113,7 +113,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapdrawbar-inspector_toggle_button_tooltip");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapdrawbar-inspector_toggle_button_tooltip");
 				}
 			}
 
@@ -121,7 +121,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapdrawbar-range_toggle_button_label");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapdrawbar-range_toggle_button_label");
 				}
 			}
 
@@ -132,7 +132,7 @@ public static partial class Localized
 					// The key contains "range_tool_toggle_button_tooltip" while the label's key
 					// uses "range_toggle_button_label". The property must keep the key exactly as
 					// it is in the string table.
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapdrawbar-range_tool_toggle_button_tooltip");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapdrawbar-range_tool_toggle_button_tooltip");
 				}
 			}
 
@@ -140,7 +140,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapdrawbar-vertical_slice_toggle_button_label");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapdrawbar-vertical_slice_toggle_button_label");
 				}
 			}
 
@@ -148,7 +148,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapdrawbar-vertical_slice_toggle_button_tooltip");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapdrawbar-vertical_slice_toggle_button_tooltip");
 				}
 			}
 
@@ -156,7 +156,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapdrawbar-vertical_slice_tutorial_text");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapdrawbar-vertical_slice_tutorial_text");
 				}
 			}
 
@@ -164,7 +164,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapdrawbar-vertical_slice_tutorial_dont_show_again");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapdrawbar-vertical_slice_tutorial_dont_show_again");
 				}
 			}
 
@@ -172,7 +172,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapdrawbar-vertical_slice_tutorial_menu");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapdrawbar-vertical_slice_tutorial_menu");
 				}
 			}
 

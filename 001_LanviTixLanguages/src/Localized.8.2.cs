@@ -32,7 +32,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapobjectdetaildefaultpage-please_select_an_object_text_block_text");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapobjectdetaildefaultpage-please_select_an_object_text_block_text");
 				}
 			}
 
@@ -40,7 +40,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapobjectdetaildefaultpage-title");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapobjectdetaildefaultpage-title");
 				}
 			}
 
@@ -48,7 +48,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapobjectdetaildefaultpage-map_object_list");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapobjectdetaildefaultpage-map_object_list");
 				}
 			}
 
@@ -56,7 +56,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapobjectdetaildefaultpage-hurricane_tracker");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapobjectdetaildefaultpage-hurricane_tracker");
 				}
 			}
 
@@ -64,7 +64,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapobjectdetaildefaultpage-radar_stations");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapobjectdetaildefaultpage-radar_stations");
 				}
 			}
 
@@ -72,7 +72,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapobjectdetaildefaultpage-weather_outlooks");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapobjectdetaildefaultpage-weather_outlooks");
 				}
 			}
 
@@ -80,7 +80,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapobjectdetaildefaultpage-weather_alerts");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapobjectdetaildefaultpage-weather_alerts");
 				}
 			}
 
@@ -88,7 +88,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapobjectdetaildefaultpage-airmets");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapobjectdetaildefaultpage-airmets");
 				}
 			}
 
@@ -96,7 +96,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapobjectdetaildefaultpage-sigmets");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapobjectdetaildefaultpage-sigmets");
 				}
 			}
 
@@ -104,7 +104,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapobjectdetaildefaultpage-temporary_flight_restrictions");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapobjectdetaildefaultpage-temporary_flight_restrictions");
 				}
 			}
 
@@ -116,7 +116,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapobjectdetaildefaultpage-earthquakes_magnitude_lt_et_1");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapobjectdetaildefaultpage-earthquakes_magnitude_lt_et_1");
 				}
 			}
 
@@ -124,7 +124,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapobjectdetaildefaultpage-earthquakes_magnitude_gt_1");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapobjectdetaildefaultpage-earthquakes_magnitude_gt_1");
 				}
 			}
 
@@ -136,7 +136,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapobjectdetaildefaultpage-earthquakes_magnitude_gt_25");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapobjectdetaildefaultpage-earthquakes_magnitude_gt_25");
 				}
 			}
 
@@ -144,7 +144,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapobjectdetaildefaultpage-earthquakes_magnitude_gt_4");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapobjectdetaildefaultpage-earthquakes_magnitude_gt_4");
 				}
 			}
 
@@ -152,7 +152,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapobjectdetaildefaultpage-wildfires");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapobjectdetaildefaultpage-wildfires");
 				}
 			}
 
@@ -160,7 +160,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapobjectdetaildefaultpage-areas_of_interest");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapobjectdetaildefaultpage-areas_of_interest");
 				}
 			}
 
@@ -168,7 +168,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapobjectdetaildefaultpage-power_outages");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapobjectdetaildefaultpage-power_outages");
 				}
 			}
 
@@ -176,7 +176,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapobjectdetaildefaultpage-custom_datas");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapobjectdetaildefaultpage-custom_datas");
 				}
 			}
 
@@ -184,7 +184,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapobjectdetaildefaultpage-avalanches");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapobjectdetaildefaultpage-avalanches");
 				}
 			}
 
@@ -192,7 +192,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapobjectdetaildefaultpage-live_streams");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapobjectdetaildefaultpage-live_streams");
 				}
 			}
 
@@ -200,7 +200,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapobjectdetaildefaultpage-camera_streams");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapobjectdetaildefaultpage-camera_streams");
 				}
 			}
 
@@ -208,7 +208,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapobjectdetaildefaultpage-weather_data_sample");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapobjectdetaildefaultpage-weather_data_sample");
 				}
 			}
 
@@ -216,7 +216,7 @@ public static partial class Localized
 			{
 				get
 				{
-					return global::LanviTix.Languages.Localized.PresentationResources.Strings.Get("-presentation_mapobjectdetaildefaultpage-weather_photos");
+					return global::LanviTix.Languages.Strings.Get("-presentation_mapobjectdetaildefaultpage-weather_photos");
 				}
 			}
 

@@ -12,7 +12,7 @@ namespace Acme.Core;
 /// </summary>
 public class SimpleLocation : IEquatable<SimpleLocation>,
 #pragma warning disable CS0618 // Type or member is obsolete
-    IPosition,
+    GeoJSON.Net.Geometry.IPosition,
 #pragma warning restore CS0618 // Type or member is obsolete
     ISimpleLocation,
 	IPoint
@@ -106,10 +106,10 @@ public class SimpleLocation : IEquatable<SimpleLocation>,
 	/// </summary>
 	public bool AtNullIsland => _lat == 0 && _lon == 0;
 
-    double? IPosition.Altitude  => null;
-    double IPosition.Latitude => Lat;
+    double? GeoJSON.Net.Geometry.IPosition.Altitude  => null;
+    double GeoJSON.Net.Geometry.IPosition.Latitude => Lat;
 	
-	double IPosition.Longitude => Lon;
+	double GeoJSON.Net.Geometry.IPosition.Longitude => Lon;
 	
 	
 	/// <summary>

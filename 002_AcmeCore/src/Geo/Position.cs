@@ -25,7 +25,7 @@ namespace Acme.Core.Geo
         [JsonConverter(typeof(EpochDateTimeConverter))]
         public DateTimeOffset? Time { get; set; }
 
-        public Position(double lat, double lon, DateTimeOffset? time) : base(lat, lon)
+        public Position(double lat, double lon, DateTimeOffset? time = null) : base(lat, lon)
         {
             Time = time;
         }

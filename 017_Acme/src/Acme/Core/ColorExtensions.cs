@@ -16,7 +16,7 @@ namespace Acme.Core
 			var a = (byte)((255 * percent) / 100);
 			return Windows.UI.Color.FromArgb(a, current.R, current.G, current.B);
 		}
-		public static string GetHexStringFromColor(Windows.UI.Color color)
+		public static string GetHexStringFromColor(this Windows.UI.Color color)
 		{
 			return $"{color.A:X2}{color.R:X2}{color.G:X2}{color.B:X2}";
 		}
@@ -54,7 +54,7 @@ namespace Acme.Core
 
 			return color;
 		}
-		public static Windows.UI.Color GetColorFromHexString(string hexColor, bool alphaChannelAtEnd = false)
+		public static Windows.UI.Color GetColorFromHexString(this string hexColor, bool alphaChannelAtEnd = false)
 		{
 			try
 			{
@@ -153,7 +153,7 @@ namespace Acme.Core
     /// <summary>
     /// Converts a long (most likly a HEX , RGBA), and turn it into Windows.UI.Microsoft.UI.Colors.
     /// </summary>
-    public static Windows.UI.Color LongToColor(long colorValue)
+    public static Windows.UI.Color LongToColor(this long colorValue)
         {
             // Each shift followed by & 0xff takes one byte, in order A, R, G, B from bit 24 down.
             // For example 0x80FF0000 gives A=128 and R=255.

@@ -30,7 +30,7 @@ public static class ExceptionEmitterHelper
 	/// </summary>
 	/// <param name="value">value of the </param>
 	/// <param name="valueExpression">the value name represetned as a string</param>
-	public static void ThrowWhenNull([NotNull] object? value, string valueExpression = "")
+	public static void ThrowWhenNull([NotNull] this object? value, string valueExpression = "")
 	{
 		// A missing or blank name falls back to "value" in the exception.
 		if (string.IsNullOrWhiteSpace(valueExpression))

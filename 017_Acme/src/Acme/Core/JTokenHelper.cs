@@ -8,7 +8,7 @@ public static class JTokenHelper
     /// True for null, a JSON null, an empty array or object, and an empty string. A whitespace
     /// string or the number 0 does not count as empty.
     /// </summary>
-    public static bool IsJTokenNullOrEmpty(JToken? token)
+    public static bool IsJTokenNullOrEmpty(this JToken? token)
     {
         return (token is null) || (token.Type == JTokenType.Array && !token.HasValues) ||
                 (token.Type == JTokenType.Object && !token.HasValues) ||

@@ -26,15 +26,15 @@ public static class LoggingExtensions
         LogException(logger, ex);
     }
 
-	public static void LogException(Exception ex)
+	public static void LogException(this Exception ex)
 	{
 		_logger?.LogError(ex, ex.Message);
 	}
-	public static void Log(Exception ex)
+	public static void Log(this Exception ex)
 	{
 		_logger?.LogError(ex, ex.Message);
 	}
-	public static void Log(string message)
+	public static void Log(this string message)
 	{
 		_logger?.LogInformation(message);
 	}

@@ -1,4 +1,3 @@
-using Acme.Core.Shared;
 
 namespace Acme.Core.Helpers;
 

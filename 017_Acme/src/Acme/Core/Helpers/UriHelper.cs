@@ -52,7 +52,7 @@ public static class UriHelper
         return ret;
     }
     
-    public static Uri ToSafeUri(string? url, ILogger? logger, string context)
+    public static Uri ToSafeUri(this string? url, ILogger? logger, string context)
     {
         if (!string.IsNullOrWhiteSpace(url) &&
             Uri.TryCreate(url, UriKind.Absolute, out var uri))

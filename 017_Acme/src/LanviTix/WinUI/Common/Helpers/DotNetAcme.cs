@@ -96,8 +96,8 @@ namespace Acme.Core
         /// </summary>
         public static IDisposable MutualBind<TDriver, TPartner, TVal>(
             this TDriver driver,
-            TPartner partner,
             Expression<Func<TDriver, TVal>> driverProp,
+            TPartner partner,
             Expression<Func<TPartner, TVal>> partnerProp,
             bool SyncOnHookup = true) where TDriver : INotifyPropertyChanged
             where TPartner : INotifyPropertyChanged
