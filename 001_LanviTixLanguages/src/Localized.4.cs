@@ -445,8 +445,10 @@ namespace LanviTix.Languages
                         {
                             PlaceholderInfo info = placeholders[i];
                             // With one entry per key, "{hours}" or "{hour}" becomes "{0}", the
-                            // slot the single int argument fills.
-                            localizedValue = localizedValue.Replace("{" + info.Name + "}", "{" + i + "}");
+                            // slot the single int argument fills; a format part is kept, so
+                            // "{hours:d}" becomes "{0:d}".
+                            localizedValue = localizedValue.Replace("{" + info.Name + "}", "{" + i + "}")
+                                .Replace("{" + info.Name + ":", "{" + i + ":");
                         }
 
                         return localizedValue;

@@ -66,9 +66,8 @@ namespace Acme.Core.Geo
             if (deltaλ < -Math.PI)
                 deltaλ = deltaλ + 2 * Math.PI;
             var θ = Math.Atan2(deltaλ, deltaψ);
-            // Adding 180 turns the result into the reverse heading, 0 to 360, unlike Bearing,
-            // which returns radians.
-            var result = (ToDegrees(θ) + 180) % 360;
+            // Compass degrees, 0 to 360, unlike Bearing, which returns radians.
+            var result = (ToDegrees(θ) + 360) % 360;
 
             return !result.IsFinite() ? 0 : result;
         }
@@ -80,10 +79,8 @@ namespace Acme.Core.Geo
 
         public static double CompassBearingRhumb(this Point start, Point end)
         {
-            // BearingRhumb already returns degrees, so running it through BearingToCompass
-            // converts the degrees a second time.
-            var result = BearingRhumb(start, end);
-            var compass = BearingToCompass(result);
+            // BearingRhumb already returns compass degrees.
+            var compass = BearingRhumb(start, end);
 
             return !compass.IsFinite() ? 0 : compass;
         }
