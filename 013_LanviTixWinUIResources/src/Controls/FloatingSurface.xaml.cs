@@ -72,6 +72,8 @@ namespace LanviTix.WinUI.Resources.Controls
 
         public FloatingSurface()
         {
+            // The default style with the ShadowHost part is in Themes/Generic.xaml.
+            DefaultStyleKey = typeof(FloatingSurface);
             // CornerRadius is inherited from Control, so a changed-callback is registered here
             // instead of in metadata.
             RegisterPropertyChangedCallback(

@@ -9,6 +9,9 @@ namespace LanviTix.WinUI.Resources.Controls
     /// </summary>
     public sealed class ValidatedField : ContentControl
     {
+        // The default style with the error parts is in Themes/Generic.xaml.
+        public ValidatedField() => DefaultStyleKey = typeof(ValidatedField);
+
         /// <summary>
         /// Any change, including to null, re-evaluates both error parts.
         /// </summary>
