@@ -1,0 +1,39 @@
+using Acme.Core;
+using Acme.Core.Geo;
+using Xunit;
+
+namespace LanviTix.App.Tests;
+
+public class AcmeCoreGeoTests
+{
+    private static readonly Point Paris = new(48.8566, 2.3522), London = new(51.5074, -0.1278), Rome = new(41.9028, 12.4964);
+
+    [Fact]
+    public void Point_difference_is_great_circle_kilometres()
+    {
+        Assert.InRange(Paris - London, 343, 344.5);
+        Assert.Equal(0, Paris - new Point(48.8566, 2.3522), 6);
+    }
+
+    [Fact]
+    public void Sort_puts_nearest_first_and_nulls_last()
+    {
+        var sorted = new IPoint[] { Rome, null!, London }.Sort(Paris).ToList();
+        Assert.Same(London, sorted[0]);
+        Assert.Same(Rome, sorted[1]);
+        Assert.Null(sorted[2]);
+    }
+
+    [Theory]
+    [InlineData(0, 0, 0, 10, 90)]
+    [InlineData(10, 0, 0, 0, 180)]
+    [InlineData(0, 10, 0, 0, 270)]
+    [InlineData(0, 0, 10, 0, 0)]
+    public void Great_circle_and_rhumb_bearings_are_compass_degrees(double lat1, double lon1, double lat2, double lon2, double expected)
+    {
+        Point start = new(lat1, lon1), end = new(lat2, lon2);
+        Assert.Equal(expected, start.CompassBearing(end), 6);
+        Assert.Equal(expected, start.CompassBearingRhumb(end), 6);
+        Assert.Equal(expected, Geo.BearingRhumb(lat1, lon1, lat2, lon2), 6);
+    }
+}
