@@ -121,7 +121,7 @@ public sealed class ChatBridge: IChatBridge, IDisposable
         }
     }
 
-    public async Task<JsonElement> CallAsync(string method,object args=null)
+    public async Task<JsonElement> CallAsync(string method,params object[] args)
     {
         ObjectDisposedException.ThrowIf(disposed, this);
         await InitializeAsync();

@@ -19,5 +19,5 @@ public interface IChatBridge : IDisposable
     /// <summary>
     /// Send any method + args to the JS side and await a response.
     /// </summary>
-    Task<JsonElement> CallAsync(string method, object? args = null);
+    Task<JsonElement> CallAsync(string method, params object?[] args);
 }

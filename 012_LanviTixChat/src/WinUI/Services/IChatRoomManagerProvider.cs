@@ -1,6 +1,4 @@
-using LanviTix.Chat.Services;
 using LanviTix.Chat.Tester.Services;
-using LanviTix.Services;
 
 namespace LanviTix.Chat.WinUI.Services;
 

@@ -34,7 +34,7 @@ namespace LanviTix.Chat.WinUI.ViewModels.Controls
             AreReactionsAvailableFunc = () => !IsDeleted && areReactionsAvailableFunc();
             // Reactions with a zero total are dropped, and a message that is already deleted
             // starts with no reactions at all.
-            var reactions = (Message.Reactions ?? []).Distinct.Where(reaction => !IsDeleted && reaction.Value.Total > 0).Select(kv => new ReactionViewModel(kv.Key, new LVCMessageReactionSummaryItemSerial(message.Serial, kv.Value), ChatroomManager, AreReactionsAvailableFunc));
+            var reactions = (Message.Reactions ?? new()).Distinct.Where(reaction => !IsDeleted && reaction.Value.Total > 0).Select(kv => new ReactionViewModel(kv.Key, new LVCMessageReactionSummaryItemSerial(message.Serial, kv.Value), ChatroomManager, AreReactionsAvailableFunc));
             Reactions = new ObservableCollection<ReactionViewModel>(reactions);
             if (timer != null)
             {
