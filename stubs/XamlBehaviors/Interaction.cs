@@ -4,8 +4,10 @@ using Microsoft.UI.Xaml;
 
 namespace Microsoft.Xaml.Interactivity;
 
-public static class Interaction
+public sealed class Interaction
 {
+    Interaction() { }
+
     public static readonly DependencyProperty BehaviorsProperty = DependencyProperty.RegisterAttached(
         "Behaviors", typeof(BehaviorCollection), typeof(Interaction), new PropertyMetadata(null, OnBehaviorsChanged));
 
