@@ -17,6 +17,10 @@ namespace TectonicWinRT
      , global::System.Runtime.InteropServices.IDynamicInterfaceCastable
      , global::System.Runtime.InteropServices.Marshalling.IUnmanagedVirtualMethodTableProvider
     {
+        private readonly global::WinRT.IObjectReference _inner;
+        private volatile static global::WinRT.IObjectReference ___objRef_global__TectonicWinRT_XamlMetaDataProvider;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private volatile global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         private nint ThisPtr => _inner is null ? ((global::WinRT.IWinRTObject)this).NativeObject.ThisPtr : _inner.ThisPtr;
         private global::WinRT.IObjectReference _objRef_global__Microsoft_UI_Xaml_Markup_IXamlMetadataProvider => _inner;
 
@@ -120,7 +124,7 @@ namespace TectonicWinRT
             // instead of being forwarded to the native object.
             if (IsOverridableInterface(iid) ||
                 global::WinRT.Interop.IID.IID_IInspectable == iid ||
-                global::WinRT.Interop.IID.IID_IWeakReferenceSource == iid)
+                new global::System.Guid("00000038-0000-0000-C000-000000000046") == iid) // IWeakReferenceSource (internal in WinRT.Runtime)
             {
                 return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.NotHandled;
             }

@@ -156,7 +156,6 @@ public sealed partial class Map: UserControl,IDisposable,IMapImageGenerator
         // below that touches them must come after it.
         InitializeComponent();
         Loaded += OnMapLoaded;
-        PointerMoved += Map_PointerMoved;
         // The inspector text is recentred whenever the canvas or the text border changes size.
         // Text changes alter the border width.
         InspectorToolTip.SizeChanged += (_, _) => UpdateBorderPosition();
@@ -610,7 +609,7 @@ public sealed partial class Map: UserControl,IDisposable,IMapImageGenerator
             nameof(SettingPersistence),
             typeof(ISettingPersistence),
             typeof(Map),
-            new PropertyMetadata(0)
+            new PropertyMetadata(null)
         );
 
     public ISettingPersistence SettingPersistence
@@ -815,6 +814,8 @@ public sealed partial class Map: UserControl,IDisposable,IMapImageGenerator
         }
         try
         {
+            // The reticle hint animation is the player's only content.
+            Player.Source ??= new Assets.ReticleHintAnimationBox();
             Player.Visibility = Visibility.Visible;
             // Plays the animation once, from start to end, without looping.
             await Player.PlayAsync(0, 1, false);
@@ -982,7 +983,7 @@ public sealed partial class Map: UserControl,IDisposable,IMapImageGenerator
             nameof(InspectorVisiblity),
             typeof(Visibility),
             typeof(Map),
-            new PropertyMetadata(false)
+            new PropertyMetadata(Visibility.Collapsed)
         );
 
     public Visibility InspectorVisiblity

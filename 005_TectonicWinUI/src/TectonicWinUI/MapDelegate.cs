@@ -15,14 +15,11 @@ using Acme.Core;
 using Microsoft.Extensions.Logging;
 
 using LanviTix.Core;
-using LanviTix.Core.Repositories;
-using LanviTix.Languages.Localized.Presentation;
-using LanviTix.Languages.Localized.Tectonicwinui.Mapdelegate.Mousehover;
+using LanviTix.Languages;
+using Mousehover = LanviTix.Languages.Localized.TectonicwinuiResources.MapdelegateResources.MousehoverResources;
 using LanviTix.WinUI;
-using LanviTix.WinUI.Common.Core.UI;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Classes.Tectonic;
-using LanviTix.WinUI.Core.Dates;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Models;
 using LanviTix.WinUI.Core.Models.Streamology;
@@ -34,11 +31,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 using ReactiveUI;
-using ReactiveUI.Reactive;
-using ReactiveUI.Binding.Generated.Interceptors.TectonicWinUI;
-using ReactiveUI.Binding.Reactive;
-using ReactiveUI.Primitives.Lifecycle;
-using ReactiveUI.WinUI;
 
 using TectonicWinRT;
 
@@ -900,7 +892,7 @@ public partial class MapDelegate : ReactiveObject, TectonicMapDelegate, IDisposa
                     default:
                         var message =
                             $"{nameof(ParseMapObjects)} firing on {eventType} with unknown tectonic_object_type: '{objectType}' => look at {nameof(MapDelegate)}.{nameof(ParseMapObjects)} ~line 710 ";
-                        this.Logger.Log(message, LogLevel.Warning);
+                        this.Logger?.Log(message, LogLevel.Warning);
 
                         break;
                 }
@@ -937,6 +929,9 @@ public partial class MapDelegate : ReactiveObject, TectonicMapDelegate, IDisposa
 
     #region Operators
 
+    // Left out of the build: the TectonicWinRT projection has no DataCollection on TectonicMap and
+    // no MapObjectsCollectionValues type, and nothing applies this operator.
+#if TECTONIC_DATA_COLLECTION
     /// <summary>
     /// Adding a values collection replaces the control's DataCollection wholesale and returns the
     /// same delegate, so += works.
@@ -947,12 +942,24 @@ public partial class MapDelegate : ReactiveObject, TectonicMapDelegate, IDisposa
         mdel._tectonicMapControl.DataCollection = mcoll;
         return mdel;
     }
+#endif
 
     #endregion
 }
 
 public partial class MapDelegate
 {
+    // Localized text sections the hover texts read; they are properties of Localized, not namespaces.
+    private static Mousehover.SpcoutlookResources Spcoutlook => Localized.Tectonicwinui.Mapdelegate.Mousehover.Spcoutlook;
+    private static Mousehover.RoadforecastResources Roadforecast => Localized.Tectonicwinui.Mapdelegate.Mousehover.Roadforecast;
+    private static Mousehover.HailResources Hail => Localized.Tectonicwinui.Mapdelegate.Mousehover.Hail;
+    private static Mousehover.SmokeResources Smoke => Localized.Tectonicwinui.Mapdelegate.Mousehover.Smoke;
+    private static Mousehover.AqiResources Aqi => Localized.Tectonicwinui.Mapdelegate.Mousehover.Aqi;
+    private static Mousehover.EclipseResources Eclipse => Localized.Tectonicwinui.Mapdelegate.Mousehover.Eclipse;
+    private static Mousehover.InspectorResources Inspector => Localized.Tectonicwinui.Mapdelegate.Mousehover.Inspector;
+    private static Mousehover.TimeofarrivalResources Timeofarrival => Localized.Tectonicwinui.Mapdelegate.Mousehover.Timeofarrival;
+    private static Localized.PresentationResources.StringsupportResources Stringsupport => Localized.Presentation.Stringsupport;
+
     #region Overlays
 
     #region Tooltip

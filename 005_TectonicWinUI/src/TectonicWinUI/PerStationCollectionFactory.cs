@@ -66,7 +66,7 @@ public static class PerStationCollectionFactory
         // Products whose enum member has no PerStationProductInfoAttribute, or that are marked
         // IsInHouse, never appear in the list. This query is lazy, so both product queries below
         // re-read the attributes every time they are enumerated.
-        var checkedProds = prods.Select(prod => (prod.Attribute<PerStationProductInfoAttribute>(), prod)).Where(item => item.Item1 != null && item.Item1.IsInHouse == false);
+        var checkedProds = prods.Select(prod => (prod.Attribute<PerStationProductType, PerStationProductInfoAttribute>(), prod)).Where(item => item.Item1 != null && item.Item1.IsInHouse == false);
         var matchedNativeProds = checkedProds.Where(item => item.Item1.IsDerivedProduct == false).OrderBy(item => item.Item1.ListOrder)
             .Select(item => new PerStationProductItem
             {
@@ -128,7 +128,7 @@ public static class PerStationCollectionFactory
 
     public static string GetDisplayName(PerStationProductType item, IStringResourceObtainer stringResourceObtainer)
     {
-        var info = item.Attribute<PerStationProductInfoAttribute>();
+        var info = item.Attribute<PerStationProductType, PerStationProductInfoAttribute>();
         var defaultValue = info?.DisplayLabel ?? "Unknown";
         // The resource key is the enum member name plus "DisplayLabel", for example
         // "NativeDisplayLabel". With a null obtainer the attribute label is used, or "Unknown"
@@ -138,7 +138,7 @@ public static class PerStationCollectionFactory
 
     public static bool GetIncludeThis(PerStationProductType item)
     {
-        var info = item.Attribute<PerStationProductInfoAttribute>();
+        var info = item.Attribute<PerStationProductType, PerStationProductInfoAttribute>();
         if (info == null) return false;
 
         var includeThis = info.IsInHouse == false;
@@ -147,7 +147,7 @@ public static class PerStationCollectionFactory
 
     public static bool GetIsDerived(PerStationProductType item)
     {
-        var info = item.Attribute<PerStationProductInfoAttribute>();
+        var info = item.Attribute<PerStationProductType, PerStationProductInfoAttribute>();
         if (info == null) return false;
 
         return info.IsDerivedProduct;
@@ -155,14 +155,14 @@ public static class PerStationCollectionFactory
 
     public static bool SupportsElevation(PerStationProductType item)
     {
-        var info = item.Attribute<PerStationProductInfoAttribute>();
+        var info = item.Attribute<PerStationProductType, PerStationProductInfoAttribute>();
         if (info == null) return false;
         return info.SupportsElevation;
     }
 
     public static bool IsSpanWidthFixed(PerStationProductType item)
     {
-        var info = item.Attribute<PerStationProductInfoAttribute>();
+        var info = item.Attribute<PerStationProductType, PerStationProductInfoAttribute>();
         if (info == null) return false;
         return info.IsSpanWidthFixed;
     }
@@ -183,7 +183,7 @@ public static class PerStationCollectionFactory
     {
         var rtrn = new List<PerStationProductItem>();
         var allProds = Enum.GetValues<PerStationProductType>();
-        var checkedProds = allProds.Select(prod => (prod.Attribute<PerStationProductInfoAttribute>(), prod))
+        var checkedProds = allProds.Select(prod => (prod.Attribute<PerStationProductType, PerStationProductInfoAttribute>(), prod))
             .Where(item => item.Item1 != null && item.Item1.IsInHouse == false);
         var matchedNativeProds = checkedProds.Where(item => item.Item1.IsDerivedProduct == false).OrderBy(item => item.Item1.ListOrder)
             .Select(item => new PerStationProductItem
@@ -213,7 +213,7 @@ public static class PerStationCollectionFactory
     /// </summary>
     public static string GetDisplayNameFromResource(PerStationProductType item, IStringResourceObtainer stringResourceObtainer)
     {
-        var info = item.Attribute<PerStationProductInfoAttribute>();
+        var info = item.Attribute<PerStationProductType, PerStationProductInfoAttribute>();
         var defaultValue = info?.DisplayLabel ?? "Unknown";
         return stringResourceObtainer?.GetStringLanguageValueOrDefault($"prod_{item}", defaultValue) ?? defaultValue;
     }

@@ -8,10 +8,6 @@ using MapV1 = TectonicWinUI.Map; // Disambiguate for xaml generation.
 
 namespace TectonicWinUI;
 
-/// <summary>
-/// Marks the type for WinRT exposure so it can cross the C#/WinRT boundary.
-/// </summary>
-[WinRT.WinRTExposedType(typeof(WinRT.TectonicWinUIVtableClasses.TectonicWinUI_TectonicSettingsWinRTTypeDetails))]
 public class TectonicSettings : TectonicSettingsBase
 {
 	public TectonicSettings(ILanviTixApp app, IWinUISyncProvider winUISyncProvider, ISettingPersistence settingPersistence, IClientSettings clientSettings, SettingNameMapper nameMapper, ILogger logger) : base(app, winUISyncProvider, settingPersistence, clientSettings, nameMapper, logger) { }

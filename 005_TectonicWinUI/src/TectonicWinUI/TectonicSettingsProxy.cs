@@ -6,15 +6,12 @@ using System.Reactive.Linq;
 using Microsoft.Extensions.Logging;
 using Microsoft.UI;
 using Microsoft.UI.Xaml;
-using LanviTix.Languages.CPP;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Classes.Tectonic;
 using LanviTix.WinUI.Core.Enums;
-using LanviTix.WinUI.Core.Extensions;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Models.Tectonic;
-using LanviTix.WinUI.Core.Services;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace TectonicWinUI
 {

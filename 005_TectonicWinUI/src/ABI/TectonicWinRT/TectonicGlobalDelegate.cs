@@ -9,6 +9,14 @@ namespace ABI.TectonicWinRT
     unsafe interface @TectonicGlobalDelegate : global::TectonicWinRT.TectonicGlobalDelegate
     {
         static readonly global::System.IntPtr AbiToProjectionVftablePtr;
+        static @TectonicGlobalDelegate()
+        {
+            AbiToProjectionVftablePtr = global::WinRT.ComWrappersSupport.AllocateVtableMemory(typeof(@TectonicGlobalDelegate), sizeof(global::WinRT.IInspectable.Vftbl) + sizeof(global::System.IntPtr) * 3);
+            *(global::WinRT.IInspectable.Vftbl*)AbiToProjectionVftablePtr = global::WinRT.IInspectable.Vftbl.AbiToProjectionVftable;
+            ((delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, double, uint, global::System.IntPtr*, int>*)AbiToProjectionVftablePtr)[6] = &Do_Abi_ShortDateStringWithTimezoneAndDate_0;
+            ((delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int, global::System.IntPtr, int>*)AbiToProjectionVftablePtr)[7] = &Do_Abi_TectonicNonFatal_1;
+            ((delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int, global::System.IntPtr, int>*)AbiToProjectionVftablePtr)[8] = &Do_Abi_TectonicFatal_2;
+        }
         /// <summary>
         /// Entry point called from native code. Exceptions must not cross the native boundary, so
         /// each one is recorded as error info and returned as an HRESULT.
@@ -91,8 +99,47 @@ namespace ABI.TectonicWinRT
 }
 namespace ABI.TectonicWinRT
 {
-    public static class TectonicGlobalDelegateMethods
+    public static unsafe class TectonicGlobalDelegateMethods
     {
+        public static global::System.Guid IID { get; } = typeof(global::TectonicWinRT.TectonicGlobalDelegate).GUID;
+        public static string ShortDateStringWithTimezoneAndDate(global::WinRT.IObjectReference _obj, string tz, double offset, uint date)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString __tz = null;
+            global::System.IntPtr __retval = default;
+            try
+            {
+                __tz = global::WinRT.MarshalString.CreateMarshaler(tz);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR(((delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, double, uint, global::System.IntPtr*, int>)(*(void***)ThisPtr)[6])(ThisPtr, global::WinRT.MarshalString.GetAbi(__tz), offset, date, &__retval));
+                global::System.GC.KeepAlive(_obj);
+                return global::WinRT.MarshalString.FromAbi(__retval);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeMarshaler(__tz);
+                global::WinRT.MarshalString.DisposeAbi(__retval);
+            }
+        }
+        public static void TectonicNonFatal(global::WinRT.IObjectReference _obj, string file, int line, string message) => Report(_obj, 7, file, line, message);
+        public static void TectonicFatal(global::WinRT.IObjectReference _obj, string file, int line, string message) => Report(_obj, 8, file, line, message);
+        /// <summary>The non-fatal and fatal reports share one signature; the slot picks the method.</summary>
+        private static void Report(global::WinRT.IObjectReference _obj, int slot, string file, int line, string message)
+        {
+            var ThisPtr = _obj.ThisPtr;
+            global::WinRT.MarshalString __file = null, __message = null;
+            try
+            {
+                __file = global::WinRT.MarshalString.CreateMarshaler(file);
+                __message = global::WinRT.MarshalString.CreateMarshaler(message);
+                global::WinRT.ExceptionHelpers.ThrowExceptionForHR(((delegate* unmanaged[Stdcall]<global::System.IntPtr, global::System.IntPtr, int, global::System.IntPtr, int>)(*(void***)ThisPtr)[slot])(ThisPtr, global::WinRT.MarshalString.GetAbi(__file), line, global::WinRT.MarshalString.GetAbi(__message)));
+                global::System.GC.KeepAlive(_obj);
+            }
+            finally
+            {
+                global::WinRT.MarshalString.DisposeMarshaler(__file);
+                global::WinRT.MarshalString.DisposeMarshaler(__message);
+            }
+        }
         /// <summary>
         /// Exposes the vtable pointer that native code uses to call into a managed implementation.
         /// </summary>

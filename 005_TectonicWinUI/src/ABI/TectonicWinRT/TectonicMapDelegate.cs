@@ -22,6 +22,31 @@ namespace ABI.TectonicWinRT
         /// </summary>
         public static readonly nint AbiToProjectionVftablePtr;
 
+        static TectonicMapDelegate()
+        {
+            // IInspectable's six entries come first, then one entry per Do_Abi method by suffix.
+            AbiToProjectionVftablePtr = ComWrappersSupport.AllocateVtableMemory(typeof(TectonicMapDelegate), sizeof(IInspectable.Vftbl) + sizeof(nint) * 18);
+            *(IInspectable.Vftbl*)AbiToProjectionVftablePtr = IInspectable.Vftbl.AbiToProjectionVftable;
+            ((delegate* unmanaged[Stdcall]<nint, int>*)AbiToProjectionVftablePtr)[6] = &Do_Abi_MapMoved_0;
+            ((delegate* unmanaged[Stdcall]<nint, uint, byte, global::TectonicWinRT.TectonicWeatherAnimationFrameStatus, int>*)AbiToProjectionVftablePtr)[7] = &Do_Abi_WeatherAnimationFrameUpdated_1;
+            ((delegate* unmanaged[Stdcall]<nint, float, int>*)AbiToProjectionVftablePtr)[8] = &Do_Abi_WeatherAnimationScrubberNowCaretUpdate_2;
+            ((delegate* unmanaged[Stdcall]<nint, float, int>*)AbiToProjectionVftablePtr)[9] = &Do_Abi_WeatherAnimationScrubberUpdated_3;
+            ((delegate* unmanaged[Stdcall]<nint, nint, int>*)AbiToProjectionVftablePtr)[10] = &Do_Abi_GraphicsTapped_4;
+            ((delegate* unmanaged[Stdcall]<nint, nint, int>*)AbiToProjectionVftablePtr)[11] = &Do_Abi_GraphicsRightTapped_5;
+            ((delegate* unmanaged[Stdcall]<nint, nint, int>*)AbiToProjectionVftablePtr)[12] = &Do_Abi_GraphicsReticleHovered_6;
+            ((delegate* unmanaged[Stdcall]<nint, nint, int>*)AbiToProjectionVftablePtr)[13] = &Do_Abi_GraphicsMouseHovered_7;
+            ((delegate* unmanaged[Stdcall]<nint, nint, int>*)AbiToProjectionVftablePtr)[14] = &Do_Abi_GraphicsLongPressed_8;
+            ((delegate* unmanaged[Stdcall]<nint, nint, byte*, int>*)AbiToProjectionVftablePtr)[15] = &Do_Abi_HasPref_9;
+            ((delegate* unmanaged[Stdcall]<nint, nint, byte*, int>*)AbiToProjectionVftablePtr)[16] = &Do_Abi_BoolValueForPref_10;
+            ((delegate* unmanaged[Stdcall]<nint, nint, int*, int>*)AbiToProjectionVftablePtr)[17] = &Do_Abi_IntValueForPref_11;
+            ((delegate* unmanaged[Stdcall]<nint, nint, float*, int>*)AbiToProjectionVftablePtr)[18] = &Do_Abi_FloatValueForPref_12;
+            ((delegate* unmanaged[Stdcall]<nint, nint, nint*, int>*)AbiToProjectionVftablePtr)[19] = &Do_Abi_StringValueForPref_13;
+            ((delegate* unmanaged[Stdcall]<nint, uint, byte, global::TectonicWinRT.TectonicWeatherAnimationFrameStatus, nint, int>*)AbiToProjectionVftablePtr)[20] = &Do_Abi_WeatherAnimationFrameUpdated_14;
+            ((delegate* unmanaged[Stdcall]<nint, nint, int>*)AbiToProjectionVftablePtr)[21] = &Do_Abi_WeatherAnimationPaletteUpdated_15;
+            ((delegate* unmanaged[Stdcall]<nint, nint, int>*)AbiToProjectionVftablePtr)[22] = &Do_Abi_StateReport_16;
+            ((delegate* unmanaged[Stdcall]<nint, int, nint, int>*)AbiToProjectionVftablePtr)[23] = &Do_Abi_ImageSequenceCaptured_17;
+        }
+
         [UnmanagedCallersOnly(CallConvs = new[] { typeof(CallConvStdcall) })]
         private static int Do_Abi_MapMoved_0(nint thisPtr)
         {
@@ -416,16 +441,16 @@ namespace ABI.TectonicWinRT
         /// <returns>The marshaler to create the ABI.</returns>
         public static global::WinRT.IObjectReference CreateMarshaler(global::TectonicWinRT.TectonicSwapChainPanel obj)
         {
-            // A null panel gives a null marshaler rather than an error; trackerOwner marks the
-            // reference for reference tracking across the XAML boundary.
-            return obj is not null ? global::WinRT.MarshalInspectable<global::TectonicWinRT.TectonicSwapChainPanel>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, ITectonicSwapChainPanelMethods.IID, trackerOwner: true) : null;
+            // A null panel gives a null marshaler rather than an error; unwrapObject lets a panel
+            // that wraps a native object hand out that native object.
+            return obj is not null ? global::WinRT.MarshalInspectable<global::TectonicWinRT.TectonicSwapChainPanel>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, ITectonicSwapChainPanelMethods.IID, unwrapObject: true) : null;
         }
 
         public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::TectonicWinRT.TectonicSwapChainPanel obj)
         {
             // Unlike CreateMarshaler, this form has no null check here and passes null on to the
             // library.
-            return global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, ITectonicSwapChainPanelMethods.IID, trackerOwner: true);
+            return global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, ITectonicSwapChainPanelMethods.IID, unwrapObject: true);
         }
 
         /// <summary>

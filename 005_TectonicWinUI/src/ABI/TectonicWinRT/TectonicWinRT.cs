@@ -235,7 +235,7 @@ namespace TectonicWinRT
           value);
       }
     }
-    protected override bool IsOverridableInterface(in global::System.Guid iid)
+    protected override bool IsOverridableInterface(global::System.Guid iid)
     {
       return base.IsOverridableInterface(iid);
     }
@@ -247,7 +247,7 @@ namespace TectonicWinRT
       // native object.
       if (IsOverridableInterface(iid) ||
           global::WinRT.Interop.IID.IID_IInspectable == iid ||
-          global::WinRT.Interop.IID.IID_IWeakReferenceSource == iid)
+          new global::System.Guid("00000038-0000-0000-C000-000000000046") == iid) // IWeakReferenceSource (internal in WinRT.Runtime)
       {
         return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.NotHandled;
       }
@@ -322,7 +322,7 @@ namespace TectonicWinRT
     public override int GetHashCode() => ThisPtr.GetHashCode();
     bool global::WinRT.IWinRTObject.HasUnwrappableNativeObject => true;
     global::WinRT.IObjectReference global::WinRT.IWinRTObject.NativeObject => _inner;
-    protected override bool IsOverridableInterface(in global::System.Guid iid)
+    protected override bool IsOverridableInterface(global::System.Guid iid)
     {
       return base.IsOverridableInterface(iid);
     }
@@ -332,7 +332,7 @@ namespace TectonicWinRT
       // The same interface routing as in TectonicMap.GetInterface.
       if (IsOverridableInterface(iid) ||
           global::WinRT.Interop.IID.IID_IInspectable == iid ||
-          global::WinRT.Interop.IID.IID_IWeakReferenceSource == iid)
+          new global::System.Guid("00000038-0000-0000-C000-000000000046") == iid) // IWeakReferenceSource (internal in WinRT.Runtime)
       {
         return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.NotHandled;
       }

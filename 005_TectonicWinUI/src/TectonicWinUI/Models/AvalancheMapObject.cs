@@ -10,7 +10,7 @@ using LanviTix.WinUI.Core.Models;
 using LanviTix.WinUI.Core.StaticHelpers;
 using LanviTix.WinUI.Core.UIElements;
 using Newtonsoft.Json;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace TectonicWinUI.Models;
 

@@ -2,7 +2,7 @@ using Windows.UI;
 using Acme.Core;
 using Microsoft.UI.Xaml;
 using Newtonsoft.Json.Linq;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using TectonicWinUI.UIElements;
 
 #nullable enable

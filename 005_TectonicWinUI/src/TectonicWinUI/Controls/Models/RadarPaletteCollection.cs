@@ -4,7 +4,6 @@ using Acme.Core;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces;
 using Newtonsoft.Json;
-using TectonicWinUI.Services;
 
 namespace TectonicWinUI.Controls.Models;
 
@@ -101,7 +100,7 @@ public class RadarPaletteCollection : IRadarPaletteCollection
             // Throws for anything outside 0-1, which lands in the catch below.
             percentage = ValidateRange(percentage, true);
             var paletteList = _palettePercents.Value;
-            var (modifiedPercentage, chosenPalette) = FindRelevantPalette(percentage, paletteList);
+            var chosenPalette = FindRelevantPalette(percentage, paletteList);
 
             // Checked after the lookup, so a bad percentage still gets logged even when weather is
             // hidden.

@@ -2,7 +2,7 @@ using Acme.Core;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.UIElements;
 using Newtonsoft.Json;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using Windows.UI;
 using UIElement = Microsoft.UI.Xaml.UIElement;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using LanviTix.WinUI.Core.Interfaces;
-using TectonicWinUI.Common;
 using TectonicWinUI.Controls;
 using Microsoft.UI.Xaml;
 using Newtonsoft.Json;

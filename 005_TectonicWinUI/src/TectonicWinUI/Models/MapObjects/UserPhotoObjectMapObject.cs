@@ -1,5 +1,4 @@
 using LanviTix.WinUI.Core.Interfaces;
-using TectonicWinUI.Common;
 using TectonicWinUI.Controls;
 using Microsoft.UI.Xaml;
 using Newtonsoft.Json;
