@@ -13,15 +13,13 @@ using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using ReactiveUI;
-using ReactiveUI.Binding.Reactive;
-using ReactiveUI.Reactive;
+using ReactiveUI.Binding;
 using LanviTix.Controls.Forecast.ViewModels;
 using LanviTix.Languages;
 using LanviTix.WinUI.Common;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces.Forecast;
 using LanviTix.WinUI.Core.Models.ColorMaps;
-using LanviTix.WinUI.Core.Providers;
 using LanviTix.WinUI.Core.StaticHelpers;
 using SkiaSharp;
 using SkiaSharp.Views.Windows;
@@ -75,7 +73,16 @@ public sealed partial class DayArcTemperatureGradient : UserControl, IActivatabl
     /// The gap is split evenly around the bottom, so the arc starts at 90 + (360 - degrees) / 2:
     /// 115 degrees for the default 310 and 135 degrees for a 270 degree (three quarter) arc.
     /// </summary>
-    private double ArcStartAngle => 90d + (360d - ArcDegrees) / 2;
+    public double ArcStartAngle => 90d + (360d - ArcDegrees) / 2;
+
+    /// <summary>
+    /// The ring's center and radius in layout units, as DrawRing places them, and the forecast's
+    /// whole-hour UTC offset.
+    /// </summary>
+    public double CenterPointX => Math.Min(ActualWidth, ActualHeight) / 2;
+    public double CenterPointY => CenterPointX;
+    public double Radius => Math.Min(ActualWidth, ActualHeight) * ArcDiameterPercentage / 200;
+    public int UtcHourOffset => ViewModel?.UtcOffset.Hours ?? 0;
 
     public string NowTemperature
     {

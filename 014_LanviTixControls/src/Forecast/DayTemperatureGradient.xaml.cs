@@ -9,7 +9,7 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Shapes;
 using Windows.Foundation;
-using Colors = Windows.UI.Colors;
+using Colors = Microsoft.UI.Colors;
 using LanviTix.Controls.Forecast.ViewModels;
 
 namespace LanviTix.Controls.Forecast

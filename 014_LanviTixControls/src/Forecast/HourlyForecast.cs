@@ -4,7 +4,6 @@ using System.Reactive.Disposables;
 using System.Reactive.Disposables.Fluent;
 using LanviTix.Controls.Forecast.ViewModels;
 using LanviTix.Languages;
-using LanviTix.WinUI.Common.Core;
 using CommunityToolkit.Labs.WinUI;
 using CommunityToolkit.WinUI;
 using Microsoft.UI.Dispatching;
@@ -12,7 +11,7 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Media;
-using ReactiveUI.Binding.Reactive;
+using ReactiveUI.Binding;
 
 namespace LanviTix.Controls.Forecast
 {

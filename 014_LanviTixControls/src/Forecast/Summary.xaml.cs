@@ -13,7 +13,7 @@ namespace LanviTix.Controls.Forecast
         /// <summary>
         /// Backing dependency property for ViewModel.
         /// </summary>
-        public static readonly global::Microsoft.UI.Xaml.DependencyProperty ViewModelProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register("ViewModel", typeof(global::LanviTix.Controls.Forecast.ViewModels.ForecastViewModel), typeof(global::LanviTix.Controls.Forecast.ForecastDailyViewer), new global::Microsoft.UI.Xaml.PropertyMetadata(null));
+        public static readonly global::Microsoft.UI.Xaml.DependencyProperty ViewModelProperty = global::Microsoft.UI.Xaml.DependencyProperty.Register("ViewModel", typeof(global::LanviTix.Controls.Forecast.ViewModels.ForecastViewModel), typeof(global::LanviTix.Controls.Forecast.Summary), new global::Microsoft.UI.Xaml.PropertyMetadata(null));
 
         public Summary()
         {

@@ -44,7 +44,7 @@ public sealed partial class TemperatureLabel : UserControl
 
             // The colour uses MeasurementSystemType as it is right now. Changing that property
             // later does not recolour the label until the temperature is set again.
-            Fill = ValueColorMapper.GetBrush(valueAcme, MeasurementSystemType, isWindSpeed: false, MapSource.MapType.Temperature);
+            Fill = ValueColorMapper.GetBrush(valueAcme, MeasurementSystemType, getContrast: false, MapSource.MapType.Temperature);
             // Contrast comes from the same map colour as Fill, so the text follows the background.
             Contrast = ValueColorMapper.GetColor(valueAcme, MeasurementSystemType, false, MapSource.MapType.Temperature).BestTextBrush();
             SetValue(TemperatureProperty, value);

@@ -8,7 +8,6 @@ using Microsoft.Graphics.Canvas.Geometry;
 using Microsoft.UI.Composition;
 using Microsoft.VisualStudio.Threading;
 
-using LanviTix.Controls.Forecast.ControlHelpers;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces.Forecast;
 using LanviTix.WinUI.Core.StaticHelpers;
@@ -247,7 +246,7 @@ public class ArcGraphValueViewModel : ReactiveObject, IGraphValue, IDisposable
             try
             {
                 // A missing hour maps as a temperature of 0.
-                return ValueColorMapper.GetColorString(_hourVm?.Temperature ?? 0d, WinUI.Core.Models.ColorMaps.MapSource.MapType.Wpc, this.MeasurementSystemType);
+                return ValueColorMapper.GetColorString(_hourVm?.Temperature ?? 0d, WinUI.Core.Models.ColorMaps.MapSource.MapType.Temperature, this.MeasurementSystemType);
             }
             catch (Exception)
             {

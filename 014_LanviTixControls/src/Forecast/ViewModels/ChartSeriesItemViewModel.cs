@@ -1,5 +1,5 @@
 using System;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.Controls.Forecast.ViewModels;
 

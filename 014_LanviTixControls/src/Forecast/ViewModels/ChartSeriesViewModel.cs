@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using LanviTix.WinUI.Core.Interfaces;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.Controls.Forecast.ViewModels;
 
