@@ -274,8 +274,8 @@ public static class WebApiCallerService
 
             var response = opType switch
             {
-                PushOpType.Put => await httpClientService.PutAsync(uriString: uriString, content: content, headers: headerList).ConfigureAwait(continueOnCapturedContext: false),
-                PushOpType.Post => await httpClientService.PostAsync(uriString: uriString, content: content, headers: headerList).ConfigureAwait(continueOnCapturedContext: false),
+                PushOpType.Put => await httpClientService.PutAsync(url: uriString, jsonPayload: content, httpRequestHeaderSet: headerList).ConfigureAwait(continueOnCapturedContext: false),
+                PushOpType.Post => await httpClientService.PostAsync(url: uriString, jsonPayload: content, httpRequestHeaderSet: headerList).ConfigureAwait(continueOnCapturedContext: false),
                 _ => throw new InvalidEnumArgumentException(nameof(opType), (int)opType, typeof(PushOpType)),
             };
             // A success with no content falls through to the final BadRequest result, not a

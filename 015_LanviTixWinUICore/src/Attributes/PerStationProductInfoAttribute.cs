@@ -34,6 +34,29 @@ public class PerStationProductInfoAttribute : Attribute
         IsSpanWidthFixed = isSpanWidthFixed;
     }
 
+    /// <summary>
+    /// The form the per-station product members use: the product name is the label, forecast
+    /// (derived) products are listed after the native ones, composite marks a mosaic and
+    /// angle-applicable products support elevations.
+    /// </summary>
+    public PerStationProductInfoAttribute(string Name = "", bool Forecast = false, bool Composite = false, bool AngleApplicable = false,
+        int LonghornProductCode = 0, bool RadarMessageProduct = false, bool IsHydroClass = false)
+        : this(isDerivedProduct: Forecast, englishLabel: Name, isMosaic: Composite, supportsElevation: AngleApplicable)
+    {
+        this.LonghornProductCode = LonghornProductCode;
+        this.RadarMessageProduct = RadarMessageProduct;
+        this.IsHydroClass = IsHydroClass;
+    }
+
+    /// <summary>Product code of the per-station product in the radar feed.</summary>
+    public int LonghornProductCode { get; }
+
+    /// <summary>True if the product comes in a radar message.</summary>
+    public bool RadarMessageProduct { get; }
+
+    /// <summary>True for the hydrometeor classification products.</summary>
+    public bool IsHydroClass { get; }
+
     /// <summary> 
     /// True if the mosaic is a derived product.    
     /// </summary>

@@ -1,11 +1,10 @@
 using Acme.Core.Geo;
 using Microsoft.Extensions.Logging;
-using LanviTix.Extensibility.Extensions;
 using LanviTix.WinUI.Core.Classes.Services;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using Newtonsoft.Json;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -14,7 +13,7 @@ using WinRT;
 
 namespace LanviTix.WinUI.Core.Classes;
 
-public class StationDefinition : ReactiveUI.Reactive.ReactiveObject
+public class StationDefinition : ReactiveUI.ReactiveObject
 {
 	private string? name;
 	private string? type;

@@ -44,9 +44,9 @@ public class BannerStyleToColorConverter : IValueConverter
 
         var id = style switch
         {
-            BannerStyleType.White => targetIsBackground ? "White_Color_Brush" : "Black_Color_Brush",
+            BannerStyleType.Plain => targetIsBackground ? "White_Color_Brush" : "Black_Color_Brush",
             BannerStyleType.Info => targetIsBackground ? "StatusInformationalFillBrush" : "StatusInformationalOnFillBrush",
-            BannerStyleType.Error => targetIsBackground ? "StatusDangerFillBrush" : "StatusDangerOnFillBrush",
+            BannerStyleType.Danger => targetIsBackground ? "StatusDangerFillBrush" : "StatusDangerOnFillBrush",
             BannerStyleType.Warning => targetIsBackground ? "StatusWarningFillBrush" : "StatusWarningOnFillBrush",
             BannerStyleType.Success => targetIsBackground ? "StatusSuccessFillBrush" : "White_Color_Brush",
             _ => targetIsBackground ? "Black_Color_Brush" : "White_Color_Brush"

@@ -13,11 +13,11 @@ public class TemperatureColorConverter : IValueConverter
         // Only whole-number temperature strings count, so "72.5" gives null.
         if (value is CoreHourly hourly && int.TryParse(hourly.Temp, out var temp))
         {
-            // The measurement system comes from the parameter and falls back to us when none is
+            // The measurement system comes from the parameter and falls back to Imperial when none is
             // given.
-            var m_us = parameter is MeasurementSystemType p ? (int)p : (int)MeasurementSystemType.us;
+            var m_us = parameter is MeasurementSystemType p ? (int)p : (int)MeasurementSystemType.Imperial;
             var meas = (MeasurementSystemType)m_us;
-            return ValueColorMapper.GetColorString(temp, ColorMaps.MapSource.MapType.Temperature, meas);
+            return ValueColorMapper.GetColorString(temp, MapSource.MapType.Temperature, meas);
         }
 
         return null;

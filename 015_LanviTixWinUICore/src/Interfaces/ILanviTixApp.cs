@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using Windows.ApplicationModel;
+using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
 using Microsoft.UI.Input;
 using Microsoft.UI.Xaml;
@@ -31,4 +32,11 @@ public interface ILanviTixApp {
     IHost Host { get; }
     void CloseAndExit();
     void SetHost(IHost host);
+
+    /// <summary>
+    /// Builds a view model from the host's services, with the given arguments for the
+    /// constructor parameters the services do not supply.
+    /// </summary>
+    T CreateInstance<T>(params object[] arguments) where T : class
+        => ActivatorUtilities.CreateInstance<T>(Host.Services, arguments);
 }

@@ -3,8 +3,6 @@ using Microsoft.Extensions.Logging.Abstractions;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.IdentityServices;
 using LanviTix.WinUI.Core.Interfaces.Services;
-using LanviTix.WinUI.Core.Services.Rendering;
-using LanviTix.WinUI.Core.Services.UserExperienceServices;
 using LanviTix.WinUI.Core.StaticHelpers;
 using PubfinityWrapper;
 using System;

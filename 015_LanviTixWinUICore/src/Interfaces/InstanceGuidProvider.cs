@@ -1,5 +1,4 @@
 using Acme.Core;
-using Acme.Core.DesignPatterns;
 using Microsoft.Extensions.Logging;
 using System;
 

@@ -31,7 +31,11 @@ namespace LanviTix.WinUI.Core.Ioc {
         protected IocViewModelBase() {
             // The activation block runs on every activation, but the guard lets the one-time setup
             // run only on the first one.
-            this.WhenActivated(disposables => {
+            // The served ReactiveUI hands out a disposal callback rather than a CompositeDisposable,
+            // so the per-activation set is made here and given to it to dispose on deactivation.
+            this.WhenActivated((Action<IDisposable> disposeOnDeactivation) => {
+                var disposables = new CompositeDisposable();
+                disposeOnDeactivation(disposables);
                 if (!_isInitialized)
                 {
                     // One-time subscriptions go into _disposables, which lives until Dispose, and

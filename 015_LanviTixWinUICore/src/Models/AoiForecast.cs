@@ -1,3 +1,4 @@
+using ReactiveUI;
 using Newtonsoft.Json;
 
 

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using ReactiveUI;
-using ReactiveUI.Reactive;
 
 namespace LanviTix.WinUI.Core.Models;
 

@@ -1,10 +1,10 @@
+using Acme.Core;
 using Microsoft.UI.Xaml;
 using LanviTix.WinUI.Core.Classes.ToastPush;
 using LanviTix.WinUI.Core.Enums.ToastPush;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.UIElements;
 using ReactiveUI;
-using ReactiveUI.Reactive;
 using Windows.UI;
 
 namespace LanviTix.WinUI.Core.Models;

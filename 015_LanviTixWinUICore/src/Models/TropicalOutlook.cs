@@ -2,7 +2,6 @@ using System.Collections.ObjectModel;
 using LanviTix.WinUI.Core.Interfaces;
 using Newtonsoft.Json;
 using ReactiveUI;
-using ReactiveUI.Reactive;
 
 namespace LanviTix.WinUI.Core.Models;
 

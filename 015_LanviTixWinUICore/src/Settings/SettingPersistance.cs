@@ -1,11 +1,10 @@
 using Acme.Core;
-using Acme.Core.Extensions;
 using Microsoft.Extensions.Logging;
 using Microsoft.UI.Dispatching;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.StaticHelpers;
 using Newtonsoft.Json;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Collections;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;

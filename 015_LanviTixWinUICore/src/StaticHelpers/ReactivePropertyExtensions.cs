@@ -1,5 +1,5 @@
 using System.Runtime.CompilerServices;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Core.StaticHelpers;
 

@@ -404,7 +404,7 @@ public class DeviceRegistrationService : IDeviceRegistrationService, IDisposable
 
                 (HttpStatusCode Status, string? RawContent) statusAndContent = await WebApiCallerService.TryPushApiJsonDataAsync(
                     _httpClientService,
-                    WebApiCallerService.PushOpType.PutRegister,
+                    WebApiCallerService.PushOpType.Put,
                     _registrationUri,
                     putData,
                     this._userAgent,
@@ -869,7 +869,7 @@ public class DeviceRegistrationService : IDeviceRegistrationService, IDisposable
 
         var statusAndContent = await WebApiCallerService.TryPushApiJsonDataAsync(
             _httpClientService,
-            WebApiCallerService.PushOpType.PutPurchases,
+            WebApiCallerService.PushOpType.Put,
             purchaseUrl,
             postData,
             this._userAgent,

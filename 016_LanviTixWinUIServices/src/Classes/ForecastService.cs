@@ -38,7 +38,7 @@ namespace LanviTix.WinUI.Services.Classes
 
         public async Task<(ForecastV2, string)> GetForecastAsync(MeasurementSystemType measurementSystemType, IPoint location)
         {
-            var msType = measurementSystemType == MeasurementSystemType.Standard ? "metric" : "us";
+            var msType = measurementSystemType == MeasurementSystemType.Metric ? "metric" : "us";
             var forecastUrlWithLocation = UrlManager.FormatForecastQuery(msType, location, _forecastUrl, _language);
             var (dataString, statusCode) = await _httpClientService.GetDataCodeAsync(
                 forecastUrlWithLocation,

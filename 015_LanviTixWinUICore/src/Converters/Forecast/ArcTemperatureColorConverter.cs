@@ -12,10 +12,10 @@ namespace LanviTix.WinUI.Core.Converters.Forecast;
 public class ArcTemperatureColorConverter : IValueConverter {
     public object Convert(object value, Type targetType, object parameter, string language)
     {
-        // The English system is assumed whenever the parameter is missing or of another type.
+        // Imperial is assumed whenever the parameter is missing or of another type.
         var measurementSystem = parameter is MeasurementSystemType param
             ? param
-            : MeasurementSystemType.English;
+            : MeasurementSystemType.Imperial;
 
         // NaN marks a missing temperature and is not sent to the color mapper.
         if (value is GraphValue graphValue && !double.IsNaN(graphValue.Temperature))

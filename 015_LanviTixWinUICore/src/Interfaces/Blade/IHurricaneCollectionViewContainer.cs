@@ -14,5 +14,5 @@ public interface IHurricaneCollectionViewContainer :
 {
 	void Set(List<HistoricalHurricane> historicalHurricanes);
 
-	ICollectionView CollectionView { get; set; }
+	Microsoft.UI.Xaml.Data.ICollectionView CollectionView { get; set; }
 }

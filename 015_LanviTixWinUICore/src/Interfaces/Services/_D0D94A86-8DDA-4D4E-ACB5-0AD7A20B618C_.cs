@@ -42,22 +42,22 @@ namespace LanviTix.WinUI.Core.Interfaces.Services
         /// <summary>
         /// Ctrl+V opens velocity for the station.
         /// </summary>
-        [DefaultMapping(VirtualKey.V, isControl: true)]
+        [DefaultMapping(VirtualKey.V, isCtrlDown: true)]
         PerStationVelocity,
         /// <summary>
         /// Ctrl+R opens reflectivity for the station.
         /// </summary>
-        [DefaultMapping(VirtualKey.R, isControl: true)]
+        [DefaultMapping(VirtualKey.R, isCtrlDown: true)]
         PerStationReflectivity,
         /// <summary>
         /// Ctrl+C opens correlation coefficient for the station.
         /// </summary>
-        [DefaultMapping(VirtualKey.C, isControl: true)]
+        [DefaultMapping(VirtualKey.C, isCtrlDown: true)]
         PerStationCorrelationCoefficient,
         /// <summary>
         /// Ctrl+D opens differential reflectivity for the station.
         /// </summary>
-        [DefaultMapping(VirtualKey.D, isControl: true)]
+        [DefaultMapping(VirtualKey.D, isCtrlDown: true)]
         PerStationDifferentialReflectivity
     }
 

@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 
 using ReactiveUI;
-using ReactiveUI.Reactive;
 
 using System.ComponentModel;
 

@@ -1,11 +1,11 @@
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Core.Models.RoadWeather;
 
 /// <summary>
 /// Each setter raises a change notification only when the new value differs from the old one.
 /// </summary>
-public class LocationSearchResult : ReactiveUI.Reactive.ReactiveObject
+public class LocationSearchResult : ReactiveUI.ReactiveObject
 {
 	private string? _Id;
 

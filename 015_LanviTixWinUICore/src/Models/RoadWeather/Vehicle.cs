@@ -1,5 +1,4 @@
 using ReactiveUI;
-using ReactiveUI.Reactive;
 
 using Acme.Core.Geo;
 using Acme.Core.Geo.Collections;

@@ -5,7 +5,6 @@ using LanviTix.WinUI.Core.Interfaces;
 using Newtonsoft.Json;
 
 using ReactiveUI;
-using ReactiveUI.Reactive;
 
 
 using WinRT;

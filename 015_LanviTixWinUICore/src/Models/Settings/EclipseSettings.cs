@@ -1,5 +1,5 @@
 using Newtonsoft.Json;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Core.Models.Settings;
 

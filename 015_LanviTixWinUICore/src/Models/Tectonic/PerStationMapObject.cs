@@ -1,6 +1,5 @@
 using GeoJSON.Net.Geometry;
 using LanviTix.WinUI.Core.Interfaces;
-using LanviTix.WinUI.Core.Singletons;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Windows.Foundation;

@@ -1,5 +1,5 @@
 using Newtonsoft.Json;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Collections.ObjectModel;
 
 namespace LanviTix.WinUI.Core.Models.Video;

@@ -1,5 +1,5 @@
 using Newtonsoft.Json;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -411,11 +411,6 @@ public class Gallery<T> where T : IVideoEntryBase
 			return _First;
 		}
 	}
-}
-
-public interface IGalleryContainer<T> where T : IVideoEntryBase
-{
-	public Gallery<T> Gallery { get; set; }
 }
 
 public class VideoInformation : VideoInformationGeneric<Featured> { }

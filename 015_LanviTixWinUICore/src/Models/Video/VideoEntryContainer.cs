@@ -1,11 +1,11 @@
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Core.Models.Video;
 
 /// <summary>
 /// Wraps one entry together with the logger, user agent and tap command its view needs.
 /// </summary>
-public class VideoEntryContainer : ReactiveUI.Reactive.ReactiveObject
+public class VideoEntryContainer : ReactiveUI.ReactiveObject
 {
     private VideoEntry _VideoEntry;
 

@@ -1,3 +1,4 @@
+using ReactiveUI;
 using Newtonsoft.Json;
 
 namespace LanviTix.WinUI.Core.Models.Webhook

@@ -1,3 +1,4 @@
+using ReactiveUI;
 using LanviTix.WinUI.Core.Enums.Webhook;
 using Newtonsoft.Json;
 

@@ -1,3 +1,4 @@
+using ReactiveUI;
 using System.Collections.Generic;
 
 using LanviTix.WinUI.Core.Enums.Webhook;

@@ -1,3 +1,4 @@
+using ReactiveUI;
 using System.Collections.Generic;
 
 using Acme.Core.Geo.Helpers.JsonConversion;

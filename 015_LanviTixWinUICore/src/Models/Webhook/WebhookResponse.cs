@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Collections.Generic;
 using LanviTix.WinUI.Core.Enums.Webhook;
 using LanviTix.WinUI.Core.Interfaces.Webhook;

@@ -7,7 +7,7 @@ using LanviTix.WinUI.Core.Models;
 using LanviTix.WinUI.Core.Models.Alerts;
 using LanviTix.WinUI.Core.UIElements;
 
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

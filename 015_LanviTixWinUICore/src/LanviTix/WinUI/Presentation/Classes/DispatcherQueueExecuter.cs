@@ -3,6 +3,7 @@ using Microsoft.UI.Dispatching;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Presentation;
 using Windows.Foundation;
+using ITimer = LanviTix.WinUI.Core.Interfaces.Presentation.ITimer;
 
 namespace LanviTix.WinUI.Presentation.Classes
 {

@@ -186,7 +186,7 @@ public class HurricanesV3PageVM : MapObjectDetailPageVM<HurricaneV3>
         if (kphValue.HasValue)
         {
             var newKphValue = kphValue.Value;
-            if (TectonicSettings.MeasurementSystem == MeasurementSystemType.English)
+            if (TectonicSettings.MeasurementSystem == MeasurementSystemType.Imperial)
             {
                 // The cast truncates rather than rounds. For example, 100 kph gives 62.1371, which
                 // shows as "62 Mph".
@@ -205,7 +205,7 @@ public class HurricanesV3PageVM : MapObjectDetailPageVM<HurricaneV3>
         if (kmValue.HasValue)
         {
             var newKmValue = kmValue.Value;
-            if (TectonicSettings.MeasurementSystem == MeasurementSystemType.English)
+            if (TectonicSettings.MeasurementSystem == MeasurementSystemType.Imperial)
             {
                 // The cast truncates. For example, 250 km gives 155.34, which shows as "155 Mi".
                 return $"{(int)(newKmValue * 0.621371f)} Mi";
@@ -236,7 +236,7 @@ public class HurricanesV3PageVM : MapObjectDetailPageVM<HurricaneV3>
         if (pressureMbValue.HasValue)
         {
             var newMbValue = pressureMbValue.Value;
-            if (TectonicSettings.MeasurementSystem == MeasurementSystemType.English)
+            if (TectonicSettings.MeasurementSystem == MeasurementSystemType.Imperial)
             {
                 // The value is the same in both systems; only the unit label differs.
                 return pressureMbValue.ToString() + " Mb";

@@ -58,7 +58,7 @@ public partial class WeatherChatBotDefaultPageVM : BladePageVM
 			StringBuilder uriString = new StringBuilder(_uriBase);
 			// The installation id is appended unescaped.
 			uriString.AppendFormat("{0}{1}", _userIdParam, ClientSettings.AppInstallationId);
-			uriString.AppendFormat("{0}{1}", _unitsParam, (TectonicSettings.MeasurementSystem == Core.MeasurementSystemType.US ? "us" : "si"));
+			uriString.AppendFormat("{0}{1}", _unitsParam, (TectonicSettings.MeasurementSystem == Core.MeasurementSystemType.Imperial ? "us" : "si"));
 
 			// The device's live fix wins; the saved current location is used only when there is no
 			// fix.
