@@ -19,7 +19,7 @@ namespace LanviTix.Extension.LocationFeed
         private readonly Action<string>? _log;
         private readonly Timer _staleTimer;
         private ILocationSourceProvider? _source;
-        private ExternalLocationFeedState _state = ExternalLocationFeedState.Off;
+        private ExternalLocationFeedState _state = ExternalLocationFeedState.Disabled;
         private IPoint? _current;
         private double? _currentHeading;
         private DateTimeOffset? _lastPositionReceivedUtc;
@@ -125,7 +125,7 @@ namespace LanviTix.Extension.LocationFeed
             }
 
             DisarmStaleTimer();
-            SetState(ExternalLocationFeedState.Off);
+            SetState(ExternalLocationFeedState.Disabled);
         }
 
         private void OnFixReceived(object? sender, LocationFix fix)
@@ -135,8 +135,8 @@ namespace LanviTix.Extension.LocationFeed
             _lastPositionReceivedUtc = DateTimeOffset.UtcNow;
 
             // Each fix also lifts Stale or InvalidSelection back to Active.
-            if (_state != ExternalLocationFeedState.Active)
-                SetState(ExternalLocationFeedState.Active);
+            if (_state != ExternalLocationFeedState.Connected)
+                SetState(ExternalLocationFeedState.Connected);
 
             // Every fix restarts the one-shot timer, so Stale fires only after a full timeout with
             // no fix.
@@ -149,7 +149,7 @@ namespace LanviTix.Extension.LocationFeed
             Log($"source reported a parse error (feed-mode mismatch): {line}");
             // A parse error does not stop the source; the next good fix switches the state back to
             // Active.
-            SetState(ExternalLocationFeedState.InvalidSelection);
+            SetState(ExternalLocationFeedState.ParseError);
         }
 
         private void OnHeadingReceived(object? sender, double heading)
@@ -195,7 +195,7 @@ namespace LanviTix.Extension.LocationFeed
             {
                 // Only an Active feed turns Stale; Connecting, InvalidSelection and Off are left
                 // as they are.
-                wasActive = _state == ExternalLocationFeedState.Active;
+                wasActive = _state == ExternalLocationFeedState.Connected;
             }
 
             if (wasActive)

@@ -180,11 +180,11 @@ namespace LanviTix.Extension.LocationFeed
         private (CrosswindStatus Status, CrosswindIssue? Issue) Evaluate()
         {
             if (!IsEnabled)
-                return (CrosswindStatus.Inactive, null);
+                return (CrosswindStatus.Disabled, null);
 
             var engaged = _supervisor.EngagedPublishersOf("crosswind");
             if (engaged.Count == 0)
-                return (CrosswindStatus.Starting, null);
+                return (CrosswindStatus.NoPublisher, null);
 
             // A publisher's reported problem outranks any stored report, so stale data is never
             // shown as Active.
@@ -194,16 +194,16 @@ namespace LanviTix.Extension.LocationFeed
                 (PluginRuntimeInfo info, PluginStatusPayload status) = broken.Value;
 
                 return (
-                    CrosswindStatus.WeatherIssue,
+                    CrosswindStatus.Problem,
                     new CrosswindIssue(status.IssueId, status.IssueText, info.PluginId, info.DisplayName));
             }
 
             CrosswindChannelPayload? latest = _latest;
             if (latest is null)
-                return (CrosswindStatus.WaitingForForecast, null);
+                return (CrosswindStatus.Unknown, null);
 
             return (
-                latest.Series.Count == 0 ? CrosswindStatus.OutsideForecast : CrosswindStatus.Active,
+                latest.Series.Count == 0 ? CrosswindStatus.NoCoverage : CrosswindStatus.Ok,
                 null);
         }
 

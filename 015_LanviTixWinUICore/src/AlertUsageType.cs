@@ -8,4 +8,8 @@ public enum AlertUsageType
     None = 0,
     MapPolygons = 1,
     PushNotifications = 2,
+    /// <summary>
+    /// Both uses at once.
+    /// </summary>
+    MapAndPush = MapPolygons | PushNotifications,
 }

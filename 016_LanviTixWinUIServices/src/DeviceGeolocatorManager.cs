@@ -40,7 +40,7 @@ namespace LanviTix.WinUI.Services
         private readonly IWinUISyncProvider _syncProvider = syncProvider;
         private readonly INetworkMonitor _networkMonitor = networkMonitor;
         private readonly IExternalLocationFeed _externalLocationFeed = externalLocationFeed;
-        private ExternalLocationFeedState _externalLocationState = ExternalLocationFeedState.Idle;
+        private ExternalLocationFeedState _externalLocationState = ExternalLocationFeedState.Disabled;
         private readonly CompositeDisposable _disposables = new();
         private bool _geolocatorNotUpdating = true;
         #endregion
@@ -487,8 +487,8 @@ namespace LanviTix.WinUI.Services
         // so Windows Location Services stay authoritative.
         private bool IsExternalLocationActive =>
             _externalLocationFeed.State == ExternalLocationFeedState.Connected ||
-            _externalLocationFeed.State == ExternalLocationFeedState.Timeout ||
-            _externalLocationFeed.State == ExternalLocationFeedState.SensorMissing;
+            _externalLocationFeed.State == ExternalLocationFeedState.Stale ||
+            _externalLocationFeed.State == ExternalLocationFeedState.ParseError;
 
         private void OnExternalPositionReceived(object? sender, IPoint position)
         {
@@ -538,7 +538,7 @@ namespace LanviTix.WinUI.Services
                 {
                     // The external feed takes over heading whenever it is not idle,
                     // overriding the device compass.
-                    if (_externalLocationFeed.State == ExternalLocationFeedState.Idle)
+                    if (_externalLocationFeed.State == ExternalLocationFeedState.Disabled)
                         return;
 
                     TectonicSettings.SetHeading(heading);
@@ -553,7 +553,7 @@ namespace LanviTix.WinUI.Services
         private void OnDeviceHeadingChanged(double? heading)
         {
             // The external feed has heading priority whenever it is connected.
-            if (_externalLocationFeed.State != ExternalLocationFeedState.Idle)
+            if (_externalLocationFeed.State != ExternalLocationFeedState.Disabled)
                 return;
 
             // Unusable readings, including null, are dropped here, so the Value access below never
@@ -585,7 +585,7 @@ namespace LanviTix.WinUI.Services
                         if (point != null)
                             UpdateCurrentLocationPreciselyToThisPoint(point);
                     }
-                    else if (state == ExternalLocationFeedState.Timeout || state == ExternalLocationFeedState.SensorMissing)
+                    else if (state == ExternalLocationFeedState.Stale || state == ExternalLocationFeedState.ParseError)
                     {
                         // The last known position continues to be used.
                         Logger.Log($"External location feed has no usable data (state {state}); keeping last known position", LogLevel.Warning);

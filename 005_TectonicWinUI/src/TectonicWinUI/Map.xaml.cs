@@ -188,7 +188,7 @@ public sealed partial class Map: UserControl,IDisposable,IMapImageGenerator
 
         // A single per station object hit selects that station
         _mapDelegate.GraphicEventObservable
-            .Where(ge => ge.eventType == GraphicEventType.Click
+            .Where(ge => ge.eventType == GraphicEventType.Tapped
                          && ge.mapObjects.Count() == 1
                          && ge.mapObjects.First() is PerStationMapObject)
             .Subscribe(ge => _techSettings.SelectedStation = ge.mapObjects.First() as PerStationMapObject)

@@ -343,7 +343,7 @@ public partial class MapDelegate : ReactiveObject, TectonicMapDelegate, IDisposa
         }
 
         var rawJson = rawJsonIn;
-        this.GraphicEventOnNext(GraphicEventType.RightClick, rawJson);
+        this.GraphicEventOnNext(GraphicEventType.RightTapped, rawJson);
     }
 
     /// <summary>
@@ -1795,19 +1795,19 @@ public partial class MapDelegate
 
         var label = ret switch
                     {
-                        HydroClassType.Biological => "Biological",
-                        HydroClassType.GroundClutter => "Ground Clutter",
-                        HydroClassType.IceCrystals => "Ice Crystal",
-                        HydroClassType.DrySnow => "Dry Snow",
-                        HydroClassType.WetSnow => "Wet Snow",
-                        HydroClassType.LightModerateRain => "Light-Mod Rain",
-                        HydroClassType.HeavyRain => "Heavy Rain",
-                        HydroClassType.BigDrops => "Big Drops",
-                        HydroClassType.Graupel => "Graupel",
-                        HydroClassType.HailOrRain => "Hail/Rain",
-                        HydroClassType.LargeHail => "Large Hail",
-                        HydroClassType.GiantHail => "Giant Hail",
-                        HydroClassType.Unknown => "Unknown",
+                        HydroClassType.biological => "Biological",
+                        HydroClassType.anomalous => "Ground Clutter",
+                        HydroClassType.ice => "Ice Crystal",
+                        HydroClassType.dry_snow => "Dry Snow",
+                        HydroClassType.wet_snow => "Wet Snow",
+                        HydroClassType.light_moderate_rain => "Light-Mod Rain",
+                        HydroClassType.heavy_rain => "Heavy Rain",
+                        HydroClassType.big_rain => "Big Drops",
+                        HydroClassType.graupel => "Graupel",
+                        HydroClassType.hail_poss_rain => "Hail/Rain",
+                        HydroClassType.large_hail => "Large Hail",
+                        HydroClassType.giant_hail => "Giant Hail",
+                        HydroClassType.unknown => "Unknown",
                         _ => "N/A",
                     };
 

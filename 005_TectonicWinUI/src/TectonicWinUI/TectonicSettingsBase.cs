@@ -1493,17 +1493,17 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
             // stores 0, which also reads as RadarPlus1Hr.
             return iap1or2 switch
             {
-                < 2 => ConusWeatherProductType.RadarPlus1Hr,
-                _ => ConusWeatherProductType.WindswathOnly
+                < 2 => ConusWeatherProductType.Default,
+                _ => ConusWeatherProductType.WetPatch
             };
         }
         set
         {
-            if (value == ConusWeatherProductType.RadarPlus1Hr)
+            if (value == ConusWeatherProductType.Default)
             {
                 kRouteWx2DataSourceVersion = 0;
             }
-            else if (value == ConusWeatherProductType.WindswathOnly)
+            else if (value == ConusWeatherProductType.WetPatch)
             {
                 kRouteWx2DataSourceVersion = 2;
             }

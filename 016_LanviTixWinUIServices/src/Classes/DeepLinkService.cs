@@ -136,7 +136,7 @@ namespace LanviTix.WinUI.Services.Classes
                             if (!IsGeneralMessageDeepLinkTargetType() &&
                                 ContainsInvalidUriQueryParam())
                             {
-                                DeepLinkTarget = DeepLinkTargetType.InvalidUri;
+                                DeepLinkTarget = DeepLinkTargetType.InvalidUrlParameter;
                             }
                         }
 
@@ -166,12 +166,12 @@ namespace LanviTix.WinUI.Services.Classes
             var first = segments[0];
 
             if (first.Equals("forecast", StringComparison.OrdinalIgnoreCase))
-                return DeepLinkTargetType.Forecasts;
+                return DeepLinkTargetType.Forecast;
 
             if (first.Equals("help", StringComparison.OrdinalIgnoreCase))
             {
                 if (segments.Length >= 2 && segments[1].Equals("diagnosticreport", StringComparison.OrdinalIgnoreCase))
-                    return DeepLinkTargetType.HelpDiagnosticReport;
+                    return DeepLinkTargetType.Diagnostic;
                 return DeepLinkTargetType.Help;
             }
 
@@ -186,7 +186,7 @@ namespace LanviTix.WinUI.Services.Classes
                     segments[2].Equals("activate", StringComparison.OrdinalIgnoreCase))
                 {
                     _parameters["id"] = segments[3];
-                    return DeepLinkTargetType.OrbitalSatellite;
+                    return DeepLinkTargetType.OrbitalActivate;
                 }
 
                 // layers/outlooks/spc/{day}/{type}
@@ -196,7 +196,7 @@ namespace LanviTix.WinUI.Services.Classes
                 {
                     _parameters["day"] = segments[3];
                     _parameters["type"] = segments[4];
-                    return DeepLinkTargetType.SpcOutlook;
+                    return DeepLinkTargetType.SpcOutlook_Layer;
                 }
 
                 // layers/streams/so/{camera_name}
@@ -205,7 +205,7 @@ namespace LanviTix.WinUI.Services.Classes
                     segments[2].Equals("so", StringComparison.OrdinalIgnoreCase))
                 {
                     _parameters["camera_name"] = segments[3];
-                    return DeepLinkTargetType.StormObserver;
+                    return DeepLinkTargetType.MapObjectDetails_StreamologyCamera;
                 }
 
                 // layers/streams/ss/{identity}
@@ -218,7 +218,7 @@ namespace LanviTix.WinUI.Services.Classes
                     if (rawSegments.Length == 4 && !string.IsNullOrEmpty(rawSegments[3]))
                     {
                         _parameters["streamer_identity"] = rawSegments[3];
-                        return DeepLinkTargetType.StormChasers;
+                        return DeepLinkTargetType.MapObjectDetails_StormChaserVideo;
                     }
                     return DeepLinkTargetType.None;
                 }
@@ -229,7 +229,7 @@ namespace LanviTix.WinUI.Services.Classes
                     segments[2].Equals("details", StringComparison.OrdinalIgnoreCase))
                 {
                     _parameters["id"] = segments[3];
-                    return DeepLinkTargetType.AvalancheDetail;
+                    return DeepLinkTargetType.MapObjectDetails_Avalanche;
                 }
                 // layers/metnotes/details/{id}
                 if (segments.Length == 4 &&
@@ -237,7 +237,7 @@ namespace LanviTix.WinUI.Services.Classes
                     segments[2].Equals("details", StringComparison.OrdinalIgnoreCase))
                 {
                     _parameters["id"] = segments[3];
-                    return DeepLinkTargetType.MeteorologicalNoteDetail;
+                    return DeepLinkTargetType.MapObjectDetails_MeteorologyNote;
                 }
                 // layers/earthquakes/details?url=
                 if (segments.Length == 3 &&
@@ -248,7 +248,7 @@ namespace LanviTix.WinUI.Services.Classes
                     // resolves to None, not to a fallback screen.
                     if (!_parameters.TryGetValue("url", out var url) || string.IsNullOrWhiteSpace(url))
                         return DeepLinkTargetType.None;
-                    return DeepLinkTargetType.EarthquakeDetail;
+                    return DeepLinkTargetType.MapObjectDetails_Earthquake;
                 }
                 // layers/mesoscalediscussions/details?url=
                 if (segments.Length == 3 &&
@@ -257,7 +257,7 @@ namespace LanviTix.WinUI.Services.Classes
                 {
                     if (!_parameters.TryGetValue("url", out var url) || string.IsNullOrWhiteSpace(url))
                         return DeepLinkTargetType.None;
-                    return DeepLinkTargetType.MesoscaleDiscussionDetail;
+                    return DeepLinkTargetType.MapObjectDetails_MesoscaleDiscussion;
                 }
                 // layers/weatheralerts/details?url=
                 if (segments.Length == 3 &&
@@ -266,7 +266,7 @@ namespace LanviTix.WinUI.Services.Classes
                 {
                     if (!_parameters.TryGetValue("url", out var url) || string.IsNullOrWhiteSpace(url))
                         return DeepLinkTargetType.None;
-                    return DeepLinkTargetType.WeatherAlertDetail;
+                    return DeepLinkTargetType.MapObjectDetails_WeatherAlerts;
                 }
                 // layers/tropical/cyclones/active/details?url=&v=3
                 if (rawSegments.Length == 5 &&
@@ -282,12 +282,12 @@ namespace LanviTix.WinUI.Services.Classes
                     if (!_parameters.TryGetValue("v", out var v) ||
                         !int.TryParse(v, out var version) ||
                         version < 3)
-                        return DeepLinkTargetType.MalformedUri;
+                        return DeepLinkTargetType.InvalidUrlParameter;
                     if (version > 3)
-                        return DeepLinkTargetType.UnknownUri;
+                        return DeepLinkTargetType.UpdateRequired;
                     if (!_parameters.TryGetValue("url", out var url) || string.IsNullOrWhiteSpace(url))
-                        return DeepLinkTargetType.MalformedUri;
-                    return DeepLinkTargetType.TropicalCycloneActiveDetail;
+                        return DeepLinkTargetType.InvalidUrlParameter;
+                    return DeepLinkTargetType.MapObjectDetails_TropicalCyclones;
                 }
                 // layers/poweroutages/details?url=&v=1
                 if (rawSegments.Length == 3 &&
@@ -297,12 +297,12 @@ namespace LanviTix.WinUI.Services.Classes
                     if (!_parameters.TryGetValue("v", out var v) ||
                         !int.TryParse(v, out var version) ||
                         version < 1)
-                        return DeepLinkTargetType.MalformedUri;
+                        return DeepLinkTargetType.InvalidUrlParameter;
                     if (version > 1)
-                        return DeepLinkTargetType.UnknownUri;
+                        return DeepLinkTargetType.UpdateRequired;
                     if (!_parameters.TryGetValue("url", out var url) || string.IsNullOrWhiteSpace(url))
-                        return DeepLinkTargetType.MalformedUri;
-                    return DeepLinkTargetType.PowerOutageDetail;
+                        return DeepLinkTargetType.InvalidUrlParameter;
+                    return DeepLinkTargetType.MapObjectDetails_Poweroutages;
                 }
                 // layers/wildfires/details?url=&v=5
                 if (rawSegments.Length == 3 &&
@@ -315,16 +315,16 @@ namespace LanviTix.WinUI.Services.Classes
                     if (!_parameters.TryGetValue("v", out var v) ||
                         !int.TryParse(v, out var version) ||
                         version < WildfireDeepLinkVersion)
-                        return DeepLinkTargetType.MalformedUri;
+                        return DeepLinkTargetType.InvalidUrlParameter;
                     if (version > WildfireDeepLinkVersion)
-                        return DeepLinkTargetType.UnknownUri;
+                        return DeepLinkTargetType.UpdateRequired;
                     if (!_parameters.TryGetValue("url", out var url) || string.IsNullOrWhiteSpace(url))
-                        return DeepLinkTargetType.MalformedUri;
-                    return DeepLinkTargetType.WildfireDetail;
+                        return DeepLinkTargetType.InvalidUrlParameter;
+                    return DeepLinkTargetType.MapObjectDetails_Wildfire;
                 }
                 // Any "layers" path that no specific route claims, including bare "layers", opens
                 // the layer list rather than returning None.
-                return DeepLinkTargetType.LayersList;
+                return DeepLinkTargetType.Layers;
             }
             if (first.Equals("maptype", StringComparison.OrdinalIgnoreCase) ||
                 first.Equals("maps", StringComparison.OrdinalIgnoreCase))
@@ -339,14 +339,14 @@ namespace LanviTix.WinUI.Services.Classes
                     // "my" is tested before the id is captured, so photos/my is never read as a
                     // photo id.
                     if (segments[1].Equals("my", StringComparison.OrdinalIgnoreCase))
-                        return DeepLinkTargetType.MyPhotos;
+                        return DeepLinkTargetType.PhotosMy;
 
                     // photos/{id}/...
                     _parameters["id"] = segments[1];
                     if (segments.Length >= 3 && segments[2].Equals("comments", StringComparison.OrdinalIgnoreCase))
                         return DeepLinkTargetType.PhotoComments;
 
-                    return DeepLinkTargetType.Photo;
+                    return DeepLinkTargetType.PhotoDetail;
                 }
                 return DeepLinkTargetType.Photos;
             }
@@ -357,9 +357,9 @@ namespace LanviTix.WinUI.Services.Classes
                 if (segments.Length >= 2)
                 {
                     _parameters["id"] = segments[1];
-                    return DeepLinkTargetType.Video;
+                    return DeepLinkTargetType.VideoDetail;
                 }
-                return DeepLinkTargetType.Videos;
+                return DeepLinkTargetType.Video;
             }
 
             if (first.Equals("webvideos", StringComparison.OrdinalIgnoreCase))
@@ -367,7 +367,7 @@ namespace LanviTix.WinUI.Services.Classes
                 if (segments.Length >= 2)
                 {
                     _parameters["id"] = segments[1];
-                    return DeepLinkTargetType.WebVideo;
+                    return DeepLinkTargetType.WebVideos;
                 }
                 // Unlike photos and videos, a bare "webvideos" with no id is not a link target.
                 return DeepLinkTargetType.None;
@@ -377,7 +377,7 @@ namespace LanviTix.WinUI.Services.Classes
                 return DeepLinkTargetType.Share;
 
             if (first.Equals("weatherloops", StringComparison.OrdinalIgnoreCase))
-                return DeepLinkTargetType.Weatherloops;
+                return DeepLinkTargetType.WeatherLoops;
 
             if (first.Equals("perstation", StringComparison.OrdinalIgnoreCase))
                 return DeepLinkTargetType.PerStation;

@@ -123,7 +123,7 @@ namespace LanviTix.WinUI.Services.Classes
 
         private void ProcessKeyDown(InputKeyboardSource s, Microsoft.UI.Input.KeyEventArgs e)
         {
-            var eventSneakPeakKey = KeyboardInputArgs.GetInputInfo(e, KeyEventType.Key_Down);
+            var eventSneakPeakKey = KeyboardInputArgs.GetInputInfo(e, KeyEventType.KeyDown);
             // Only the most recent key-down is kept. A key-up takes it and clears it, so each
             // key-down pairs with at most one key-up. A second key-up with no new key-down gets
             // null.
@@ -133,7 +133,7 @@ namespace LanviTix.WinUI.Services.Classes
 
         private void ProcessKeyUp(InputKeyboardSource s, Microsoft.UI.Input.KeyEventArgs e)
         {
-            var eventKey = KeyboardInputArgs.GetInputInfo(e, KeyEventType.Key_Up);
+            var eventKey = KeyboardInputArgs.GetInputInfo(e, KeyEventType.KeyUp);
             _keyEventSubject.OnNext(eventKey);
             var eventSneakPeakKey = Interlocked.Exchange(ref _lastKeyEvent, null);
             ProcessKeyPress(eventKey, eventSneakPeakKey);

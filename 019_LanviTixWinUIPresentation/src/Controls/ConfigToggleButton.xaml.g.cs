@@ -9,7 +9,7 @@ namespace LanviTix.WinUI.Presentation.Controls
             this.InitializeComponent();
             this.TextBlockStyle = LanviTix.WinUI.Common.Helpers.ResourceHelper.GetResource<Microsoft.UI.Xaml.Style>(this, "LanviTixTitle3TextBlockStyle");
             this.ViewModel = new LanviTix.WinUI.Presentation.ViewModels.Controls.ConfigToggleButtonVM(this.Button1);
-            LanviTix.WinUI.Common.Helpers.BindHelper.BindProperties<ConfigToggleButton, LanviTix.WinUI.Presentation.ViewModels.Controls.ConfigToggleButtonVM, ConfigToggleButton, LanviTix.WinUI.Presentation.ViewModels.Controls.ConfigToggleButtonVM>(this, this.ViewModel, true, LanviTix.WinUI.Common.Helpers.BindHelperInitValueType.BindingContent);
+            LanviTix.WinUI.Common.Helpers.BindHelper.BindProperties<ConfigToggleButton, LanviTix.WinUI.Presentation.ViewModels.Controls.ConfigToggleButtonVM, ConfigToggleButton, LanviTix.WinUI.Presentation.ViewModels.Controls.ConfigToggleButtonVM>(this, this.ViewModel, true, LanviTix.WinUI.Common.Helpers.BindHelperInitValueType.DepObjToVm);
 
             this.RegisterPropertyChangedCallback(global::Microsoft.UI.Xaml.Automation.AutomationProperties.AutomationIdProperty,
                 new global::Microsoft.UI.Xaml.DependencyPropertyChangedCallback((_, _) => this.ApplyAutomationIds()));

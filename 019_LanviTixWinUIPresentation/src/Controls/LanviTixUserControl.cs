@@ -235,7 +235,7 @@ public abstract class LanviTixUserControl : UserControl, INotifyPropertyChanged
         // pair again. The type comes from the runtime control type, so each derived control binds
         // against its own view model type.
         var bindHandlerGeneric = bindPropertiesMethod.MakeGenericMethod(typeof(LanviTixUserControl), type, typeof(LanviTixUserControl), type);
-        bindHandlerGeneric.Invoke(null, [this, ControlViewModel, true, BindHelperInitValueType.TargetValue]);
+        bindHandlerGeneric.Invoke(null, [this, ControlViewModel, true, BindHelperInitValueType.DepObjToVm]);
     }
 
     public ILanviTixViewModel? ControlViewModel

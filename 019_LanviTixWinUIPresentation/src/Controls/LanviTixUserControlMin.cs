@@ -111,7 +111,7 @@ public abstract class LanviTixUserControlMin<T> : UserControl, INotifyPropertyCh
 
     void BindProperties()
     {
-        BindHelper.BindProperties(this, ViewModel, true, BindHelperInitValueType.FromSource);
+        BindHelper.BindProperties(this, ViewModel, true, BindHelperInitValueType.VmToDepObj);
     }
     /// <summary>
     /// A null value is ignored. The view model is updated only after it exists.

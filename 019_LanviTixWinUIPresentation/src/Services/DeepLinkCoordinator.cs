@@ -109,7 +109,7 @@ public sealed class DeepLinkCoordinator : ReactiveObject, IDisposable
                 _commandBarVM.IsForecastToggleButtonChecked = true;
                 _deepLinkService.WasHandled = true;
                 break;
-            case DeepLinkTargetType.Setting:
+            case DeepLinkTargetType.Settings:
             case DeepLinkTargetType.CheckForUpdate:
                 _commandBarVM.IsAppSettingsToggleButtonChecked = true;
                 break;
@@ -117,7 +117,7 @@ public sealed class DeepLinkCoordinator : ReactiveObject, IDisposable
                 _commandBarVM.IsAppSettingsToggleButtonChecked = true;
                 _deepLinkService.WasHandled = true;
                 break;
-            case DeepLinkTargetType.Layer:
+            case DeepLinkTargetType.Layers:
                 TryApplyLayerDeepLink(_deepLinkService);
                 _deepLinkService.WasHandled = true;
                 break;
@@ -125,7 +125,7 @@ public sealed class DeepLinkCoordinator : ReactiveObject, IDisposable
                 _commandBarVM.IsMapTypeToggleButtonChecked = true;
                 _deepLinkService.WasHandled = true;
                 break;
-            case DeepLinkTargetType.Upload:
+            case DeepLinkTargetType.Photos:
                 if (_commandBarVM.IsUploadToggleButtonVisibility == Microsoft.UI.Xaml.Visibility.Visible)
                     _commandBarVM.IsUploadToggleButtonChecked = true;
                 _deepLinkService.WasHandled = true;
@@ -139,45 +139,45 @@ public sealed class DeepLinkCoordinator : ReactiveObject, IDisposable
                     _commandBarVM.IsShareToggleButtonChecked = true;
                 _deepLinkService.WasHandled = true;
                 break;
-            case DeepLinkTargetType.Camera:
+            case DeepLinkTargetType.MapObjectDetails_StreamologyCamera:
                 {
                     var cameraName = _deepLinkService.Parameters["camera_name"];
                     await TryCreateCameraMapObjectFromNameAsync(cameraName);
                     _deepLinkService.WasHandled = true;
                     break;
                 }
-            case DeepLinkTargetType.Avalanche:
+            case DeepLinkTargetType.MapObjectDetails_Avalanche:
                 {
                     var avalancheId = _deepLinkService.Parameters["id"];
                     await TryCreateAvalancheMapObjectFromIdAsync(avalancheId);
                     _deepLinkService.WasHandled = true;
                     break;
                 }
-            case DeepLinkTargetType.Stormchaser:
+            case DeepLinkTargetType.MapObjectDetails_StormChaserVideo:
                 {
                     await TryCreateStormChaserVideoMOFromStreamerIdentityAsync();
                     _deepLinkService.WasHandled = true;
                     break;
                 }
-            case DeepLinkTargetType.Earthquake:
+            case DeepLinkTargetType.MapObjectDetails_Earthquake:
                 {
                     await TryCreateEarthquakeAsync();
                     _deepLinkService.WasHandled = true;
                     break;
                 }
-            case DeepLinkTargetType.Mesoscale:
+            case DeepLinkTargetType.MapObjectDetails_MesoscaleDiscussion:
                 {
                     await TryOpenMesoscaleDiscussionDetailAsync();
                     _deepLinkService.WasHandled = true;
                     break;
                 }
-            case DeepLinkTargetType.MeteorologyNote:
+            case DeepLinkTargetType.MapObjectDetails_MeteorologyNote:
                 {
                     await TryOpenMeteorologyNoteDetailAsync();
                     _deepLinkService.WasHandled = true;
                     break;
                 }
-            case DeepLinkTargetType.Spc:
+            case DeepLinkTargetType.SpcOutlook_Layer:
                 {
                     _messenger.Send(new BladeNavigationMessage(BladeSectionType.Layers, typeof(SpcOutlookPage), _deepLinkService.Parameters));
                     _deepLinkService.WasHandled = true;
@@ -189,19 +189,19 @@ public sealed class DeepLinkCoordinator : ReactiveObject, IDisposable
                     _deepLinkService.WasHandled = true;
                     break;
                 }
-            case DeepLinkTargetType.Weathertilt:
+            case DeepLinkTargetType.MapObjectDetails_WeatherAlerts:
                 await TryCreateWeatherAlertsAsync();
                 _deepLinkService.WasHandled = true;
                 break;
-            case DeepLinkTargetType.Hurricane:
+            case DeepLinkTargetType.MapObjectDetails_TropicalCyclones:
                 await TryCreateTropicalCyclonesAsync();
                 _deepLinkService.WasHandled = true;
                 break;
-            case DeepLinkTargetType.Poweroutage:
+            case DeepLinkTargetType.MapObjectDetails_Poweroutages:
                 await TryCreatePoweroutageAsync();
                 _deepLinkService.WasHandled = true;
                 break;
-            case DeepLinkTargetType.Wildfire:
+            case DeepLinkTargetType.MapObjectDetails_Wildfire:
                 await TryOpenWildfireDetailAsync();
                 _deepLinkService.WasHandled = true;
                 break;
@@ -209,7 +209,7 @@ public sealed class DeepLinkCoordinator : ReactiveObject, IDisposable
                 await _presenter.ShowContentUnavailableAsync();
                 _deepLinkService.WasHandled = true;
                 break;
-            case DeepLinkTargetType.NotRecognized:
+            case DeepLinkTargetType.UpdateRequired:
                 await _presenter.ShowUpdateRequiredAsync();
                 _deepLinkService.WasHandled = true;
                 break;

@@ -508,7 +508,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels
 		private void HookUpGraphicEventObservables()
 		{
 			GraphicEventObservable
-				.Where(mouseEvent => mouseEvent.eventType == GraphicEventType.MouseTap)
+				.Where(mouseEvent => mouseEvent.eventType == GraphicEventType.Tapped)
 				.Subscribe(mouseTap =>
 				{
 					// With several tapped objects, road forecast objects are dropped. With a

@@ -31,7 +31,7 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
         _remoteConfigService = remoteConfigService;
         _appSettings = appSettings;
         _commandBarVM = commandBarVM;
-        MapAlerts = new MapPushAlerts(AlertUsageType.Map, this, this, logger, stringResourceObtainer);
+        MapAlerts = new MapPushAlerts(AlertUsageType.MapPolygons, this, this, logger, stringResourceObtainer);
         PushAlerts = new PushAlerts(this, this, logger, stringResourceObtainer);
         // Requires Application.Current to be a LanviTixApp; any other application type makes this
         // cast throw while the object is being built.
@@ -231,7 +231,7 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
 
     public CrosswindSpeedUnit CrosswindSpeedUnit
     {
-        get => (CrosswindSpeedUnit)GetSettingWithDefault(nameof(CrosswindSpeedUnit), (int)CrosswindSpeedUnit.Knot);
+        get => (CrosswindSpeedUnit)GetSettingWithDefault(nameof(CrosswindSpeedUnit), (int)CrosswindSpeedUnit.Knots);
         set => SetSetting(nameof(CrosswindSpeedUnit), (int)value);
     }
 

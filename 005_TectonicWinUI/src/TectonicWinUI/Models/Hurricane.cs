@@ -234,7 +234,7 @@ namespace TectonicWinUI.Models
 
 					// Point type is refined by later steps: a date makes it Track, and a name then
 					// overrides that to Variable, so the order of these checks decides the result.
-					HurricanePointType = LanviTix.WinUI.Core.HurricanePointType.Marker;
+					HurricanePointType = LanviTix.WinUI.Core.HurricanePointType.PriorPoint;
 
 					if (!JTokenHelper.IsJTokenNullOrEmpty(properties["wind"]))
 					{
@@ -298,7 +298,7 @@ namespace TectonicWinUI.Models
 								_fillColor = Color.FromArgb(255, 0x14, 0xBC, 0x86);
 								break;
 							case "remnantsof":
-								HurricaneType = LanviTix.WinUI.Core.HurricaneType.Remnants;
+								HurricaneType = LanviTix.WinUI.Core.HurricaneType.RemnantsOf;
 								_header = remnantsStr;
 								_fillColor = Color.FromArgb(255, 0xFF, 0x00, 0x00);
 								break;
@@ -319,7 +319,7 @@ namespace TectonicWinUI.Models
 
 					if (!JTokenHelper.IsJTokenNullOrEmpty(properties["date"]))
 					{
-						HurricanePointType = LanviTix.WinUI.Core.HurricanePointType.Track;
+						HurricanePointType = LanviTix.WinUI.Core.HurricanePointType.FuturePathPoint;
 
 						double date = properties.Value<double>("date");
 						string timezone = properties.Value<string>("tz")!;
@@ -339,7 +339,7 @@ namespace TectonicWinUI.Models
 
 					if (!JTokenHelper.IsJTokenNullOrEmpty(properties["name"]))
 					{
-						HurricanePointType = LanviTix.WinUI.Core.HurricanePointType.Variable;
+						HurricanePointType = LanviTix.WinUI.Core.HurricanePointType.StormPoint;
 
 						Name = properties.Value<string>("name");
 					}

@@ -70,5 +70,21 @@ public enum DeepLinkTargetType
     ContentUnavailable,
     UpdateRequired,
     MapObjectDetails_Poweroutages,
-    MapObjectDetails_Wildfire
+    MapObjectDetails_Wildfire,
+    /// <summary>
+    /// Opens the app settings to look for an update.
+    /// </summary>
+    CheckForUpdate,
+    /// <summary>
+    /// Opens the app settings to connect an account.
+    /// </summary>
+    Connect,
+    /// <summary>
+    /// The LanviTix account page (reached through help).
+    /// </summary>
+    LanviTixAccount,
+    /// <summary>
+    /// A content link this app does not offer; shown as unavailable.
+    /// </summary>
+    WeatherTeletronix
 }

@@ -143,7 +143,7 @@ public abstract class BladePage : BladePageBase,INotifyPropertyChanged
     protected virtual void BindProperties(IBladePageVM vm)
     {
         if(vm is BladePageVM bladePageVM)
-            BindHelper.BindProperties<BladePageBase, LanviTixViewModel, BladePageBase, LanviTixViewModel>(this, bladePageVM, true, BindHelperInitValueType.ApplyBoundParentValueAlways);
+            BindHelper.BindProperties<BladePageBase, LanviTixViewModel, BladePageBase, LanviTixViewModel>(this, bladePageVM, true, BindHelperInitValueType.DepObjToVm);
         // Load work is started without awaiting; BindProperties returns before it finishes.
         vm.OnBladePageLoadedAsync().FireAndForget(nameof(BladePage));
     }

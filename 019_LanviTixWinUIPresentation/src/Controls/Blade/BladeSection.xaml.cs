@@ -123,7 +123,7 @@ public partial class BladeSection : UserControl,IFrameContainerContainer
             // Values are copied from the section before binding, so the page starts with the
             // section's current values and not its own defaults.
             BindHelper.TryInitializeValueFromSamePropertiesList(
-                this, bladePage,BindHelperInitValueType.ApplyBoundParentValueAlways);
+                this, bladePage,BindHelperInitValueType.DepObjToVm);
             BindHelper.BindProperties(this, bladePage);
         }
     }

@@ -45,7 +45,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.MessageBanner
         /// <summary>
         /// None when there is no top message or no V3 payload.
         /// </summary>
-        public AcmeFocusType FocusType => BannerInfo?.Top?.AcmeMessageV3?.Focus ?? AcmeFocusType.None;
+        public AcmeFocusType FocusType => BannerInfo?.Top?.AcmeMessageV3?.Focus ?? AcmeFocusType.none;
         public Rect? FocusTargetRect { get; private set; }
 
         /// <summary>
@@ -164,10 +164,10 @@ namespace LanviTix.WinUI.Presentation.ViewModels.MessageBanner
         /// are collapsed for any other value or when there is no message.
         /// </summary>
         public Visibility MessageLayerBannerHostVisibility
-                      => (BannerInfo?.Top?.AcmeMessageV3?.Presentation is { } presentation && presentation == Core.Enums.Messaging.Models.V3.AcmePresentationV3Type.LayerBanner) ? Visibility.Visible : Visibility.Collapsed;
+                      => (BannerInfo?.Top?.AcmeMessageV3?.Presentation is { } presentation && presentation == Core.Enums.Messaging.Models.V3.AcmePresentationV3Type.layer_banner) ? Visibility.Visible : Visibility.Collapsed;
 
         public Visibility MessageStandardBannerHostVisibility
-              => (BannerInfo?.Top?.AcmeMessageV3?.Presentation is { } presentation && presentation == Core.Enums.Messaging.Models.V3.AcmePresentationV3Type.StandardBanner) ? Visibility.Visible : Visibility.Collapsed;
+              => (BannerInfo?.Top?.AcmeMessageV3?.Presentation is { } presentation && presentation == Core.Enums.Messaging.Models.V3.AcmePresentationV3Type.banner) ? Visibility.Visible : Visibility.Collapsed;
 
         public AcmeMessageBannerInfo BannerInfo
         {
@@ -240,7 +240,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.MessageBanner
             get
             {
                 // The pointer is hidden both when no focus is set and when it is explicitly None.
-                if (BannerInfo?.Top?.AcmeMessageV3?.Focus is null || BannerInfo?.Top?.AcmeMessageV3?.Focus == Core.Enums.Messaging.Models.V3.AcmeFocusType.None)
+                if (BannerInfo?.Top?.AcmeMessageV3?.Focus is null || BannerInfo?.Top?.AcmeMessageV3?.Focus == Core.Enums.Messaging.Models.V3.AcmeFocusType.none)
                 {
                     return Visibility.Collapsed;
                 }
@@ -280,11 +280,11 @@ namespace LanviTix.WinUI.Presentation.ViewModels.MessageBanner
                 // Any unlisted style, or no message at all, falls back to Standard.
                 return (BannerInfo?.Top?.AcmeMessageV3?.Style) switch
                 {
-                    Core.Enums.Messaging.Models.V3.AcmeStyleType.GreenInformation => Acme.Core.Messaging.BannerStyleType.Information,
-                    Core.Enums.Messaging.Models.V3.AcmeStyleType.OrangeWarning => Acme.Core.Messaging.BannerStyleType.Warning,
-                    Core.Enums.Messaging.Models.V3.AcmeStyleType.RedError => Acme.Core.Messaging.BannerStyleType.Error,
-                    Core.Enums.Messaging.Models.V3.AcmeStyleType.DarkblueProTip => Acme.Core.Messaging.BannerStyleType.ProTip,
-                    Core.Enums.Messaging.Models.V3.AcmeStyleType.TurquoiseHint => Acme.Core.Messaging.BannerStyleType.Hint,
+                    Core.Enums.Messaging.Models.V3.AcmeStyleType.info => Acme.Core.Messaging.BannerStyleType.Information,
+                    Core.Enums.Messaging.Models.V3.AcmeStyleType.warning => Acme.Core.Messaging.BannerStyleType.Warning,
+                    Core.Enums.Messaging.Models.V3.AcmeStyleType.danger => Acme.Core.Messaging.BannerStyleType.Error,
+                    Core.Enums.Messaging.Models.V3.AcmeStyleType.inverse => Acme.Core.Messaging.BannerStyleType.ProTip,
+                    Core.Enums.Messaging.Models.V3.AcmeStyleType.promo => Acme.Core.Messaging.BannerStyleType.Hint,
                     _ => Acme.Core.Messaging.BannerStyleType.Standard
                 };
             }

@@ -111,7 +111,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.MessageBanner
         {
             get
             {
-                var visibility = (MessageManager.CurrentAcmeMessageLogicContainerV3?.BannerInfo?.Top?.AcmeMessageV3?.Presentation == AcmePresentationV3Type.MiddleBanner) ? Microsoft.UI.Xaml.Visibility.Visible : Microsoft.UI.Xaml.Visibility.Collapsed;
+                var visibility = (MessageManager.CurrentAcmeMessageLogicContainerV3?.BannerInfo?.Top?.AcmeMessageV3?.Presentation == AcmePresentationV3Type.layer_banner) ? Microsoft.UI.Xaml.Visibility.Visible : Microsoft.UI.Xaml.Visibility.Collapsed;
                 return visibility;
             }
         }
@@ -377,108 +377,108 @@ namespace LanviTix.WinUI.Presentation.ViewModels.MessageBanner
         {
             Dictionary<AcmeLayerIdV3Type, AcmeLayerIdV3TypePropertyInfo> Dict = new()
             {
-                [AcmeLayerIdV3Type.ConusWeatherfeed] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings, nameof(ITectonicSettings.IsConusWeatherVisible)),
-                [AcmeLayerIdV3Type.Wind] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings, nameof(ITectonicSettings.IsDisplayingWind)),
-                [AcmeLayerIdV3Type.Aqis] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings, nameof(ITectonicSettings.IsDisplayingAqi)),
-                [AcmeLayerIdV3Type.Temperatures] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings, nameof(ITectonicSettings.IsDisplayingTemperatures)),
-                [AcmeLayerIdV3Type.Clouds] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings, nameof(ITectonicSettings.IsDisplayingClouds)),
-                [AcmeLayerIdV3Type.Warnings] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings, nameof(ITectonicSettings.IsDisplayingWarnings)),
-                [AcmeLayerIdV3Type.Hurricanes] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings, nameof(ITectonicSettings.IsDisplayingHurricanes), true, BladeNavigationMessage.Create<PremiumPurchasePage>(BladeSectionType.Layers)),
-                [AcmeLayerIdV3Type.Fronts] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings, nameof(ITectonicSettings.IsDisplayingFronts)),
-                [AcmeLayerIdV3Type.PhotoShare] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings, nameof(ITectonicSettings.IsPhotoShareOverlayEnabled)),
-                [AcmeLayerIdV3Type.Aviation] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings, nameof(ITectonicSettings.IsDisplayingAviationlayer)),
-                [AcmeLayerIdV3Type.VideoStormChasers] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings,
+                [AcmeLayerIdV3Type.road_weather] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings, nameof(ITectonicSettings.IsConusWeatherVisible)),
+                [AcmeLayerIdV3Type.winds] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings, nameof(ITectonicSettings.IsDisplayingWind)),
+                [AcmeLayerIdV3Type.air_quality] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings, nameof(ITectonicSettings.IsDisplayingAqi)),
+                [AcmeLayerIdV3Type.temp_markers] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings, nameof(ITectonicSettings.IsDisplayingTemperatures)),
+                [AcmeLayerIdV3Type.clouds] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings, nameof(ITectonicSettings.IsDisplayingClouds)),
+                [AcmeLayerIdV3Type.weather_alerts] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings, nameof(ITectonicSettings.IsDisplayingWarnings)),
+                [AcmeLayerIdV3Type.hurricane_tracker] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings, nameof(ITectonicSettings.IsDisplayingHurricanes), true, BladeNavigationMessage.Create<PremiumPurchasePage>(BladeSectionType.Layers)),
+                [AcmeLayerIdV3Type.fronts] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings, nameof(ITectonicSettings.IsDisplayingFronts)),
+                [AcmeLayerIdV3Type.photos] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings, nameof(ITectonicSettings.IsPhotoShareOverlayEnabled)),
+                [AcmeLayerIdV3Type.aviation] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings, nameof(ITectonicSettings.IsDisplayingAviationlayer)),
+                [AcmeLayerIdV3Type.storm_chasers] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings,
                     nameof(ITectonicSettings.IsVideoStormChasersEnabled)),
-                [AcmeLayerIdV3Type.MetarStations] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings,
+                [AcmeLayerIdV3Type.live_cameras] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings,
                     nameof(ITectonicSettings.IsDiplayingStreamology2)),
-                [AcmeLayerIdV3Type.Earthquakes] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings,
+                [AcmeLayerIdV3Type.earthquakes] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings,
                     nameof(ITectonicSettings.IsDisplayingEarthquakes)),
-                [AcmeLayerIdV3Type.Poweroutages] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings,
+                [AcmeLayerIdV3Type.power_outages] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings,
                     nameof(ITectonicSettings.IsDisplayingPowerOutages)),
-                [AcmeLayerIdV3Type.WildfireLocations] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings,
+                [AcmeLayerIdV3Type.wildfires] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings,
                     nameof(ITectonicSettings.IsDisplayingWildfires)),
-                [AcmeLayerIdV3Type.DroughtInformationStatement] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings,
+                [AcmeLayerIdV3Type.droughts] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings,
                     nameof(ITectonicSettings.IsDroughtsLayerEnabled)),
-                [AcmeLayerIdV3Type.AvalancheInformationStatement] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings,
+                [AcmeLayerIdV3Type.avalanche_dangers] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings,
                     nameof(ITectonicSettings.IsAvalancheLayerEnabled)),
-                [AcmeLayerIdV3Type.SpcCategoricalDay1] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
+                [AcmeLayerIdV3Type.spc_outlook_day_1_categorical] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
                 {
                     Day = 1,
                     Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Category,
                 }),
-                [AcmeLayerIdV3Type.SpcTornadoDay1] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
+                [AcmeLayerIdV3Type.spc_outlook_day_1_tornado] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
                 {
                     Day = 1,
                     Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Tornado,
                 }),
-                [AcmeLayerIdV3Type.SpcWindDay1] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
+                [AcmeLayerIdV3Type.spc_outlook_day_1_wind] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
                 {
                     Day = 1,
                     Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Wind,
                 }),
-                [AcmeLayerIdV3Type.SpcHailDay1] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
+                [AcmeLayerIdV3Type.spc_outlook_day_1_hail] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
                 {
                     Day = 1,
                     Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Hail,
                 }),
-                [AcmeLayerIdV3Type.SpcCategoricalDay2] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
+                [AcmeLayerIdV3Type.spc_outlook_day_2_categorical] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
                 {
                     Day = 2,
                     Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Category,
                 }),
-                [AcmeLayerIdV3Type.SpcTornadoDay2] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
+                [AcmeLayerIdV3Type.spc_outlook_day_2_tornado] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
                 {
                     Day = 2,
                     Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Tornado,
                 }),
-                [AcmeLayerIdV3Type.SpcWindDay2] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
+                [AcmeLayerIdV3Type.spc_outlook_day_2_wind] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
                 {
                     Day = 2,
                     Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Wind,
                 }),
-                [AcmeLayerIdV3Type.SpcHailDay2] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
+                [AcmeLayerIdV3Type.spc_outlook_day_2_hail] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
                 {
                     Day = 2,
                     Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Hail
                 }),
-                [AcmeLayerIdV3Type.SpcCategoricalDay3] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
+                [AcmeLayerIdV3Type.spc_outlook_day_3_categorical] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
                 {
                     Day = 3,
                     Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Category
                 }),
-                [AcmeLayerIdV3Type.SpcFireDay3] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
+                [AcmeLayerIdV3Type.spc_outlook_day_3_probabilistic] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
                 {
                     Day = 3,
                     Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Fire
                 }),
-                [AcmeLayerIdV3Type.SpcFireDay4] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
+                [AcmeLayerIdV3Type.spc_outlook_day_4_probabilistic] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
                 {
                     Day = 4,
                     Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Fire
                 }),
-                [AcmeLayerIdV3Type.SpcFireDay5] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
+                [AcmeLayerIdV3Type.spc_outlook_day_5_probabilistic] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
                 {
                     Day = 5,
                     Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Fire
                 }),
-                [AcmeLayerIdV3Type.SpcFireDay6] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
+                [AcmeLayerIdV3Type.spc_outlook_day_6_probabilistic] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
                 {
                     Day = 6,
                     Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Fire
                 }),
-                [AcmeLayerIdV3Type.SpcFireDay7] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
+                [AcmeLayerIdV3Type.spc_outlook_day_7_probabilistic] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
                 {
                     Day = 7,
                     Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Fire
                 }),
-                [AcmeLayerIdV3Type.SpcFireDay8] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
+                [AcmeLayerIdV3Type.spc_outlook_day_8_probabilistic] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
                 {
                     Day = 8,
                     Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Fire
                 }),
-                [AcmeLayerIdV3Type.SpcHailProbabilities] = GenerateHailPropertyInfo(),
-                [AcmeLayerIdV3Type.MesocaleDiscussions] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings, nameof(ITectonicSettings.MesoscaleDiscussionsEnabled)),
-                [AcmeLayerIdV3Type.MeteorologistNotes] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings, nameof(ITectonicSettings.MeteorologyNotesEnabled)),
+                [AcmeLayerIdV3Type.hail] = GenerateHailPropertyInfo(),
+                [AcmeLayerIdV3Type.mesoscale_discussions] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings, nameof(ITectonicSettings.MesoscaleDiscussionsEnabled)),
+                [AcmeLayerIdV3Type.meteorology_notes] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings, nameof(ITectonicSettings.MeteorologyNotesEnabled)),
             };
 
             return Dict;

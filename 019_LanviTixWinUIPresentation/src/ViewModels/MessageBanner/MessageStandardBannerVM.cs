@@ -91,7 +91,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.MessageBanner
                     MessageManager.CurrentAcmeMessageLogicContainerV3?.BannerInfo?.Top?.AcmeMessageV3?.Presentation;
                 // Only StandardBanner messages show here; other presentations, or no Top message
                 // at all, collapse the banner.
-                return (presentation == AcmePresentationV3Type.StandardBanner) ? Visibility.Visible : Visibility.Collapsed;
+                return (presentation == AcmePresentationV3Type.banner) ? Visibility.Visible : Visibility.Collapsed;
             }
         }
 
@@ -102,7 +102,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.MessageBanner
                 var acmeMessageV3 = MessageManager.CurrentAcmeMessageLogicContainerV3?.BannerInfo?.Top?.AcmeMessageV3;
                 if (acmeMessageV3 != null)
                 {
-                    if (acmeMessageV3.Presentation == AcmePresentationV3Type.StandardBanner)
+                    if (acmeMessageV3.Presentation == AcmePresentationV3Type.banner)
                     {
                         return acmeMessageV3.Content;
                     }
@@ -118,7 +118,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.MessageBanner
                 var acmeMessageV3 = MessageManager.CurrentAcmeMessageLogicContainerV3?.BannerInfo?.Top?.AcmeMessageV3;
                 if (acmeMessageV3 != null)
                 {
-                    if (acmeMessageV3.Presentation == AcmePresentationV3Type.StandardBanner)
+                    if (acmeMessageV3.Presentation == AcmePresentationV3Type.banner)
                     {
                         // A link button is only meaningful when the Top message actually carries a
                         // navigable link: a deep link (LanviTix URI) or an external reference URL.
@@ -152,7 +152,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.MessageBanner
                 var acmeMessageV3 = MessageManager.CurrentAcmeMessageLogicContainerV3?.BannerInfo?.Top?.AcmeMessageV3;
                 if (acmeMessageV3 != null)
                 {
-                    if (acmeMessageV3.Presentation == AcmePresentationV3Type.StandardBanner)
+                    if (acmeMessageV3.Presentation == AcmePresentationV3Type.banner)
                     {
                         // An external reference URL takes precedence over a deep link (LanviTix URI).
                         var link = acmeMessageV3.ContentUrl ?? acmeMessageV3.DeepLink;

@@ -164,7 +164,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Video
 
         private LVCChatAccess ChatAccess => LiveVideoChatManager.LVCChatAccessResponse?.Model;
 
-        private bool HasChatWriteScope => ChatAccess?.Scope?.Contains(LVCChatAccessScope.Write) == true;
+        private bool HasChatWriteScope => ChatAccess?.Scope?.Contains(LVCChatAccessScope.ChatWrite) == true;
 
         /// <summary>
         /// Writing requires sign-in, a chat AccountId, no moderation and the write scope; losing
@@ -202,7 +202,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Video
                 var profile = LiveVideoChatManager.LVCProfileResponse?.Model;
                 // A profile with an explicit Standing is judged by that alone; IsMuted is
                 // consulted only when Standing is null.
-                return profile?.Standing is LVCStanding.ModeratedOut or LVCStanding.UnderReview ||
+                return profile?.Standing is LVCStanding.Banned or LVCStanding.Restricted ||
                     (profile is not null && profile.Standing is null && profile.IsMuted == true) ||
                     (this.ChatAccess?.ScopeDenied?.TryGetValue("chat.write", out var deniedReason) ?? false) &&
                     deniedReason is "restricted" or "banned";

@@ -76,11 +76,11 @@ public class PhenomPropertiesAttribute : Attribute
     /// </summary>
     public string FormattedPhenomKey(AlertUsageType keyUsage)
     {
-        if ((keyUsage == AlertUsageType.Map) && !IsMapAlert)
+        if ((keyUsage == AlertUsageType.MapPolygons) && !IsMapAlert)
         {
             return ("");
         }
-        else if ((keyUsage == AlertUsageType.Push) && !IsPushAlert)
+        else if ((keyUsage == AlertUsageType.PushNotifications) && !IsPushAlert)
         {
             return ("");
         }
@@ -93,17 +93,17 @@ public class PhenomPropertiesAttribute : Attribute
     /// </summary>
     public string SearchFormattedPhenomKey(AlertUsageType keyUsage)
     {
-        if ((keyUsage == AlertUsageType.Map) && !IsMapAlert)
+        if ((keyUsage == AlertUsageType.MapPolygons) && !IsMapAlert)
         {
             return ("");
         }
-        else if ((keyUsage == AlertUsageType.Push) && !IsPushAlert)
+        else if ((keyUsage == AlertUsageType.PushNotifications) && !IsPushAlert)
         {
             return ("");
         }
         switch (keyUsage)
         {
-            case AlertUsageType.Map:
+            case AlertUsageType.MapPolygons:
                 // "can." keys pass through unchanged apart from lower-casing.
                 return (
                     PhenomKey

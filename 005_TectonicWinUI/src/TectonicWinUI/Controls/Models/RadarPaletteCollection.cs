@@ -332,22 +332,22 @@ public class RadarPaletteCollection : IRadarPaletteCollection
             }
             else
             {
-                var hydroClassType = Enum.TryParse(span.LabelEnum, true, out HydroClassType result) ? result : HydroClassType.Unknown;
+                var hydroClassType = Enum.TryParse(span.LabelEnum, true, out HydroClassType result) ? result : HydroClassType.unknown;
                 var temp = hydroClassType switch
                 {
-                    HydroClassType.Biological => "Biological",
-                    HydroClassType.GroundClutter => "Ground Clutter",
-                    HydroClassType.IceCrystal => "Ice Crystal",
-                    HydroClassType.DrySnow => "Dry Snow",
-                    HydroClassType.WetSnow => "Wet Snow",
-                    HydroClassType.LightModerateRain => "Light-Mod Rain",
-                    HydroClassType.HeavyRain => "Heavy Rain",
-                    HydroClassType.BigDrops => "Big Drops",
-                    HydroClassType.Graupel => "Graupel",
-                    HydroClassType.Hail => "Hail/Rain",
-                    HydroClassType.LargeHail => "Large Hail",
-                    HydroClassType.GiantHail => "Giant Hail",
-                    HydroClassType.RangeFolded => "Range Folded",
+                    HydroClassType.biological => "Biological",
+                    HydroClassType.anomalous => "Ground Clutter",
+                    HydroClassType.ice => "Ice Crystal",
+                    HydroClassType.dry_snow => "Dry Snow",
+                    HydroClassType.wet_snow => "Wet Snow",
+                    HydroClassType.light_moderate_rain => "Light-Mod Rain",
+                    HydroClassType.heavy_rain => "Heavy Rain",
+                    HydroClassType.big_rain => "Big Drops",
+                    HydroClassType.graupel => "Graupel",
+                    HydroClassType.hail_poss_rain => "Hail/Rain",
+                    HydroClassType.large_hail => "Large Hail",
+                    HydroClassType.giant_hail => "Giant Hail",
+                    HydroClassType.range_folded => "Range Folded",
                     _ => "Unknown"
                 };
                 retval = temp;
@@ -370,15 +370,15 @@ public class RadarPaletteCollection : IRadarPaletteCollection
         {
             retval = annotationType switch
             {
-                AnnotationType.RangeFolded => "Range Folded",
-                AnnotationType.Trace => "(trace)",
-                AnnotationType.Light => "(light)",
-                AnnotationType.Moderate => "(moderate)",
-                AnnotationType.Heavy => "(heavy)",
-                AnnotationType.Extreme => "(extreme)",
-                AnnotationType.Mixed => "(mixed)",
-                AnnotationType.Snow => "(snow)",
-                AnnotationType.Topped => "(topped)",
+                AnnotationType.range_folded => "Range Folded",
+                AnnotationType.trace => "(trace)",
+                AnnotationType.light => "(light)",
+                AnnotationType.moderate => "(moderate)",
+                AnnotationType.heavy => "(heavy)",
+                AnnotationType.extreme => "(extreme)",
+                AnnotationType.mixed => "(mixed)",
+                AnnotationType.snow => "(snow)",
+                AnnotationType.topped => "(topped)",
                 _ => string.Empty
             };
         }

@@ -279,9 +279,9 @@ namespace LanviTix.Chat.WinUI.ViewModels.Controls
             var existingMessage = this.Messages.FirstOrDefault(m => m.Message.Serial == message.Serial);
             if (existingMessage is not null)
             {
-                if (message.Action is LVCAction.Update)
+                if (message.Action is LVCAction.MessageUpdate)
                     existingMessage.Message = message;
-                else if (message.Action is LVCAction.Delete)
+                else if (message.Action is LVCAction.MessageDelete)
                     existingMessage.Message = message;
 
                 // A locally sent message may already be present because the room echo arrived
@@ -294,7 +294,7 @@ namespace LanviTix.Chat.WinUI.ViewModels.Controls
 
             // A delete for a message that was never rendered has nothing to remove, so it is
             // dropped rather than inserted.
-            if (message.Action is LVCAction.Delete)
+            if (message.Action is LVCAction.MessageDelete)
                 return;
 
             // Scans back from the newest entry and stops at the first one whose timestamp is not

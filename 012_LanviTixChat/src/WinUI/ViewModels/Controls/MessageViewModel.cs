@@ -116,7 +116,7 @@ namespace LanviTix.Chat.WinUI.ViewModels.Controls
             }
         }
 
-        public bool IsDeleted => Message.Action == LVCAction.Deleted;
+        public bool IsDeleted => Message.Action == LVCAction.MessageDelete;
 
         public Visibility MessageBodyVisibility => IsDeleted ? Visibility.Collapsed : Visibility.Visible;
         public Visibility DeletedLabelVisibility => IsDeleted ? Visibility.Visible : Visibility.Collapsed;
@@ -128,7 +128,7 @@ namespace LanviTix.Chat.WinUI.ViewModels.Controls
         public bool IsEdited => Message.Action switch
         {
             LVCAction.Edited => true,
-            LVCAction.EditedById => (!string.IsNullOrEmpty(Message.Version?.Serial)) && Message.Version.Serial != Message.Serial,
+            LVCAction.MessageUpdate => (!string.IsNullOrEmpty(Message.Version?.Serial)) && Message.Version.Serial != Message.Serial,
             _ => false
         };
         public Visibility EditedLabelVisibility => IsEdited ? Visibility.Visible : Visibility.Collapsed;

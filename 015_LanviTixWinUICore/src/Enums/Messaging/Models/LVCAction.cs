@@ -8,5 +8,10 @@ public enum LVCAction {
     MessageCreate, 
     MessageUpdate, 
     MessageDelete, 
-    MessageSummary
+    MessageSummary,
+    /// <summary>
+    /// An edit reported as an action of its own; the chat feed itself sends edits as
+    /// message.update.
+    /// </summary>
+    Edited
 }

@@ -83,7 +83,7 @@ public class CrosswindBarVM : LanviTixViewModel
         // A feed that is already running when the bar is built starts the "position expected"
         // clock now, so a missing first position can be warned about; an inactive feed has no
         // expectation and so no warning.
-        _positionExpectedSinceUtc = externalLocationFeed.State == ExternalLocationFeedState.Inactive
+        _positionExpectedSinceUtc = externalLocationFeed.State == ExternalLocationFeedState.Disabled
             ? null
             : DateTimeOffset.UtcNow;
 
@@ -146,7 +146,7 @@ public class CrosswindBarVM : LanviTixViewModel
             // Going inactive clears the expectation; any other state keeps an existing start time
             // rather than resetting it, so switching between active states does not restart the
             // wait for a first position.
-            _positionExpectedSinceUtc = state == ExternalLocationFeedState.Inactive
+            _positionExpectedSinceUtc = state == ExternalLocationFeedState.Disabled
                 ? null
                 : _positionExpectedSinceUtc ?? DateTimeOffset.UtcNow;
             RefreshFreshness();
@@ -603,9 +603,9 @@ public class CrosswindBarVM : LanviTixViewModel
                 ? CrosswindProblemNotice.ForBar(problem)
                 : _crosswindWatch.Status switch
                 {
-                    CrosswindStatus.WaitingForPosition =>
+                    CrosswindStatus.NoPublisher =>
                         "Waiting for a position plugin to supply crosswind data.",
-                    CrosswindStatus.NoData =>
+                    CrosswindStatus.NoCoverage =>
                         "No crosswind forecast covers this location.",
                     _ => "Retrieving crosswind data…",
                 };

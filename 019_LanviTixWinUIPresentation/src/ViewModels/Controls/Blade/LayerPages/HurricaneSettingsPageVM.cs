@@ -167,14 +167,14 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.LayerPages
 
         public bool IsDisplayingSpeedForecast
         {
-            get => TectonicSettings.HurricaneConeChoice == HurricaneConeChoiceType.Speed;
+            get => TectonicSettings.HurricaneConeChoice == HurricaneConeChoiceType.SpeedForecast;
             set
             {
                 // The comparison reads the stored choice, so a redundant set writes nothing and
                 // raises no notification.
                 if (value != IsDisplayingSpeedForecast)
                 {
-                    TectonicSettings.HurricaneConeChoice = value ? HurricaneConeChoiceType.Speed : HurricaneConeChoiceType.Traditional;
+                    TectonicSettings.HurricaneConeChoice = value ? HurricaneConeChoiceType.SpeedForecast : HurricaneConeChoiceType.Probability;
                     this.RaisePropertyChanged(nameof(IsDisplayingSpeedForecast));
                     // The warning's visibility depends on the same setting, so it must be
                     // refreshed together with the selection.
@@ -187,7 +187,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.LayerPages
         {
             get
             {
-                return TectonicSettings.HurricaneConeChoice != HurricaneConeChoiceType.Speed
+                return TectonicSettings.HurricaneConeChoice != HurricaneConeChoiceType.SpeedForecast
                     ? Visibility.Collapsed
                     : Visibility.Visible;
             }

@@ -59,7 +59,7 @@ public partial class LiveVideoChatServiceTesterPageVM : BladePageVM
 		{
 			AgeAttestation = new AgeAttestationRequestV3()
 			{
-				Attestation = AgeAttestStatus.AppSelfAsserted,
+				Attestation = AgeAttestStatus.over_18,
 				AttestedAt = DateTime.Now,
 				DateOfBirth = null // Assuming no date of birth is provided in this example
 			},
@@ -77,7 +77,7 @@ public partial class LiveVideoChatServiceTesterPageVM : BladePageVM
 		// This self-asserted attestation carries no date of birth.
 		var age = new AgeAttestationRequestV3()
 		{
-			Attestation = AgeAttestStatus.AppSelfAsserted,
+			Attestation = AgeAttestStatus.over_18,
 			AttestedAt = DateTime.Now,
 			DateOfBirth = null // Assuming no date of birth is provided in this example
 		};

@@ -106,7 +106,7 @@ public class HurricanesPageVM : MapObjectDetailPageVM<Hurricane>
         }
 
         Model.Id = hurricaneV2.Id;
-        Model.HurricanePointType = HurricanePointType.Hurricane;
+        Model.HurricanePointType = HurricanePointType.StormPoint;
         Model.WindSpeed = hurricaneV2.Winds;
 
         SetHeader(hurricaneV2);

@@ -378,9 +378,9 @@ public class HurricanesV3PageVM : MapObjectDetailPageVM<HurricaneV3>
                     TectonicSettings.SelectedHistoricalHurricaneId = string.Empty;
                 }
 
-                if (TectonicSettings.HurricaneDisplayType != HurricaneDisplayType.Latest)
+                if (TectonicSettings.HurricaneDisplayType != HurricaneDisplayType.Current)
                 {
-                    TectonicSettings.HurricaneDisplayType = HurricaneDisplayType.Latest;
+                    TectonicSettings.HurricaneDisplayType = HurricaneDisplayType.Current;
                 }
 
                 if (!TectonicSettings.IsDisplayingHurricanes)

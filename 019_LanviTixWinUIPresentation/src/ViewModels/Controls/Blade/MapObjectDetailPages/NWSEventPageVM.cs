@@ -281,11 +281,11 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
 			// UI paths without waiting for real dangerous flood or weather warnings.
 			var samples = new[]
 			{
-				(Phenomenon: "SV", PhenomenonDescription: "Severe Thunderstorm", Significance: "W", SignificanceDescription: "Warning", Emphasis: (AlertEmphasis?)AlertEmphasis.Particular, Color: "#FFA500"),
-				(Phenomenon: "FF", PhenomenonDescription: "Flash Flood", Significance: "W", SignificanceDescription: "Warning", Emphasis: (AlertEmphasis?)AlertEmphasis.Catastrophic, Color: "#CC0000"),
-				(Phenomenon: "FF", PhenomenonDescription: "Flash Flood", Significance: "W", SignificanceDescription: "Warning", Emphasis: (AlertEmphasis?)AlertEmphasis.Considerable, Color: "#CC0000"),
-				(Phenomenon: "TO", PhenomenonDescription: "Tornado", Significance: "W", SignificanceDescription: "Warning", Emphasis: (AlertEmphasis?)AlertEmphasis.Catastrophic, Color: "#FF0000"),
-				(Phenomenon: "TO", PhenomenonDescription: "Tornado", Significance: "W", SignificanceDescription: "Warning", Emphasis: (AlertEmphasis?)AlertEmphasis.Considerable, Color: "#FF0000"),
+				(Phenomenon: "SV", PhenomenonDescription: "Severe Thunderstorm", Significance: "W", SignificanceDescription: "Warning", Emphasis: (AlertEmphasis?)AlertEmphasis.Destructive, Color: "#FFA500"),
+				(Phenomenon: "FF", PhenomenonDescription: "Flash Flood", Significance: "W", SignificanceDescription: "Warning", Emphasis: (AlertEmphasis?)AlertEmphasis.Pds, Color: "#CC0000"),
+				(Phenomenon: "FF", PhenomenonDescription: "Flash Flood", Significance: "W", SignificanceDescription: "Warning", Emphasis: (AlertEmphasis?)AlertEmphasis.Emergency, Color: "#CC0000"),
+				(Phenomenon: "TO", PhenomenonDescription: "Tornado", Significance: "W", SignificanceDescription: "Warning", Emphasis: (AlertEmphasis?)AlertEmphasis.Pds, Color: "#FF0000"),
+				(Phenomenon: "TO", PhenomenonDescription: "Tornado", Significance: "W", SignificanceDescription: "Warning", Emphasis: (AlertEmphasis?)AlertEmphasis.Emergency, Color: "#FF0000"),
 				(Phenomenon: "TO", PhenomenonDescription: "Tornado", Significance: "W", SignificanceDescription: "Warning", Emphasis: null, Color: "#FF0000"),
 			};
 
@@ -384,15 +384,15 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
 			// subtitle.
 			var (show, title, subtitle) = e switch
 			{
-				AlertEmphasis.Particular when key == "nws.sv.w" =>
+				AlertEmphasis.Destructive when key == "nws.sv.w" =>
 					(true, "DESTRUCTIVE THUNDERSTORM!", "Dangerous winds and/or large, damaging hail. Seek shelter away from windows!"),
-				AlertEmphasis.Catastrophic when key == "nws.ff.w" =>
+				AlertEmphasis.Pds when key == "nws.ff.w" =>
 					(true, "FLASH FLOOD WARNING!", "Particularly dangerous situation. Seek higher ground NOW."),
-				AlertEmphasis.Considerable when key == "nws.ff.w" =>
+				AlertEmphasis.Emergency when key == "nws.ff.w" =>
 					(true, "FLASH FLOOD EMERGENCY!", "Move to higher ground NOW to protect your life! Imminent danger!"),
-				AlertEmphasis.Catastrophic when key == "nws.to.w" =>
+				AlertEmphasis.Pds when key == "nws.to.w" =>
 					(true, "DANGEROUS TORNADO CONFIRMED!", "Seek immediate shelter to protect your life!"),
-				AlertEmphasis.Considerable when key == "nws.to.w" =>
+				AlertEmphasis.Emergency when key == "nws.to.w" =>
 					(true, "TORNADO EMERGENCY!", "LIFE OR DEATH situation! Seek shelter now to save your life!"),
 				_ => (false, (string?)null, (string?)null)
 			};

@@ -220,16 +220,16 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
                             nameOfTheString: "Expired",
                             defaultValue: "Expired");
                         break;
-                    case AlertStatus.Cancelled:
+                    case AlertStatus.Canceled:
                         result = StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault(
                             localizedPageName: "UKWeatherAlertPage",
                             nameOfTheString: "Canceled",
                             defaultValue: "Canceled");
                         break;
-                    case AlertStatus.Actual:
+                    case AlertStatus.Issued:
                         result = GetStatusTextWithAdditionalText();
                         break;
-                    case AlertStatus.Exercise:
+                    case AlertStatus.Updated:
                         result = GetStatusTextWithAdditionalText();
                         break;
                     default:

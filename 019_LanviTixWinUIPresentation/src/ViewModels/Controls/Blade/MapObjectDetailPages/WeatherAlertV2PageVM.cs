@@ -538,7 +538,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
                     true,
                     banner.Sv.DestructiveTitle,
                     banner.Sv.DestructiveSubtitle),
-                (AlertEmphasis.ParticularlyDangerousSituation, "nws.ff.w") => (
+                (AlertEmphasis.Pds, "nws.ff.w") => (
                     true,
                     banner.Ff.PdsTitle,
                     banner.Ff.PdsSubtitle),
@@ -546,7 +546,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
                     true,
                     banner.Ff.EmergencyTitle,
                     banner.Ff.EmergencySubtitle),
-                (AlertEmphasis.ParticularlyDangerousSituation, "nws.to.w") => (
+                (AlertEmphasis.Pds, "nws.to.w") => (
                     true,
                     banner.To.PdsTitle,
                     banner.To.PdsSubtitle),

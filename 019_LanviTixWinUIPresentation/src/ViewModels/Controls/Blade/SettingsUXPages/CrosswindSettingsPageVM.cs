@@ -38,9 +38,9 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages
         /// <summary>Display names of the crosswind speed units, bound to the Unit option control.</summary>
         private readonly DoubleDictionary<CrosswindSpeedUnit, string> _speedUnits = new(new[]
         {
-            new KeyValuePair<CrosswindSpeedUnit, string>(CrosswindSpeedUnit.Mps, CrosswindSpeedUnits.Description(CrosswindSpeedUnit.Mps)),
+            new KeyValuePair<CrosswindSpeedUnit, string>(CrosswindSpeedUnit.MetresPerSecond, CrosswindSpeedUnits.Description(CrosswindSpeedUnit.MetresPerSecond)),
             new KeyValuePair<CrosswindSpeedUnit, string>(CrosswindSpeedUnit.Knots, CrosswindSpeedUnits.Description(CrosswindSpeedUnit.Knots)),
-            new KeyValuePair<CrosswindSpeedUnit, string>(CrosswindSpeedUnit.Kph, CrosswindSpeedUnits.Description(CrosswindSpeedUnit.Kph)),
+            new KeyValuePair<CrosswindSpeedUnit, string>(CrosswindSpeedUnit.MilesPerHour, CrosswindSpeedUnits.Description(CrosswindSpeedUnit.MilesPerHour)),
         });
 
         public ILanviTixLogger Logger { get; }
@@ -216,11 +216,11 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages
             {
                 return _crosswindWatch.Status switch
                 {
-                    CrosswindStatus.On => "Receiving crosswind data.",
-                    CrosswindStatus.Off => "Crosswind Watch is off — switch it on from the Enterprise Settings list.",
-                    CrosswindStatus.WaitingForPosition => "No position plugin is providing crosswind data — enable one under Integrations.",
-                    CrosswindStatus.NoCrosswindData => "No crosswind forecast covers this location.",
-                    CrosswindStatus.Failed => _crosswindWatch.Issue is CrosswindIssue issue
+                    CrosswindStatus.Ok => "Receiving crosswind data.",
+                    CrosswindStatus.Disabled => "Crosswind Watch is off — switch it on from the Enterprise Settings list.",
+                    CrosswindStatus.NoPublisher => "No position plugin is providing crosswind data — enable one under Integrations.",
+                    CrosswindStatus.NoCoverage => "No crosswind forecast covers this location.",
+                    CrosswindStatus.Problem => _crosswindWatch.Issue is CrosswindIssue issue
                         ? CrosswindProblemNotice.ForSettingsPage(issue)
                         : "Not receiving crosswind data.",
                     _ => "Not started.",
@@ -595,7 +595,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages
         /// The config controls go dark while an External Location feed is on — the feed overrides them
         /// in the service, so editing them then would be a no-op that looks like a bug.
         /// </summary>
-        public bool IsCrosswindConfigEnabled => _externalLocationFeed.State == ExternalLocationFeedState.Off;
+        public bool IsCrosswindConfigEnabled => _externalLocationFeed.State == ExternalLocationFeedState.Disabled;
 
         public string CrosswindConfigHintCaption => IsCrosswindConfigEnabled
             ? "Set the position and heading crosswind reports on. Apply stores them as the app's fixed location."

@@ -118,7 +118,7 @@ public class HelpPageVM : BladePageVM
         // Check for pending deep link actions
         if (_deepLinkService.IsDeepLinkPresent && !_deepLinkService.WasHandled)
         {
-            if (_deepLinkService.DeepLinkTarget == DeepLinkTargetType.Diagnostics)
+            if (_deepLinkService.DeepLinkTarget == DeepLinkTargetType.Diagnostic)
             {
                 // Marked handled before the report starts, so a later activation does not open the
                 // dialog a second time. The task is discarded, so activation does not wait for the

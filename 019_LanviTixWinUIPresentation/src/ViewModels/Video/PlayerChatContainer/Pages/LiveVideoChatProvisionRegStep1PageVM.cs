@@ -42,7 +42,7 @@ public partial class LiveVideoChatProvisionRegStep1PageVM : LiveVideoChatProvisi
 			{
 				StatusMessage = Localized.Chat.Provision.CannotPostError;
 			}
-			else if (chatAccess?.Scope.Contains(LVCChatAccessScope.Full) == true)
+			else if (chatAccess?.Scope.Contains(LVCChatAccessScope.ChatWrite) == true)
 			{
 				// Already has full access, just refresh
 				await liveVideoChatManager.RefreshAllAsync();
@@ -50,7 +50,7 @@ public partial class LiveVideoChatProvisionRegStep1PageVM : LiveVideoChatProvisi
 			else
 			{
 				// Check if needs age attestation or terms
-				needsAgeAttestation = profile.AgeAttestation == null ? true : profile.AgeAttestation.Status == AgeAttestStatus.NotSet || profile.Details?.Any(detail => detail.Name == "age_attestation" && !detail.IsValid) == true;
+				needsAgeAttestation = profile.AgeAttestation == null ? true : profile.AgeAttestation.Status == AgeAttestStatus.not_provided || profile.Details?.Any(detail => detail.Name == "age_attestation" && !detail.IsValid) == true;
 				// Terms are needed when no agreement date exists or the server marks the
 				// tou_agreed_at detail invalid; a missing Details list counts as valid.
 				needsTerms = profile.TouAgreedAt == null ? true : profile.Details?.Any(detail => detail.Name == "tou_agreed_at" && !detail.IsValid) == true;
@@ -109,7 +109,7 @@ public partial class LiveVideoChatProvisionRegStep1PageVM : LiveVideoChatProvisi
 			SocialHandle = profile.SocialHandle,
 			AgeAttestation = needsAgeAttestation ? new AgeAttestationRequestV3
 			{
-				Attestation = AgeAttestStatus.Attested,
+				Attestation = AgeAttestStatus.over_18,
 				AttestedAt = DateTimeOffset.UtcNow
 			} : null,
 			TouAgreedAt = needsTerms ? DateTimeOffset.UtcNow : null

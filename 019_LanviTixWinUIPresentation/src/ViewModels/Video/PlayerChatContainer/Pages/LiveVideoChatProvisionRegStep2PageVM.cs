@@ -197,7 +197,7 @@ public partial class LiveVideoChatProvisionRegStep2PageVM : LiveVideoChatProvisi
             // update call is made.
             var confirmationRequest = new LVCPartialUpdateRequestV3
             {
-                AgeAttestation = profile?.AgeAttestation is not null && profile.AgeAttestation.Status != AgeAttestStatus.Unknown
+                AgeAttestation = profile?.AgeAttestation is not null && profile.AgeAttestation.Status != AgeAttestStatus.not_provided
                     ? provisionRequest.AgeAttestation
                     : null,
                 TouAgreedAt = profile?.TouAgreedAt is not null ? provisionRequest.TouAgreedAt : null
@@ -228,8 +228,8 @@ public partial class LiveVideoChatProvisionRegStep2PageVM : LiveVideoChatProvisi
                 var provisionedProfile = profileResponse?.Model;
                 var provisionAccessResponse = liveVideoChatManager.LVCChatAccessResponse;
                 var chatAccess = provisionAccessResponse?.Model;
-                var provisionCanWrite = chatAccess?.Scope.Contains(LVCChatAccessScope.Write);
-                Logger.Log($"Chat provision completed but publishing is unavailable. ProvisionCanWrite={chatAccess?.Scope.Contains(LVCChatAccessScope.Write)}, ProfileStatus={liveVideoChatManager.LVCProfileResponse?.HttpStatusCode}, ProfileReadFailed={liveVideoChatManager.GetProfileFailedWithException}, ProfileEnabled={provisionedProfile?.IsEnabled}, ProfileMuted={provisionedProfile?.IsMuted}, ProfileCanWrite={liveVideoChatManager.LVCChatAccessResponse?.Model?.Scope.Contains(LVCChatAccessScope.Write)}", LogLevel.Trace);
+                var provisionCanWrite = chatAccess?.Scope.Contains(LVCChatAccessScope.ChatWrite);
+                Logger.Log($"Chat provision completed but publishing is unavailable. ProvisionCanWrite={chatAccess?.Scope.Contains(LVCChatAccessScope.ChatWrite)}, ProfileStatus={liveVideoChatManager.LVCProfileResponse?.HttpStatusCode}, ProfileReadFailed={liveVideoChatManager.GetProfileFailedWithException}, ProfileEnabled={provisionedProfile?.IsEnabled}, ProfileMuted={provisionedProfile?.IsMuted}, ProfileCanWrite={liveVideoChatManager.LVCChatAccessResponse?.Model?.Scope.Contains(LVCChatAccessScope.ChatWrite)}", LogLevel.Trace);
                 ErrorMessage = liveVideoChatManager.GetProfileFailedWithException || provisionedProfile is null
                     ? Languages.Localized.Chat.Provision.ProfileReloadFailedError
                     : provisionedProfile.IsMuted

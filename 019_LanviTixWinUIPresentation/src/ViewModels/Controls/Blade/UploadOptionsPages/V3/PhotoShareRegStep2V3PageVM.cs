@@ -91,7 +91,7 @@ public partial class PhotoShareRegStep2V3PageVM : UploadOptionsPageVM
             var info = DateTimeOffset.UtcNow;
             PhotoShareProfilePartialUpdateRequestV3New.AgeAttestation = new()
             {
-                Attestation = AgeAttestStatus.OverAge,
+                Attestation = AgeAttestStatus.over_18,
                 AttestedAt = info,
                 DateOfBirth = default
             };

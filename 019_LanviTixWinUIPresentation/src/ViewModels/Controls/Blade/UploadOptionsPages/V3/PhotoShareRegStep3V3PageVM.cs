@@ -334,7 +334,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPag
 		public bool IsAgeAttestationConfirmed(AgeAttestationRequestV3? attestationRequest)
 		{
 			// Attested without an AttestedAt time is treated as not confirmed.
-			return attestationRequest is not null && attestationRequest.Attestation == Core.Enums.PhotoShare.AgeAttestStatus.Attested && attestationRequest.AttestedAt.HasValue;
+			return attestationRequest is not null && attestationRequest.Attestation == Core.Enums.PhotoShare.AgeAttestStatus.over_18 && attestationRequest.AttestedAt.HasValue;
 		}
 
 		private string? registerMessage;

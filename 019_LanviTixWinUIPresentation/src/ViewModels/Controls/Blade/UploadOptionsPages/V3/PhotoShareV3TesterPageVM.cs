@@ -37,7 +37,7 @@ public partial class PhotoShareV3TesterPageVM : UploadOptionsPageVM
             SocialHandle = $"WinTest{now:MMddHHmmss}",
             AgeAttestation = new AgeAttestationRequestV3
             {
-                Attestation = Core.Enums.PhotoShare.AgeAttestStatus.BirthdateEntered,
+                Attestation = Core.Enums.PhotoShare.AgeAttestStatus.birthdate,
                 AttestedAt = now
             },
             TouAgreedAt = now
