@@ -1,7 +1,7 @@
 namespace LanviTix.WinUI.Core;
 
 /// <summary>
-/// Nautical is pinned at 23, leaving 22 unused. NightMarine then becomes 24.
+/// Daylight is 22 and Nautical is pinned at 23. NightMarine then becomes 24.
 /// </summary>
 public enum MapTileTypeEnum {
     Gray,
@@ -26,6 +26,7 @@ public enum MapTileTypeEnum {
     Whitescale,
     ProDark,
     ProLight,
+    Daylight = 22,
     Nautical = 23,
     NightMarine
 }

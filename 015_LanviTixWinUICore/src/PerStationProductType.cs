@@ -106,5 +106,15 @@ public enum PerStationProductType {
     /// </summary>
     [PerStationProductInfo(Forecast: false, Name: "Storm Relative Mean Velocity", Composite: false,
     AngleApplicable: false, LonghornProductCode: 3, RadarMessageProduct: true, IsHydroClass: false)]
-    storm_rel_vel
+    storm_rel_vel,
+
+    /// <summary>
+    /// A product the radar reports but this list does not know; it carries no product info.
+    /// </summary>
+    Unknown,
+
+    /// <summary>
+    /// The station's native products as a whole, listed when an unknown one is present.
+    /// </summary>
+    Native
 }

@@ -303,7 +303,7 @@ public class AppConfigValues : ILanviTixAppConfig
 
     public string Name => "LanviTix.Enterprise";
     public string PlatformIdentifier => "Windows.LanviTix.Enterprise";
-    public LanviTixAppType AppType { get; } = LanviTixAppType.Professional;
+    public LanviTixAppType AppType { get; } = LanviTixAppType.Enterprise;
 
     public bool IsDeprecatedBuild => false;
 

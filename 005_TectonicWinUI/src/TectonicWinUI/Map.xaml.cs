@@ -78,12 +78,12 @@ public sealed partial class Map: UserControl,IDisposable,IMapImageGenerator
         // becomes storm relative motion, and any other product becomes reflectivity.
         if (settings.SelectedStationProduct == settinsgInProxy.SelectedStationProduct) // Ensure the same product is not selected!
         {
-            if (settings.SelectedStationProduct == PerStationProductType.REFLECTIVITY) {
-                settinsgInProxy.SelectedStationProduct = PerStationProductType.STORM_RELATIVE_MOTION;
+            if (settings.SelectedStationProduct == PerStationProductType.ref_ps) {
+                settinsgInProxy.SelectedStationProduct = PerStationProductType.storm_rel_vel;
             }
             else
             {
-                settinsgInProxy.SelectedStationProduct = PerStationProductType.REFLECTIVITY;
+                settinsgInProxy.SelectedStationProduct = PerStationProductType.ref_ps;
             }
         }
         
@@ -440,7 +440,7 @@ public sealed partial class Map: UserControl,IDisposable,IMapImageGenerator
     private bool IsAnimationTypeDifferentFromPerstation(AnimationType animationType)
     {
         // False for PER_STATION and for the value 999. Every other type counts as different.
-        return animationType != AnimationType.PER_STATION && (int)animationType != 999;
+        return animationType != AnimationType.PerStation && (int)animationType != 999;
     }
 
     #endregion

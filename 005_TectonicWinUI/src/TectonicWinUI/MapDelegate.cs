@@ -128,7 +128,7 @@ public partial class MapDelegate : ReactiveObject, TectonicMapDelegate, IDisposa
         // animation cannot be inspected.
         _tectonicSettings.WhenAnyValue(ts => ts.MapToolsMode).Subscribe(mode =>
         {
-            if (mode == MapToolsModeEnum.Regular)
+            if (mode == MapToolsModeEnum.None)
             {
                 _tectonicSettings.InspectorVisiblity = Visibility.Visible;
                 if (!SupportInspector())
@@ -162,7 +162,7 @@ public partial class MapDelegate : ReactiveObject, TectonicMapDelegate, IDisposa
     /// animation.
     /// </summary>
     private bool SupportInspector() =>
-        _tectonicSettings.IsPerStationSelected || _tectonicSettings.AnimationType == AnimationType.SatelliteAndOrRadar;
+        _tectonicSettings.IsPerStationSelected || _tectonicSettings.AnimationType == AnimationType.SatelliteImagery;
 
     /// <summary>
     /// Empty, whitespace, "[]", "{}" and "null" payloads count as having no info.
@@ -1677,13 +1677,13 @@ public partial class MapDelegate
     private string AdjustAsNeeded(WeatherDataSample weatherDataSample)
     {
         var message = $"{this.FormattedValue(weatherDataSample.SampleValueDecoded)} {this.FormattedUnits(weatherDataSample.Unit)}";
-        if (this._tectonicSettings.AnimationType == AnimationType.AlertsAndObservations)
+        if (this._tectonicSettings.AnimationType == AnimationType.PerStation)
         {
             switch (this._tectonicSettings.SelectedStationProduct)
             {
-                case PerStationProductType.L3StormRelativeMeanRadialScent:
-                case PerStationProductType.L3RadialVelocity:
-                case PerStationProductType.L2RadialVelocity:
+                case PerStationProductType.storm_rel_vel:
+                case PerStationProductType.sw:
+                case PerStationProductType.vel_ps:
                     if (weatherDataSample.Unit.Equals("knots", StringComparison.OrdinalIgnoreCase))
                     {
                         var isMetric = this._tectonicSettings.MeasurementSystem == MeasurementSystemType.Metric;
@@ -1717,7 +1717,7 @@ public partial class MapDelegate
     private object FormattedUnits(string unit)
     {
         if (this._tectonicSettings.SelectedStationProduct
-            is PerStationProductType.L2Hydro or PerStationProductType.L3Hydro)
+            is PerStationProductType.hydro_class or PerStationProductType.hydro_class_hybrid)
         {
             return "";
         }
@@ -1752,32 +1752,32 @@ public partial class MapDelegate
     {
         var newValue = this._tectonicSettings.SelectedStationProduct switch
         {
-            PerStationProductType.L3DifferentialReflectivity => $"{rawValue:0.0}",
-            PerStationProductType.L2Reflectivity => $"{rawValue:0.0}",
-            PerStationProductType.L2RadialVelocity => $"{rawValue:0.0}",
-            PerStationProductType.L3StormRelativeMeanRadialScent => $"{rawValue:0.0}",
-            PerStationProductType.L3RadialVelocity => $"{rawValue:0.0}",
-            PerStationProductType.L3RadialVelocityHighResolution => $"{rawValue:0.0}",
-            PerStationProductType.L3CorrelationCoefficient => $"{rawValue:0.000}",
-            PerStationProductType.L3StormInflowLayer when this._tectonicSettings.MeasurementSystem ==
+            PerStationProductType.diff_ref => $"{rawValue:0.0}",
+            PerStationProductType.ref_ps => $"{rawValue:0.0}",
+            PerStationProductType.vel_ps => $"{rawValue:0.0}",
+            PerStationProductType.storm_rel_vel => $"{rawValue:0.0}",
+            PerStationProductType.sw => $"{rawValue:0.0}",
+            PerStationProductType.comp_ref => $"{rawValue:0.0}",
+            PerStationProductType.corr_coeff => $"{rawValue:0.000}",
+            PerStationProductType.accum_array when this._tectonicSettings.MeasurementSystem ==
                                                           MeasurementSystemType.Imperial => $"{rawValue:0.00}",
-            PerStationProductType.L3StormInflowLayer when this._tectonicSettings.MeasurementSystem ==
+            PerStationProductType.accum_array when this._tectonicSettings.MeasurementSystem ==
                                                           MeasurementSystemType.Metric => $"{rawValue * 25.4:0}",
-            PerStationProductType.L3StormTotal when this._tectonicSettings.MeasurementSystem ==
+            PerStationProductType.accum_storm when this._tectonicSettings.MeasurementSystem ==
                                                     MeasurementSystemType.Imperial => $"{rawValue:0.00}",
-            PerStationProductType.L3StormTotal when this._tectonicSettings.MeasurementSystem ==
+            PerStationProductType.accum_storm when this._tectonicSettings.MeasurementSystem ==
                                                     MeasurementSystemType.Metric => $"{rawValue * 25.4:0}",
-            PerStationProductType.L3DigitalHybridReflectivity when this._tectonicSettings.MeasurementSystem ==
+            PerStationProductType.precip_rate when this._tectonicSettings.MeasurementSystem ==
                                                                    MeasurementSystemType.Imperial =>
                 $"{rawValue:0.00}",
-            PerStationProductType.L3DigitalHybridReflectivity when this._tectonicSettings.MeasurementSystem ==
+            PerStationProductType.precip_rate when this._tectonicSettings.MeasurementSystem ==
                                                                    MeasurementSystemType.Metric => $"{rawValue * 25.4:0}",
-            PerStationProductType.L3HydroticClassification => $"{rawValue:0.0}",
-            PerStationProductType.L2Hydro => this.GetHydroLabel(rawValue),
-            PerStationProductType.L3Hydro => this.GetHydroLabel(rawValue),
-            PerStationProductType.L3StormRelativeMotion when this._tectonicSettings.MeasurementSystem ==
+            PerStationProductType.vil => $"{rawValue:0.0}",
+            PerStationProductType.hydro_class => this.GetHydroLabel(rawValue),
+            PerStationProductType.hydro_class_hybrid => this.GetHydroLabel(rawValue),
+            PerStationProductType.echotops when this._tectonicSettings.MeasurementSystem ==
                                                              MeasurementSystemType.Imperial => $"{rawValue:0}",
-            PerStationProductType.L3StormRelativeMotion when this._tectonicSettings.MeasurementSystem ==
+            PerStationProductType.echotops when this._tectonicSettings.MeasurementSystem ==
                                                              MeasurementSystemType.Metric =>
                 $"{rawValue * 0.3048:0}",
             _ => $"{rawValue:0}",
@@ -2090,7 +2090,7 @@ public partial class MapDelegate
     private void SetIsLoadingStatus(bool hasTectonicLoadingBegun, uint secondsSinceEpoch,
         AnimationType animationType)
     {
-        if (animationType == AnimationType.AlertsAndObservations)
+        if (animationType == AnimationType.PerStation)
         {
             // Alert with MOBs
             hasTectonicLoadingBegun = false;

@@ -2107,7 +2107,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
         {
             // Unknown or empty product names read as Ref_Ps. Setting null stores "ref_ps".
             var match = Enum.TryParse<PerStationProductType>(PerStationProduct, ignoreCase: true, out var enumrep);
-            var ret = match ? enumrep : PerStationProductType.Ref_Ps;
+            var ret = match ? enumrep : PerStationProductType.ref_ps;
             return ret;
         }
         set
@@ -2328,17 +2328,17 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
         var (imageIntervalSeconds, loopLength) = type switch
         {
             AnimationType.Velocity => ((double)TimeSpan.FromHours(1).TotalSeconds, 720),
-            AnimationType.MorphingRadar => ((double)TimeSpan.FromMinutes(5).TotalSeconds, MorphingLoopLength),
-            AnimationType.HistoricalRadar => ((double)TimeSpan.FromMinutes(5).TotalSeconds, HistoricalRadarLoop),
-            AnimationType.HDRadar => ((double)TimeSpan.FromMinutes(5).TotalSeconds, HDRadarLoopLength),
+            AnimationType.HdRadar => ((double)TimeSpan.FromMinutes(5).TotalSeconds, MorphingLoopLength),
+            AnimationType.Historical => ((double)TimeSpan.FromMinutes(5).TotalSeconds, HistoricalRadarLoop),
+            AnimationType.deprecated_hd_radar => ((double)TimeSpan.FromMinutes(5).TotalSeconds, HDRadarLoopLength),
             AnimationType.HDRadarCoupled => ((double)TimeSpan.FromMinutes(5).TotalSeconds, HDRadarLoopLength),
             AnimationType.HDRadarHistorical => ((double)TimeSpan.FromMinutes(5).TotalSeconds, HDRadarLoopLength),
-            AnimationType.ForecastRadar => ((double)TimeSpan.FromMinutes(15).TotalSeconds, RadarForecastLoopLength),
-            AnimationType.ClassicRadar => ((double)TimeSpan.FromMinutes(5).TotalSeconds, HDRadarLoopLength),
+            AnimationType.RadarForecast => ((double)TimeSpan.FromMinutes(15).TotalSeconds, RadarForecastLoopLength),
+            AnimationType.Radar => ((double)TimeSpan.FromMinutes(5).TotalSeconds, HDRadarLoopLength),
             AnimationType.ClassicRadarHistorical => ((double)TimeSpan.FromMinutes(5).TotalSeconds, HDRadarLoopLength),
             AnimationType.ClassicRadarCoupled => ((double)TimeSpan.FromMinutes(5).TotalSeconds, HDRadarLoopLength),
-            AnimationType.Satellite => ((double)TimeSpan.FromMinutes(10).TotalSeconds, SatelliteRadarLoopLength),
-            AnimationType.Precipitation => ((double)TimeSpan.FromMinutes(HDRadarFrameInterval).TotalSeconds, HDRadarLoopLength),
+            AnimationType.SatelliteImagery => ((double)TimeSpan.FromMinutes(10).TotalSeconds, SatelliteRadarLoopLength),
+            AnimationType.CompositeRadar => ((double)TimeSpan.FromMinutes(HDRadarFrameInterval).TotalSeconds, HDRadarLoopLength),
             AnimationType.MesoscaleSatelliteVisible => ((double)TimeSpan.FromMinutes(MesoAnimationFrameInterval).TotalSeconds, MesoAnimationLoopLength),
             AnimationType.MesoscaleSatelliteInfared => ((double)TimeSpan.FromMinutes(MesoAnimationFrameInterval).TotalSeconds, MesoAnimationLoopLength),
             AnimationType.MesoscaleSatelliteVapor => ((double)TimeSpan.FromMinutes(MesoAnimationFrameInterval).TotalSeconds, MesoAnimationLoopLength),
@@ -2346,7 +2346,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
             AnimationType.PerStation => ((double)TimeSpan.FromMinutes(PerStationFrameInterval).TotalSeconds, PerStationLoopLength),
             _ => (0, 0)
         };
-        var radarType = type is AnimationType.Satellite ? 36 : 24;
+        var radarType = type is AnimationType.SatelliteImagery ? 36 : 24;
         // Examples: MorphingRadar uses 300 s frames and 120 min, giving 120 / 5 = 24. Satellite
         // uses 600 s and 600 min, giving 60, which is clamped to 36. Velocity uses 3600 s and 720,
         // giving 12. An unlisted type uses interval 0, giving -1, which is clamped to 0.
@@ -3316,12 +3316,12 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
     {
         get
         {
-            var defaultType = AnimationType.MorphingRadar;
+            var defaultType = AnimationType.HdRadar;
             var aniType = (AnimationType)GetSettingWithDefault(nameof(AnimationType), defaultType);
             // A stored None is read as Precipitation and written back silently.
-            if (aniType == AnimationType.None)
+            if (aniType == AnimationType.NoAnimation)
             {
-                aniType = AnimationType.Precipitation;
+                aniType = AnimationType.CompositeRadar;
                 SetSettingWithNoRefresh(nameof(AnimationType), (int)aniType);
             }
             return aniType;
@@ -3338,12 +3338,12 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
             else
             {
                 IsAnimatedLayerEnabled = true;
-                var defaultTypeVar = AnimationType.MorphingRadar;
+                var defaultTypeVar = AnimationType.HdRadar;
                 var currentTypeVar = (AnimationType)GetSettingWithDefault(nameof(AnimationType), defaultTypeVar);
                 // A plain Radar request is stored as MorphingRadar.
                 if (value == AnimationType.Radar)
                 {
-                    value = AnimationType.MorphingRadar;
+                    value = AnimationType.HdRadar;
                 }
 
                 if ((AnimationType)GetSettingWithDefault(nameof(AnimationType), defaultTypeVar) != value)
@@ -3352,7 +3352,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
                     // set while a scene load runs, because that load sets AnimationType again and
                     // would otherwise start another swap. If the swap fails the type falls back to
                     // MorphingRadar.
-                    if (value == AnimationType.HistoricalRadar || currentTypeVar == AnimationType.HistoricalRadar)
+                    if (value == AnimationType.Historical || currentTypeVar == AnimationType.Historical)
                     {
                         if (currentTypeVar != value)
                         {
@@ -3360,7 +3360,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
                             {
                                 if (!ProcessHistoricalModeChange(value))
                                 {
-                                    value = AnimationType.MorphingRadar;
+                                    value = AnimationType.HdRadar;
                                 }
                             }
                         }
@@ -3376,7 +3376,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
     private bool ProcessHistoricalModeChange(AnimationType changeTo)
     {
         var ret = false;
-        if (changeTo == AnimationType.HistoricalRadar)
+        if (changeTo == AnimationType.Historical)
         {
             ret = SetUpToShowHistorical();
         }
@@ -3435,7 +3435,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
     /// </summary>
     public void ExitHistorical()
     {
-        if (AnimationType == AnimationType.HistoricalRadar)
+        if (AnimationType == AnimationType.Historical)
         {
             RestoreFromHistorical();
         }

@@ -150,13 +150,13 @@ namespace TectonicWinUI
             {
                 // With nothing saved, or a stored number that is not an AnimationType member, this
                 // pane has no animation.
-                var retVal = AnimationType.None;
+                var retVal = AnimationType.NoAnimation;
                 if (_settingsPersistance.TryGetSetting(CreateKey(nameof(AnimationType)), out object outVal))
                 {
                     if (outVal is not null && Microsoft.VisualBasic.Information.IsNumeric(outVal))
                     {
                         var val = (int)outVal;
-                        retVal = Enum.IsDefined(typeof(AnimationType), val) ? (AnimationType)val : AnimationType.None;
+                        retVal = Enum.IsDefined(typeof(AnimationType), val) ? (AnimationType)val : AnimationType.NoAnimation;
                     }
                 }
 
@@ -168,7 +168,7 @@ namespace TectonicWinUI
                 // setting Radar returns RadarAnimatedGIF.
                 if (value == AnimationType.Radar)
                 {
-                    value = AnimationType.RadarAnimatedGIF;
+                    value = AnimationType.Radar;
                 }
 
                 this.RaisePropertyChanging();

@@ -430,9 +430,9 @@ namespace LanviTix.WinUI.Services.Classes
         {
             return _lanviTixApp.AppConfiguration.AppType switch
             {
-                LanviTixAppType.LanviTixFree => scheme.Equals("lanvitix", StringComparison.OrdinalIgnoreCase),
-                LanviTixAppType.LanviTixPro => scheme.Equals("lanvitixpro", StringComparison.OrdinalIgnoreCase),
-                LanviTixAppType.LanviTixEnterprise => scheme.Equals("lanvitixent", StringComparison.OrdinalIgnoreCase),
+                LanviTixAppType.Ad => scheme.Equals("lanvitix", StringComparison.OrdinalIgnoreCase),
+                LanviTixAppType.Pro => scheme.Equals("lanvitixpro", StringComparison.OrdinalIgnoreCase),
+                LanviTixAppType.Enterprise => scheme.Equals("lanvitixent", StringComparison.OrdinalIgnoreCase),
                 _ => scheme.Equals("lanvitix", StringComparison.OrdinalIgnoreCase)
             };
         }

@@ -58,21 +58,21 @@ public class LicenseService : ReactiveUI.Reactive.ReactiveObject, ILicenseServic
     {
         if (debugOverride != null)
         {
-            if (debugOverride == LicenseLevelType.Paid)
+            if (debugOverride == LicenseLevelType.Premium)
             {
-                PremiumLicenseDuration = LicenseDurationType.License;
-                LicenseLevel = LicenseLevelType.Paid;
+                PremiumLicenseDuration = LicenseDurationType.Yearly;
+                LicenseLevel = LicenseLevelType.Premium;
                 IsAviationLicenseValid = true;
                 return true;
             }
-            else if (debugOverride == LicenseLevelType.Legacy)
+            else if (debugOverride == LicenseLevelType.DeprecatedPro)
             {
-                LicenseLevel = LicenseLevelType.Legacy;
+                LicenseLevel = LicenseLevelType.DeprecatedPro;
                 return true;
             }
-            else if (debugOverride == LicenseLevelType.Free)
+            else if (debugOverride == LicenseLevelType.RemoveAds)
             {
-                LicenseLevel = LicenseLevelType.Free;
+                LicenseLevel = LicenseLevelType.RemoveAds;
                 return true;
             }
             else if (debugOverride == LicenseLevelType.None)
@@ -116,7 +116,7 @@ public class LicenseService : ReactiveUI.Reactive.ReactiveObject, ILicenseServic
 
     public LicenseDurationType PremiumLicenseDuration { get; set; }
 
-    public bool IsPremiumSubcriptionActive => LicenseLevel >= LicenseLevelType.Paid;
+    public bool IsPremiumSubcriptionActive => LicenseLevel >= LicenseLevelType.Premium;
 
     private readonly SemaphoreSlim _buildStoreLicensesSemaphore = new(1, 1);
     private readonly SemaphoreSlim _buildLicensesSemaphore = new(1, 1);
@@ -140,7 +140,7 @@ public class LicenseService : ReactiveUI.Reactive.ReactiveObject, ILicenseServic
 
     #region Purchasing:
 
-    public async Task<(StorePurchaseStatus purchaseResult, StoreProduct addOn)> RequestStorePurchaseAsync(LicenseLevelType productKey, LicenseDurationType durationType = LicenseDurationType.ReturnNullObject)
+    public async Task<(StorePurchaseStatus purchaseResult, StoreProduct addOn)> RequestStorePurchaseAsync(LicenseLevelType productKey, LicenseDurationType durationType = LicenseDurationType.None)
     {
         var addOn = GetStoreProduct(productKey, durationType);
         var result = await AttemptPurchaseAsync(productKey.ToString(), addOn).ConfigureAwait(true);
@@ -225,21 +225,21 @@ public class LicenseService : ReactiveUI.Reactive.ReactiveObject, ILicenseServic
     private readonly Microsoft.VisualStudio.Threading.AsyncLazy<IEnumerable<StoreProduct>> Addons;
     private readonly Microsoft.VisualStudio.Threading.AsyncLazy<StoreAppLicense?> AppLicense;
 
-    public StoreProduct GetStoreProduct(LicenseLevelType productKey, LicenseDurationType durationType = LicenseDurationType.License)
+    public StoreProduct GetStoreProduct(LicenseLevelType productKey, LicenseDurationType durationType = LicenseDurationType.Yearly)
     {
         var lookupToken = "ReturnNullObject";
         switch (productKey)
         {
             case LicenseLevelType.None: break;
-            case LicenseLevelType.Paid:
+            case LicenseLevelType.Premium:
                 lookupToken = durationType switch
                 {
-                    LicenseDurationType.Subscription => kPremiumMonthly,
-                    LicenseDurationType.License => kPremiumYearly2999,
+                    LicenseDurationType.Monthly => kPremiumMonthly,
+                    LicenseDurationType.Yearly => kPremiumYearly2999,
                     _ => "ReturnNullObject"
                 };
                 break;
-            case LicenseLevelType.Free:
+            case LicenseLevelType.RemoveAds:
                 lookupToken = kRemoveAds; break;
         }
         return Addons.GetValue().FirstOrDefault(
@@ -351,7 +351,7 @@ public class LicenseService : ReactiveUI.Reactive.ReactiveObject, ILicenseServic
             if (_app.AppConfiguration.IsInHouse)
             {
                 _logger.Log($"IsInHouse run of LanviTix so no need to check for licenses", logLevel);
-                LicenseLevel = LicenseLevelType.Paid;
+                LicenseLevel = LicenseLevelType.Premium;
                 IsAviationLicenseValid = true;
                 return;
             }
@@ -442,31 +442,31 @@ public class LicenseService : ReactiveUI.Reactive.ReactiveObject, ILicenseServic
             case kAviationChartsSubscriptionOneYear:
             case kAviationChartsSub5999:
                 IsAviationLicenseValid = true;
-                PremiumLicenseDuration = LicenseDurationType.License;
-                LicenseLevel = LicenseLevelType.Paid;
+                PremiumLicenseDuration = LicenseDurationType.Yearly;
+                LicenseLevel = LicenseLevelType.Premium;
                 break;
             case kRemoveAds:
-                if (LicenseLevel == LicenseLevelType.None) LicenseLevel = LicenseLevelType.Free;
+                if (LicenseLevel == LicenseLevelType.None) LicenseLevel = LicenseLevelType.RemoveAds;
                 break;
             case kHurricane:
             case kPerStation:
             case kWeatherWarnings:
             case kWarnings:
             case kDeprecatedProLicense:
-                if (LicenseLevel < LicenseLevelType.Legacy) LicenseLevel = LicenseLevelType.Legacy;
+                if (LicenseLevel < LicenseLevelType.DeprecatedPro) LicenseLevel = LicenseLevelType.DeprecatedPro;
                 break;
             case kPremiumMonthly:
-                PremiumLicenseDuration = LicenseDurationType.Subscription;
-                LicenseLevel = LicenseLevelType.Paid;
+                PremiumLicenseDuration = LicenseDurationType.Monthly;
+                LicenseLevel = LicenseLevelType.Premium;
                 break;
             case kPremiumYearly2999:
             case kPremiumYearly:
-                PremiumLicenseDuration = LicenseDurationType.License;
-                LicenseLevel = LicenseLevelType.Paid;
+                PremiumLicenseDuration = LicenseDurationType.Yearly;
+                LicenseLevel = LicenseLevelType.Premium;
                 break;
             case kEnterprise:
             case kGodMode:
-                PremiumLicenseDuration = LicenseDurationType.License;
+                PremiumLicenseDuration = LicenseDurationType.Yearly;
                 LicenseLevel = LicenseLevelType.Enterprise;
                 IsAviationLicenseValid = true;
                 break;

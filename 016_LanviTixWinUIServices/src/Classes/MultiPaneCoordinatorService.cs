@@ -108,24 +108,24 @@ namespace LanviTix.WinUI.Services.Classes
 
                     switch (PrimaryTectonicSettings.AnimationType)
                     {
-                        case AnimationType.BuiltInRadar:
+                        case AnimationType.HdRadar:
 
-                            if (SecondaryTectonicSettings.AnimationType == AnimationType.BuiltInRadar) {
-                                SecondaryTectonicSettings.AnimationType = AnimationType.RainViewer512;
+                            if (SecondaryTectonicSettings.AnimationType == AnimationType.HdRadar) {
+                                SecondaryTectonicSettings.AnimationType = AnimationType.CompositeRadar;
                             }
 
                             break;
-                        case AnimationType.NoaaRadar:
+                        case AnimationType.Radar:
 
-                            if (SecondaryTectonicSettings.AnimationType != AnimationType.NoaaRadar) { 
-                                SecondaryTectonicSettings.AnimationType = AnimationType.NoaaRadar;
+                            if (SecondaryTectonicSettings.AnimationType != AnimationType.Radar) { 
+                                SecondaryTectonicSettings.AnimationType = AnimationType.Radar;
                             }
 
                             break;
                         default:
 
                             if (SecondaryTectonicSettings.AnimationType == PrimaryTectonicSettings.AnimationType) {
-                                SecondaryTectonicSettings.AnimationType = AnimationType.BuiltInRadar;
+                                SecondaryTectonicSettings.AnimationType = AnimationType.HdRadar;
                             }
                             
                             break;

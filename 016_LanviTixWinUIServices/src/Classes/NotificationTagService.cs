@@ -102,7 +102,7 @@ namespace LanviTix.WinUI.Services.Classes
                 Platform = platform,
                 Version = 5,
                 LastOpen = clientSettings.PushNotificationLastOpen.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ssZ"),
-                IsSubscriber = _identityService.LicenseService.LicenseLevel == LicenseLevelType.Active,
+                IsSubscriber = _identityService.LicenseService.LicenseLevel == LicenseLevelType.Premium,
             };
 
             var json = JsonConvert.SerializeObject(positionInformation);

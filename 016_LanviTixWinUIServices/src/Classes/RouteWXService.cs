@@ -32,7 +32,7 @@ public class RouteWXService
 		if (!vehicle.IsValidForRoute)
 		{
 			routeCastViewModel.LastException = new InvalidOperationException("Incomplete data to calculate a route");
-			routeCastViewModel.RouteProcessStatus = IRouteCastViewModel.RouteProcessStatusType.RouteFailure;
+			routeCastViewModel.RouteProcessStatus = IRouteCastViewModel.RouteProcessStatusType.RouteLoadFailed;
 			return;
 		}
 		try

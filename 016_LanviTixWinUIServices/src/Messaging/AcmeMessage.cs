@@ -16,7 +16,7 @@ namespace LanviTix.WinUI.Services.Messaging
 
         public Microsoft.UI.Xaml.Media.Brush BannerBackgroundBrush
             => BannerStyleToColorConverter
-            .BannerBrushForStyleTarget(BannerStyleType, BannerStyleToColorConverter.TargetElementType.OpenSans14);
+            .BannerBrushForStyleTarget(BannerStyleType, BannerStyleToColorConverter.TargetElementType.Text);
 
         public PromoType PromoType { get; set; }
 

@@ -241,7 +241,7 @@ namespace LanviTix.WinUI.Services.Messaging
                 // without waiting on anything else. A trial offer and the rate-me prompt can both
                 // fire in one launch, but a shown investment popover returns early and skips
                 // rate-me.
-                if(_identityServices.LicenseService.LicenseLevel == LicenseLevelType.BasicFree && ShouldShowPremiumTrial(_serverValues))
+                if(_identityServices.LicenseService.LicenseLevel == LicenseLevelType.None && ShouldShowPremiumTrial(_serverValues))
                 {
                     _premiumTrialMessageObserver?.OnNext(_serverValues.PremiumTrial);
                 }

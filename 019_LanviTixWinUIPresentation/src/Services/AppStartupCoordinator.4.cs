@@ -482,7 +482,7 @@ public partial class AppStartupCoordinator
         TryUnselectNotPinnedBlade(Logger);
 
         // The selected station is kept only in Archive animation mode.
-        if (TectonicSettings.AnimationType != AnimationType.Archive)
+        if (TectonicSettings.AnimationType != AnimationType.Historical)
         {
             TectonicSettings.SelectedStation = null;
         }

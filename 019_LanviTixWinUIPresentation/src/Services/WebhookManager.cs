@@ -147,7 +147,7 @@ namespace LanviTix.WinUI.Presentation.Services
             // Only a 400 whose details include URL validation failure records the URL; other
             // errors leave the invalid list unchanged.
             if (response is { HttpStatusCode: HttpStatusCode.BadRequest, WebhookProvision400ErrorResponse.Detail: var details } &&
-                details?.Contains(WebhookProvisionDetailError.UrlValidationFailed) == true)
+                details?.Contains(WebhookProvisionDetailError.InvalidUrl) == true)
             {
                 TryAddInvalidURL(webhookProvisionRequest.Url);
             }
@@ -207,7 +207,7 @@ namespace LanviTix.WinUI.Presentation.Services
                     {
                         IsMainWebhookUploaded = true;
 
-                        if (MainWebhook.UrlStatus == WebhookUrlStatus.Error)
+                        if (MainWebhook.UrlStatus == WebhookUrlStatus.Invalid)
                         {
                             TryAddInvalidURL(MainWebhook.Url);
                         }
@@ -360,7 +360,7 @@ namespace LanviTix.WinUI.Presentation.Services
                              HttpStatusCode: HttpStatusCode.BadRequest, WebhookProvision400ErrorResponse.Detail: var
                                  details
                          } &&
-                         details?.Contains(WebhookProvisionDetailError.UrlValidationFailed) == true)
+                         details?.Contains(WebhookProvisionDetailError.InvalidUrl) == true)
                 {
                     TryAddInvalidURL(MainWebhook.Url);
                 }
@@ -494,8 +494,8 @@ namespace LanviTix.WinUI.Presentation.Services
             webhook.Language = new WebhookLangResponse
             {
                 Iso639Code = ((IClientSettingsBase)ClientSettings)?.CurrentLanguage == "es"
-                    ? WebhookLangIso639Code.Es
-                    : WebhookLangIso639Code.En,
+                    ? WebhookLangIso639Code.es
+                    : WebhookLangIso639Code.en,
                 Name = ((IClientSettingsBase)ClientSettings)?.CurrentLanguage == "es"
                     ? WebhookLangName.Spanish
                     : WebhookLangName.English

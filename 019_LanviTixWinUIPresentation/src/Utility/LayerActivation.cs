@@ -54,13 +54,13 @@ internal class DeepLinkHelper
         // without breaking round-trip identifiers.
         private static readonly Dictionary<MapTileTypeEnum, string> _tokensByType = new()
         {
-            { MapTileTypeEnum.GRAY,    "gray" },
-            { MapTileTypeEnum.ROADS,   "roads" },
-            { MapTileTypeEnum.PROLIGHT, "prolight" },
-            { MapTileTypeEnum.PRODARK,  "prodark" },
-            { MapTileTypeEnum.AERIAL,  "aerial" },
-            { MapTileTypeEnum.TOPO,    "topo" },
-            { MapTileTypeEnum.DAYLIGHT,  "daylight" },
+            { MapTileTypeEnum.Gray,    "gray" },
+            { MapTileTypeEnum.Roads,   "roads" },
+            { MapTileTypeEnum.ProLight, "prolight" },
+            { MapTileTypeEnum.ProDark,  "prodark" },
+            { MapTileTypeEnum.Aerial,  "aerial" },
+            { MapTileTypeEnum.Topo,    "topo" },
+            { MapTileTypeEnum.Daylight,  "daylight" },
         };
 
         // Forward lookup derived from the reverse map — keeps both directions in sync.

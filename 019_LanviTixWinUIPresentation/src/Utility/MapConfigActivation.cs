@@ -154,12 +154,12 @@ public sealed class MapConfigActivation {
         [AcmeLayerIdV3Type.spc_outlook_day_2_tornado]               = Spc(SpcType.Tornado, 2),
         [AcmeLayerIdV3Type.spc_outlook_day_2_wind]                  = Spc(SpcType.Wind, 2),
         [AcmeLayerIdV3Type.spc_outlook_day_3_categorical] = Spc(SpcType.Categorical, 3),
-        [AcmeLayerIdV3Type.spc_outlook_day_3_probabilistic]                      = Spc(SpcType.Weekly, 3),
-        [AcmeLayerIdV3Type.spc_outlook_day_4_probabilistic]                      = Spc(SpcType.Weekly, 4),
-        [AcmeLayerIdV3Type.spc_outlook_day_5_probabilistic]                      = Spc(SpcType.Weekly, 5),
-        [AcmeLayerIdV3Type.spc_outlook_day_6_probabilistic]                      = Spc(SpcType.Weekly, 6),
-        [AcmeLayerIdV3Type.spc_outlook_day_7_probabilistic]                      = Spc(SpcType.Weekly, 7),
-        [AcmeLayerIdV3Type.spc_outlook_day_8_probabilistic]                      = Spc(SpcType.Weekly, 8),
+        [AcmeLayerIdV3Type.spc_outlook_day_3_probabilistic]                      = Spc(SpcType.Probabilistic, 3),
+        [AcmeLayerIdV3Type.spc_outlook_day_4_probabilistic]                      = Spc(SpcType.Probabilistic, 4),
+        [AcmeLayerIdV3Type.spc_outlook_day_5_probabilistic]                      = Spc(SpcType.Probabilistic, 5),
+        [AcmeLayerIdV3Type.spc_outlook_day_6_probabilistic]                      = Spc(SpcType.Probabilistic, 6),
+        [AcmeLayerIdV3Type.spc_outlook_day_7_probabilistic]                      = Spc(SpcType.Probabilistic, 7),
+        [AcmeLayerIdV3Type.spc_outlook_day_8_probabilistic]                      = Spc(SpcType.Probabilistic, 8),
     };
 
     private static bool AlwaysApplicable() => true;

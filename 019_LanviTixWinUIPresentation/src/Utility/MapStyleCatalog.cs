@@ -20,7 +20,7 @@ public static class MapStyleCatalog {
     // Asset is the filename without the "map_type_" prefix or "_wide@3x.jpg" suffix.
     // Order here is the order the picker shows the cards in.
     private static readonly Entry[] Entries = [
-        new(MapTileTypeEnum.Grayscale, "gray",         "#90000000", "#FF000000", Aviation: false),
+        new(MapTileTypeEnum.Gray, "gray",         "#90000000", "#FF000000", Aviation: false),
         new(MapTileTypeEnum.Roads,     "roads",        "#A0000000", "#FF000000", Aviation: false),
         new(MapTileTypeEnum.Aerial,    "aerial",       "#70000000", "#FF000000", Aviation: false),
         new(MapTileTypeEnum.Topo,      "topo",         "#50000000", "#FF000000", Aviation: false),
@@ -29,15 +29,15 @@ public static class MapStyleCatalog {
         new(MapTileTypeEnum.Daylight,  "daylight",     "#50000000", "#FF000000", Aviation: false),
         new(MapTileTypeEnum.NightMarine, "nightmarine", "#B0000000", "#33808080", Aviation: false, EnterpriseOnly: true),
         new(MapTileTypeEnum.Nautical,    "nautical",    "#70000000", "#FF000000", Aviation: false, EnterpriseOnly: false, InHouseAndEnterpriseOnly: true),
-        new(MapTileTypeEnum.Vfr,  "vfr",  "#B0000000", "#FF000000", Aviation: true),
-        new(MapTileTypeEnum.Ifr,  "lowifr",  "#D0000000", "#FF000000", Aviation: true),
-        new(MapTileTypeEnum.IfrH, "highifr", "#D0000000", "#FF000000", Aviation: true),
+        new(MapTileTypeEnum.VFR,  "vfr",  "#B0000000", "#FF000000", Aviation: true),
+        new(MapTileTypeEnum.IFR,  "lowifr",  "#D0000000", "#FF000000", Aviation: true),
+        new(MapTileTypeEnum.IFRHigh, "highifr", "#D0000000", "#FF000000", Aviation: true),
     ];
 
     public static string NameFor(MapTileTypeEnum type) => type switch {
-        MapTileTypeEnum.Vfr  => Maptypedefaultv2page.Vfr,
-        MapTileTypeEnum.Ifr  => Maptypedefaultv2page.Ifr,
-        MapTileTypeEnum.IfrH => Maptypedefaultv2page.IfrH,
+        MapTileTypeEnum.VFR  => Maptypedefaultv2page.Vfr,
+        MapTileTypeEnum.IFR  => Maptypedefaultv2page.Ifr,
+        MapTileTypeEnum.IFRHigh => Maptypedefaultv2page.IfrH,
         _ => MapTypeDisplay.NameFor(type),
     };
 

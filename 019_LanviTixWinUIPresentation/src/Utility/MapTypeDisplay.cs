@@ -26,7 +26,7 @@ public static class MapTypeDisplay
     /// <summary>Display name shown for a map style.</summary>
     public static string NameFor(MapTileTypeEnum type) => type switch
     {
-        MapTileTypeEnum.Grayscale  => Maptypedefaultv2page.Grayscale,
+        MapTileTypeEnum.Gray  => Maptypedefaultv2page.Grayscale,
         MapTileTypeEnum.Roads      => Maptypedefaultv2page.Roads,
         MapTileTypeEnum.ProLight   => Maptypedefaultv2page.ProLight,
         MapTileTypeEnum.ProDark    => Maptypedefaultv2page.ProDark,
@@ -42,7 +42,7 @@ public static class MapTypeDisplay
     // Styles not listed here have no preview.
     private static readonly Dictionary<MapTileTypeEnum, string> _assetNamesByType = new()
     {
-        [MapTileTypeEnum.Grayscale] = "gray",
+        [MapTileTypeEnum.Gray] = "gray",
         [MapTileTypeEnum.Roads]     = "roads",
         [MapTileTypeEnum.ProLight]  = "prolight",
         [MapTileTypeEnum.ProDark]   = "prodark",

@@ -170,7 +170,7 @@ public sealed partial class DualPaneVM : ReactiveObject, IDisposable
     {
         // Unlicensed users who start from Off get the teaser instead of a state change. If the
         // state is already on, they can still cycle it back to Off.
-        if (!_identityServices.LicenseService.IsLicenseValid(LicenseLevelType.Corporate) && DualPaneState == DualPaneState.Off)
+        if (!_identityServices.LicenseService.IsLicenseValid(LicenseLevelType.Enterprise) && DualPaneState == DualPaneState.Off)
         {
             _showDualPaneTeaserSubject.OnNext(true);
         }

@@ -192,8 +192,8 @@ namespace LanviTix.WinUI.Presentation.ViewModels
 				{
 					// RouteCast is hidden during historical radar playback even when it is
 					// available.
-					RouteCastVisibility = animationType != AnimationType.HistoricalRadar && IsRouteCastAvailable ? Visibility.Visible : Visibility.Collapsed;
-					IsShowingHistoricalRadar = animationType == AnimationType.HistoricalRadar;
+					RouteCastVisibility = animationType != AnimationType.Historical && IsRouteCastAvailable ? Visibility.Visible : Visibility.Collapsed;
+					IsShowingHistoricalRadar = animationType == AnimationType.Historical;
 				}
 			).DisposeWith(Disposables);
 
@@ -493,7 +493,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels
 			// Entering historical radar unchecks the command bar's toggle group, so no toggled
 			// tool stays active during playback.
 			_ = this.WhenAnyValue(t => t.TectonicSettings.AnimationType)
-				.Select(aniType => aniType == AnimationType.HistoricalRadar)
+				.Select(aniType => aniType == AnimationType.Historical)
 				.Subscribe(isShowingHist =>
 				{
 					if (isShowingHist)

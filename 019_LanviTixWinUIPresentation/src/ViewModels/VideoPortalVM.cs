@@ -647,7 +647,7 @@ public partial class VideoPortalVM : LanviTixViewModel, IRecipient<VideoPortalNa
             {
                 if (this.ClientSettings.IsLiveVideoChatActivated)
                 {
-                    if (videoEntry?.Type == VideoEntryType.InProgressLiveBroadcast)
+                    if (videoEntry?.Type == VideoEntryType.Web)
                     {
                         if (!string.IsNullOrEmpty(videoEntry.WebUrl))
                         {

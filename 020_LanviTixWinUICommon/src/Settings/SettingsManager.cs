@@ -519,7 +519,7 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
     {
         get
         {
-            var result = (RainAlertIntensity)GetSettingWithDefault(nameof(SelectedRainAlertIntensity), (int)RainAlertIntensity.Medium);
+            var result = (RainAlertIntensity)GetSettingWithDefault(nameof(SelectedRainAlertIntensity), (int)RainAlertIntensity.Moderate);
             return result;
         }
         set => SetSetting(nameof(SelectedRainAlertIntensity), (int)value);

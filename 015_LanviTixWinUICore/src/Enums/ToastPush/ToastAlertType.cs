@@ -24,5 +24,23 @@ public enum ToastAlertType {
     Webvideo,
     Hail,
     SPC_MCD,
-    METNOTE
+    METNOTE,
+    // Push kinds the app handles by name (parsed like the others from the payload's type).
+    UrlBased,
+    DetailNoMap,
+    WeatherLocation,
+    PowerOutage,
+    EmergencyContact,
+    TipAvailability,
+    ApplicationAnnouncement,
+    Tstorms,
+    SevereStormDamage,
+    SevereStormConsiderable,
+    Tornado,
+    TornadoObserved,
+    TornadoPossible,
+    FloodsAny,
+    FlashFloodEmergency,
+    FloodWarning,
+    HighWind
 }

@@ -8,5 +8,9 @@ public enum WebhookProvisionDetailError {
     InvalidLabel,
     InvalidLatitude,
     InvalidLongitude,
-    InvalidPlace
+    InvalidPlace,
+    /// <summary>
+    /// The webhook URL was changed too recently to be changed again yet.
+    /// </summary>
+    WebhookURLUpdatedTooRecently
 }

@@ -14,8 +14,8 @@ public static class NonCriticalPushTypes
 	/// </summary>
 	private static readonly HashSet<ToastAlertType> _types =
 	[
-		ToastAlertType.MesoscaleDiscussion,
-		ToastAlertType.MeteorologyNotes,
+		ToastAlertType.SPC_MCD,
+		ToastAlertType.METNOTE,
 	];
 
 	public static bool Contains(ToastAlertType alertType) => _types.Contains(alertType);

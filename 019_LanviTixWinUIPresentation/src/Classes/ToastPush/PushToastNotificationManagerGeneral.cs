@@ -93,11 +93,11 @@ public class PushToastNotificationManagerGeneral : IPushToastNotificationManager
 					tectonicSettings.PushReceiptTimeEarthquakes = receiptTime;
 					break;
 
-				case ToastAlertType.AirQualityIndex:
+				case ToastAlertType.Aqi:
 					tectonicSettings.PushReceiptTimeAqi = receiptTime;
 					break;
 
-				case ToastAlertType.Wildfire:
+				case ToastAlertType.Hotspot:
 					tectonicSettings.PushReceiptTimeWildfire = receiptTime;
 					break;
 
@@ -105,11 +105,11 @@ public class PushToastNotificationManagerGeneral : IPushToastNotificationManager
 					tectonicSettings.PushReceiptTimeHail = receiptTime;
 					break;
 
-				case ToastAlertType.MesoscaleDiscussion:
+				case ToastAlertType.SPC_MCD:
 					tectonicSettings.PushReceiptTimeMesoDiscussion = receiptTime;
 					break;
 
-				case ToastAlertType.MeteorologyNotes:
+				case ToastAlertType.METNOTE:
 					tectonicSettings.PushReceiptTimeMeteorologyNotes = receiptTime;
 					break;
 
@@ -124,7 +124,7 @@ public class PushToastNotificationManagerGeneral : IPushToastNotificationManager
 				case ToastAlertType.FloodsAny:
 				case ToastAlertType.FlashFloodEmergency:
 				case ToastAlertType.FloodWarning:
-				case ToastAlertType.WinterStorm:
+				case ToastAlertType.Icy:
 				case ToastAlertType.HighWind:
 					tectonicSettings.PushReceiptTimeWarnings = receiptTime;
 					break;

@@ -267,10 +267,10 @@ namespace LanviTix.WinUI.Presentation.ViewModels.MessageBanner
         public event EventHandler MessageBannerChanged;
 
         public Microsoft.UI.Xaml.Media.Brush MessageBannerStyleBackground
-           => BannerStyleToColorConverter.BannerBrushForStyleTarget(MessageBannerStyle, BannerStyleToColorConverter.TargetElementType.BannerBackground);
+           => BannerStyleToColorConverter.BannerBrushForStyleTarget(MessageBannerStyle, BannerStyleToColorConverter.TargetElementType.Background);
 
         public Microsoft.UI.Xaml.Media.Brush MessageBannerStyleForeground
-            => BannerStyleToColorConverter.BannerBrushForStyleTarget(MessageBannerStyle, BannerStyleToColorConverter.TargetElementType.BannerForeGround);
+            => BannerStyleToColorConverter.BannerBrushForStyleTarget(MessageBannerStyle, BannerStyleToColorConverter.TargetElementType.Text);
 
 
         private Acme.Core.Messaging.BannerStyleType MessageBannerStyle

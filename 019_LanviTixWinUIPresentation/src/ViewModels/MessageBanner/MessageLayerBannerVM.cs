@@ -404,7 +404,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.MessageBanner
                 [AcmeLayerIdV3Type.spc_outlook_day_1_categorical] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
                 {
                     Day = 1,
-                    Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Category,
+                    Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Categorical,
                 }),
                 [AcmeLayerIdV3Type.spc_outlook_day_1_tornado] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
                 {
@@ -424,7 +424,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.MessageBanner
                 [AcmeLayerIdV3Type.spc_outlook_day_2_categorical] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
                 {
                     Day = 2,
-                    Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Category,
+                    Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Categorical,
                 }),
                 [AcmeLayerIdV3Type.spc_outlook_day_2_tornado] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
                 {
@@ -444,37 +444,37 @@ namespace LanviTix.WinUI.Presentation.ViewModels.MessageBanner
                 [AcmeLayerIdV3Type.spc_outlook_day_3_categorical] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
                 {
                     Day = 3,
-                    Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Category
+                    Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Categorical
                 }),
                 [AcmeLayerIdV3Type.spc_outlook_day_3_probabilistic] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
                 {
                     Day = 3,
-                    Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Fire
+                    Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Probabilistic
                 }),
                 [AcmeLayerIdV3Type.spc_outlook_day_4_probabilistic] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
                 {
                     Day = 4,
-                    Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Fire
+                    Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Probabilistic
                 }),
                 [AcmeLayerIdV3Type.spc_outlook_day_5_probabilistic] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
                 {
                     Day = 5,
-                    Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Fire
+                    Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Probabilistic
                 }),
                 [AcmeLayerIdV3Type.spc_outlook_day_6_probabilistic] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
                 {
                     Day = 6,
-                    Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Fire
+                    Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Probabilistic
                 }),
                 [AcmeLayerIdV3Type.spc_outlook_day_7_probabilistic] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
                 {
                     Day = 7,
-                    Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Fire
+                    Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Probabilistic
                 }),
                 [AcmeLayerIdV3Type.spc_outlook_day_8_probabilistic] = GenerateAcmeLayerIdV3TypePropertyInfoForSPCOutlookFrom(TectonicSettings, new SPCOutlookConfig()
                 {
                     Day = 8,
-                    Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Fire
+                    Type = TectonicWinUI.Enums.SPCCatOutlooks.SpcType.Probabilistic
                 }),
                 [AcmeLayerIdV3Type.hail] = GenerateHailPropertyInfo(),
                 [AcmeLayerIdV3Type.mesoscale_discussions] = GenerateAcmeLayerIdV3TypePropertyInfoFrom(TectonicSettings, nameof(ITectonicSettings.MesoscaleDiscussionsEnabled)),

@@ -23,9 +23,9 @@ public class Properties : IProperties
             // hand.
             return Enum.TryParse(Name, true, out PaletteMapTargetType result) ? result : Name switch
             {
-                "spectrum_width" => PaletteMapTargetType.SpectrumWidth,
-                "storm_relative_mean_velocity" => PaletteMapTargetType.StormRelativeMeanVelocity,
-                _ => PaletteMapTargetType.Unknown
+                "spectrum_width" => PaletteMapTargetType.sw,
+                "storm_relative_mean_velocity" => PaletteMapTargetType.storm_rel_vel,
+                _ => PaletteMapTargetType.None
             };
         }
     }
@@ -33,6 +33,6 @@ public class Properties : IProperties
     [JsonProperty("units")]
     public string? Units { get; set; }
 
-    public PerStationProductType PerStationProductType => Enum.TryParse(Name, true, out PerStationProductType result) ? result : PerStationProductType.None;
+    public PerStationProductType PerStationProductType => Enum.TryParse(Name, true, out PerStationProductType result) ? result : PerStationProductType.Unknown;
 
 }

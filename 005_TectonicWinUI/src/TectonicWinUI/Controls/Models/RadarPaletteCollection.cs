@@ -105,7 +105,7 @@ public class RadarPaletteCollection : IRadarPaletteCollection
 
             // Checked after the lookup, so a bad percentage still gets logged even when weather is
             // hidden.
-            if (settings.AnimationType == AnimationType.HideWeather)
+            if (settings.AnimationType == AnimationType.NoAnimation)
             {
                 return "";
             }
@@ -114,7 +114,7 @@ public class RadarPaletteCollection : IRadarPaletteCollection
                 Debugger.Break();
             }
 
-            if (Properties.MapTarget == PaletteMapTargetType.HydroClass)
+            if (Properties.MapTarget == PaletteMapTargetType.hydro_class)
             {
                 // Hydro-class legends show a label instead of a number, so units and annotations
                 // are skipped.

@@ -55,7 +55,7 @@ namespace TectonicWinUI.Controls.Models
         public string? Name { get; set; }
 
         public PaletteForWeatherType ForWeather => Enum.TryParse(Name, true, out PaletteForWeatherType result)
-            ? result : PaletteForWeatherType.Precipitation;
+            ? result : PaletteForWeatherType.Rain;
 
         [JsonProperty("spans")]
         public List<Span> Spans { get; set; }

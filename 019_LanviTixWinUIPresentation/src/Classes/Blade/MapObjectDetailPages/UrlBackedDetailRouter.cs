@@ -58,9 +58,9 @@ public static class UrlBackedDetailRouter
 		// tell "not routable" apart from a successful build.
 		switch (payload.AlertType)
 		{
-			case LanviTix.WinUI.Core.Enums.ToastPush.ToastAlertType.SpecialWeatherStatements:
+			case LanviTix.WinUI.Core.Enums.ToastPush.ToastAlertType.SPC_MCD:
 				return MesoscaleFromDetailsUrl(payload.DetailsUrl);
-			case LanviTix.WinUI.Core.Enums.ToastPush.ToastAlertType.MeteorologyNotes:
+			case LanviTix.WinUI.Core.Enums.ToastPush.ToastAlertType.METNOTE:
 				// The note id is recovered from deep_link rather than read from a field of its
 				// own. A deep_link that does not parse is logged and yields null, not a note with
 				// no id.

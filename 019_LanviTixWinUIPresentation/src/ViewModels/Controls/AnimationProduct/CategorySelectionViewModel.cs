@@ -271,19 +271,19 @@ public partial class CategorySelectionViewModel : LanviTixViewModel
                     {
                         string title = ani switch
                         {
-                            AnimationType.HighDefinition => Animationtype.HdRadar,
+                            AnimationType.HdRadar => Animationtype.HdRadar,
                             AnimationType.SatelliteImagery => Animationtype.Satelliteimagery,
                             AnimationType.Historical => Animationtype.Historical,
                             AnimationType.TempMap => Animationtype.Tempmap,
-                            AnimationType.Classic => Animationtype.Radar,
-                            AnimationType.FutureRadar => Animationtype.Radarforecast,
+                            AnimationType.Radar => Animationtype.Radar,
+                            AnimationType.RadarForecast => Animationtype.Radarforecast,
                             AnimationType.PrecipitationRate => Animationtype.Precipitationrate,
                             AnimationType.PastHourAccumulation => Animationtype.Pasthouraccumulation,
                             AnimationType.StormTotalAccumulation => Animationtype.Stormtotalaccumulation,
                             AnimationType.HydrometeorClassificationHybrid => Animationtype.Hydrometeorclassificationhybrid,
                             AnimationType.IntegratedLiquid => Animationtype.Integratedliquid,
                             AnimationType.Echotops => Animationtype.Echotops,
-                            AnimationType.Composite => Animationtype.Compositeradar,
+                            AnimationType.CompositeRadar => Animationtype.Compositeradar,
                             AnimationType.PerStation => Animationtype.Perstation,
                             AnimationType.MesoscaleG18M1 => TrimMesoscaleTitle(Animationtype.MesoscaleG18M1),
                             AnimationType.MesoscaleG18M2 => TrimMesoscaleTitle(Animationtype.MesoscaleG18M2),
@@ -326,17 +326,17 @@ public partial class CategorySelectionViewModel : LanviTixViewModel
     /// <summary>
     /// Standard and Composite both count as HD here, as well as HighDefinition.
     /// </summary>
-    public bool IsHDSelected => TectonicSettings?.AnimationType == AnimationType.Standard || TectonicSettings?.AnimationType == AnimationType.HighDefinition || TectonicSettings?.AnimationType == AnimationType.Composite;
+    public bool IsHDSelected => TectonicSettings?.AnimationType == AnimationType.deprecated_hd_radar || TectonicSettings?.AnimationType == AnimationType.HdRadar || TectonicSettings?.AnimationType == AnimationType.CompositeRadar;
     public bool IsTempMapSelected => TectonicSettings?.AnimationType == AnimationType.TempMap;
     public bool IsHistoricalSelected => TectonicSettings?.AnimationType == AnimationType.Historical;
     public bool IsPerStationSelected => TectonicSettings?.AnimationType == AnimationType.PerStation;
-    public bool IsClassicSelected => TectonicSettings?.AnimationType == AnimationType.Classic;
-    public bool IsCompositeSelected => TectonicSettings?.AnimationType == AnimationType.Composite;
-    public bool IsRadarForecastSelected => TectonicSettings?.AnimationType == AnimationType.FutureRadar;
+    public bool IsClassicSelected => TectonicSettings?.AnimationType == AnimationType.Radar;
+    public bool IsCompositeSelected => TectonicSettings?.AnimationType == AnimationType.CompositeRadar;
+    public bool IsRadarForecastSelected => TectonicSettings?.AnimationType == AnimationType.RadarForecast;
 
     public bool IsSatelliteImagerySelected => TectonicSettings?.AnimationType == AnimationType.SatelliteImagery;
-    public bool IsFutureSelected => TectonicSettings?.AnimationType == AnimationType.FutureRadar;
-    public bool IsFutureRadarVisible => TectonicSettings?.AnimationType != AnimationType.Composite;
+    public bool IsFutureSelected => TectonicSettings?.AnimationType == AnimationType.RadarForecast;
+    public bool IsFutureRadarVisible => TectonicSettings?.AnimationType != AnimationType.CompositeRadar;
 
     public String AnimationLabel
     {
@@ -345,9 +345,9 @@ public partial class CategorySelectionViewModel : LanviTixViewModel
             String anitype= String.Empty;
             switch (TectonicSettings?.AnimationType)
             {
-                case AnimationType.Classic:
-                case AnimationType.Standard:
-                case AnimationType.HighDefinition:
+                case AnimationType.Radar:
+                case AnimationType.deprecated_hd_radar:
+                case AnimationType.HdRadar:
                     anitype = _stringResourceObtainer?.GetStringLanguageValueOrDefault("LayersDefaultPage", "AnimationLabelHD", "Hi Def");
                     break;
 
@@ -362,10 +362,10 @@ public partial class CategorySelectionViewModel : LanviTixViewModel
                 case AnimationType.TempMap:
                     anitype = _stringResourceObtainer?.GetStringLanguageValueOrDefault("LayersDefaultPage", "AnimationLabelTempMap", "Temp Map");
                     break;
-                case AnimationType.Composite:
+                case AnimationType.CompositeRadar:
                     anitype = _stringResourceObtainer?.GetStringLanguageValueOrDefault("LayersDefaultPage", "AnimationLabelComposite", "Composite");
                     break;
-                case AnimationType.FutureRadar:
+                case AnimationType.RadarForecast:
                     anitype = _stringResourceObtainer?.GetStringLanguageValueOrDefault("LayersDefaultPage", "AnimationLabelRadarForecast", "Radar Forecast");
                     break;
 
@@ -440,10 +440,10 @@ public partial class CategorySelectionViewModel : LanviTixViewModel
         bool answer = true;
         answer = selectedItem.LicenseRequired switch
         {
-            LicenseLevelType.Free => true,
+            LicenseLevelType.None => true,
             LicenseLevelType.Premium => _identityServices.LicenseService.IsPremiumSubcriptionActive,
             LicenseLevelType.Enterprise => _identityServices.LicenseService.IsEnterpriseActive,
-            LicenseLevelType.Paid => _identityServices.LicenseService.HasMinimumPaidTier(),
+            LicenseLevelType.DeprecatedPro => _identityServices.LicenseService.HasMinimumPaidTier(),
             _ => false,
         };
         return answer;
@@ -451,7 +451,7 @@ public partial class CategorySelectionViewModel : LanviTixViewModel
 
     public AnimationType AnimationType
     {
-        get => TectonicSettings?.AnimationType ?? AnimationType.HighDefinition;
+        get => TectonicSettings?.AnimationType ?? AnimationType.HdRadar;
         set
         {
             if (TectonicSettings is not null && TectonicSettings.AnimationType != value)
@@ -477,7 +477,7 @@ public partial class CategorySelectionViewModel : LanviTixViewModel
                 // scrubber.
                 if (value)
                 {
-                    TectonicSettings.AnimationType = AnimationType.HighDefinition;
+                    TectonicSettings.AnimationType = AnimationType.HdRadar;
                 }
                 else
                 {
@@ -675,7 +675,7 @@ public partial class CategorySelectionViewModel : LanviTixViewModel
 
         // TotalAccumulation is always offered, even when the station's product list does not name
         // it. Other products match on the lower-cased enum name.
-        var sel = _perStationProducts.Where(p => selectedStation.Products.Contains(p.PerStationProduct.Value.ToString().ToLower()) || p.PerStationProduct.Value == PerStationProductType.TotalAccumulation).ToList();
+        var sel = _perStationProducts.Where(p => selectedStation.Products.Contains(p.PerStationProduct.Value.ToString().ToLower()) || p.PerStationProduct.Value == PerStationProductType.accum_storm).ToList();
         PerStationProductItem? currentSelection = null;
         bool atTop = true;
         bool wasPrevDerived = false;
@@ -835,9 +835,9 @@ public partial class CategorySelectionViewModel : LanviTixViewModel
         }
         // TotalAccumulation has no entry of its own in the live report, so its availability
         // follows Reflectivity.
-        if (product == PerStationProductType.TotalAccumulation)
+        if (product == PerStationProductType.accum_storm)
         {
-            return liveProducts.Contains(PerStationProductType.Reflectivity);
+            return liveProducts.Contains(PerStationProductType.ref_ps);
         }
         return liveProducts.Contains(product);
     }

@@ -122,18 +122,18 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PresetsCommandBar
             // with only two favorites does nothing.
             var slotIndex = shortCut switch
             {
-                LanviTixShortCutTypes.F1 => 1,
-                LanviTixShortCutTypes.F2 => 2,
-                LanviTixShortCutTypes.F3 => 3,
-                LanviTixShortCutTypes.F4 => 4,
-                LanviTixShortCutTypes.F5 => 5,
-                LanviTixShortCutTypes.F6 => 6,
-                LanviTixShortCutTypes.F7 => 7,
-                LanviTixShortCutTypes.F8 => 8,
-                LanviTixShortCutTypes.F9 => 9,
-                LanviTixShortCutTypes.F10 => 10,
-                LanviTixShortCutTypes.F11 => 11,
-                LanviTixShortCutTypes.F12 => 12,
+                LanviTixShortCutTypes.Preset1 => 1,
+                LanviTixShortCutTypes.Preset2 => 2,
+                LanviTixShortCutTypes.Preset3 => 3,
+                LanviTixShortCutTypes.Preset4 => 4,
+                LanviTixShortCutTypes.Preset5 => 5,
+                LanviTixShortCutTypes.Preset6 => 6,
+                LanviTixShortCutTypes.Preset7 => 7,
+                LanviTixShortCutTypes.Preset8 => 8,
+                LanviTixShortCutTypes.Preset9 => 9,
+                LanviTixShortCutTypes.Preset10 => 10,
+                LanviTixShortCutTypes.Preset11 => 11,
+                LanviTixShortCutTypes.Preset12 => 12,
                 _ => 0
             };
 

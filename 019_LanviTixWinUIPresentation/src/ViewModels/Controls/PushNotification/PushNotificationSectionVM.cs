@@ -95,9 +95,9 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification
                     // in step with the navigation switch below.
                     Type targetPageType = toastPayload.AlertType switch
                     {
-                        ToastAlertType.VideoPage => typeof(VideoPNPage),
-                        ToastAlertType.WebVideoPage => typeof(WebVideoPNPage),
-                        ToastAlertType.MiniMapPage => typeof(MiniMapPNPage),
+                        ToastAlertType.Video => typeof(VideoPNPage),
+                        ToastAlertType.Webvideo => typeof(WebVideoPNPage),
+                        ToastAlertType.Rain => typeof(MiniMapPNPage),
                         _ => typeof(CommonPNPage),
                     };
                     // If the matching page is already open, only its model is swapped, which
@@ -109,9 +109,9 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification
                     }
                     result = toastPayload.AlertType switch
                     {
-                        ToastAlertType.VideoPage => MapObjectDetailHelper.NavigateToRelatedPageGeneric<VideoPNPage, VideoPNPageVM, ToastPayloadBase>(frameContainer, toastPayload),
-                        ToastAlertType.WebVideoPage => MapObjectDetailHelper.NavigateToRelatedPageGeneric<WebVideoPNPage, WebVideoPNPageVM, ToastPayloadBase>(frameContainer, toastPayload),
-                        ToastAlertType.MiniMapPage => MapObjectDetailHelper.NavigateToRelatedPageGeneric<MiniMapPNPage, MiniMapPNPageVM, ToastPayloadBase>(frameContainer, toastPayload),
+                        ToastAlertType.Video => MapObjectDetailHelper.NavigateToRelatedPageGeneric<VideoPNPage, VideoPNPageVM, ToastPayloadBase>(frameContainer, toastPayload),
+                        ToastAlertType.Webvideo => MapObjectDetailHelper.NavigateToRelatedPageGeneric<WebVideoPNPage, WebVideoPNPageVM, ToastPayloadBase>(frameContainer, toastPayload),
+                        ToastAlertType.Rain => MapObjectDetailHelper.NavigateToRelatedPageGeneric<MiniMapPNPage, MiniMapPNPageVM, ToastPayloadBase>(frameContainer, toastPayload),
                         _ => MapObjectDetailHelper.NavigateToRelatedPageGeneric<CommonPNPage, CommonPNPageVM, ToastPayloadBase>(frameContainer, toastPayload),
                     };
                     // The section is shown only when navigation reports success.

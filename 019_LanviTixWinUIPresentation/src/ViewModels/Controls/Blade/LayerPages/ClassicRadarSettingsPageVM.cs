@@ -117,15 +117,15 @@ public partial class ClassicRadarSettingsPageVM : BladePageVM
 			// animation type has its own resource key and English fallback.
 			switch (TectonicSettings.AnimationType)
 			{
-				case AnimationType.RADAR:
+				case AnimationType.Radar:
 					return StringResourceObtainer?.GetStringLanguageValueOrDefault("ClassicRadarSettingsPage", "RadarTitle", "Classic");
-				case AnimationType.MORPHING:
+				case AnimationType.HdRadar:
 					return StringResourceObtainer?.GetStringLanguageValueOrDefault("ClassicRadarSettingsPage", "HdRadarTitle", "Hi Def");
 				case AnimationType.TempMap:
 					return StringResourceObtainer?.GetStringLanguageValueOrDefault("ClassicRadarSettingsPage", "TempMapTitle", "Temp Map");
-				case AnimationType.PerStationRadar:
+				case AnimationType.PerStation:
 					return StringResourceObtainer?.GetStringLanguageValueOrDefault("ClassicRadarSettingsPage", "PerStationTitle", "Per-Station");
-				case AnimationType.FramerakiStellarHybird:
+				case AnimationType.Historical:
 					return StringResourceObtainer?.GetStringLanguageValueOrDefault("ClassicRadarSettingsPage", "HistoricalTitle", "Historical");
 				default:
 					return StringResourceObtainer?.GetStringLanguageValueOrDefault("ClassicRadarSettingsPage", "DefaultTitle", "ClassicRadarSettingsPage Not Implemented");

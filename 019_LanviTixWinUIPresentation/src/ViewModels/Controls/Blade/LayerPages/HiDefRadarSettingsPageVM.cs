@@ -37,7 +37,7 @@ public partial class HiDefRadarSettingsPageVM : BladePageVM
 	{
 		// FLOW, MORPHING and HDRADAR load the HDRadar settings. All other types load the Morphing
 		// settings.
-		if (TectonicSettings.AnimationType == AnimationType.FLOW || TectonicSettings.AnimationType == AnimationType.MORPHING || TectonicSettings.AnimationType == AnimationType.HDRADAR)
+		if (TectonicSettings.AnimationType == AnimationType.CompositeRadar || TectonicSettings.AnimationType == AnimationType.HdRadar || TectonicSettings.AnimationType == AnimationType.HdRadar)
 		{
 			HDRadarOpacitySliderValue = TectonicSettings.HDRadarOpacity;
 			HDRadarAnimationSpeedSliderValue = TectonicSettings.HDRadarAnimationSpeed;
@@ -58,7 +58,7 @@ public partial class HiDefRadarSettingsPageVM : BladePageVM
 	{
 		get
 		{
-			if (TectonicSettings.AnimationType == AnimationType.FLOW)
+			if (TectonicSettings.AnimationType == AnimationType.CompositeRadar)
 			{
 				return StringResourceObtainer.GetStringLanguageValueOrDefault("HiDefRadarSettingsPage", "CompositeRadarTitle", "Composite");
 			}
@@ -74,7 +74,7 @@ public partial class HiDefRadarSettingsPageVM : BladePageVM
 	{
 		get
 		{
-			return TectonicSettings.AnimationType != AnimationType.FLOW;
+			return TectonicSettings.AnimationType != AnimationType.CompositeRadar;
 		}
 	}
 
@@ -84,7 +84,7 @@ public partial class HiDefRadarSettingsPageVM : BladePageVM
 	/// </summary>
 	partial void OnHDRadarOpacitySliderValueChanged(double value)
 	{
-		if (TectonicSettings.AnimationType == AnimationType.FLOW)
+		if (TectonicSettings.AnimationType == AnimationType.CompositeRadar)
 		{
 			TectonicSettings.HDRadarOpacity = Math.Round(value, 2);
 		}
@@ -96,7 +96,7 @@ public partial class HiDefRadarSettingsPageVM : BladePageVM
 
 	partial void OnHDRadarAnimationSpeedSliderValueChanged(double value)
 	{
-		if (TectonicSettings.AnimationType == AnimationType.FLOW)
+		if (TectonicSettings.AnimationType == AnimationType.CompositeRadar)
 		{
 			TectonicSettings.HDRadarAnimationSpeed = Math.Round(value, 2);
 		}
@@ -111,7 +111,7 @@ public partial class HiDefRadarSettingsPageVM : BladePageVM
 	/// </summary>
 	partial void OnHdRadarLoopLengthSliderValueChanged(double value)
 	{
-		if (TectonicSettings.AnimationType == AnimationType.FLOW)
+		if (TectonicSettings.AnimationType == AnimationType.CompositeRadar)
 		{
 			TectonicSettings.HDRadarLoopLength = (int)value;
 		}

@@ -101,8 +101,8 @@ public class LayersDefaultPageVM : BladePageVM
 
                     // If the licence no longer covers the current paid product, the selection
                     // falls back to HD radar.
-                    if ((this.TectonicSettings.AnimationType == AnimationType.HistoricalAnimatedRadars && !this.IsHistoricalRadarAvailable)
-                        || (this.TectonicSettings.AnimationType == AnimationType.PerStationRadar && !this.IsPerStationRadarAvailable))
+                    if ((this.TectonicSettings.AnimationType == AnimationType.Historical && !this.IsHistoricalRadarAvailable)
+                        || (this.TectonicSettings.AnimationType == AnimationType.PerStation && !this.IsPerStationRadarAvailable))
                     {
                         this.HDSelected = true;
                     }
@@ -133,7 +133,7 @@ public class LayersDefaultPageVM : BladePageVM
 
     public bool HDSelected
     {
-        get => this.TectonicSettings?.AnimationType == AnimationType.HighDefAnimatedRadars || this.TectonicSettings?.AnimationType == AnimationType.HdRadars;
+        get => this.TectonicSettings?.AnimationType == AnimationType.deprecated_hd_radar || this.TectonicSettings?.AnimationType == AnimationType.HdRadar;
         set
         {
             // Only a true value changes the product; a false from a radio button being cleared
@@ -142,7 +142,7 @@ public class LayersDefaultPageVM : BladePageVM
             {
                 // Selecting HD always stores HdRadars, though the getter also treats
                 // HighDefAnimatedRadars as HD.
-                this.TectonicSettings.AnimationType = AnimationType.HdRadars;
+                this.TectonicSettings.AnimationType = AnimationType.HdRadar;
             }
 
             this.AnimationTypeSet();
@@ -151,12 +151,12 @@ public class LayersDefaultPageVM : BladePageVM
 
     public bool TempMapSelected
     {
-        get => this.TectonicSettings?.AnimationType == AnimationType.TemperaturesAnimated;
+        get => this.TectonicSettings?.AnimationType == AnimationType.TempMap;
         set
         {
             if (value && value != this.TempMapSelected && this.TectonicSettings != null)
             {
-                this.TectonicSettings.AnimationType = AnimationType.TemperaturesAnimated;
+                this.TectonicSettings.AnimationType = AnimationType.TempMap;
             }
 
             this.AnimationTypeSet();
@@ -165,7 +165,7 @@ public class LayersDefaultPageVM : BladePageVM
 
     public bool HistoricalSelected
     {
-        get => this.TectonicSettings?.AnimationType == AnimationType.HistoricalAnimatedRadars;
+        get => this.TectonicSettings?.AnimationType == AnimationType.Historical;
         set
         {
             // Selecting Historical is ignored without a paid tier; deselecting always passes so
@@ -174,7 +174,7 @@ public class LayersDefaultPageVM : BladePageVM
             {
                 if (value && value != this.HistoricalSelected && this.TectonicSettings != null)
                 {
-                    this.TectonicSettings.AnimationType = AnimationType.HistoricalAnimatedRadars;
+                    this.TectonicSettings.AnimationType = AnimationType.Historical;
                 }
 
                 this.AnimationTypeSet();
@@ -184,12 +184,12 @@ public class LayersDefaultPageVM : BladePageVM
 
     public bool PerStationSelected
     {
-        get => this.TectonicSettings?.AnimationType == AnimationType.PerStationRadar;
+        get => this.TectonicSettings?.AnimationType == AnimationType.PerStation;
         set
         {
             if (value && value != this.PerStationSelected && this.TectonicSettings != null)
             {
-                this.TectonicSettings.AnimationType = AnimationType.PerStationRadar;
+                this.TectonicSettings.AnimationType = AnimationType.PerStation;
             }
 
             this.AnimationTypeSet();
@@ -198,12 +198,12 @@ public class LayersDefaultPageVM : BladePageVM
 
     public bool ClassicSelected
     {
-        get => this.TectonicSettings?.AnimationType == AnimationType.Classic;
+        get => this.TectonicSettings?.AnimationType == AnimationType.Radar;
         set
         {
             if (value && value != this.ClassicSelected && this.TectonicSettings != null)
             {
-                this.TectonicSettings.AnimationType = AnimationType.Classic;
+                this.TectonicSettings.AnimationType = AnimationType.Radar;
             }
 
             this.AnimationTypeSet();
@@ -212,12 +212,12 @@ public class LayersDefaultPageVM : BladePageVM
 
     public bool CompositeSelected
     {
-        get => this.TectonicSettings?.AnimationType == AnimationType.Composite;
+        get => this.TectonicSettings?.AnimationType == AnimationType.CompositeRadar;
         set
         {
             if (value && value != this.CompositeSelected && this.TectonicSettings != null)
             {
-                this.TectonicSettings.AnimationType = AnimationType.Composite;
+                this.TectonicSettings.AnimationType = AnimationType.CompositeRadar;
             }
 
             this.AnimationTypeSet();
@@ -226,12 +226,12 @@ public class LayersDefaultPageVM : BladePageVM
 
     public bool RadarForecastSelected
     {
-        get => this.TectonicSettings?.AnimationType == AnimationType.RadarForecasts;
+        get => this.TectonicSettings?.AnimationType == AnimationType.RadarForecast;
         set
         {
             if (value && value != this.RadarForecastSelected && this.TectonicSettings != null)
             {
-                this.TectonicSettings.AnimationType = AnimationType.RadarForecasts;
+                this.TectonicSettings.AnimationType = AnimationType.RadarForecast;
             }
 
             this.AnimationTypeSet();
@@ -257,12 +257,12 @@ public class LayersDefaultPageVM : BladePageVM
         // FutureSelected and RadarForecastSelected both map to RadarForecasts, and
         // AnimationTypeSet raises only RadarForecastSelected, so bindings to FutureSelected are
         // not refreshed by it.
-        get => this.TectonicSettings?.AnimationType == AnimationType.RadarForecasts;
+        get => this.TectonicSettings?.AnimationType == AnimationType.RadarForecast;
         set
         {
             if (value && value != this.FutureSelected && this.TectonicSettings != null)
             {
-                this.TectonicSettings.AnimationType = AnimationType.RadarForecasts;
+                this.TectonicSettings.AnimationType = AnimationType.RadarForecast;
             }
 
             this.AnimationTypeSet();
@@ -281,24 +281,24 @@ public class LayersDefaultPageVM : BladePageVM
             {
                 switch (animationType.Value)
                 {
-                    case AnimationType.Classic:
+                    case AnimationType.Radar:
                         animationLabel = this.StringResourceObtainer?.GetStringLanguageValueOrDefault(nameof(LayersDefaultPage), "AnimationLabelClassic", "Classic");
                         break;
 
-                    case AnimationType.HdRadars:
-                    case AnimationType.HighDefAnimatedRadars:
+                    case AnimationType.HdRadar:
+                    case AnimationType.deprecated_hd_radar:
                         animationLabel = this.StringResourceObtainer?.GetStringLanguageValueOrDefault(nameof(LayersDefaultPage), "AnimationLabelHD", "Hi Def");
                         break;
 
-                    case AnimationType.TemperaturesAnimated:
+                    case AnimationType.TempMap:
                         animationLabel = this.StringResourceObtainer?.GetStringLanguageValueOrDefault(nameof(LayersDefaultPage), "AnimationLabelTempMap", "Temp Map");
                         break;
 
-                    case AnimationType.PerStationRadar:
+                    case AnimationType.PerStation:
                         animationLabel = this.StringResourceObtainer?.GetStringLanguageValueOrDefault(nameof(LayersDefaultPage), "AnimationLabelPerStation", "Per-Station");
                         break;
 
-                    case AnimationType.HistoricalAnimatedRadars:
+                    case AnimationType.Historical:
                         animationLabel = this.StringResourceObtainer?.GetStringLanguageValueOrDefault(nameof(LayersDefaultPage), "AnimationLabelHistorical", "Historical");
                         break;
 
@@ -306,11 +306,11 @@ public class LayersDefaultPageVM : BladePageVM
                         animationLabel = this.StringResourceObtainer?.GetStringLanguageValueOrDefault(nameof(LayersDefaultPage), "AnimationLabelSatelliteImagery", "Satellite Imagery");
                         break;
 
-                    case AnimationType.Composite:
+                    case AnimationType.CompositeRadar:
                         animationLabel = this.StringResourceObtainer?.GetStringLanguageValueOrDefault(nameof(LayersDefaultPage), "AnimationLabelComposite", "Composite");
                         break;
 
-                    case AnimationType.RadarForecasts:
+                    case AnimationType.RadarForecast:
                         animationLabel = this.StringResourceObtainer?.GetStringLanguageValueOrDefault(nameof(LayersDefaultPage), "AnimationLabelRadarForecast", "Radar Forecast");
                         break;
 

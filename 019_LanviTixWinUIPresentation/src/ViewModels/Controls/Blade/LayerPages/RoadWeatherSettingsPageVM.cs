@@ -76,7 +76,7 @@ public class RoadWeatherSettingsPageVM : BladePageVM
     {
         // Writing true here raises PropertyChanged again; the second pass finds the flag already
         // set and stops.
-        if(!_licenseService.IsLicenseValid(LicenseLevelType.All) && !TectonicSettings.IsConusWeatherRadiusRestricted)
+        if(!_licenseService.IsLicenseValid(LicenseLevelType.Premium) && !TectonicSettings.IsConusWeatherRadiusRestricted)
         {
             TectonicSettings.IsConusWeatherRadiusRestricted = true;
         }
@@ -128,7 +128,7 @@ public class RoadWeatherSettingsPageVM : BladePageVM
 
         // Licensed users map the choice straight onto the setting: the sixty-mile item means
         // restricted, anything else means the full area.
-        if (_licenseService.IsLicenseValid(LicenseLevelType.All))
+        if (_licenseService.IsLicenseValid(LicenseLevelType.Premium))
         {
             TectonicSettings.IsConusWeatherRadiusRestricted = value == SixtyMileItemText;
 
@@ -166,7 +166,7 @@ public class RoadWeatherSettingsPageVM : BladePageVM
 
         set
         {
-            if (_licenseService.IsLicenseValid(LicenseLevelType.All))
+            if (_licenseService.IsLicenseValid(LicenseLevelType.Premium))
             {
                 if(TectonicSettings.IsConusWeatherRadiusRestricted != value)
                 {

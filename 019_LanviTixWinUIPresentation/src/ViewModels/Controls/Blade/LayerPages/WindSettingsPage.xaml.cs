@@ -48,7 +48,7 @@ public class WindSettingsPageVM : BladePageVM
     /// </summary>
     public bool? IsNoaaSelected
     {
-        get => TectonicSettings?.WindType == WindType.CONUS;
+        get => TectonicSettings?.WindType == WindType.Noaa;
         set
         {
             // A false from an unchecked radio is ignored, so only the newly checked option writes
@@ -57,7 +57,7 @@ public class WindSettingsPageVM : BladePageVM
             {
                 if (value != IsNoaaSelected && TectonicSettings != null)
                 {
-                    TectonicSettings.WindType = WindType.CONUS;
+                    TectonicSettings.WindType = WindType.Noaa;
                 }
             }
 
@@ -69,14 +69,14 @@ public class WindSettingsPageVM : BladePageVM
 
     public bool? IsGreenRedSelected
     {
-        get => TectonicSettings?.WindType == WindType.CONROC;
+        get => TectonicSettings?.WindType == WindType.GreenRed;
         set
         {
             if (value == true)
             {
                 if (value != IsGreenRedSelected && TectonicSettings != null)
                 {
-                    TectonicSettings.WindType = WindType.CONROC;
+                    TectonicSettings.WindType = WindType.GreenRed;
                 }
             }
 
@@ -86,14 +86,14 @@ public class WindSettingsPageVM : BladePageVM
 
     public bool? IsBlueRedSelected
     {
-        get => TectonicSettings?.WindType == WindType.Euro;
+        get => TectonicSettings?.WindType == WindType.BlueRed;
         set
         {
             if (value == true)
             {
                 if (value != IsBlueRedSelected && TectonicSettings != null)
                 {
-                    TectonicSettings.WindType = WindType.Euro;
+                    TectonicSettings.WindType = WindType.BlueRed;
                 }
             }
 

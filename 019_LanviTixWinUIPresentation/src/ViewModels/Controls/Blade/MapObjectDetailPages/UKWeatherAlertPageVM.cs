@@ -198,7 +198,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
             get
             {
                 // Indeterminate colour gives an empty label rather than the enum name.
-                if (Model?.UKAlertColor != null && Model.UKAlertColor != UKAlertColor.Indeterminate)
+                if (Model?.UKAlertColor != null && Model.UKAlertColor != UKAlertColor.None)
                 {
                     return StringToSentenceString(Model?.UKAlertColor.ToString());
                 }

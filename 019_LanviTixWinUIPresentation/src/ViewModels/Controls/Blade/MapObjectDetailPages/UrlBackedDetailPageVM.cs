@@ -227,7 +227,7 @@ public abstract class UrlBackedDetailPageVM<TRequest, TDetails>
     public Brush ExpiredBannerBackground { get; } = BannerStyleToColorConverter
         .BannerBrushForStyleTarget(BannerStyleType.Danger, BannerStyleToColorConverter.TargetElementType.Background);
     public Brush ExpiredBannerForeground { get; } = BannerStyleToColorConverter
-        .BannerBrushForStyleTarget(BannerStyleType.Danger, BannerStyleToColorConverter.TargetElementType.Foreground);
+        .BannerBrushForStyleTarget(BannerStyleType.Danger, BannerStyleToColorConverter.TargetElementType.Text);
 
     #endregion
 

@@ -79,7 +79,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages
             // The cast runs before the null-conditional. This getter returns false when
             // TectonicSettings is null, and also when the settings object exposes a different
             // MapTileType value.
-            get { return ((ISceneTectonicSettings)TectonicSettings!)?.MapTileType == (int)MapTileTypeEnum.Normal; }
+            get { return ((ISceneTectonicSettings)TectonicSettings!)?.MapTileType == (int)MapTileTypeEnum.Roads; }
             set
             {
                 // Radio groups send false to the option being deselected. Only a true assignment
@@ -92,7 +92,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages
                     {
                         if (TectonicSettings != null)
                         {
-                            ((ISceneTectonicSettings)TectonicSettings).MapTileType = (int)MapTileTypeEnum.Normal;
+                            ((ISceneTectonicSettings)TectonicSettings).MapTileType = (int)MapTileTypeEnum.Roads;
                         }
                     }
                 }
@@ -128,7 +128,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages
         /// </summary>
         public bool IsGreyscaleSelected
         {
-            get { return ((ISceneTectonicSettings)TectonicSettings!)?.MapTileType == (int)MapTileTypeEnum.Shaded; }
+            get { return ((ISceneTectonicSettings)TectonicSettings!)?.MapTileType == (int)MapTileTypeEnum.Gray; }
             set
             {
                 if (value)
@@ -137,7 +137,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages
                     {
                         if (TectonicSettings != null)
                         {
-                            ((ISceneTectonicSettings)TectonicSettings).MapTileType = (int)MapTileTypeEnum.Shaded;
+                            ((ISceneTectonicSettings)TectonicSettings).MapTileType = (int)MapTileTypeEnum.Gray;
                         }
                     }
                 }
@@ -151,7 +151,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages
         /// </summary>
         public bool IsTopographySelected
         {
-            get { return ((ISceneTectonicSettings)TectonicSettings!)?.MapTileType == (int)MapTileTypeEnum.Topographic; }
+            get { return ((ISceneTectonicSettings)TectonicSettings!)?.MapTileType == (int)MapTileTypeEnum.Topo; }
             set
             {
                 if (value)
@@ -160,7 +160,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages
                     {
                         if (TectonicSettings != null)
                         {
-                            ((ISceneTectonicSettings)TectonicSettings).MapTileType = (int)MapTileTypeEnum.Topographic;
+                            ((ISceneTectonicSettings)TectonicSettings).MapTileType = (int)MapTileTypeEnum.Topo;
                         }
                     }
                 }
@@ -244,7 +244,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages
         /// </summary>
         public bool IsIFRSelected
         {
-            get { return ((ISceneTectonicSettings)TectonicSettings!)?.MapTileType == (int)MapTileTypeEnum.IFRL; }
+            get { return ((ISceneTectonicSettings)TectonicSettings!)?.MapTileType == (int)MapTileTypeEnum.IFR; }
             set
             {
                 if (value && AllowAviationTileTap())
@@ -253,7 +253,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages
                     {
                         if (TectonicSettings != null)
                         {
-                            ((ISceneTectonicSettings)TectonicSettings).MapTileType = (int)MapTileTypeEnum.IFRL;
+                            ((ISceneTectonicSettings)TectonicSettings).MapTileType = (int)MapTileTypeEnum.IFR;
                         }
                     }
                 }
@@ -267,7 +267,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages
         /// </summary>
         public bool IsIFRHSelected
         {
-            get { return ((ISceneTectonicSettings)TectonicSettings!)?.MapTileType == (int)MapTileTypeEnum.IFRH; }
+            get { return ((ISceneTectonicSettings)TectonicSettings!)?.MapTileType == (int)MapTileTypeEnum.IFRHigh; }
             set
             {
                 if (value && AllowAviationTileTap())
@@ -276,7 +276,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages
                     {
                         if (TectonicSettings != null)
                         {
-                            ((ISceneTectonicSettings)TectonicSettings).MapTileType = (int)MapTileTypeEnum.IFRH;
+                            ((ISceneTectonicSettings)TectonicSettings).MapTileType = (int)MapTileTypeEnum.IFRHigh;
                         }
                     }
                 }
@@ -318,7 +318,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages
             if (Enum.IsDefined(typeof(MapTileTypeEnum), ((ISceneTectonicSettings)TectonicSettings!).MapTileType))
                 selectedMapType = (MapTileTypeEnum)((ISceneTectonicSettings)TectonicSettings!).MapTileType;
             else
-                selectedMapType = MapTileTypeEnum.Normal;
+                selectedMapType = MapTileTypeEnum.Roads;
 
             // This runs before the tapped aviation type is written, so the setting still holds the
             // previous choice. That choice's setter then sees it already selected and writes
@@ -326,13 +326,13 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages
             // the default and switches the map to Roads.
             switch (selectedMapType)
             {
-                case MapTileTypeEnum.Normal:
+                case MapTileTypeEnum.Roads:
                     { IsRoadsSelected = true; break; }
                 case MapTileTypeEnum.Aerial:
                     { IsAerialSelected = true; break; }
-                case MapTileTypeEnum.Shaded:
+                case MapTileTypeEnum.Gray:
                     { IsGreyscaleSelected = true; break; }
-                case MapTileTypeEnum.Topographic:
+                case MapTileTypeEnum.Topo:
                     { IsTopographySelected = true; break; }
                 case MapTileTypeEnum.ProDark:
                     { IsProDarkSelected = true; break; }

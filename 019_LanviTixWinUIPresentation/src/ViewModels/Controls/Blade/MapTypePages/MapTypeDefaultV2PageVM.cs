@@ -175,9 +175,9 @@ public partial class MapTypeDefaultV2PageVM : BladePageVM
     /// re-selecting the current type writes nothing.
     /// </summary>
     public bool IsRoadsSelected { get => TectonicSettings?.MapTileType == (int)MapTileTypeEnum.Roads; set { if (value && value != IsRoadsSelected && TectonicSettings != null) TectonicSettings.MapTileType = (int)MapTileTypeEnum.Roads; } }
-    public bool IsAerialSelected { get => TectonicSettings?.MapTileType == (int)MapTileTypeEnum.AerialWithRoadsPro; set { if (value && value != IsAerialSelected && TectonicSettings != null) TectonicSettings.MapTileType = (int)MapTileTypeEnum.AerialWithRoadsPro; } }
-    public bool IsGreyscaleSelected { get => TectonicSettings?.MapTileType == (int)MapTileTypeEnum.Greyscale; set { if (value && value != IsGreyscaleSelected && TectonicSettings != null) TectonicSettings.MapTileType = (int)MapTileTypeEnum.Greyscale; } }
-    public bool IsTopographySelected { get => TectonicSettings?.MapTileType == (int)MapTileTypeEnum.Topography; set { if (value && value != IsTopographySelected && TectonicSettings != null) TectonicSettings.MapTileType = (int)MapTileTypeEnum.Topography; } }
+    public bool IsAerialSelected { get => TectonicSettings?.MapTileType == (int)MapTileTypeEnum.Aerial; set { if (value && value != IsAerialSelected && TectonicSettings != null) TectonicSettings.MapTileType = (int)MapTileTypeEnum.Aerial; } }
+    public bool IsGreyscaleSelected { get => TectonicSettings?.MapTileType == (int)MapTileTypeEnum.Gray; set { if (value && value != IsGreyscaleSelected && TectonicSettings != null) TectonicSettings.MapTileType = (int)MapTileTypeEnum.Gray; } }
+    public bool IsTopographySelected { get => TectonicSettings?.MapTileType == (int)MapTileTypeEnum.Topo; set { if (value && value != IsTopographySelected && TectonicSettings != null) TectonicSettings.MapTileType = (int)MapTileTypeEnum.Topo; } }
     public bool IsProDarkSelected { get => TectonicSettings?.MapTileType == (int)MapTileTypeEnum.ProDark; set { if (value && value != IsProDarkSelected && TectonicSettings != null) TectonicSettings.MapTileType = (int)MapTileTypeEnum.ProDark; } }
     public bool IsProLightSelected { get => TectonicSettings?.MapTileType == (int)MapTileTypeEnum.ProLight; set { if (value && value != IsProLightSelected && TectonicSettings != null) TectonicSettings.MapTileType = (int)MapTileTypeEnum.ProLight; } }
     public bool IsDaylightSelected { get => TectonicSettings?.MapTileType == (int)MapTileTypeEnum.Daylight; set { if (value && value != IsDaylightSelected && TectonicSettings != null) TectonicSettings.MapTileType = (int)MapTileTypeEnum.Daylight; } }
@@ -194,7 +194,7 @@ public partial class MapTypeDefaultV2PageVM : BladePageVM
     /// </summary>
     public bool IsVFRSelected { get => TectonicSettings?.MapTileType == (int)MapTileTypeEnum.VFR; set { if (value && AllowAviationTileTap() && value != IsVFRSelected && TectonicSettings != null) TectonicSettings.MapTileType = (int)MapTileTypeEnum.VFR; } }
     public bool IsIFRSelected { get => TectonicSettings?.MapTileType == (int)MapTileTypeEnum.IFR; set { if (value && AllowAviationTileTap() && value != IsIFRSelected && TectonicSettings != null) TectonicSettings.MapTileType = (int)MapTileTypeEnum.IFR; } }
-    public bool IsIFRHSelected { get => TectonicSettings?.MapTileType == (int)MapTileTypeEnum.IFRH; set { if (value && AllowAviationTileTap() && value != IsIFRHSelected && TectonicSettings != null) TectonicSettings.MapTileType = (int)MapTileTypeEnum.IFRH; } }
+    public bool IsIFRHSelected { get => TectonicSettings?.MapTileType == (int)MapTileTypeEnum.IFRHigh; set { if (value && AllowAviationTileTap() && value != IsIFRHSelected && TectonicSettings != null) TectonicSettings.MapTileType = (int)MapTileTypeEnum.IFRHigh; } }
 
     /// <summary>
     /// Returns false and navigates to the purchase preview when no aviation licence is valid; the
@@ -219,17 +219,17 @@ public partial class MapTypeDefaultV2PageVM : BladePageVM
     {
         // An int outside the enum falls back to Greyscale, and any defined type not listed below
         // also lands on Greyscale.
-        switch ((MapTileTypeEnum)(System.Enum.IsDefined(typeof(MapTileTypeEnum), TectonicSettings.MapTileType) ? TectonicSettings.MapTileType : (int)MapTileTypeEnum.Greyscale))
+        switch ((MapTileTypeEnum)(System.Enum.IsDefined(typeof(MapTileTypeEnum), TectonicSettings.MapTileType) ? TectonicSettings.MapTileType : (int)MapTileTypeEnum.Gray))
         {
             case MapTileTypeEnum.Roads:
                 IsRoadsSelected = true;
                 break;
 
-            case MapTileTypeEnum.AerialWithRoadsPro:
+            case MapTileTypeEnum.Aerial:
                 IsAerialSelected = true;
                 break;
 
-            case MapTileTypeEnum.Topography:
+            case MapTileTypeEnum.Topo:
                 IsTopographySelected = true;
                 break;
 

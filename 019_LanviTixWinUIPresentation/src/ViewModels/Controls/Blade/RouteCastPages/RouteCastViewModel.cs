@@ -105,32 +105,32 @@ public class RouteCastViewModel : BladePageVM, IRouteCastViewModel
                 {
                     switch (status)
                     {
-                        case IRouteCastViewModel.RouteProcessStatusType.Retrieving:
+                        case IRouteCastViewModel.RouteProcessStatusType.GettingRoute:
                             IsProcessing = true;
                             ProcessingMessage = StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault("RouteCastBlade",
                                 nameof(RouteCastBladeLanguageKeys.RetrievingRoute), "Retrieving Route") ?? "Retrieving Route";
                             break;
-                        case IRouteCastViewModel.RouteProcessStatusType.Plotting:
+                        case IRouteCastViewModel.RouteProcessStatusType.PassedToTectonic:
                             IsProcessing = true;
                             ProcessingMessage = StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault("RouteCastBlade",
                                 nameof(RouteCastBladeLanguageKeys.PlottingRoute), "Plotting Route") ?? "Plotting Route";
                             break;
-                        case IRouteCastViewModel.RouteProcessStatusType.Loading:
+                        case IRouteCastViewModel.RouteProcessStatusType.TectonicLoadingWeatherInfo:
                             IsProcessing = true;
                             ProcessingMessage = StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault("RouteCastBlade",
                                 nameof(RouteCastBladeLanguageKeys.LoadingWeather), "Loading Weather") ?? "Loading Weather";
                             break;
-                        case IRouteCastViewModel.RouteProcessStatusType.RouteInvalid:
+                        case IRouteCastViewModel.RouteProcessStatusType.RouteLoadFailed:
                             IsProcessing = false;
                             ProcessingMessage = StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault("RouteCastBlade",
                                 nameof(RouteCastBladeLanguageKeys.RouteInvalid), "Route Invalid") ?? "Route Invalid";
                             break;
-                        case IRouteCastViewModel.RouteProcessStatusType.WeatherUnavailable:
+                        case IRouteCastViewModel.RouteProcessStatusType.TectonicFailedWeatherLoad:
                             IsProcessing = false;
                             ProcessingMessage = StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault("RouteCastBlade",
                                 nameof(RouteCastBladeLanguageKeys.WeatherUnavailable), "Weather Unavailable") ?? "Weather Unavailable";
                             break;
-                        case IRouteCastViewModel.RouteProcessStatusType.Loaded:
+                        case IRouteCastViewModel.RouteProcessStatusType.DisplayedOnMap:
                             ProcessingMessage = "";
                             IsProcessing = false;
                             if (!IsSingularMode && LanviTixApp.AppConfiguration.IsInHouse)
@@ -469,10 +469,10 @@ public class RouteCastViewModel : BladePageVM, IRouteCastViewModel
         {
             RouteProcessStatus = su switch
             {
-                { IsLoading: true } => IRouteCastViewModel.RouteProcessStatusType.Loading,
-                { IsLoaded: true } => IRouteCastViewModel.RouteProcessStatusType.Loaded,
-                { IsDone: true } => IRouteCastViewModel.RouteProcessStatusType.Loaded,
-                _ => IRouteCastViewModel.RouteProcessStatusType.WeatherUnavailable
+                { IsLoading: true } => IRouteCastViewModel.RouteProcessStatusType.TectonicLoadingWeatherInfo,
+                { IsLoaded: true } => IRouteCastViewModel.RouteProcessStatusType.DisplayedOnMap,
+                { IsDone: true } => IRouteCastViewModel.RouteProcessStatusType.DisplayedOnMap,
+                _ => IRouteCastViewModel.RouteProcessStatusType.TectonicFailedWeatherLoad
             };
         }
     }
@@ -499,7 +499,7 @@ public class RouteCastViewModel : BladePageVM, IRouteCastViewModel
         if (!string.IsNullOrWhiteSpace(SelectedFleetVehicle.RouteData) &&
             TectonicSettings.BricesRouteData.GetHashCode() != SelectedFleetVehicle.RouteData.GetHashCode())
         {
-            RouteProcessStatus = IRouteCastViewModel.RouteProcessStatusType.Plotting;
+            RouteProcessStatus = IRouteCastViewModel.RouteProcessStatusType.PassedToTectonic;
             TectonicSettings.BricesRouteData = SelectedFleetVehicle.RouteData;
 
             if (!TectonicSettings.IsRouteWxVisible)
@@ -507,7 +507,7 @@ public class RouteCastViewModel : BladePageVM, IRouteCastViewModel
                 TectonicSettings.IsRouteWxVisible = true;
             }
 
-            RouteProcessStatus = IRouteCastViewModel.RouteProcessStatusType.Loading;
+            RouteProcessStatus = IRouteCastViewModel.RouteProcessStatusType.TectonicLoadingWeatherInfo;
         }
         else
         {
@@ -519,7 +519,7 @@ public class RouteCastViewModel : BladePageVM, IRouteCastViewModel
     {
         if (Fleet is not null && SelectedFleetVehicle is not null)
         {
-            RouteProcessStatus = IRouteCastViewModel.RouteProcessStatusType.Retrieving;
+            RouteProcessStatus = IRouteCastViewModel.RouteProcessStatusType.GettingRoute;
             _updateTask = _syncProvider.Queue.EnqueueAsync(async () =>
             {
                 await _routeWXService.RecalculateRouteAsync(this, SelectedFleetVehicle);

@@ -366,7 +366,7 @@ public partial class SettingsUXDefaultPageVM : BladePageVM
 			{
 				// The Pro edition opens its own Store product page; every other app type opens the
 				// ad-supported product page.
-				if (LanviTixApp.AppConfiguration.AppType == LanviTix.WinUI.Core.Interfaces.LanviTixAppType.LanviTixPro)
+				if (LanviTixApp.AppConfiguration.AppType == LanviTix.WinUI.Core.Interfaces.LanviTixAppType.Pro)
 				{
 					var launched = await Windows.System.Launcher.LaunchUriAsync(this.StoreUriPro);
 				}

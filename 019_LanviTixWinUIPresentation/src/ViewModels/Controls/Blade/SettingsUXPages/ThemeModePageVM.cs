@@ -36,7 +36,7 @@ public class ThemeModePageVM : BladePageVM
         // Maps each theme to its localized label both ways. The combo box binds to the labels, and
         // settings store the Theme value.
         this.themeDoubleDictionary = new DoubleDictionary<Theme, string>(
-                                          new KeyValuePair<Theme, string>(Theme.SystemDefault, Thememodepage.ThemeSystem),
+                                          new KeyValuePair<Theme, string>(Theme.System, Thememodepage.ThemeSystem),
                                           new KeyValuePair<Theme, string>(Theme.Dark, Thememodepage.ThemeDark),
                                           new KeyValuePair<Theme, string>(Theme.Light, Thememodepage.ThemeLight));
 

@@ -60,7 +60,7 @@ public partial class UploadOptionsDefaultPageVM : UploadOptionsPageVM
         {
             var fileRandomAccessStream = await file.OpenAsync(FileAccessMode.Read);
             // The extension comes from the picked file path, e.g. "C:\Pics\a.png" gives ".png".
-            FrameContainer.Navigate<LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages.UploadPicturePage>(new SnapshotSourceContainer(fileRandomAccessStream, System.IO.Path.GetExtension(file.Path), Source.Gallery));
+            FrameContainer.Navigate<LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages.UploadPicturePage>(new SnapshotSourceContainer(fileRandomAccessStream, System.IO.Path.GetExtension(file.Path), Source.DeviceRoll));
         }
     }
 

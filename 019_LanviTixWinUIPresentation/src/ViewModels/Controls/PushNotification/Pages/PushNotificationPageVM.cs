@@ -98,7 +98,7 @@ public abstract class PushNotificationPageVM<TModel> : MapObjectDetailPageVM<TMo
 
                 WeakReferenceMessenger.Default.Send(new ShowMapLocationHintMessage());
             }
-            else if (Model.AlertType == ToastAlertType.FireAlert)
+            else if (Model.AlertType == ToastAlertType.Hotspot)
             {
                 TryCenterOnCurrentLocation();
             }
@@ -166,22 +166,22 @@ public abstract class PushNotificationPageVM<TModel> : MapObjectDetailPageVM<TMo
         return Model.AlertType switch
         {
             ToastAlertType.UrlBased => null,
-            ToastAlertType.AvalancheWarning => AvalancheMapObject.CreateFromPushNotify(Model, StringResourceObtainer),
-            ToastAlertType.HurricaneAlert => HurricaneV3.CreateFromPushNotify(Model, StringResourceObtainer),
-            ToastAlertType.NwsEvent => IsSpecialStatement(Model)
+            ToastAlertType.Avalanche => AvalancheMapObject.CreateFromPushNotify(Model, StringResourceObtainer),
+            ToastAlertType.Hurricane => HurricaneV3.CreateFromPushNotify(Model, StringResourceObtainer),
+            ToastAlertType.Nws => IsSpecialStatement(Model)
                 ? SpecialStatementInfo.CreateFromPushNotify(Model, StringResourceObtainer)
                 : NWSEvent.CreateFromPushNotify(Model, StringResourceObtainer),
-            ToastAlertType.UkAlert => UKAlertMapObject.CreateFromPushNotify(Model, StringResourceObtainer),
-            ToastAlertType.EvacuationAlert
+            ToastAlertType.UK => UKAlertMapObject.CreateFromPushNotify(Model, StringResourceObtainer),
+            ToastAlertType.Nwem
             or ToastAlertType.PowerOutage
             or ToastAlertType.EmergencyContact => AlertMapObject.CreateFromPushNotify(Model, StringResourceObtainer),
             ToastAlertType.Hail
-            or ToastAlertType.FireAlert
-            or ToastAlertType.LightningAlert
-            or ToastAlertType.WinterStormAlert
+            or ToastAlertType.Hotspot
+            or ToastAlertType.Lightning
+            or ToastAlertType.Icy
             or ToastAlertType.TipAvailability
             or ToastAlertType.ApplicationAnnouncement => PushNotificationMapObject.CreateFromPushNotify(Model, StringResourceObtainer),
-            ToastAlertType.WebVideo => null,
+            ToastAlertType.Webvideo => null,
             ToastAlertType.DetailNoMap or ToastAlertType.WeatherLocation =>
                 UrlBackedDetailRouter.FromPushPayload(Model, Logger),
             _ => null,

@@ -522,10 +522,10 @@ public partial class WebhookPageVM : BladePageVM
 		{
 			return Webhook.ActivitySummary.DominantFailure.Error switch
 			{
-				Core.Enums.Webhook.WebhookError.ConnectFailed => StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault("WebhookPage", "UnableConnect", "Unable to connect") ?? "Unable to connect",
-				Core.Enums.Webhook.WebhookError.TLSNegotiationFailed => StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault("WebhookPage", "SecureConnectionFailed", "Secure connection failed.") ?? "Secure connection failed.",
-				Core.Enums.Webhook.WebhookError.TimedOut => StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault("WebhookPage", "RequestTimedOut", "The request timed out.") ?? "The request timed out.",
-				Core.Enums.Webhook.WebhookError.HttpFailed => (StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault("WebhookPage", "ThereWasProblemProcessingRequest", "There was a problem processing your request.") ?? "There was a problem processing your request.") + GetHttpErrorDetailSuffix(Webhook.ActivitySummary.DominantFailure),
+				Core.Enums.Webhook.WebhookError.NetworkError => StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault("WebhookPage", "UnableConnect", "Unable to connect") ?? "Unable to connect",
+				Core.Enums.Webhook.WebhookError.TlsError => StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault("WebhookPage", "SecureConnectionFailed", "Secure connection failed.") ?? "Secure connection failed.",
+				Core.Enums.Webhook.WebhookError.Timeout => StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault("WebhookPage", "RequestTimedOut", "The request timed out.") ?? "The request timed out.",
+				Core.Enums.Webhook.WebhookError.HttpError => (StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault("WebhookPage", "ThereWasProblemProcessingRequest", "There was a problem processing your request.") ?? "There was a problem processing your request.") + GetHttpErrorDetailSuffix(Webhook.ActivitySummary.DominantFailure),
 				_ => StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault("WebhookPage", "UnexpectedErrorOcurred", "An unexpected error occurred.") ?? "An unexpected error occurred."
 			};
 		}
@@ -541,7 +541,7 @@ public partial class WebhookPageVM : BladePageVM
 		// Adds the server detail only for HttpFailed, e.g. detail "502" gives " (502)"; other
 		// errors and a missing detail add nothing.
 		if (webhookErrorDescription is not null
-			&& webhookErrorDescription.Error == Core.Enums.Webhook.WebhookError.HttpFailed
+			&& webhookErrorDescription.Error == Core.Enums.Webhook.WebhookError.HttpError
 			&& webhookErrorDescription.Detail is not null)
 		{
 			return $" ({webhookErrorDescription.Detail})";

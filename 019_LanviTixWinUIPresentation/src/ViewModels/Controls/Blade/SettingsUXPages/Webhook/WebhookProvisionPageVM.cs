@@ -82,7 +82,7 @@ public partial class WebhookProvisionPageVM : WebhookWelcomeSubPage
                 FrameContainer.PopBackStack();
 
             }
-            else if (result?.HttpStatusCode == HttpStatusCode.BadRequest && result?.WebhookProvision400ErrorResponse?.Detail?.Contains(WebhookProvisionDetailError.Url) == true)
+            else if (result?.HttpStatusCode == HttpStatusCode.BadRequest && result?.WebhookProvision400ErrorResponse?.Detail?.Contains(WebhookProvisionDetailError.InvalidUrl) == true)
             {
                 InvalidMessageVisibility = Visibility.Visible;
             }
