@@ -187,6 +187,35 @@ namespace LanviTix.WinUI.Core.Settings
                 return fallback;
             }
         }
+        /// <summary>
+        /// Typed form of <see cref="GetSettingWithDefault(string, object)"/>: values read back from the
+        /// local-folder JSON (longs, doubles, strings, JSON objects) are converted to
+        /// <typeparamref name="T"/>; a value that cannot be converted gives the fallback.
+        /// </summary>
+        public virtual T GetSettingWithDefault<T>(string key, T fallback)
+        {
+            var value = GetSettingWithDefault(key, (object)fallback!);
+            if (value is T typed)
+            {
+                return typed;
+            }
+            if (value is null)
+            {
+                return fallback;
+            }
+            try
+            {
+                var token = value as Newtonsoft.Json.Linq.JToken ?? Newtonsoft.Json.Linq.JToken.FromObject(value);
+                var converted = token.ToObject<T>();
+                return converted is null ? fallback : converted;
+            }
+            catch (Exception ex)
+            {
+                _logger?.Log(ex);
+                return fallback;
+            }
+        }
+
         public virtual void SetSetting(string key, object value)
         {
             try
