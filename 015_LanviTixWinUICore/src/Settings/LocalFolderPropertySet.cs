@@ -137,6 +137,8 @@ public class LocalFolderPropertySet: IPropertySet
                     {
                         var localStateFolder = Path.Combine(SystemInformation.UnpackagedLocalAppDataPath, "LocalState");
                         var file = Path.Combine(localStateFolder, nameof(LocalFolderPropertySet));
+                        // On a first run nothing may have made the LocalState folder yet.
+                        Directory.CreateDirectory(localStateFolder);
                         await File.WriteAllTextAsync(file, serializedData);
                     }
                     return;

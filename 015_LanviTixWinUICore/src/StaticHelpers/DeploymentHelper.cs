@@ -43,6 +43,11 @@ public static class DeploymentHelper
     /// </remarks>
     static bool DetectPackageIdentity()
     {
+        // Package identity exists only on Windows; elsewhere kernel32 cannot be loaded.
+        if (!OperatingSystem.IsWindows())
+        {
+            return false;
+        }
         var length = 0;
         // With a zero length and a null buffer, the call only reports a status, so no buffer has
         // to be sized first.

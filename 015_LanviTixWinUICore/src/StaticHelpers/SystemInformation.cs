@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 using LanviTix.WinUI.Core.Classes;
 using HtmlAgilityPack;
 using Microsoft.Extensions.Logging;
