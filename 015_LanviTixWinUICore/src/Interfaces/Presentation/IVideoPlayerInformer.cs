@@ -1,7 +1,6 @@
 using Windows.Media.Playback;
 
 using LanviTix.WinUI.Core.Models.Video;
-using LanviTix.WinUI.Presentation.Interfaces;
 using LanviTix.WinUI.Presentation.Classes.Video;
 
 namespace LanviTix.WinUI.Core.Interfaces.Presentation;
