@@ -120,7 +120,7 @@ public partial class MapDelegate : ReactiveObject, TectonicMapDelegate, IDisposa
         // animation cannot be inspected.
         _tectonicSettings.WhenAnyValue(ts => ts.MapToolsMode).Subscribe(mode =>
         {
-            if (mode == MapToolsModeEnum.Regular)
+            if (mode == MapToolsModeEnum.None)
             {
                 _tectonicSettings.InspectorVisiblity = Visibility.Visible;
                 if (!SupportInspector())
@@ -154,7 +154,7 @@ public partial class MapDelegate : ReactiveObject, TectonicMapDelegate, IDisposa
     /// animation.
     /// </summary>
     private bool SupportInspector() =>
-        _tectonicSettings.IsPerStationSelected || _tectonicSettings.AnimationType == AnimationType.SatelliteAndOrRadar;
+        _tectonicSettings.IsPerStationSelected || _tectonicSettings.AnimationType == AnimationType.SatelliteImagery;
 
     /// <summary>
     /// Empty, whitespace, "[]", "{}" and "null" payloads count as having no info.
@@ -335,7 +335,7 @@ public partial class MapDelegate : ReactiveObject, TectonicMapDelegate, IDisposa
         }
 
         var rawJson = rawJsonIn;
-        this.GraphicEventOnNext(GraphicEventType.RightClick, rawJson);
+        this.GraphicEventOnNext(GraphicEventType.RightTapped, rawJson);
     }
 
     /// <summary>
@@ -1684,13 +1684,13 @@ public partial class MapDelegate
     private string AdjustAsNeeded(WeatherDataSample weatherDataSample)
     {
         var message = $"{this.FormattedValue(weatherDataSample.SampleValueDecoded)} {this.FormattedUnits(weatherDataSample.Unit)}";
-        if (this._tectonicSettings.AnimationType == AnimationType.AlertsAndObservations)
+        if (this._tectonicSettings.AnimationType == AnimationType.PerStation)
         {
             switch (this._tectonicSettings.SelectedStationProduct)
             {
-                case PerStationProductType.L3StormRelativeMeanRadialScent:
-                case PerStationProductType.L3RadialVelocity:
-                case PerStationProductType.L2RadialVelocity:
+                case PerStationProductType.storm_rel_vel:
+                case PerStationProductType.sw:
+                case PerStationProductType.vel_ps:
                     if (weatherDataSample.Unit.Equals("knots", StringComparison.OrdinalIgnoreCase))
                     {
                         var isMetric = this._tectonicSettings.MeasurementSystem == MeasurementSystemType.Metric;
@@ -1724,7 +1724,7 @@ public partial class MapDelegate
     private object FormattedUnits(string unit)
     {
         if (this._tectonicSettings.SelectedStationProduct
-            is PerStationProductType.L2Hydro or PerStationProductType.L3Hydro)
+            is PerStationProductType.hydro_class or PerStationProductType.hydro_class_hybrid)
         {
             return "";
         }
@@ -1759,32 +1759,32 @@ public partial class MapDelegate
     {
         var newValue = this._tectonicSettings.SelectedStationProduct switch
         {
-            PerStationProductType.L3DifferentialReflectivity => $"{rawValue:0.0}",
-            PerStationProductType.L2Reflectivity => $"{rawValue:0.0}",
-            PerStationProductType.L2RadialVelocity => $"{rawValue:0.0}",
-            PerStationProductType.L3StormRelativeMeanRadialScent => $"{rawValue:0.0}",
-            PerStationProductType.L3RadialVelocity => $"{rawValue:0.0}",
-            PerStationProductType.L3RadialVelocityHighResolution => $"{rawValue:0.0}",
-            PerStationProductType.L3CorrelationCoefficient => $"{rawValue:0.000}",
-            PerStationProductType.L3StormInflowLayer when this._tectonicSettings.MeasurementSystem ==
+            PerStationProductType.diff_ref => $"{rawValue:0.0}",
+            PerStationProductType.ref_ps => $"{rawValue:0.0}",
+            PerStationProductType.vel_ps => $"{rawValue:0.0}",
+            PerStationProductType.storm_rel_vel => $"{rawValue:0.0}",
+            PerStationProductType.sw => $"{rawValue:0.0}",
+            PerStationProductType.comp_ref => $"{rawValue:0.0}",
+            PerStationProductType.corr_coeff => $"{rawValue:0.000}",
+            PerStationProductType.accum_array when this._tectonicSettings.MeasurementSystem ==
                                                           MeasurementSystemType.Imperial => $"{rawValue:0.00}",
-            PerStationProductType.L3StormInflowLayer when this._tectonicSettings.MeasurementSystem ==
+            PerStationProductType.accum_array when this._tectonicSettings.MeasurementSystem ==
                                                           MeasurementSystemType.Metric => $"{rawValue * 25.4:0}",
-            PerStationProductType.L3StormTotal when this._tectonicSettings.MeasurementSystem ==
+            PerStationProductType.accum_storm when this._tectonicSettings.MeasurementSystem ==
                                                     MeasurementSystemType.Imperial => $"{rawValue:0.00}",
-            PerStationProductType.L3StormTotal when this._tectonicSettings.MeasurementSystem ==
+            PerStationProductType.accum_storm when this._tectonicSettings.MeasurementSystem ==
                                                     MeasurementSystemType.Metric => $"{rawValue * 25.4:0}",
-            PerStationProductType.L3DigitalHybridReflectivity when this._tectonicSettings.MeasurementSystem ==
+            PerStationProductType.precip_rate when this._tectonicSettings.MeasurementSystem ==
                                                                    MeasurementSystemType.Imperial =>
                 $"{rawValue:0.00}",
-            PerStationProductType.L3DigitalHybridReflectivity when this._tectonicSettings.MeasurementSystem ==
+            PerStationProductType.precip_rate when this._tectonicSettings.MeasurementSystem ==
                                                                    MeasurementSystemType.Metric => $"{rawValue * 25.4:0}",
-            PerStationProductType.L3HydroticClassification => $"{rawValue:0.0}",
-            PerStationProductType.L2Hydro => this.GetHydroLabel(rawValue),
-            PerStationProductType.L3Hydro => this.GetHydroLabel(rawValue),
-            PerStationProductType.L3StormRelativeMotion when this._tectonicSettings.MeasurementSystem ==
+            PerStationProductType.vil => $"{rawValue:0.0}",
+            PerStationProductType.hydro_class => this.GetHydroLabel(rawValue),
+            PerStationProductType.hydro_class_hybrid => this.GetHydroLabel(rawValue),
+            PerStationProductType.echotops when this._tectonicSettings.MeasurementSystem ==
                                                              MeasurementSystemType.Imperial => $"{rawValue:0}",
-            PerStationProductType.L3StormRelativeMotion when this._tectonicSettings.MeasurementSystem ==
+            PerStationProductType.echotops when this._tectonicSettings.MeasurementSystem ==
                                                              MeasurementSystemType.Metric =>
                 $"{rawValue * 0.3048:0}",
             _ => $"{rawValue:0}",
@@ -1802,19 +1802,19 @@ public partial class MapDelegate
 
         var label = ret switch
                     {
-                        HydroClassType.Biological => "Biological",
-                        HydroClassType.GroundClutter => "Ground Clutter",
-                        HydroClassType.IceCrystals => "Ice Crystal",
-                        HydroClassType.DrySnow => "Dry Snow",
-                        HydroClassType.WetSnow => "Wet Snow",
-                        HydroClassType.LightModerateRain => "Light-Mod Rain",
-                        HydroClassType.HeavyRain => "Heavy Rain",
-                        HydroClassType.BigDrops => "Big Drops",
-                        HydroClassType.Graupel => "Graupel",
-                        HydroClassType.HailOrRain => "Hail/Rain",
-                        HydroClassType.LargeHail => "Large Hail",
-                        HydroClassType.GiantHail => "Giant Hail",
-                        HydroClassType.Unknown => "Unknown",
+                        HydroClassType.biological => "Biological",
+                        HydroClassType.anomalous => "Ground Clutter",
+                        HydroClassType.ice => "Ice Crystal",
+                        HydroClassType.dry_snow => "Dry Snow",
+                        HydroClassType.wet_snow => "Wet Snow",
+                        HydroClassType.light_moderate_rain => "Light-Mod Rain",
+                        HydroClassType.heavy_rain => "Heavy Rain",
+                        HydroClassType.big_rain => "Big Drops",
+                        HydroClassType.graupel => "Graupel",
+                        HydroClassType.hail_poss_rain => "Hail/Rain",
+                        HydroClassType.large_hail => "Large Hail",
+                        HydroClassType.giant_hail => "Giant Hail",
+                        HydroClassType.unknown => "Unknown",
                         _ => "N/A",
                     };
 
@@ -2097,7 +2097,7 @@ public partial class MapDelegate
     private void SetIsLoadingStatus(bool hasTectonicLoadingBegun, uint secondsSinceEpoch,
         AnimationType animationType)
     {
-        if (animationType == AnimationType.AlertsAndObservations)
+        if (animationType == AnimationType.PerStation)
         {
             // Alert with MOBs
             hasTectonicLoadingBegun = false;

@@ -1,11 +1,10 @@
 using Acme.Core;
-using Acme.Core.Extensions;
 using Microsoft.Extensions.Logging;
 using Microsoft.UI.Dispatching;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.StaticHelpers;
 using Newtonsoft.Json;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Collections;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
@@ -188,6 +187,35 @@ namespace LanviTix.WinUI.Core.Settings
                 return fallback;
             }
         }
+        /// <summary>
+        /// Typed form of <see cref="GetSettingWithDefault(string, object)"/>: values read back from the
+        /// local-folder JSON (longs, doubles, strings, JSON objects) are converted to
+        /// <typeparamref name="T"/>; a value that cannot be converted gives the fallback.
+        /// </summary>
+        public virtual T GetSettingWithDefault<T>(string key, T fallback)
+        {
+            var value = GetSettingWithDefault(key, (object)fallback!);
+            if (value is T typed)
+            {
+                return typed;
+            }
+            if (value is null)
+            {
+                return fallback;
+            }
+            try
+            {
+                var token = value as Newtonsoft.Json.Linq.JToken ?? Newtonsoft.Json.Linq.JToken.FromObject(value);
+                var converted = token.ToObject<T>();
+                return converted is null ? fallback : converted;
+            }
+            catch (Exception ex)
+            {
+                _logger?.Log(ex);
+                return fallback;
+            }
+        }
+
         public virtual void SetSetting(string key, object value)
         {
             try
