@@ -15,7 +15,8 @@ namespace Acme.Core.Messaging
         Info,
         Danger,
         Warning,
-        Promo
+        Promo,
+        Success
     }
 
     /// <summary>
