@@ -9,7 +9,6 @@ using LanviTix.WinUI.Common.Settings;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Classes;
 using LanviTix.WinUI.Core.Interfaces;
-using LanviTix.WinUI.Core.Interfaces.UserInterface;
 using LanviTix.WinUI.Core.StaticHelpers;
 using Newtonsoft.Json;
 using Windows.Storage;

@@ -1,6 +1,6 @@
 using Microsoft.Extensions.Logging;
 using LanviTix.WinUI.Core.Interfaces;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.ComponentModel;
 
 namespace LanviTix.WinUI.Common.Helpers;
@@ -170,11 +170,11 @@ public class CommandLineParser : ReactiveObject, ICommandLineParser, INotifyProp
             }
 
             // Check if it's a valid LogLevel name or number
-            if (Enum.TryParse<LogLevel>(potentialValue, true, out var logLevel))
+            if (System.Enum.TryParse<LogLevel>(potentialValue, true, out var logLevel))
             {
                 LogLevel = logLevel;
             }
-            else if (int.TryParse(potentialValue, out int logValue) && Enum.IsDefined(typeof(LogLevel), logValue))
+            else if (int.TryParse(potentialValue, out int logValue) && System.Enum.IsDefined(typeof(LogLevel), logValue))
             {
                 LogLevel = (LogLevel)logValue;
             }
@@ -204,6 +204,8 @@ public class CommandLineParser : ReactiveObject, ICommandLineParser, INotifyProp
     public bool ShouldLog { get; protected set; }
 
     public bool AndyMode { get; protected set; }
+
+    bool ICommandLineParser.VelnefenMode => AndyMode;
 
     public string? PathForLog { get; protected set; }
 

@@ -37,6 +37,6 @@ public static class Geography
         var myStart = new GeoCoordinate(start.Lat, start.Lon);
         var myEnd = new GeoCoordinate(end.Lat, end.Lon);
         // Any measure type other than Miles, including None, gives the result in kilometers.
-        return myStart.DistanceTo(myEnd, measureType == MeasureType.Miles ? DistanceType.Miles : DistanceType.Kilometers);
+        return myStart.DistanceTo(myEnd, measureType == MeasureType.Miles ? DistanceType.MILES : DistanceType.KILOMETERS);
     }
 }

@@ -51,7 +51,7 @@ internal class UrlOverrides
     [JsonProperty(PropertyName = "videoCategoryVideoListUrl", NullValueHandling = NullValueHandling.Ignore)]
     public string VideoCategoryVideoListUrl { get; internal set; } = "https://video-portal-cdn.weatherapp.example/api/v1/categories/{0}/videos.json";
 
-    [JsonProperty(PropertyName = "videoCategoryVideoListUrl", NullValueHandling = NullValueHandling.Ignore)]
+    [JsonProperty(PropertyName = "videoCategoryVideoListUrlV3", NullValueHandling = NullValueHandling.Ignore)]
     public string VideoCategoryVideoListUrlV3 { get; internal set; } = "https://readonly.weatherapp.example/api/v2/categories/{0}/videos.json";
 
     [JsonProperty(PropertyName = "WebVideoUrlV3", NullValueHandling = NullValueHandling.Ignore)]
@@ -83,4 +83,54 @@ internal class UrlOverrides
 
     [JsonProperty(PropertyName = "deviceInstallUrl", NullValueHandling = NullValueHandling.Ignore)]
     public string DeviceInstallUrl { get; internal set; } = "https://installs.weatherapp.example/microsoft/v1/installs";
+
+    /// <summary>
+    /// The OAuth scope the remote config service asks for; the default is the one FirebaseRemoteConfigService uses.
+    /// </summary>
+    [JsonProperty(PropertyName = "firebaseRemoteConfigScope", NullValueHandling = NullValueHandling.Ignore)]
+    public string FirebaseRemoteConfigScope { get; internal set; } = "https://www.googleapis.com/auth/firebase.remoteconfig";
+
+    // Endpoints with no default in this program: empty until a remote config supplies them.
+    [JsonProperty(PropertyName = "avalancheBaseUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string AvalancheBaseUrl { get; internal set; } = "";
+    [JsonProperty(PropertyName = "flightPlanInfoUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string FlightPlanInfoUrl { get; internal set; } = "";
+    [JsonProperty(PropertyName = "inHouseGeoCodesBaseUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string InHouseGeoCodesBaseUrl { get; internal set; } = "";
+    [JsonProperty(PropertyName = "investmentPopupUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string InvestmentPopupUrl { get; internal set; } = "";
+    [JsonProperty(PropertyName = "liveVideoChatBaseUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string LiveVideoChatBaseUrl { get; internal set; } = "";
+    [JsonProperty(PropertyName = "liveVideoStaticViewSnapshotBaseUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string LiveVideoStaticViewSnapshotBaseUrl { get; internal set; } = "";
+    [JsonProperty(PropertyName = "mesoscaleDiscussionsUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string MesoscaleDiscussionsUrl { get; internal set; } = "";
+    [JsonProperty(PropertyName = "meteorologyNotesUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string MeteorologyNotesUrl { get; internal set; } = "";
+    [JsonProperty(PropertyName = "notificationBaseUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string NotificationBaseUrl { get; internal set; } = "";
+    [JsonProperty(PropertyName = "oldPhotoSharePhotosBaseUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string OldPhotoSharePhotosBaseUrl { get; internal set; } = "";
+    [JsonProperty(PropertyName = "photoSharePhotoTilesBaseUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string PhotoSharePhotoTilesBaseUrl { get; internal set; } = "";
+    [JsonProperty(PropertyName = "photoSharePhotosBaseUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string PhotoSharePhotosBaseUrl { get; internal set; } = "";
+    [JsonProperty(PropertyName = "photoShareProfileBaseUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string PhotoShareProfileBaseUrl { get; internal set; } = "";
+    [JsonProperty(PropertyName = "photoShareProfileBaseUrlV3", NullValueHandling = NullValueHandling.Ignore)]
+    public string PhotoShareProfileBaseUrlV3 { get; internal set; } = "";
+    [JsonProperty(PropertyName = "photoShareThumbnailsBaseUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string PhotoShareThumbnailsBaseUrl { get; internal set; } = "";
+    [JsonProperty(PropertyName = "photoShareThumbnailsBaseUrlForTectonic", NullValueHandling = NullValueHandling.Ignore)]
+    public string PhotoShareThumbnailsBaseUrlForTectonic { get; internal set; } = "";
+    [JsonProperty(PropertyName = "satelliteFeaturedUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string SatelliteFeaturedUrl { get; internal set; } = "";
+    [JsonProperty(PropertyName = "satelliteGetSatelliteUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string SatelliteGetSatelliteUrl { get; internal set; } = "";
+    [JsonProperty(PropertyName = "spcCategoricalOutlookDiscussionUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string SpcCategoricalOutlookDiscussionUrl { get; internal set; } = "";
+    [JsonProperty(PropertyName = "webhooksBaseUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string WebhooksBaseUrl { get; internal set; } = "";
+    [JsonProperty(PropertyName = "webhooksProvisionBaseUrl", NullValueHandling = NullValueHandling.Ignore)]
+    public string WebhooksProvisionBaseUrl { get; internal set; } = "";
 }

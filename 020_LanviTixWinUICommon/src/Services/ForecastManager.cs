@@ -194,7 +194,7 @@ public sealed class ForecastManager : IDisposable
         _logger.Log($"{nameof(ForecastManager)}.{nameof(LoadForecastAsync)}() called @ {DateTime.Now.TimeOfDay.TotalSeconds}", LogLevel.Trace);
 
         if (_clientSettings.ForecastLocation == null) { return; }
-        if (_tectonicSettings.MapTileType == TileType.Atmosphere) { return; } // don't need to load forecast when atmo is selected
+        if (_tectonicSettings.MapTileType == (int)Core.MapTileTypeEnum.Atmosphere) { return; } // don't need to load forecast when atmo is selected
         // Copied into the field because GetForecastAsync and GetForecastLocationAsync read
         // _location, not the settings.
         _location = _clientSettings.ForecastLocation.ToSimpleLocation();

@@ -79,7 +79,7 @@ public sealed class NowcastManager
     {
         Logger.Log("Timer For RefreshNowcast fired", LogLevel.Trace);
 
-        if (_tectonicSettings.MapTileType == TileType.Atmosphere)
+        if (_tectonicSettings.MapTileType == (int)Core.MapTileTypeEnum.Atmosphere)
         {
             return;
         }

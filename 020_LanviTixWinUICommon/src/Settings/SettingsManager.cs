@@ -1,3 +1,28 @@
+using Acme.Core;
+using Acme.Core.Classes.Cache;
+using Acme.Core.Interfaces;
+using LanviTix.WinUI.Common.Models;
+using LanviTix.WinUI.Common.Settings.MapAndPushAlerts;
+using LanviTix.WinUI.Core;
+using LanviTix.WinUI.Core.Enums;
+using LanviTix.WinUI.Core.Interfaces;
+using LanviTix.WinUI.Core.Interfaces.Services;
+using LanviTix.WinUI.Core.Interfaces.Settings;
+using LanviTix.WinUI.Core.Models;
+using LanviTix.WinUI.Core.Models.PhotoShare;
+using LanviTix.WinUI.Core.Models.Settings;
+using LanviTix.WinUI.Core.Settings;
+using LanviTix.WinUI.Core.StaticHelpers;
+using LanviTix.WinUI.Services.Messaging.Models.V3;
+using Microsoft.Extensions.Logging;
+using Newtonsoft.Json;
+using ReactiveUI;
+using System.Diagnostics;
+using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
+using Geo = Acme.Core.Geo;
+using StaticHelpers = LanviTix.WinUI.Core.StaticHelpers;
+
 namespace LanviTix.WinUI.Common.Settings;
 
 public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAlerts.IAlertSettingsOwner, IDisposable
@@ -1104,7 +1129,7 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
         get
         {
             string? uriString = GetSettingWithDefault(nameof(PushToken), "");
-            if(uriString.IsNullOrWhiteSpace() == false)
+            if(string.IsNullOrWhiteSpace(uriString) == false)
             {
                 // A non-empty string that is not a valid absolute URI makes the Uri constructor
                 // throw here. Empty storage returns null.

@@ -1,3 +1,5 @@
+using LanviTix.WinUI.Core.Classes.ToastPush;
+
 namespace LanviTix.WinUI.Common.Classes.ToastPush;
 
 /// <summary>

@@ -1,5 +1,7 @@
 using Newtonsoft.Json;
 
+using LanviTix.WinUI.Core.Classes.ToastPush;
+
 namespace LanviTix.WinUI.Common.Classes.ToastPush
 {
     public class ToastCountryPayload : ToastPayloadBase

@@ -1,5 +1,4 @@
 using LanviTix.WinUI.Common.Classes.Webhook;
-using LanviTix.WinUI.Core.Enum;
 using LanviTix.WinUI.Core.Models.Webhook;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,5 +1,5 @@
 using LanviTix.WinUI.Core;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Common.Models.PerStation;
 

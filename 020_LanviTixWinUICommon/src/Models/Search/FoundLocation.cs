@@ -2,7 +2,7 @@ using AzureMapsToolkit.Search;
 using System.Windows.Input;
 using Acme.Core;
 using Acme.Core.Geo;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Common.Models.Search;
 

@@ -7,7 +7,7 @@ using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Core.Interfaces.Settings.MapAndPushAlerts;
 using LanviTix.WinUI.Core.Settings.MapAndPushAlerts;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Diagnostics;
 using System.Reactive.Disposables;
 using System.Reactive.Disposables.Fluent;

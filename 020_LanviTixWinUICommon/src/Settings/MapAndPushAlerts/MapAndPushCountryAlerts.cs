@@ -4,7 +4,7 @@ using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Core.Interfaces.Settings.MapAndPushAlerts;
 using LanviTix.WinUI.Core.Settings.MapAndPushAlerts;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Reflection;

@@ -10,7 +10,7 @@ using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Core.Interfaces.Settings.MapAndPushAlerts;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Common.Settings.MapAndPushAlerts;
 

@@ -1,18 +1,10 @@
-using Common.Settings.MapAndPushAlerts;
 using Microsoft.UI.Xaml.Media;
-using LanviTix.Languages.Localized.Common;
-using LanviTix.Languages.Localized.Presentation;
-using LanviTix.WinUI.Common.Apis.Aviation;
-using LanviTix.WinUI.Common.Apis.Earthquakes;
-using LanviTix.WinUI.Common.Apis.Umbrella;
-using LanviTix.WinUI.Common.Apis.WestCoast;
 using LanviTix.WinUI.Common.Helpers;
-using LanviTix.WinUI.Common.MosaicRadar;
 using LanviTix.WinUI.Common.Settings.Attributes;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Settings;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -42,8 +34,8 @@ namespace LanviTix.WinUI.Common.Settings.MapAndPushAlerts
         /// The first argument becomes the push tag for this toggle; the sort order sets where it
         /// appears in the list.
         /// </summary>
-        [PhenomProperties("lightning", isPreloaded: false, isRegionSpecific: true, isEnabledByDefault: true,
-            isParentKey: false, isNationalAlert:false, sortOrder: 2)]
+        [PhenomProperties("lightning", isMapAlert: false, isPushAlert: true, isNotifyDefaultOn: true,
+            isDisplayDefaultOn: false, isBypassDndDefaultOn:false, sortOrder: 2)]
         public bool IsLightningProximityAlertEnabled 
         {
             // The default passed here matches isEnabledByDefault on the attribute; change both
@@ -55,8 +47,8 @@ namespace LanviTix.WinUI.Common.Settings.MapAndPushAlerts
             }
         }
 
-        [PhenomProperties("earthquakes.significant.all", isPreloaded: false, isRegionSpecific: true, isEnabledByDefault: true,
-        isParentKey: false, isNationalAlert: false, sortOrder: 3)]
+        [PhenomProperties("earthquakes.significant.all", isMapAlert: false, isPushAlert: true, isNotifyDefaultOn: true,
+        isDisplayDefaultOn: false, isBypassDndDefaultOn: false, sortOrder: 3)]
         public bool IsEarthquakeAlertEnabled
         {
             get => (bool)GetSettingWithDefault(nameof(IsEarthquakeAlertEnabled), true);
@@ -66,8 +58,8 @@ namespace LanviTix.WinUI.Common.Settings.MapAndPushAlerts
             }
         }
 
-        [PhenomProperties("video.published", isPreloaded: false, isRegionSpecific: true, isEnabledByDefault: true,
-        isParentKey: false, isNationalAlert: false, sortOrder: 4)]
+        [PhenomProperties("video.published", isMapAlert: false, isPushAlert: true, isNotifyDefaultOn: true,
+        isDisplayDefaultOn: false, isBypassDndDefaultOn: false, sortOrder: 4)]
         public bool IsVideoAlertEnabled
         {
             get => (bool)GetSettingWithDefault(nameof(IsVideoAlertEnabled), true);
@@ -80,8 +72,8 @@ namespace LanviTix.WinUI.Common.Settings.MapAndPushAlerts
         /// Shares sort order 4 with the video alert above, so the relative order of the two depends
         /// on how ties are handled when sorting.
         /// </summary>
-        [PhenomProperties(traitKey:"webvideo", isPreloaded: false, isRegionSpecific: true, isEnabledByDefault: true,
-        isParentKey: false, isNationalAlert: false, sortOrder: 4)]
+        [PhenomProperties(phenomKey:"webvideo", isMapAlert: false, isPushAlert: true, isNotifyDefaultOn: true,
+        isDisplayDefaultOn: false, isBypassDndDefaultOn: false, sortOrder: 4)]
         public bool IsWebVideoAlertEnabled
         {
             get => (bool)GetSettingWithDefault(nameof(IsWebVideoAlertEnabled), true);
@@ -91,8 +83,8 @@ namespace LanviTix.WinUI.Common.Settings.MapAndPushAlerts
             }
         }
 
-        [PhenomProperties(traitKey: "spc.conv.2", isPreloaded: false, isRegionSpecific: true, isEnabledByDefault: false,
-        isParentKey: false, isNationalAlert: false, sortOrder: 5)]
+        [PhenomProperties(phenomKey: "spc.conv.2", isMapAlert: false, isPushAlert: true, isNotifyDefaultOn: false,
+        isDisplayDefaultOn: false, isBypassDndDefaultOn: false, sortOrder: 5)]
         public bool IsSpcAlertEnabled
         {
             // Off by default, unlike most toggles in this group; the attribute says the same.
@@ -103,8 +95,8 @@ namespace LanviTix.WinUI.Common.Settings.MapAndPushAlerts
             }
         }
 
-        [PhenomProperties(traitKey: "spc.mcd", isPreloaded: false, isRegionSpecific: true, isEnabledByDefault: true,
-        isParentKey: false, isNationalAlert: false, sortOrder: 14)]
+        [PhenomProperties(phenomKey: "spc.mcd", isMapAlert: false, isPushAlert: true, isNotifyDefaultOn: true,
+        isDisplayDefaultOn: false, isBypassDndDefaultOn: false, sortOrder: 14)]
         public bool IsMesoscaleDiscussionAlertEnabled
         {
             get => (bool)GetSettingWithDefault(nameof(IsMesoscaleDiscussionAlertEnabled), true);
@@ -114,8 +106,8 @@ namespace LanviTix.WinUI.Common.Settings.MapAndPushAlerts
             }
         }
 
-        [PhenomProperties(traitKey:"metnote", isPreloaded: false, isRegionSpecific: true, isEnabledByDefault: true,
-        isParentKey: false, isNationalAlert: false, sortOrder: 15)]
+        [PhenomProperties(phenomKey:"metnote", isMapAlert: false, isPushAlert: true, isNotifyDefaultOn: true,
+        isDisplayDefaultOn: false, isBypassDndDefaultOn: false, sortOrder: 15)]
         public bool IsMeteorologyNoteAlertEnabled
         {
             get => (bool)GetSettingWithDefault(nameof(IsMeteorologyNoteAlertEnabled), true);
@@ -125,8 +117,8 @@ namespace LanviTix.WinUI.Common.Settings.MapAndPushAlerts
             }
         }
 
-        [PhenomProperties(traitKey: "snow.in.8", isPreloaded: false, isRegionSpecific: true, isEnabledByDefault: false,
-        isParentKey: false, isNationalAlert: false, sortOrder: 6)]
+        [PhenomProperties(phenomKey: "snow.in.8", isMapAlert: false, isPushAlert: true, isNotifyDefaultOn: false,
+        isDisplayDefaultOn: false, isBypassDndDefaultOn: false, sortOrder: 6)]
         public bool IsSnowAlertsEnabled 
         {
             get => (bool)GetSettingWithDefault(nameof(IsSnowAlertsEnabled), false);
@@ -141,8 +133,8 @@ namespace LanviTix.WinUI.Common.Settings.MapAndPushAlerts
 
 
 
-        [PhenomProperties(traitKey: "cyclones.region.atlantic", isPreloaded: false, isRegionSpecific: true, isEnabledByDefault: false,
-        isParentKey: false, isNationalAlert: false, sortOrder: 7)]
+        [PhenomProperties(phenomKey: "cyclones.region.atlantic", isMapAlert: false, isPushAlert: true, isNotifyDefaultOn: false,
+        isDisplayDefaultOn: false, isBypassDndDefaultOn: false, sortOrder: 7)]
         public bool IsAtlanticCycloneFormationEnabled
         {
             get => (bool)GetSettingWithDefault(nameof(IsAtlanticCycloneFormationEnabled), false);
@@ -152,8 +144,8 @@ namespace LanviTix.WinUI.Common.Settings.MapAndPushAlerts
             }
         }
 
-        [PhenomProperties(traitKey: "cyclones.region.easternpacific", isPreloaded: false, isRegionSpecific: true, isEnabledByDefault: false,
-        isParentKey: false, isNationalAlert: false, sortOrder: 8)]
+        [PhenomProperties(phenomKey: "cyclones.region.easternpacific", isMapAlert: false, isPushAlert: true, isNotifyDefaultOn: false,
+        isDisplayDefaultOn: false, isBypassDndDefaultOn: false, sortOrder: 8)]
         public bool IsPacificEastCycloneFormationEnabled
         {
             get => (bool)GetSettingWithDefault(nameof(IsPacificEastCycloneFormationEnabled), false);
@@ -163,8 +155,8 @@ namespace LanviTix.WinUI.Common.Settings.MapAndPushAlerts
             }
         }
 
-        [PhenomProperties(traitKey: "cyclones.region.centralpacific", isPreloaded: false, isRegionSpecific: true, isEnabledByDefault: false,
-        isParentKey: false, isNationalAlert: false, sortOrder: 9)]
+        [PhenomProperties(phenomKey: "cyclones.region.centralpacific", isMapAlert: false, isPushAlert: true, isNotifyDefaultOn: false,
+        isDisplayDefaultOn: false, isBypassDndDefaultOn: false, sortOrder: 9)]
         public bool IsPacificCentralCycloneFormationEnabled
         {
             get => (bool)GetSettingWithDefault(nameof(IsPacificCentralCycloneFormationEnabled), false);
@@ -174,8 +166,8 @@ namespace LanviTix.WinUI.Common.Settings.MapAndPushAlerts
             }
         }
 
-        [PhenomProperties(traitKey: "cyclones.region.northwestpacific", isPreloaded: false, isRegionSpecific: true, isEnabledByDefault: false,
-       isParentKey: false, isNationalAlert: false, sortOrder: 10)]
+        [PhenomProperties(phenomKey: "cyclones.region.northwestpacific", isMapAlert: false, isPushAlert: true, isNotifyDefaultOn: false,
+       isDisplayDefaultOn: false, isBypassDndDefaultOn: false, sortOrder: 10)]
         public bool IsPacificNorthWestCycloneFormationEnabled
         {
             get => (bool)GetSettingWithDefault(nameof(IsPacificNorthWestCycloneFormationEnabled), false);
@@ -185,8 +177,8 @@ namespace LanviTix.WinUI.Common.Settings.MapAndPushAlerts
     }
         }
 
-        [PhenomProperties(traitKey: "cyclones.region.southpacific", isPreloaded: false, isRegionSpecific: true, isEnabledByDefault: false,
-        isParentKey: false, isNationalAlert: false, sortOrder: 11)]
+        [PhenomProperties(phenomKey: "cyclones.region.southpacific", isMapAlert: false, isPushAlert: true, isNotifyDefaultOn: false,
+        isDisplayDefaultOn: false, isBypassDndDefaultOn: false, sortOrder: 11)]
         public bool IsPacificSouthCycloneFormationEnabled
         {
             get => (bool)GetSettingWithDefault(nameof(IsPacificSouthCycloneFormationEnabled), false);
@@ -196,8 +188,8 @@ namespace LanviTix.WinUI.Common.Settings.MapAndPushAlerts
             }
         }
 
-        [PhenomProperties(traitKey: "cyclones.region.northindian", isPreloaded: false, isRegionSpecific: true, isEnabledByDefault: false,
-        isParentKey: false, isNationalAlert: false, sortOrder: 12)]
+        [PhenomProperties(phenomKey: "cyclones.region.northindian", isMapAlert: false, isPushAlert: true, isNotifyDefaultOn: false,
+        isDisplayDefaultOn: false, isBypassDndDefaultOn: false, sortOrder: 12)]
         public bool IsIndianNorthCycloneFormationEnabled
         {
             get => (bool)GetSettingWithDefault(nameof(IsIndianNorthCycloneFormationEnabled), false);
@@ -207,8 +199,8 @@ namespace LanviTix.WinUI.Common.Settings.MapAndPushAlerts
             }
         }
 
-        [PhenomProperties(traitKey: "cyclones.region.southindian", isPreloaded: false, isRegionSpecific: true, isEnabledByDefault: false,
-        isParentKey: false, isNationalAlert: false, sortOrder: 13)]
+        [PhenomProperties(phenomKey: "cyclones.region.southindian", isMapAlert: false, isPushAlert: true, isNotifyDefaultOn: false,
+        isDisplayDefaultOn: false, isBypassDndDefaultOn: false, sortOrder: 13)]
         public bool IsIndianSouthCycloneFormationEnabled
         {
             get => (bool)GetSettingWithDefault(nameof(IsIndianSouthCycloneFormationEnabled), false);
@@ -357,7 +349,7 @@ namespace LanviTix.WinUI.Common.Settings.MapAndPushAlerts
             {
                 // Off wins over the threshold; otherwise 1 shows the severe label and any other
                 // value shows the normal label.
-                return IsHailAlertsEnabled ? IsHailSevereSelected ? Alerttitles.SevereRadioButtonContent : Alerttitles.NormalRadioButtonContent : Notificationalerts.Off;
+                return IsHailAlertsEnabled ? IsHailSevereSelected ? Languages.Localized.Presentation.Alerttitles.SevereRadioButtonContent : Languages.Localized.Presentation.Alerttitles.NormalRadioButtonContent : Languages.Localized.Common.Notificationalerts.Off;
             }
         }
         #endregion Hail

@@ -1,5 +1,3 @@
-using Common.Settings.MapAndPushAlerts;
-using LanviTix.Services.AlertsService.PhenomAlertRayGroups;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Settings;

@@ -27,7 +27,7 @@ public partial class CanAirDustSmokeAlerts : MapAndPushAlertGroupBase
     /// This is the only phenom in the group with hasActiveWatch set to false; the other three set
     /// it to true.
     /// </summary>
-    [PhenomProperties("can.aqw", hasAlert: true, hasWatch: true, hasStatement: true, hasActiveWatch: false, hasActiveStatement: false, index:1)]
+    [PhenomProperties("can.aqw", isMapAlert: true, isPushAlert: true, isNotifyDefaultOn: true, isDisplayDefaultOn: false, isBypassDndDefaultOn: false, sortOrder:1)]
     public bool IsCanAirQualityWarningEnabled
     {
         // The getter casts the stored object to bool, so the value saved under this name must be a
@@ -36,21 +36,21 @@ public partial class CanAirDustSmokeAlerts : MapAndPushAlertGroupBase
         set => SetSetting(nameof(IsCanAirQualityWarningEnabled), value);
     }
 
-    [PhenomProperties("can.dsw", hasAlert: true, hasWatch: true, hasStatement: true, hasActiveWatch: true, hasActiveStatement: false, index:2)]
+    [PhenomProperties("can.dsw", isMapAlert: true, isPushAlert: true, isNotifyDefaultOn: true, isDisplayDefaultOn: true, isBypassDndDefaultOn: false, sortOrder:2)]
     public bool IsCanDustStormWarningEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsCanDustStormWarningEnabled), true);
         set => SetSetting(nameof(IsCanDustStormWarningEnabled), value);
     }
 
-    [PhenomProperties("can.sas", hasAlert: true, hasWatch: true, hasStatement: true, hasActiveWatch: true, hasActiveStatement: false, index:3)]
+    [PhenomProperties("can.sas", isMapAlert: true, isPushAlert: true, isNotifyDefaultOn: true, isDisplayDefaultOn: true, isBypassDndDefaultOn: false, sortOrder:3)]
     public bool IsCanSpecialAirQualityStatementEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsCanSpecialAirQualityStatementEnabled), true);
         set => SetSetting(nameof(IsCanSpecialAirQualityStatementEnabled), value);
     }
 
-    [PhenomProperties("can.sgw", hasAlert: true, hasWatch: true, hasStatement: true, hasActiveWatch: true, hasActiveStatement: false, index:4)]
+    [PhenomProperties("can.sgw", isMapAlert: true, isPushAlert: true, isNotifyDefaultOn: true, isDisplayDefaultOn: true, isBypassDndDefaultOn: false, sortOrder:4)]
     public bool IsCanSmogWarningEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsCanSmogWarningEnabled), true);

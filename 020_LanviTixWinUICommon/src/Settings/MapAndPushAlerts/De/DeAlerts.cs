@@ -51,28 +51,28 @@ public partial class DeSpecialAlerts : MapAndPushAlertGroupBase
     /// "index:"; both fill the same parameter, so the order of the earlier arguments must stay as
     /// it is.
     /// </summary>
-    [PhenomProperties("de.wind", hasAlert:true, hasWatch:true, hasStatement:true, hasActiveWatch:true, hasActiveStatement: false, 1)]
+    [PhenomProperties("de.wind", isMapAlert:true, isPushAlert:true, isNotifyDefaultOn:true, isDisplayDefaultOn:true, isBypassDndDefaultOn: false, 1)]
     public bool IsDeWindEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsDeWindEnabled), true);
         set => SetSetting(nameof(IsDeWindEnabled), value);
     }
 
-    [PhenomProperties("de.fog", hasAlert:true, hasWatch:true, hasStatement:true, hasActiveWatch:true, hasActiveStatement: false, 2)]
+    [PhenomProperties("de.fog", isMapAlert:true, isPushAlert:true, isNotifyDefaultOn:true, isDisplayDefaultOn:true, isBypassDndDefaultOn: false, 2)]
     public bool IsDeFogEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsDeFogEnabled), true);
         set => SetSetting(nameof(IsDeFogEnabled), value);
     }
     
-    [PhenomProperties("de.uv", hasAlert:true, hasWatch:true, hasStatement:true, hasActiveWatch:true, hasActiveStatement: false, 3)]
+    [PhenomProperties("de.uv", isMapAlert:true, isPushAlert:true, isNotifyDefaultOn:true, isDisplayDefaultOn:true, isBypassDndDefaultOn: false, 3)]
     public bool IsDeUVEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsDeUVEnabled), true);
         set => SetSetting(nameof(IsDeUVEnabled), value);
     }
 
-    [PhenomProperties("de.heat", hasAlert:true, hasWatch:true, hasStatement:true, hasActiveWatch:true, hasActiveStatement: false, 4)]
+    [PhenomProperties("de.heat", isMapAlert:true, isPushAlert:true, isNotifyDefaultOn:true, isDisplayDefaultOn:true, isBypassDndDefaultOn: false, 4)]
     public bool IsDeHeatEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsDeHeatEnabled), true);
@@ -90,28 +90,28 @@ public partial class DeThunderSevereAlerts : MapAndPushAlertGroupBase
     /// Thunderstorm and tornado are the only German phenoms with hasActiveStatement set to true;
     /// rain and hail in the same group set it to false.
     /// </summary>
-    [PhenomProperties("de.thunderstorm", hasAlert:true, hasWatch:true, hasStatement:true, hasActiveWatch:true, hasActiveStatement: true, index:1)]
+    [PhenomProperties("de.thunderstorm", isMapAlert:true, isPushAlert:true, isNotifyDefaultOn:true, isDisplayDefaultOn:true, isBypassDndDefaultOn: true, sortOrder:1)]
     public bool IsDeThunderstormEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsDeThunderstormEnabled), true);
         set => SetSetting(nameof(IsDeThunderstormEnabled), value);
     }
 
-    [PhenomProperties("de.tornado", hasAlert: true, hasWatch: true, hasStatement: true, hasActiveWatch: true, hasActiveStatement: true, index: 2)]
+    [PhenomProperties("de.tornado", isMapAlert: true, isPushAlert: true, isNotifyDefaultOn: true, isDisplayDefaultOn: true, isBypassDndDefaultOn: true, sortOrder: 2)]
     public bool IsDeTornadoEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsDeTornadoEnabled), true);
         set => SetSetting(nameof(IsDeTornadoEnabled), value);
     }
     
-    [PhenomProperties("de.rain", hasAlert:true, hasWatch:true, hasStatement:true, hasActiveWatch:true, hasActiveStatement: false, index:3)]
+    [PhenomProperties("de.rain", isMapAlert:true, isPushAlert:true, isNotifyDefaultOn:true, isDisplayDefaultOn:true, isBypassDndDefaultOn: false, sortOrder:3)]
     public bool IsDeRainEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsDeRainEnabled), true);
         set => SetSetting(nameof(IsDeRainEnabled), value);
     }
 
-    [PhenomProperties("de.hail", hasAlert:true, hasWatch:true, hasStatement:true, hasActiveWatch:true, hasActiveStatement: false, index: 4)]
+    [PhenomProperties("de.hail", isMapAlert:true, isPushAlert:true, isNotifyDefaultOn:true, isDisplayDefaultOn:true, isBypassDndDefaultOn: false, sortOrder: 4)]
     public bool IsDeHailEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsDeHailEnabled), true);
@@ -131,7 +131,7 @@ public partial class DeWinterSnowFreezeAlerts : MapAndPushAlertGroupBase
     /// Seven winter phenoms carry indexes 1 to 7 in order, matching the order of the declarations
     /// below.
     /// </summary>
-    [PhenomProperties("de.snowfall", hasAlert:true, hasWatch:true, hasStatement:true, hasActiveWatch:true, hasActiveStatement:false, index:1)]
+    [PhenomProperties("de.snowfall", isMapAlert:true, isPushAlert:true, isNotifyDefaultOn:true, isDisplayDefaultOn:true, isBypassDndDefaultOn:false, sortOrder:1)]
     public bool IsDeSnowfallEnabled
     {
         // The saved value is keyed by the property name, and every phenom defaults to enabled
@@ -140,42 +140,42 @@ public partial class DeWinterSnowFreezeAlerts : MapAndPushAlertGroupBase
         set => SetSetting(nameof(IsDeSnowfallEnabled), value);
     }
 
-    [PhenomProperties("de.snowdrift", hasAlert: true, hasWatch: true, hasStatement: true, hasActiveWatch: true, hasActiveStatement: false, index: 2)]
+    [PhenomProperties("de.snowdrift", isMapAlert: true, isPushAlert: true, isNotifyDefaultOn: true, isDisplayDefaultOn: true, isBypassDndDefaultOn: false, sortOrder: 2)]
     public bool IsDeSnowdriftEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsDeSnowdriftEnabled), true);
         set => SetSetting(nameof(IsDeSnowdriftEnabled), value);
     }
 
-    [PhenomProperties("de.frost", hasAlert:true, hasWatch:true, hasStatement:true, hasActiveWatch:true, hasActiveStatement:false, index: 3)]
+    [PhenomProperties("de.frost", isMapAlert:true, isPushAlert:true, isNotifyDefaultOn:true, isDisplayDefaultOn:true, isBypassDndDefaultOn:false, sortOrder: 3)]
     public bool IsDeFrostEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsDeFrostEnabled), true);
         set => SetSetting(nameof(IsDeFrostEnabled), value);
     }
 
-    [PhenomProperties("de.slipperiness", hasAlert:true, hasWatch:true, hasStatement:true, hasActiveWatch:true, hasActiveStatement:false, index:4)]
+    [PhenomProperties("de.slipperiness", isMapAlert:true, isPushAlert:true, isNotifyDefaultOn:true, isDisplayDefaultOn:true, isBypassDndDefaultOn:false, sortOrder:4)]
     public bool IsDeSlipperinessEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsDeSlipperinessEnabled), true);
         set => SetSetting(nameof(IsDeSlipperinessEnabled), value);
     }
     
-    [PhenomProperties("de.black_ice", hasAlert:true, hasWatch:true, hasStatement:true, hasActiveWatch:true, hasActiveStatement:false, index:5)]
+    [PhenomProperties("de.black_ice", isMapAlert:true, isPushAlert:true, isNotifyDefaultOn:true, isDisplayDefaultOn:true, isBypassDndDefaultOn:false, sortOrder:5)]
     public bool IsDeBlackIceEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsDeBlackIceEnabled), true);
         set => SetSetting(nameof(IsDeBlackIceEnabled), value);
     }
     
-    [PhenomProperties("de.rime_ice", hasAlert:true, hasWatch:true, hasStatement:true, hasActiveWatch:true, hasActiveStatement:false, index:6)]
+    [PhenomProperties("de.rime_ice", isMapAlert:true, isPushAlert:true, isNotifyDefaultOn:true, isDisplayDefaultOn:true, isBypassDndDefaultOn:false, sortOrder:6)]
     public bool IsDeRimeIceEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsDeRimeIceEnabled), true);
         set => SetSetting(nameof(IsDeRimeIceEnabled), value);
     }
     
-    [PhenomProperties("de.thaw", hasAlert:true, hasWatch:true, hasStatement:true, hasActiveWatch:true, hasActiveStatement:false, index:7)]
+    [PhenomProperties("de.thaw", isMapAlert:true, isPushAlert:true, isNotifyDefaultOn:true, isDisplayDefaultOn:true, isBypassDndDefaultOn:false, sortOrder:7)]
     public bool IsDeThawEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsDeThawEnabled), true);

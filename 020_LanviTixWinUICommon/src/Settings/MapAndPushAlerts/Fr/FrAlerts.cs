@@ -59,14 +59,14 @@ public partial class FrFloodCoastalMarineAlerts : MapAndPushAlertGroupBase
     /// Unlike the Mex keys, these keys are written in full with the "fr." prefix. Any key
     /// normalization for groups happens in MapAndPushAlertGroupBase.
     /// </summary>
-    [PhenomProperties("fr.flooding", hasAlert: true, hasWatch: true, hasStatement: true, hasActiveWatch: true, hasActiveStatement: false, index: 1)]
+    [PhenomProperties("fr.flooding", isMapAlert: true, isPushAlert: true, isNotifyDefaultOn: true, isDisplayDefaultOn: true, isBypassDndDefaultOn: false, sortOrder: 1)]
     public bool IsFrFloodingEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsFrFloodingEnabled), true);
         set => SetSetting(nameof(IsFrFloodingEnabled), value);
     }
 
-    [PhenomProperties("fr.coastalevent", hasAlert: true, hasWatch: true, hasStatement: true, hasActiveWatch: true, hasActiveStatement: false, index: 2)]
+    [PhenomProperties("fr.coastalevent", isMapAlert: true, isPushAlert: true, isNotifyDefaultOn: true, isDisplayDefaultOn: true, isBypassDndDefaultOn: false, sortOrder: 2)]
     public bool IsFrCoastalEventEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsFrCoastalEventEnabled), true);
@@ -77,14 +77,14 @@ public partial class FrFloodCoastalMarineAlerts : MapAndPushAlertGroupBase
     /// Each index is unique within its own group (1 to 4 here) and restarts at 1 in every group, so
     /// it orders entries inside a group, not across the country.
     /// </summary>
-    [PhenomProperties("fr.marine_hazard", hasAlert: true, hasWatch: true, hasStatement: true, hasActiveWatch: true, hasActiveStatement: false, index: 3)]
+    [PhenomProperties("fr.marine_hazard", isMapAlert: true, isPushAlert: true, isNotifyDefaultOn: true, isDisplayDefaultOn: true, isBypassDndDefaultOn: false, sortOrder: 3)]
     public bool IsFrMarineHazardEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsFrMarineHazardEnabled), true);
         set => SetSetting(nameof(IsFrMarineHazardEnabled), value);
     }
 
-    [PhenomProperties("fr.rain_flood", hasAlert: true, hasWatch: true, hasStatement: true, hasActiveWatch: true, hasActiveStatement: false, index: 4)]
+    [PhenomProperties("fr.rain_flood", isMapAlert: true, isPushAlert: true, isNotifyDefaultOn: true, isDisplayDefaultOn: true, isBypassDndDefaultOn: false, sortOrder: 4)]
     public bool IsFrRainFloodEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsFrRainFloodEnabled), true);
@@ -99,7 +99,7 @@ public partial class FrSpecialAlerts : MapAndPushAlertGroupBase
     {
     }
     
-    [PhenomProperties("fr.avalanches", hasAlert: true, hasWatch: true, hasStatement: true, hasActiveWatch: true, hasActiveStatement: false, index: 1)]
+    [PhenomProperties("fr.avalanches", isMapAlert: true, isPushAlert: true, isNotifyDefaultOn: true, isDisplayDefaultOn: true, isBypassDndDefaultOn: false, sortOrder: 1)]
     public bool IsFrAvalanchesEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsFrAvalanchesEnabled), true);
@@ -110,35 +110,35 @@ public partial class FrSpecialAlerts : MapAndPushAlertGroupBase
     /// "fr.rain" belongs to this group and "fr.rain_flood" to the flood group; keys are matched as
     /// whole strings, so the two stay separate settings.
     /// </summary>
-    [PhenomProperties("fr.rain", hasAlert: true, hasWatch: true, hasStatement: true, hasActiveWatch: true, hasActiveStatement: false, index: 2)]
+    [PhenomProperties("fr.rain", isMapAlert: true, isPushAlert: true, isNotifyDefaultOn: true, isDisplayDefaultOn: true, isBypassDndDefaultOn: false, sortOrder: 2)]
     public bool IsFrRainEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsFrRainEnabled), true);
         set => SetSetting(nameof(IsFrRainEnabled), value);
     }
 
-    [PhenomProperties("fr.drought", hasAlert: true, hasWatch: true, hasStatement: true, hasActiveWatch: true, hasActiveStatement: false, index: 3)]
+    [PhenomProperties("fr.drought", isMapAlert: true, isPushAlert: true, isNotifyDefaultOn: true, isDisplayDefaultOn: true, isBypassDndDefaultOn: false, sortOrder: 3)]
     public bool IsFrDroughtEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsFrDroughtEnabled), true);
         set => SetSetting(nameof(IsFrDroughtEnabled), value);
     }
 
-    [PhenomProperties("fr.fog", hasAlert: true, hasWatch: true, hasStatement: true, hasActiveWatch: true, hasActiveStatement: false, index: 4)]
+    [PhenomProperties("fr.fog", isMapAlert: true, isPushAlert: true, isNotifyDefaultOn: true, isDisplayDefaultOn: true, isBypassDndDefaultOn: false, sortOrder: 4)]
     public bool IsFrFogEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsFrFogEnabled), true);
         set => SetSetting(nameof(IsFrFogEnabled), value);
     }
 
-    [PhenomProperties("fr.forest_fire", hasAlert: true, hasWatch: true, hasStatement: true, hasActiveWatch: true, hasActiveStatement: false, index: 5)]
+    [PhenomProperties("fr.forest_fire", isMapAlert: true, isPushAlert: true, isNotifyDefaultOn: true, isDisplayDefaultOn: true, isBypassDndDefaultOn: false, sortOrder: 5)]
     public bool IsFrForestFireEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsFrForestFireEnabled), true);
         set => SetSetting(nameof(IsFrForestFireEnabled), value);
     }
         
-    [PhenomProperties("fr.high_temperature", hasAlert: true, hasWatch: true, hasStatement: true, hasActiveWatch: true, hasActiveStatement: false, index: 6)]
+    [PhenomProperties("fr.high_temperature", isMapAlert: true, isPushAlert: true, isNotifyDefaultOn: true, isDisplayDefaultOn: true, isBypassDndDefaultOn: false, sortOrder: 6)]
     public bool IsFrHighTemperatureEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsFrHighTemperatureEnabled), true);
@@ -157,14 +157,14 @@ public partial class FrThunderSevereAlerts : MapAndPushAlertGroupBase
     /// Only the thunder/severe groups set hasActiveStatement to true; every other French phenom
     /// sets it to false.
     /// </summary>
-    [PhenomProperties("fr.thunderstorm", hasAlert: true, hasWatch: true, hasStatement: true, hasActiveWatch: true, hasActiveStatement: true, index: 1)]
+    [PhenomProperties("fr.thunderstorm", isMapAlert: true, isPushAlert: true, isNotifyDefaultOn: true, isDisplayDefaultOn: true, isBypassDndDefaultOn: true, sortOrder: 1)]
     public bool IsFrThunderstormEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsFrThunderstormEnabled), true);
         set => SetSetting(nameof(IsFrThunderstormEnabled), value);
     }
     
-    [PhenomProperties("fr.wind", hasAlert: true, hasWatch: true, hasStatement: true, hasActiveWatch: true, hasActiveStatement: true, index: 2)]
+    [PhenomProperties("fr.wind", isMapAlert: true, isPushAlert: true, isNotifyDefaultOn: true, isDisplayDefaultOn: true, isBypassDndDefaultOn: true, sortOrder: 2)]
     public bool IsFrWindEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsFrWindEnabled), true);
@@ -179,14 +179,14 @@ public partial class FrWinterSnowFreezeAlerts : MapAndPushAlertGroupBase
     {
     }
 
-    [PhenomProperties("fr.snow_ice", hasAlert: true, hasWatch: true, hasStatement: true, hasActiveWatch: true, hasActiveStatement: false, index: 1)]       
+    [PhenomProperties("fr.snow_ice", isMapAlert: true, isPushAlert: true, isNotifyDefaultOn: true, isDisplayDefaultOn: true, isBypassDndDefaultOn: false, sortOrder: 1)]       
     public bool IsFrSnowIceEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsFrSnowIceEnabled), true);
         set => SetSetting(nameof(IsFrSnowIceEnabled), value);
     }
     
-    [PhenomProperties("fr.low_temperature", hasAlert: true, hasWatch: true, hasStatement: true, hasActiveWatch: true, hasActiveStatement: false, index: 2)]
+    [PhenomProperties("fr.low_temperature", isMapAlert: true, isPushAlert: true, isNotifyDefaultOn: true, isDisplayDefaultOn: true, isBypassDndDefaultOn: false, sortOrder: 2)]
     public bool IsFrLowTemperatureEnabled
     {
         get => (bool)GetSettingWithDefault(nameof(IsFrLowTemperatureEnabled), true);

@@ -1,5 +1,4 @@
 using Microsoft.UI.Xaml.Documents;
-using LanviTix.Languages.Localized.Common;
 using LanviTix.WinUI.Common.Helpers;
 using LanviTix.WinUI.Common.Settings.Attributes;
 using LanviTix.WinUI.Core;

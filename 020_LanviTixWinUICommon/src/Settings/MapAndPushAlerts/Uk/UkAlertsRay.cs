@@ -2,7 +2,7 @@ using LanviTix.WinUI.Common.Settings.Attributes;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Settings;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Common.Settings.MapAndPushAlerts.Uk
 {
@@ -16,8 +16,8 @@ namespace LanviTix.WinUI.Common.Settings.MapAndPushAlerts.Uk
         {
         }
 
-        [PhenomProperties("uk.red", isPreloaded: true, isRegionSpecific: true, isEnabledByDefault: true,
-        isParentKey: true, isNationalAlert: true, sortOrder: 1)]
+        [PhenomProperties("uk.red", isMapAlert: true, isPushAlert: true, isNotifyDefaultOn: true,
+        isDisplayDefaultOn: true, isBypassDndDefaultOn: true, sortOrder: 1)]
         public bool AreRedAlertsEnabled
         {
             get => (bool)GetSettingWithDefault(nameof(AreRedAlertsEnabled), true);
@@ -29,8 +29,8 @@ namespace LanviTix.WinUI.Common.Settings.MapAndPushAlerts.Uk
                 this.RaisePropertyChanged(nameof(AreYellowAlertsEnabled));
             }
         }
-        [PhenomProperties("uk.amber", isPreloaded: true, isRegionSpecific: true, isEnabledByDefault: true,
-        isParentKey: true, isNationalAlert: true, sortOrder: 2)]
+        [PhenomProperties("uk.amber", isMapAlert: true, isPushAlert: true, isNotifyDefaultOn: true,
+        isDisplayDefaultOn: true, isBypassDndDefaultOn: true, sortOrder: 2)]
 
         public bool AreAmberAlertsEnabled
         {
@@ -42,8 +42,8 @@ namespace LanviTix.WinUI.Common.Settings.MapAndPushAlerts.Uk
             }
         }
 
-        [PhenomProperties("uk.yellow", isPreloaded: true, isRegionSpecific: true, isEnabledByDefault: true,
-        isParentKey: true, isNationalAlert: false, sortOrder: 3)]
+        [PhenomProperties("uk.yellow", isMapAlert: true, isPushAlert: true, isNotifyDefaultOn: true,
+        isDisplayDefaultOn: true, isBypassDndDefaultOn: false, sortOrder: 3)]
         public bool AreYellowAlertsEnabled
         {
             get => (bool)GetSettingWithDefault(nameof(AreYellowAlertsEnabled), true);
