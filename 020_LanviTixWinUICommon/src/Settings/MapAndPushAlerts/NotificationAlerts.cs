@@ -38,7 +38,7 @@ namespace LanviTix.WinUI.Common.Settings.MapAndPushAlerts
             isDisplayDefaultOn: false, isBypassDndDefaultOn:false, sortOrder: 2)]
         public bool IsLightningProximityAlertEnabled 
         {
-            // The default passed here matches isEnabledByDefault on the attribute; change both
+            // The default passed here matches isNotifyDefaultOn on the attribute; change both
             // together or the UI and the tag list will disagree on a fresh install.
             get => (bool)GetSettingWithDefault(nameof(IsLightningProximityAlertEnabled), true);
             set

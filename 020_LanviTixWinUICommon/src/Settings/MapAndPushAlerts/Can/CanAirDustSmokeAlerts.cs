@@ -24,7 +24,7 @@ public partial class CanAirDustSmokeAlerts : MapAndPushAlertGroupBase
     }
 
     /// <summary>
-    /// This is the only phenom in the group with hasActiveWatch set to false; the other three set
+    /// This is the only phenom in the group with isDisplayDefaultOn set to false; the other three set
     /// it to true.
     /// </summary>
     [PhenomProperties("can.aqw", isMapAlert: true, isPushAlert: true, isNotifyDefaultOn: true, isDisplayDefaultOn: false, isBypassDndDefaultOn: false, sortOrder:1)]

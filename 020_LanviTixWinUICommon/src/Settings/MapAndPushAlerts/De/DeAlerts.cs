@@ -47,8 +47,8 @@ public partial class DeSpecialAlerts : MapAndPushAlertGroupBase
     { }
 
     /// <summary>
-    /// The index is passed as the seventh positional argument here, while other groups name it
-    /// "index:"; both fill the same parameter, so the order of the earlier arguments must stay as
+    /// The sort order is passed as the seventh positional argument here, while other groups name it
+    /// "sortOrder:"; both fill the same parameter, so the order of the earlier arguments must stay as
     /// it is.
     /// </summary>
     [PhenomProperties("de.wind", isMapAlert:true, isPushAlert:true, isNotifyDefaultOn:true, isDisplayDefaultOn:true, isBypassDndDefaultOn: false, 1)]
@@ -87,7 +87,7 @@ public partial class DeThunderSevereAlerts : MapAndPushAlertGroupBase
     { }
 
     /// <summary>
-    /// Thunderstorm and tornado are the only German phenoms with hasActiveStatement set to true;
+    /// Thunderstorm and tornado are the only German phenoms with isBypassDndDefaultOn set to true;
     /// rain and hail in the same group set it to false.
     /// </summary>
     [PhenomProperties("de.thunderstorm", isMapAlert:true, isPushAlert:true, isNotifyDefaultOn:true, isDisplayDefaultOn:true, isBypassDndDefaultOn: true, sortOrder:1)]

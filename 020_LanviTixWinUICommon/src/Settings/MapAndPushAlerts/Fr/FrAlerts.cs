@@ -74,7 +74,7 @@ public partial class FrFloodCoastalMarineAlerts : MapAndPushAlertGroupBase
     }
 
     /// <summary>
-    /// Each index is unique within its own group (1 to 4 here) and restarts at 1 in every group, so
+    /// Each sortOrder is unique within its own group (1 to 4 here) and restarts at 1 in every group, so
     /// it orders entries inside a group, not across the country.
     /// </summary>
     [PhenomProperties("fr.marine_hazard", isMapAlert: true, isPushAlert: true, isNotifyDefaultOn: true, isDisplayDefaultOn: true, isBypassDndDefaultOn: false, sortOrder: 3)]
@@ -154,7 +154,7 @@ public partial class FrThunderSevereAlerts : MapAndPushAlertGroupBase
     }
 
     /// <summary>
-    /// Only the thunder/severe groups set hasActiveStatement to true; every other French phenom
+    /// Only the thunder/severe groups set isBypassDndDefaultOn to true; every other French phenom
     /// sets it to false.
     /// </summary>
     [PhenomProperties("fr.thunderstorm", isMapAlert: true, isPushAlert: true, isNotifyDefaultOn: true, isDisplayDefaultOn: true, isBypassDndDefaultOn: true, sortOrder: 1)]
