@@ -35,18 +35,22 @@ public sealed class CustomUserOverlayManager(
     public void Start()
     {
         clientSettings.PropertyChanged += ClientSettings_PropertyChanged;
-        OnModelChanged();
+        OnModelChanged(clearWhenNone: false);
     }
 
     private void ClientSettings_PropertyChanged(object? sender, PropertyChangedEventArgs e)
     {
         if (e.PropertyName == nameof(IClientSettings.CurrentUserOverlayModel))
         {
-            OnModelChanged();
+            OnModelChanged(clearWhenNone: true);
         }
     }
 
-    private void OnModelChanged()
+    /// <summary>
+    /// The map's custom GeoJSON is cleared only when the user unselects the overlay, not at start,
+    /// since other features (route cast) also show their GeoJSON there.
+    /// </summary>
+    private void OnModelChanged(bool clearWhenNone)
     {
         if (_model is not null)
         {
@@ -58,7 +62,7 @@ public sealed class CustomUserOverlayManager(
             _model.RefreshIntervalChanged += Model_RefreshIntervalChanged;
         }
         ArmRefresh();
-        LoadAsync().FireAndForget(nameof(CustomUserOverlayManager), Environment.StackTrace);
+        LoadAsync(clearWhenNone).FireAndForget(nameof(CustomUserOverlayManager), Environment.StackTrace);
     }
 
     private void Model_RefreshIntervalChanged(OverlayModel sender, TimeSpan args) => ArmRefresh();
@@ -72,17 +76,27 @@ public sealed class CustomUserOverlayManager(
         _refreshTimer = null;
         if (_model?.RefreshInterval is { } interval && interval > TimeSpan.Zero)
         {
-            _refreshTimer = winUISyncProvider.CreateTimer(interval, () => LoadAsync().FireAndForget(nameof(CustomUserOverlayManager), Environment.StackTrace));
+            _refreshTimer = winUISyncProvider.CreateTimer(interval, () => LoadAsync(false).FireAndForget(nameof(CustomUserOverlayManager), Environment.StackTrace));
             _refreshTimer.Start();
         }
     }
 
-    private async Task LoadAsync()
+    private async Task LoadAsync(bool clearWhenNone)
     {
         var model = _model;
         if (string.IsNullOrWhiteSpace(model?.Source))
         {
-            await winUISyncProvider.EnqueueAsync(() => tectonicSettings.OverlayDataSource = string.Empty);
+            if (!clearWhenNone)
+            {
+                return;
+            }
+            // No overlay chosen (OverlayModel.Default): the map's custom GeoJSON goes back to its
+            // default, an empty collection.
+            await winUISyncProvider.EnqueueAsync(() =>
+            {
+                tectonicSettings.CustomGeoJsonContent = string.Empty;
+                tectonicSettings.OverlayDataSource = string.Empty;
+            });
             return;
         }
 
