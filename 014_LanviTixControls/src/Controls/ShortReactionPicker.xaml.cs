@@ -1,4 +1,3 @@
-using CommunityToolkit.WinUI.Controls;
 
 using Microsoft.UI.Xaml.Controls;
 

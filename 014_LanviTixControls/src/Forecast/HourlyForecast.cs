@@ -4,7 +4,6 @@ using System.Reactive.Disposables;
 using System.Reactive.Disposables.Fluent;
 using LanviTix.Controls.Forecast.ViewModels;
 using LanviTix.Languages;
-using CommunityToolkit.Labs.WinUI;
 using CommunityToolkit.WinUI;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;

@@ -18,6 +18,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Windows.Foundation;
 using Windows.System;
+using ITimer = LanviTix.WinUI.Core.Interfaces.Presentation.ITimer;
 
 namespace LanviTix.Chat.WinUI.Controls
 {

@@ -10,7 +10,7 @@ public static class TaskExtensions
     /// <summary>
     /// Failures are logged but never rethrown.
     /// </summary>
-    public static void FireAndForget(this Task task, string sourceName, string stackTrace, params Type[] acceptableExceptions) {
+    public static void FireAndForget(this Task task, string sourceName = "", string stackTrace = "", params Type[] acceptableExceptions) {
         task.FireAndForget(false, sourceName, stackTrace, acceptableExceptions);
     }
 

@@ -12,6 +12,7 @@ using LanviTix.Chat.WinUI.Services;
 using LanviTix.WinUI.Core.Enums.Messaging.Models;
 using LanviTix.WinUI.Core.Interfaces.Presentation;
 using LanviTix.WinUI.Core.StaticHelpers;
+using ITimer = LanviTix.WinUI.Core.Interfaces.Presentation.ITimer;
 
 namespace LanviTix.Chat.WinUI.ViewModels.Controls
 {
