@@ -11,7 +11,6 @@ using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 using Polly;
 using ReactiveUI;
-using ReactiveUI.Reactive;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -26,6 +25,7 @@ using Windows.Devices.Geolocation;
 using Windows.Foundation;
 using Windows.System;
 using Windows.UI.Popups;
+using Point = Acme.Core.Geo.Point;
 
 namespace LanviTix.WinUI.Services
 {
@@ -108,8 +108,8 @@ namespace LanviTix.WinUI.Services
                 // Status changes go through the main-thread scheduler, but position and heading
                 // below go through the sync provider, so the order between a status change and a
                 // position update is not fixed.
-                geolocationService.WhenAnyValue(gls => gls.LocationStatus)
-                    .ObserveOn(RxSchedulers.MainThreadScheduler)
+                // The served ReactiveUI's main-thread scheduler is a ReactiveUI.Primitives sequencer.
+                ReactiveUI.Primitives.LinqExtensions.ObserveOn(geolocationService.WhenAnyValue(gls => gls.LocationStatus), RxSchedulers.MainThreadScheduler)
                     .Subscribe(value => OnGeolocatorStatusChanged(value))
                     .DisposeWith(_disposables);
 
@@ -126,7 +126,7 @@ namespace LanviTix.WinUI.Services
                                 // FireAndForget handles exceptions from the async position update
                                 // itself. The surrounding catch covers only exceptions thrown
                                 // while starting it.
-                                _ = OnGeolocatorPositionChangedAsync(geolocationService, value).FireAndForget(
+                                OnGeolocatorPositionChangedAsync(geolocationService, value).FireAndForget(
                                         nameof(DeviceGeolocatorManager), Environment.StackTrace);
                             }
                             catch (Exception ex)
@@ -175,10 +175,8 @@ namespace LanviTix.WinUI.Services
 
                 //Whenever the state of ClientSettings.IsAggressivePositionFollowOn OR TectonicSettings.IsMapFollowLocationEnabled flag is flipped, we will execute!
                 this.WhenAnyValue(
-                        dgm => 
-                            dgm.ClientSettings.IsAggressivePositionFollowOn, 
-                        dgm => 
-                            dgm.TectonicSettings.IsMapFollowLocationEnabled, 
+                        dgm => dgm.ClientSettings.IsAggressivePositionFollowOn, 
+                        dgm => dgm.TectonicSettings.IsMapFollowLocationEnabled, 
                         (isAggressivePositionFollowOn, isMapFollowLocationEnabled) => 
                             isAggressivePositionFollowOn && isMapFollowLocationEnabled) 
                     .Subscribe(isAggressiveFollowActive =>
@@ -454,7 +452,7 @@ namespace LanviTix.WinUI.Services
                 // exception handling so an unhandled COMException (e.g. status not yet
                 // Ready during OOBE / sleep-wake transitions) doesn't tear the process
                 // down via the WinRT marshalling layer.
-                _ = UpdateCurrentLocationByGeoLocatorPositionAsync().FireAndForget(
+                UpdateCurrentLocationByGeoLocatorPositionAsync().FireAndForget(
                     false,
                     "DeviceGeolocatorManager.OnIsFixedLocationEnabledChanged",
                     new StackTrace().ToString(),
@@ -622,7 +620,7 @@ namespace LanviTix.WinUI.Services
                 // The COMException type is passed to FireAndForget, as in
                 // OnIsFixedLocationEnabledChanged, which describes COMException as the failure
                 // seen during OOBE and sleep/wake transitions.
-                _ = UpdateCurrentLocationByGeoLocatorPositionAsync().FireAndForget(
+                UpdateCurrentLocationByGeoLocatorPositionAsync().FireAndForget(
                     false,
                     "DeviceGeolocatorManager.FallBackToGeolocator",
                     new StackTrace(true).ToString(),

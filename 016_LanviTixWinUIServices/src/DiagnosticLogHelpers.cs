@@ -358,7 +358,7 @@ public static class DiagnosticLogHelpers
         {
             // Reported as remove-ads validity, this is true for any level above Free or for a Pro
             // app configuration, whichever holds.
-            bool feedsActive = identityServices.LicenseService.LicenseLevel > LanviTixFeatureLicenseLevel.Free
+            bool feedsActive = identityServices.LicenseService.LicenseLevel > LicenseLevelType.RemoveAds
                                || Application.Current is ILanviTixApp { AppConfiguration.IsPro: true };
 
             StoreAppLicense? license = identityServices.LicenseService.StoreAppLicense;

@@ -1,9 +1,6 @@
 using Microsoft.UI.Dispatching;
 using LanviTix.WinUI.Core.Classes;
-using LanviTix.WinUI.Core.Interfaces.Gps;
-using LanviTix.WinUI.Core.Interfaces.IAsyncServices;
 using LanviTix.WinUI.Core.Interfaces.Services;
-using LanviTix.WinUI.Core.Messaging.EventMessages;
 using LanviTix.WinUI.Core.Observerables;
 using LanviTix.WinUI.Core.Settings;
 using LanviTix.WinUI.Core.StaticHelpers;
@@ -15,7 +12,6 @@ using System.Reactive.Subjects;
 using Windows.Foundation.Collections;
 using Windows.Services.Store;
 using Microsoft.Extensions.Logging;
-using LanviTix.WinUI.Core.ViewModels.HelperViewModels;
 using Windows.Networking.Connectivity;
 using Windows.UI.Notifications;
 using LanviTix.WinUI.Core.Interfaces;

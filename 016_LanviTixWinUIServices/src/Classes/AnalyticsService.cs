@@ -1,7 +1,5 @@
 using LanviTix.WinUI.Common.Settings;
-using LanviTix.WinUI.Core.EnumsNStructs;
 using LanviTix.WinUI.Core.Interfaces.Services;
-using LanviTix.WinUI.Services.Models.IAP;
 using Windows.Services.Store;
 
 namespace LanviTix.WinUI.Services.Classes

@@ -2,8 +2,6 @@ using System;
 using System.Globalization;
 using System.Net;
 using System.Threading.Tasks;
-using LanviTix.WinUI.Core.Exceptions;
-using LanviTix.WinUI.Core.Extensions;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Models.Settings;

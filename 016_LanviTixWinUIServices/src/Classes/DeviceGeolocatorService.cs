@@ -1,3 +1,4 @@
+using Acme.Core;
 using Acme.Core.Geo;
 using Acme.Core.Threads;
 using Microsoft.Extensions.Logging;
@@ -14,6 +15,7 @@ using System.Threading.Tasks;
 using Windows.Devices.Geolocation;
 using Windows.Devices.Sensors;
 using Windows.Foundation;
+using Point = Acme.Core.Geo.Point;
 
 namespace LanviTix.WinUI.Services.Classes;
 public class DeviceGeolocatorService : ReactiveObject
@@ -203,7 +205,7 @@ public class DeviceGeolocatorService : ReactiveObject
       var accessTask = Geolocator.RequestAccessAsync();
       // This waits at most six seconds for the permission prompt. A prompt the user never answers
       // leaves the status Unspecified and does not block the caller.
-      bool isCompleted = await AcmeThreads.WaitForTasks(accessTask.AsTask(), TimeSpan.FromSeconds(6));
+      bool isCompleted = await AcmeThreads.WaitForTasks(new[] { accessTask.AsTask() }, TimeSpan.FromSeconds(6));
       if (isCompleted)
       {
         // GetResults is called only once the task has completed, which is when the operation has a

@@ -17,6 +17,7 @@ using LanviTix.WinUI.Core.Models.EdgeTicket;
 using LanviTix.WinUI.Core.MSAuth;
 using LanviTix.WinUI.Core.Settings;
 using LanviTix.WinUI.Services.Models.Registration;
+using EndpointResponses = LanviTix.WinUI.Services.Models.Registration.EndpointResponses;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Linq;
@@ -448,7 +449,7 @@ public class DeviceRegistrationService : IDeviceRegistrationService, IDisposable
                     // afterwards so they can use the new endpoints. Errors while building licenses
                     // are not thrown here.
                     rtrn = await this.ValidateDeviceRegistrationAsync();
-                    await _licenseService.BuildActiveLicensesAsync(throwOnError: false);
+                    await _licenseService.BuildActiveLicensesAsync(verboseLog: false);
                 }
             }
 

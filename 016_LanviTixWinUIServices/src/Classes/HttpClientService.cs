@@ -28,7 +28,7 @@ public class HttpClientService : IHttpClientService, IAsyncDisposable
 	private int _activeRequests;
 	private bool _disposed;
 
-	public HttpClientService(string userAgent, int cancellationDelaySeconds, IConfiguration configuration, ILanviTixLogger logger = null)
+	public HttpClientService(string userAgent, int cancellationDelaySeconds, IConfiguration configuration, ILanviTixLogger logger = null, HttpMessageHandler? handler = null)
 	{
 		ArgumentNullException.ThrowIfNull(userAgent);
 		ArgumentNullException.ThrowIfNull(configuration);
@@ -40,7 +40,8 @@ public class HttpClientService : IHttpClientService, IAsyncDisposable
 		// pings.
 		_apiAuthCode = configuration["PingApiAuthCode"] ?? "Was Unable To successfully locate PingApiAuthCode key in User Secrets file or embedded in resources for LanviTix.WinUI.Presentation";
 
-		var socketsHttpHandler = new SocketsHttpHandler
+		// handler: the transport to use; none given means the app's dual-stack sockets handler.
+		var socketsHttpHandler = handler ?? new SocketsHttpHandler
 		{
 			ConnectCallback = (context, token) => DualStackConnector.ConnectAsync(context, token, LogFallbackOncePerHost)
 		};
@@ -140,7 +141,7 @@ public class HttpClientService : IHttpClientService, IAsyncDisposable
 		return shouldReturn;
 	}
 
-	public async Task<(string content, HttpStatusCode statusCode)> PostDataCodeAsync(string url, string? jsonPayload, Core.Classes.Services.HttpRequestHeaderSet? httpRequestHeaderSet = null)
+	public async Task<(string, HttpStatusCode)> PostDataCodeAsync(string url, string? jsonPayload, Core.Classes.Services.HttpRequestHeaderSet? httpRequestHeaderSet = null)
 	{
 		// A null payload sends a POST with no body rather than an empty JSON string.
 		HttpResponseMessage response = await PostDataCodeAuxAsync(url: url
@@ -166,7 +167,7 @@ public class HttpClientService : IHttpClientService, IAsyncDisposable
 	/// This overload wraps the shared POST path only to log and rethrow. Shutdown cancellation has
 	/// already become ObjectDisposedException inside PostDataCodeAuxAsync.
 	/// </summary>
-	public async Task<(string content, HttpStatusCode statusCode)> PostDataCodeAsync(string url, HttpContent httpContent, Core.Classes.Services.HttpRequestHeaderSet httpRequestHeaderSet)
+	public async Task<(string, HttpStatusCode)> PostDataCodeAsync(string url, HttpContent httpContent, Core.Classes.Services.HttpRequestHeaderSet httpRequestHeaderSet)
 	{
 		try
 		{
@@ -229,7 +230,7 @@ public class HttpClientService : IHttpClientService, IAsyncDisposable
 		}
 	}
 
-	public async Task<(string content, HttpStatusCode statusCode)> PutDataCodeAsync(string url, string? jsonPayload = null, Core.Classes.Services.HttpRequestHeaderSet? httpRequestHeaderSet = null)
+	public async Task<(string, HttpStatusCode)> PutDataCodeAsync(string url, string? jsonPayload = null, Core.Classes.Services.HttpRequestHeaderSet? httpRequestHeaderSet = null)
 	{
 		HttpResponseMessage response = await PutAsync(url, jsonPayload, httpRequestHeaderSet);
 		string content = await response.Content.ReadAsStringAsync();
@@ -276,7 +277,7 @@ public class HttpClientService : IHttpClientService, IAsyncDisposable
 		}
 	}
 
-	public async Task<(string content, HttpStatusCode statusCode)> PatchDataCodeAsync(string url, string? jsonPayload = null, Core.Classes.Services.HttpRequestHeaderSet? httpRequestHeaderSet = null)
+	public async Task<(string, HttpStatusCode)> PatchDataCodeAsync(string url, string? jsonPayload = null, Core.Classes.Services.HttpRequestHeaderSet? httpRequestHeaderSet = null)
 	{
 		HttpResponseMessage response = await PatchAsync(url, jsonPayload, httpRequestHeaderSet);
 		string content = await response.Content.ReadAsStringAsync();
@@ -357,7 +358,7 @@ public class HttpClientService : IHttpClientService, IAsyncDisposable
 		}
 	}
 
-	public async Task<(string content, HttpStatusCode statusCode)> GetDataCodeAsync(string url, Core.Classes.Services.HttpRequestHeaderSet? httpRequestHeaderSet = null)
+	public async Task<(string, HttpStatusCode)> GetDataCodeAsync(string url, Core.Classes.Services.HttpRequestHeaderSet? httpRequestHeaderSet = null)
 	{
 		HttpResponseMessage response = await GetResponseMessageAsync(url, httpRequestHeaderSet);
 

@@ -19,7 +19,7 @@ using LanviTix.WinUI.Core.Interfaces.MSStoreFake;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Core.StaticHelpers;
 using LanviTix.WinUI.Services.Models.Registration;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using Windows.Foundation;
 using Windows.Services.Store;
 using Windows.UI.Popups;
@@ -27,7 +27,7 @@ using WinRT.Interop;
 
 namespace LanviTix.WinUI.Services.Classes;
 
-public class LicenseService : ReactiveUI.Reactive.ReactiveObject, ILicenseService, IInstanceGuid
+public class LicenseService : ReactiveUI.ReactiveObject, ILicenseService, IInstanceGuid
 {
     private LicenseLevelType? debugOverride = null;
 

@@ -13,8 +13,8 @@ using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Services;
 
-using ReactiveUI.Binding.Reactive;
-using ReactiveUI.Reactive;
+using ReactiveUI.Binding;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Services.Classes
 {

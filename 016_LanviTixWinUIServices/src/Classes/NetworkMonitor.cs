@@ -24,7 +24,7 @@ using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.StaticHelpers;
 
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 using Windows.Networking.Connectivity;
 
@@ -56,7 +56,7 @@ namespace LanviTix.WinUI.Services.Classes
                                                                    UpdateNetworkConnectivityLevel();
                                                                    LogInternetAccessAvailability(NetworkConnectivity);
                                                                },
-                                                               repeat: true);
+                                                               isRepeating: true);
             }
         }
 

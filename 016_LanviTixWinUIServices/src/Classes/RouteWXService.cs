@@ -1,5 +1,6 @@
 using Acme.Core;
 using Acme.Core.Geo;
+using Acme.Core.Geo.Collections;
 
 using LanviTix.WinUI.Core.Classes.Services;
 using LanviTix.WinUI.Core.Interfaces;
@@ -48,7 +49,9 @@ public class RouteWXService
 			var encoded = parsedJson["points"]!.Value<string>();
 
 			var polyliner = new Polyliner();
-			var points = polyliner.Decode(encoded);
+			var points = new PointCollection();
+			foreach (var p in polyliner.Decode(encoded))
+				points.Add(new Point(p.Latitude, p.Longitude));
 			vehicle.Route = points;
 			// This flag is cleared only after decoding succeeds, so a failed attempt keeps the
 			// route marked for update.

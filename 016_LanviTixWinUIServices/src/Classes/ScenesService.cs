@@ -8,7 +8,7 @@ using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Core.StaticHelpers;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -525,9 +525,9 @@ namespace LanviTix.WinUI.Services.Classes
                     var animationTypeProperty = item.Property("AnimationType", StringComparison.OrdinalIgnoreCase);
 
                     if (animationTypeProperty?.Value?.Type == JTokenType.String &&
-                        string.Equals((string)animationTypeProperty.Value, nameof(AnimationTypeEnum.Morphing), StringComparison.OrdinalIgnoreCase))
+                        string.Equals((string)animationTypeProperty.Value, "Morphing", StringComparison.OrdinalIgnoreCase))
                     {
-                        animationTypeProperty.Value = nameof(AnimationTypeEnum.HdRadar);
+                        animationTypeProperty.Value = nameof(AnimationType.HdRadar);
                     }
                 }
 

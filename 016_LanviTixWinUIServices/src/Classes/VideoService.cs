@@ -8,6 +8,7 @@ using LanviTix.WinUI.Core.Interfaces.IdentityServices;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Models;
 using LanviTix.WinUI.Core.Models.Video;
+using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
 using System;
 using System.Net;
@@ -353,7 +354,7 @@ namespace LanviTix.WinUI.Services.Classes
         /// logger is configured.</remarks>
         /// <returns>A tuple containing a value indicating whether a live broadcast is active, and the current video information if
         /// available; otherwise, null for video information.</returns>
-        public async Task<(bool IsLiveBroadcasting, VideoInformation? VideoInformation)> IsLiveBroadcastingAsync()
+        public async Task<(bool, VideoInformation?)> IsLiveBroadcastingAsync()
         {
             // Every outcome raises IsLiveBroadcastingUpdate exactly once. This includes non-OK
             // responses, which surface here as exceptions from the fetch.
@@ -383,7 +384,7 @@ namespace LanviTix.WinUI.Services.Classes
         /// endpoint with every VideoEntryType requested. Any failure is logged and reported to
         /// subscribers as not live.
         /// </summary>
-        public async Task<(bool IsLiveBroadcasting, VideoInformation? VideoInformation)> IsLiveBroadcastingV3Async()
+        public async Task<(bool, VideoInformation?)> IsLiveBroadcastingV3Async()
         {
             try
             {

@@ -77,7 +77,7 @@ namespace LanviTix.WinUI.Services.Classes
 
             var (response, status) = await httpClientService.GetDataCodeAsync(
                 apiUrl,
-                headers: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
+                httpRequestHeaderSet: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
 
             // A success status with a null body is not returned as success; it falls through to
             // ThrowExceptionBasedOn with that status. The same check guards every read method
@@ -100,7 +100,7 @@ namespace LanviTix.WinUI.Services.Classes
 
             var (response, status) = await httpClientService.GetDataCodeAsync(
                 apiUrl,
-                headers: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
+                httpRequestHeaderSet: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
 
             if (status.IsSuccessCode() && response != null)
             {
@@ -124,8 +124,8 @@ namespace LanviTix.WinUI.Services.Classes
 
             var (response, status) = await httpClientService.PostDataCodeAsync(
                 apiUrl,
-                data: content,
-                headers: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
+                jsonPayload: content,
+                httpRequestHeaderSet: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
 
             if (status.IsSuccessCode() && response != null)
             {
@@ -165,7 +165,7 @@ namespace LanviTix.WinUI.Services.Classes
 
             var (response, status) = await httpClientService.GetDataCodeAsync(
                 apiUrl,
-                headers: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
+                httpRequestHeaderSet: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
 
             if (status.IsSuccessCode() && response != null)
             {
@@ -190,8 +190,8 @@ namespace LanviTix.WinUI.Services.Classes
 
             var (response, status) = await httpClientService.PutDataCodeAsync(
                 apiUrl,
-                data: content,
-                headers: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
+                jsonPayload: content,
+                httpRequestHeaderSet: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
 
             // Success also requires a non-null body. A success status with no body falls through
             // to ThrowExceptionBasedOn, even though the body itself is never read.
@@ -221,7 +221,7 @@ namespace LanviTix.WinUI.Services.Classes
 
             var (response, status) = await httpClientService.GetDataCodeAsync(
                 apiUrl,
-                headers: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
+                httpRequestHeaderSet: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
 
             if (status.IsSuccessCode() && response != null)
             {
@@ -242,8 +242,8 @@ namespace LanviTix.WinUI.Services.Classes
 
             var (response, status) = await httpClientService.PostDataCodeAsync(
                 apiUrl,
-                data: content,
-                headers: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
+                jsonPayload: content,
+                httpRequestHeaderSet: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
 
             if (status.IsSuccessCode() && response != null)
             {
@@ -275,7 +275,7 @@ namespace LanviTix.WinUI.Services.Classes
             // the status itself.
             var status = await httpClientService.DeleteDataCodeAsync(
                 apiUrl,
-                headers: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
+                httpRequestHeaderSet: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
 
             if (status.IsSuccessCode())
             {
@@ -296,8 +296,8 @@ namespace LanviTix.WinUI.Services.Classes
 
             var (response, status) = await httpClientService.PutDataCodeAsync(
                 apiUrl,
-                data: content,
-                headers: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
+                jsonPayload: content,
+                httpRequestHeaderSet: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
 
             // Success here does not require a response body, unlike ChangeEnableStateAsync, so an
             // empty reply to the PUT still counts as success.
@@ -326,7 +326,7 @@ namespace LanviTix.WinUI.Services.Classes
 
             var (response, status) = await httpClientService.GetDataCodeAsync(
                 apiUrl,
-                headers: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
+                httpRequestHeaderSet: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
 
             if (status.IsSuccessCode() && response != null)
             {
@@ -354,8 +354,8 @@ namespace LanviTix.WinUI.Services.Classes
 
             var (response, status) = await httpClientService.PutDataCodeAsync(
                 apiUrl,
-                data: content,
-                headers: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
+                jsonPayload: content,
+                httpRequestHeaderSet: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
 
             if (status.IsSuccessCode())
             {
@@ -374,7 +374,7 @@ namespace LanviTix.WinUI.Services.Classes
 
             var (response, status) = await httpClientService.GetDataCodeAsync(
                 apiUrl,
-                headers: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
+                httpRequestHeaderSet: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
 
             if (status.IsSuccessCode() && response != null)
             {
@@ -396,8 +396,8 @@ namespace LanviTix.WinUI.Services.Classes
             // WebhookActiveKey type that GetWebhookActiveKeyAsync returns.
             var (response, status) = await httpClientService.PostDataCodeAsync(
                 apiUrl,
-                data: null,
-                headers: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
+                jsonPayload: null,
+                httpRequestHeaderSet: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
 
             if (status.IsSuccessCode() && response != null)
             {
@@ -418,7 +418,7 @@ namespace LanviTix.WinUI.Services.Classes
 
             var (response, status) = await httpClientService.GetDataCodeAsync(
                 apiUrl,
-                headers: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
+                httpRequestHeaderSet: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
 
             if (status.IsSuccessCode() && response != null)
             {
@@ -439,7 +439,7 @@ namespace LanviTix.WinUI.Services.Classes
 
             var (response, status) = await httpClientService.GetDataCodeAsync(
                 apiUrl,
-                headers: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
+                httpRequestHeaderSet: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
 
             if (status.IsSuccessCode() && response != null)
             {
@@ -462,8 +462,8 @@ namespace LanviTix.WinUI.Services.Classes
             // The test notification is posted with no body, and any response body is ignored.
             var (response, status) = await httpClientService.PostDataCodeAsync(
                 apiUrl,
-                data: null,
-                headers: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
+                jsonPayload: null,
+                httpRequestHeaderSet: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
 
             if (status.IsSuccessCode())
             {
@@ -490,7 +490,7 @@ namespace LanviTix.WinUI.Services.Classes
 
             var (response, status) = await httpClientService.GetDataCodeAsync(
                 apiUrl,
-                headers: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
+                httpRequestHeaderSet: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
 
             if (status.IsSuccessCode() && response != null)
             {
@@ -521,7 +521,7 @@ namespace LanviTix.WinUI.Services.Classes
 
             var (response, status) = await httpClientService.GetDataCodeAsync(
                 apiUrl,
-                headers: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
+                httpRequestHeaderSet: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
 
             if (status.IsSuccessCode() && response != null)
             {
@@ -542,7 +542,7 @@ namespace LanviTix.WinUI.Services.Classes
 
             var (response, status) = await httpClientService.GetDataCodeAsync(
                 apiUrl,
-                headers: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
+                httpRequestHeaderSet: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
 
             if (status.IsSuccessCode() && response != null)
             {
@@ -564,8 +564,8 @@ namespace LanviTix.WinUI.Services.Classes
             // thrown.
             var (response, status) = await httpClientService.PostDataCodeAsync(
                 apiUrl,
-                data: null,
-                headers: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
+                jsonPayload: null,
+                httpRequestHeaderSet: new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token));
 
             if (status.IsSuccessCode())
             {

@@ -5,7 +5,7 @@ using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Core.StaticHelpers;
 using LanviTix.WinUI.Services.Messaging.Models.V3;
 using LanviTix.WinUI.Services.Messaging.Notifications;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;

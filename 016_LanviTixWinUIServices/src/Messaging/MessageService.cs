@@ -1,5 +1,4 @@
 using Acme.Core;
-using Acme.Core.EnumerableHelpers;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Interfaces.Settings;

@@ -6,7 +6,6 @@ using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using System.Threading.Tasks;
 using LanviTix.WinUI.Core;
-using LanviTix.WinUI.Core.Extensions;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Interfaces.Settings;

@@ -1,6 +1,5 @@
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.StaticHelpers;
-using LanviTix.WinUI.Services.Messaging.Extensions;
 using Newtonsoft.Json;
 
 namespace LanviTix.WinUI.Services.Messaging.Models;

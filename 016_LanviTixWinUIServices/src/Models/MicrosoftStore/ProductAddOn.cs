@@ -17,6 +17,31 @@ namespace LanviTix.WinUI.Services.Models.MicrosoftStore
         public Displayskuavailability[] DisplaySkuAvailabilities { get; set; }
     }
 
+    public class Localizedproperty
+    {
+        public string DeveloperName { get; set; }
+        public string PublisherName { get; set; }
+        public string PublisherWebsiteUri { get; set; }
+        public string SupportUri { get; set; }
+        public Image[] Images { get; set; }
+        public string ProductDescription { get; set; }
+        public string ProductTitle { get; set; }
+        public string ShortTitle { get; set; }
+        public string ShortDescription { get; set; }
+        public string Language { get; set; }
+    }
+
+    public class Legaltext
+    {
+        public string AdditionalLicenseTerms { get; set; }
+        public string Copyright { get; set; }
+        public string CopyrightUri { get; set; }
+        public string PrivacyPolicy { get; set; }
+        public string PrivacyPolicyUri { get; set; }
+        public string Tou { get; set; }
+        public string TouUri { get; set; }
+    }
+
     public class Properties
     {
         public object PackageFamilyName { get; set; }

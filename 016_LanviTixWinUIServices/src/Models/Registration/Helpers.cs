@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace LanviTix.WinUI.Services.Models.Registration
 {
@@ -109,5 +110,13 @@ namespace LanviTix.WinUI.Services.Models.Registration
 
             return rList;
         }
+
+        /// <summary>
+        /// True when every Microsoft Store purchase, turned into its licence id, is already in the
+        /// licence list the servers returned (case ignored); purchases with no licence id are not
+        /// counted.
+        /// </summary>
+        public static bool DoesAcmeProductListIncludeMicrosoftPurchases(IEnumerable<string> acmeLicenses, IEnumerable<string> msPurchaseIds)
+            => ConvertListToAcmeLicenses(msPurchaseIds).All(id => acmeLicenses.Contains(id, StringComparer.OrdinalIgnoreCase));
     }
 }

@@ -1,0 +1,524 @@
+using System.Net;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Text;
+using Acme.Core.Geo;
+using LanviTix.WinUI.Common.Interfaces.Services;
+using LanviTix.WinUI.Common.Settings;
+using LanviTix.WinUI.Core;
+using LanviTix.WinUI.Core.Classes.ToastPush;
+using LanviTix.WinUI.Core.Interfaces;
+using LanviTix.WinUI.Core.Interfaces.IdentityServices;
+using LanviTix.WinUI.Core.Interfaces.Services;
+using LanviTix.WinUI.Core.Interfaces.Settings;
+using LanviTix.WinUI.Core.Models.Settings;
+using LanviTix.WinUI.Core.Models.Webhook;
+using LanviTix.WinUI.Core.MSAuth;
+using LanviTix.WinUI.Services;
+using LanviTix.WinUI.Services.Classes;
+using LanviTix.WinUI.Services.Messaging;
+using LanviTix.WinUI.Services.Models.Registration;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Windows.AppLifecycle;
+using Newtonsoft.Json.Linq;
+using Windows.Devices.Geolocation;
+using Xunit;
+
+namespace LanviTix.App.Tests;
+
+/// <summary>
+/// 016 services (forecast, deep links, registration and licences, messages, the web clients,
+/// notification tags, geolocation, presets, remote config) through their own classes over the
+/// real HttpClientService, whose transport is a handler the test supplies. Collaborators that are
+/// only interfaces here (settings, logger, sign-in) are answered from a table.
+/// </summary>
+public class ServicesTests
+{
+    // ---- Forecast ----
+
+    [Fact]
+    public async Task Forecast_is_requested_for_the_location_units_and_language_and_parsed()
+    {
+        var web = new Web((_, _) => (HttpStatusCode.OK, "{\"LocationName\":\"Seattle\"}"));
+        var service = new ForecastService(web.Http, "https://forecast.example/v2", Stub<ILocationService>.Of(), language: "es-MX");
+
+        var (forecast, url) = await service.GetForecastAsync(MeasurementSystemType.Metric, new Point(47.5, -122.25));
+
+        Assert.Equal("Seattle", forecast.LocationName);
+        Assert.Equal("https://forecast.example/v2?lat=47.5&lon=-122.25&units=metric&language=es", url);
+        Assert.Equal(url, web.Seen.Single().Url);
+        Assert.True(web.Seen[0].Request.Headers.CacheControl!.NoCache);
+    }
+
+    // ---- Deep links ----
+
+    [Theory]
+    [InlineData("lanvitixent://forecast?lat=47.61&lng=-122.33", DeepLinkTargetType.Forecast)]
+    [InlineData("lanvitixent://help/diagnosticreport", DeepLinkTargetType.Diagnostic)]
+    [InlineData("lanvitixent://layers/orbital/activate/25544", DeepLinkTargetType.OrbitalActivate)]
+    [InlineData("lanvitixent://layers", DeepLinkTargetType.Layers)]
+    [InlineData("lanvitixent://layers/earthquakes/details?url=https://a.forecast-app.example/q/1", DeepLinkTargetType.MapObjectDetails_Earthquake)]
+    [InlineData("lanvitixent://layers/earthquakes/details", DeepLinkTargetType.None)]                                  // url is required
+    [InlineData("lanvitixent://layers/earthquakes/details?url=https://evil.example/q", DeepLinkTargetType.InvalidUrlParameter)]
+    [InlineData("lanvitixent://layers/wildfires/details?v=4&url=https://forecast-app.example/f", DeepLinkTargetType.InvalidUrlParameter)]
+    [InlineData("lanvitixent://layers/wildfires/details?v=6&url=https://evil.example/f", DeepLinkTargetType.UpdateRequired)] // a message keeps its target
+    [InlineData("lanvitix://forecast", DeepLinkTargetType.None)]                                                        // another edition's scheme
+    public void Deep_links_resolve_by_scheme_path_version_and_url_parameter(string uri, DeepLinkTargetType expected)
+    {
+        var app = App(LanviTixAppType.Enterprise);
+        var service = new DeepLinkService(Stub<ILanviTixLogger>.Of(), app);
+
+        service.CheckForDeepLink(Protocol(uri));
+
+        Assert.Equal(expected, service.DeepLinkTarget);
+        if (expected == DeepLinkTargetType.Forecast)
+            Assert.Equal((true, 47.61, -122.33), (service.HasLocation, service.Latitude, service.Longitude));
+        if (expected == DeepLinkTargetType.OrbitalActivate)
+            Assert.Equal("25544", service.Parameters["id"]);
+    }
+
+    // ---- Device registration and licences ----
+
+    [Fact]
+    public async Task Device_registration_puts_the_install_and_a_refusal_leaves_the_device_unregistered()
+    {
+        var web = new Web((_, _) => (HttpStatusCode.Unauthorized, "{\"error\":\"bad key\"}"));
+        var store = new Dictionary<string, object?>();
+        var installId = Guid.NewGuid();
+        var client = Stub<IClientSettings>.With(("AppInstallationId", installId.ToString()), ("UserAgent", "LanviTixTests/1.0"),
+            ("CryptographicId", "Y3J5cHRv"), ("UserAcmeMsalInfo", new UserAcmeMsalInfo()));
+        var licence = Stub<ILicenseService>.Of();
+        var config = new ConfigurationBuilder().AddInMemoryCollection(new Dictionary<string, string?> { ["DeviceReg_ApiAuthCode"] = "k-123" }).Build();
+        var service = new DeviceRegistrationService(Settings(store), client, App(LanviTixAppType.Enterprise), Stub<ILanviTixLogger>.Of(), config,
+            licence, Stub<IWinUISyncProvider>.Of(), Stub<IStringResourceObtainer>.Of(), web.Http, "https://register.example/install");
+
+        var registered = await service.CheckAcmeRegistrationAsync();
+
+        var put = web.Seen.Single();
+        Assert.Equal((HttpMethod.Put, "https://register.example/install"), (put.Request.Method, put.Url));
+        Assert.Equal("k-123", put.Request.Headers.GetValues("x-functions-key").Single());
+        var body = JObject.Parse(put.Body!);
+        Assert.Equal((installId.ToString("N"), "Y3J5cHRv"), ((string)body["iid"]!, (string)body["cid"]!));
+        Assert.False(registered);
+        Assert.Null(service.DeviceRegisteredUrl);
+    }
+
+    [Fact]
+    public void Licence_ids_raise_the_level_and_never_lower_it()
+    {
+        var licences = NewLicenseService(LanviTixAppType.Ad);
+        var seen = new List<LicenseLevelType>();
+        licences.LicenseLevelChanged += (_, level) => seen.Add(level);
+
+        foreach (var id in new[] { "RemoveAds", "hurricanes", "removeads", "premiummonthly_promo2025", "lanvitixsubscription", "unknown" })
+            licences.OverrideEnterpriseLicenseCheck(id);
+
+        Assert.Equal([LicenseLevelType.RemoveAds, LicenseLevelType.DeprecatedPro, LicenseLevelType.Premium], seen);
+        Assert.Equal(LicenseDurationType.Monthly, licences.PremiumLicenseDuration);
+        Assert.False(licences.IsLicenseValid(LicenseLevelType.Enterprise));
+
+        var enterprise = NewLicenseService(LanviTixAppType.Enterprise);
+        enterprise.OverrideEnterpriseLicenseCheck("EntPrem1-Site42");
+        Assert.True(enterprise.IsEnterpriseActive && enterprise.IsAviationLicenseValid);
+    }
+
+    [Fact]
+    public async Task Without_a_store_or_server_licence_the_level_stays_unpaid()
+    {
+        var licences = NewLicenseService(LanviTixAppType.Ad);
+
+        await licences.BuildActiveLicensesAsync();
+
+        Assert.Equal(LicenseLevelType.None, licences.LicenseLevel);
+        Assert.False(licences.IsPremiumSubcriptionActive);
+    }
+
+    // ---- Messages and what's new ----
+
+    [Fact]
+    public async Task Startup_messages_v3_are_read_into_banners_and_modals()
+    {
+        var web = new Web((_, _) => (HttpStatusCode.OK,
+            "{\"banners\":[{\"id\":\"b1\",\"presentation\":\"banner\",\"title\":\"Hi\"},{\"id\":\"b2\",\"presentation\":\"no-such\"}],\"modals\":[{\"id\":\"m1\",\"presentation\":\"modal\"}]}"));
+        var service = new MessageService(web.Http, "https://messages.example/v3", Stub<IClientSettings>.Of(), Stub<ILanviTixLogger>.Of());
+
+        var container = await service.GetAcmeMessageV3ContainerAsync();
+
+        Assert.Equal(["b1", "b2"], container!.Banners.Select(b => b.Id));
+        Assert.Equal("m1", container.Modals.Single().Id);
+        Assert.Equal("https://messages.example/v3", web.Seen.Single().Url);
+    }
+
+    [Fact]
+    public async Task Whats_new_shows_the_first_unseen_banner_and_remembers_it()
+    {
+        var web = new Web((_, _) => (HttpStatusCode.OK,
+            "{\"messages\":[{\"id\":\"seen\",\"presentation\":\"banner\"},{\"id\":\"new1\",\"presentation\":\"banner\"},{\"id\":\"new2\",\"presentation\":\"banner\"}]}"));
+        var store = new Dictionary<string, object?> { ["PastMsgs"] = "[\"seen\"]" };
+        var service = new WhatsNewService(App(LanviTixAppType.Ad), Stub<IClientSettings>.Of(), Stub<IIdentityServices>.Of(), Stub<IWinUISyncProvider>.Of(),
+            Stub<ILanviTixLogger>.Of(), Settings(store), null!, web.Http);
+        var shown = new List<string>();
+        using var _ = service.OnMessageBanner.Subscribe(m => shown.Add(m.Id));
+        OrdinaryLaunch();
+
+        await service.ProcessMothershipStuffAsync();
+
+        Assert.Equal(["new1"], shown);
+        Assert.Equal(["seen", "new1"], Newtonsoft.Json.JsonConvert.DeserializeObject<List<string>>((string)store["PastMsgs"]!));
+    }
+
+    // ---- Web clients: request building and response parsing ----
+
+    [Fact]
+    public async Task Earthquake_news_articles_are_read_field_by_field()
+    {
+        var web = new Web((_, _) => (HttpStatusCode.OK, "[{\"title\":\"M5.1\",\"link\":\"https://n.example/1\",\"source\":\"USGS\",\"imageUrl\":null}]"));
+        var article = (await new EarthquakeService(web.Http).GetEarthquakeNewsArticlesAsync("https://quakes.example/news")).Single();
+        Assert.Equal(("M5.1", "https://n.example/1", "USGS", null), (article.Title, article.Url, article.Source, article.ImageUrl));
+        await Assert.ThrowsAsync<HttpRequestException>(() => new EarthquakeService(new Web((_, _) => (HttpStatusCode.BadGateway, "")).Http).GetEarthquakeNewsArticlesAsync("https://quakes.example/news"));
+    }
+
+    [Fact]
+    public async Task Wildfire_detail_is_parsed_and_a_failure_carries_its_status()
+    {
+        var web = new Web((_, _) => (HttpStatusCode.OK, "{\"version\":\"5\",\"display_title\":\"Oak Fire\"}"));
+        Assert.Equal("Oak Fire", (await new WildfireService(web.Http).GetWildfireV5Async("https://fires.example/1")).Title);
+        var failed = await Assert.ThrowsAsync<HttpRequestException>(() => new WildfireService(new Web((_, _) => (HttpStatusCode.NotFound, "")).Http).GetWildfireV5Async("https://fires.example/2"));
+        Assert.Equal(HttpStatusCode.NotFound, failed.StatusCode);
+    }
+
+    [Fact]
+    public async Task Satellite_is_looked_up_by_id_and_an_unknown_one_is_null()
+    {
+        var web = new Web((url, _) => url.EndsWith("/25544") ? (HttpStatusCode.OK, "{\"id\":\"25544\",\"display_name\":\"ISS\"}") : (HttpStatusCode.NotFound, ""));
+        var service = new SatelliteService(web.Http, "https://sats.example/featured", "https://sats.example/sat/{0}");
+        Assert.Equal("ISS", (await service.GetSatelliteAsync("25544")).Name);
+        Assert.Null(await service.GetSatelliteAsync("1"));
+    }
+
+    [Fact]
+    public async Task Power_outages_come_back_as_a_feature_collection()
+    {
+        var web = new Web((_, _) => (HttpStatusCode.OK, "{\"type\":\"FeatureCollection\",\"features\":[{\"type\":\"Feature\",\"id\":\"o1\"},{\"type\":\"Feature\",\"id\":\"o2\"}]}"));
+        var outages = await new PoweroutageService("LanviTixTests/1.0", "https://power.example/list", web.Http).GetPoweroutageFeatureCollectionAsync();
+        Assert.Equal(2, outages.Features.Count);
+    }
+
+    [Fact]
+    public async Task Spc_discussions_are_read_per_day()
+    {
+        var web = new Web((_, _) => (HttpStatusCode.OK, "{\"day1\":\"Severe storms likely\",\"day2\":\"Marginal\"}"));
+        var service = new SpcCategoricalOutlookService(web.Http, "https://spc.example/discussions", Stub<IClientSettings>.Of(), Stub<IMSAuthService>.Of(), Stub<ILanviTixLogger>.Of());
+        var response = await service.GetDiscussionsAsync();
+        Assert.Equal(("Severe storms likely", "Marginal"), (response.Model!.Day1Discussion, response.Model.Day2Discussion));
+    }
+
+    [Fact]
+    public async Task Avalanche_is_fetched_under_the_base_url_and_missing_is_not_an_error()
+    {
+        var web = new Web((url, _) => url == "https://avy.example/zones/z1" ? (HttpStatusCode.OK, "{\"type\":\"Feature\",\"id\":\"z1\"}") : (HttpStatusCode.NotFound, ""));
+        var service = new AvalancheService(web.Http, Stub<IClientSettings>.Of(), Stub<ILanviTixLogger>.Of(), "https://avy.example/zones");
+        Assert.Equal("z1", (await service.GetAvalancheAsync("z1")).Model!.Id);
+        var missing = await service.GetAvalancheAsync("z2");
+        Assert.Equal((HttpStatusCode.NotFound, null), (missing.HttpStatusCode, missing.Model));
+    }
+
+    [Fact]
+    public async Task Video_view_is_posted_to_the_registered_events_hub_with_its_signature()
+    {
+        var web = new Web((_, _) => (HttpStatusCode.Created, ""));
+        var hubs = new HubEndpoints { Events = new CommonProps { Endpoint = "https://hub.example/events", Authorization = "SharedAccessSignature sr=hub&sig=abc" } };
+        var service = new VideoService("LanviTixTests/1.0", "https://v.example/l", "https://v.example/l3", "https://v.example/c", "https://v.example/c3",
+            Stub<IDeviceRegistrationService>.With(("HubEndpoints", hubs)), web.Http, "https://v.example/v/{0}", "https://v.example/w/{0}");
+        var watcher = Guid.NewGuid();
+
+        var result = await service.PostVideoViewAsync("vid-7", watcher, "s-1", fromPushNotification: false);
+
+        var post = web.Seen.Single();
+        Assert.Equal((HttpStatusCode.Created, "https://hub.example/events"), (result.HttpStatusCode!.Value, post.Url));
+        Assert.Equal("SharedAccessSignature sr=hub&sig=abc", post.Request.Headers.Authorization!.ToString());
+        var payload = JObject.Parse(post.Body!)["payload"]!;
+        Assert.Equal((watcher.ToString("N"), "vid-7", "s-1"), ((string)payload["wid"]!, (string)payload["vid"]!, (string)payload["sid"]!));
+    }
+
+    [Fact]
+    public async Task Webhooks_are_listed_with_the_scope_token_and_a_rejected_add_returns_the_reason()
+    {
+        var web = new Web((url, body) => body is null
+            ? (HttpStatusCode.OK, "[{\"id\":\"w1\",\"label\":\"Ops\",\"url\":null,\"latitude\":null,\"longitude\":null,\"place\":null,\"language\":null,\"enabled\":true}]")
+            : (HttpStatusCode.BadRequest, "{\"error\":\"url\"}"));
+        var auth = Stub<IMSAuthService>.With(("GetAccessTokenForScopeAsync", (Func<object?[], object?>)(a => Task.FromResult("token-for-" + a[0]))));
+        var service = new WebhookService(web.Http, "hooks.scope", "provision.scope", "https://provision.example", "https://hooks.example",
+            Stub<IClientSettings>.Of(), auth, Stub<ILanviTixLogger>.Of());
+
+        var list = await service.GetWebhooksAsync(includeKey: true);
+        var added = await service.AddWebhookAsync(new WebhookResponse());
+
+        Assert.Equal(new Uri("https://hooks.example/v2/webhooks?include-key=true"), web.Seen[0].Request.RequestUri);
+        Assert.Equal("Bearer token-for-hooks.scope", web.Seen[0].Request.Headers.Authorization!.ToString());
+        Assert.Equal("w1", list.Model!.Single().Id);
+        Assert.Equal((HttpStatusCode.BadRequest, null), (added.HttpStatusCode!.Value, added.Model));
+        Assert.NotNull(added.WebhookProvision400ErrorResponse);
+    }
+
+    [Fact]
+    public async Task Live_chat_access_uses_the_signed_in_token_and_an_empty_answer_fails()
+    {
+        var web = new Web((_, _) => (HttpStatusCode.OK, "{\"credential\":\"c-1\",\"token_type\":\"Bearer\"}"));
+        var auth = Stub<IMSAuthService>.With(("GetAccessTokenForScopeAsync", (Func<object?[], object?>)(_ => Task.FromResult("t-9"))));
+        var service = new LiveVideoChatService(web.Http, "chat.scope", Stub<IClientSettings>.Of(), auth, null, "https://chat.example", "https://snap.example", Stub<IDeviceRegistrationService>.Of());
+
+        var access = await service.GetChatAccessAsync();
+
+        Assert.Equal("c-1", access.Model!.Credential);
+        Assert.Equal(("https://chat.example/access", "Bearer t-9"), (web.Seen[0].Url, web.Seen[0].Request.Headers.Authorization!.ToString()));
+        var empty = new LiveVideoChatService(new Web((_, _) => (HttpStatusCode.OK, " ")).Http, "chat.scope", Stub<IClientSettings>.Of(), auth, null,
+            "https://chat.example", "https://snap.example", Stub<IDeviceRegistrationService>.Of());
+        await Assert.ThrowsAsync<InvalidOperationException>(() => empty.GetChatAccessAsync());
+    }
+
+    // ---- Notification tags ----
+
+    [Fact]
+    public async Task Push_tags_go_under_the_install_and_revision_which_advances_only_on_success()
+    {
+        var answer = HttpStatusCode.OK;
+        var web = new Web((_, _) => (answer, ""));
+        var client = Stub<IClientSettings>.With(("AppInstallationId", "inst-1"), ("UserAgent", "LanviTixTests/1.0"), ("PushNotificationTagsRevisionNumber", 3));
+        var service = new NotificationTagService(web.Http, "https://push.example", client, Stub<ITectonicSettings>.Of(), App(LanviTixAppType.Enterprise),
+            Stub<ILanviTixLogger>.Of(), Stub<IIdentityServices>.Of());
+
+        await service.UpdatePushAlertTagsAsync(["tornado", "hail"], "fr-CA");
+        answer = HttpStatusCode.Conflict;
+        await Assert.ThrowsAsync<HttpRequestException>(() => service.UpdatePushAlertTagsAsync(["tornado"], "ja-JP"));
+
+        Assert.Equal(["https://push.example/tags/windows/inst-1/3", "https://push.example/tags/windows/inst-1/4"], web.Seen.Select(s => s.Url));
+        Assert.Equal(["en", "ja"], web.Seen.Select(s => s.Request.Headers.GetValues("x-mrs-tags-language").Single()));
+        Assert.Equal("[\"tornado\",\"hail\"]", web.Seen[0].Body);
+        Assert.Equal(4, Stub<IClientSettings>.Get(client).Values["PushNotificationTagsRevisionNumber"]);
+    }
+
+    [Fact]
+    public async Task Device_position_is_sent_rounded_with_the_platform_and_subscriber_flag()
+    {
+        var web = new Web((_, _) => (HttpStatusCode.OK, ""));
+        var client = Stub<IClientSettings>.With(("AppInstallationId", "inst-2"), ("PushToken", new Uri("https://wns.example/t/1")),
+            ("PushNotificationLastOpen", new DateTimeOffset(2026, 1, 2, 3, 4, 5, TimeSpan.Zero)));
+        var identity = Stub<IIdentityServices>.With(("LicenseService", Stub<ILicenseService>.With(("LicenseLevel", LicenseLevelType.Premium))));
+        var service = new NotificationTagService(web.Http, "https://push.example", client, Stub<ITectonicSettings>.Of(), App(LanviTixAppType.Enterprise),
+            Stub<ILanviTixLogger>.Of(), identity);
+
+        await service.UpdateCurrentPositionAsync(new Point(47.61234, -122.33389));
+        await Assert.ThrowsAsync<ArgumentException>(() => service.UpdateCurrentPositionAsync(new Point(0, 0)));
+
+        var put = web.Seen.Single();
+        Assert.Equal(("https://push.example/devices", "inst-2"), (put.Url, put.Request.Headers.GetValues("x-mrs-device-id").Single()));
+        var body = JsonRead(put.Body!);
+        Assert.Equal((47.612, -122.334, "windows.native", true, "2026-01-02T03:04:05Z"),
+            ((double)body["lat"]!, (double)body["lon"]!, (string)body["platform"]!, (bool)body["isSubscriber"]!, (string)body["lastOpen"]!));
+    }
+
+    // ---- Geolocation manager ----
+
+    [Fact]
+    public async Task Map_centres_on_the_fixed_location_then_the_external_feed_then_the_device()
+    {
+        var client = Stub<IClientSettings>.With(("IsFixedLocationEnabled", false), ("FixedLocationPoint", new Point(40, -105)));
+        var tectonic = Stub<ITectonicSettings>.Of();
+        var feed = Stub<IExternalLocationFeed>.With(("State", ExternalLocationFeedState.Disabled), ("CurrentLocationPoint", new Point(51.5, -0.1)));
+        var device = Stub<IDeviceGeolocatorService>.With(("LocationStatus", PositionStatus.Ready),
+            ("GetGeopositionAsync", (Func<object?[], object?>)(_ => Task.FromResult<Acme.Core.IPoint?>(new Point(47.6, -122.3)))));
+        var manager = new DeviceGeolocatorManager(client, tectonic, Stub<ILanviTixLogger>.Of(), device, Settings(new()), Stub<INotificationTagManager>.Of(),
+            SyncNow(), Stub<INetworkMonitor>.Of(), feed);
+        var centres = new List<(double, double)>();
+        Stub<ITectonicSettings>.Get(tectonic).Values["SetMapCenter"] = (Func<object?[], object?>)(a => { var p = (Acme.Core.IPoint)a[0]!; centres.Add((p.Lat, p.Lon)); return null; });
+
+        await manager.UpdateLocationAsync();
+        Stub<IExternalLocationFeed>.Get(feed).Values["State"] = ExternalLocationFeedState.Connected;
+        await manager.UpdateLocationAsync();
+        Stub<IClientSettings>.Get(client).Values["IsFixedLocationEnabled"] = true;
+        await manager.UpdateLocationAsync();
+
+        Assert.Equal([(47.6, -122.3), (51.5, -0.1), (40, -105)], centres);
+    }
+
+    // ---- Presets ----
+
+    [Fact]
+    public void A_saved_preset_puts_the_captured_settings_back()
+    {
+        var client = Stub<IClientSettings>.With(("IsBladePinned", true), ("IsSatelliteViewOn", true));
+        var tectonic = Stub<ITectonicSettings>.With(("MapZoom", 6.5f), ("MapCenterLatitude", 35.0), ("MapCenterLongitude", -97.0), ("AnimationType", AnimationType.HdRadar));
+        var scenes = new ScenesService(client, tectonic, new SceneSettingsMapper(), Stub<ILanviTixLogger>.Of(), SyncNow(), Stub<ICommandBarVM>.Of(), Stub<IStringResourceObtainer>.Of());
+        var name = "storm watch " + Guid.NewGuid().ToString("N");
+        scenes.SavePreset(name);
+        var saved = scenes.Favorites.Single(s => s.Name == name);
+        var centres = new List<(double, double)>();
+        foreach (var (values, key) in new[] { (Stub<IClientSettings>.Get(client).Values, "IsBladePinned"), (Stub<IClientSettings>.Get(client).Values, "IsSatelliteViewOn"),
+                                              (Stub<ITectonicSettings>.Get(tectonic).Values, "MapZoom"), (Stub<ITectonicSettings>.Get(tectonic).Values, "AnimationType") })
+            values.Remove(key);
+        Stub<ITectonicSettings>.Get(tectonic).Values["SetMapCenter"] = (Func<object?[], object?>)(a => { var p = (Acme.Core.IPoint)a[0]!; centres.Add((p.Lat, p.Lon)); return null; });
+
+        scenes.ApplySettings(saved.Id);
+
+        Assert.Same(saved, scenes.SelectedPreset);
+        Assert.Equal((true, true), ((bool)Stub<IClientSettings>.Get(client).Values["IsBladePinned"]!, (bool)Stub<IClientSettings>.Get(client).Values["IsSatelliteViewOn"]!));
+        Assert.Equal((6.5f, AnimationType.HdRadar), ((float)Stub<ITectonicSettings>.Get(tectonic).Values["MapZoom"]!, (AnimationType)Stub<ITectonicSettings>.Get(tectonic).Values["AnimationType"]!));
+        Assert.Equal([(35, -97)], centres);
+        scenes.DeleteCurrentPreset();
+        Assert.DoesNotContain(saved, scenes.Favorites);
+    }
+
+    // ---- Remote config overrides ----
+
+    [Theory]
+    [InlineData(LanviTixAppType.Ad, "IsGaleFeatureEnabled")]
+    [InlineData(LanviTixAppType.Pro, "IsGaleFeatureEnabled")]
+    [InlineData(LanviTixAppType.None, "IsHailFeatureActivated")]       // in-house
+    [InlineData(LanviTixAppType.Enterprise, "IsWebhooksActivated")]
+    public async Task Remote_config_takes_the_parameter_set_of_the_edition(LanviTixAppType edition, string flagOn)
+    {
+        static string Set(string flag) => "{\"defaultValue\":{\"value\":" + Newtonsoft.Json.JsonConvert.ToString("{\"featureSettingOverrides\":{\"" + flag + "\":true}}") + "}}";
+        var json = "{\"parameters\":{\"Win\":" + Set("IsGaleFeatureEnabled") + ",\"WinTest\":" + Set("IsLiveVideoChatActivated") +
+                   ",\"WinInHouse\":" + Set("IsHailFeatureActivated") + ",\"WinEnt\":" + Set("IsWebhooksActivated") + ",\"WinEntTest\":" + Set("IsPanelPlacementActivated") + "}}";
+        var web = new Web((_, _) => (HttpStatusCode.OK, json));
+        var remote = new TokenlessFirebase(web.Http, Stub<IStreamProvider>.With(("CreateStream", (Func<object?[], object?>)(_ => new MemoryStream(Encoding.UTF8.GetBytes("{\"project_id\":\"lanvitix-test\"}"))))));
+        var client = Stub<IClientSettings>.Of();
+        var manager = new ConfigOverrideManager(Stub<ILanviTixLogger>.Of(), AppConfig(edition), client, Stub<ITectonicSettings>.Of(), remote);
+
+        await manager.StartAsync();
+
+        Assert.Equal(("https://remote.example/v1/projects/lanvitix-test/remoteConfig", "Bearer firebase-token"), (web.Seen[0].Url, web.Seen[0].Request.Headers.Authorization!.ToString()));
+        var on = new[] { "IsGaleFeatureEnabled", "IsHailFeatureActivated", "IsWebhooksActivated", "IsLiveVideoChatActivated", "IsPanelPlacementActivated" }
+            .Where(f => Stub<IClientSettings>.Get(client).Values.TryGetValue(f, out var v) && v is true);
+        Assert.Equal([flagOn], on);
+    }
+
+    [Fact]
+    public async Task Remote_config_without_the_editions_parameter_changes_nothing()
+    {
+        var web = new Web((_, _) => (HttpStatusCode.OK, "{\"parameters\":{}}"));
+        var remote = new TokenlessFirebase(web.Http, Stub<IStreamProvider>.With(("CreateStream", (Func<object?[], object?>)(_ => new MemoryStream(Encoding.UTF8.GetBytes("{\"project_id\":\"p\"}"))))));
+        var client = Stub<IClientSettings>.Of();
+
+        await new ConfigOverrideManager(Stub<ILanviTixLogger>.Of(), AppConfig(LanviTixAppType.Enterprise), client, Stub<ITectonicSettings>.Of(), remote).StartAsync();
+
+        Assert.DoesNotContain(Stub<IClientSettings>.Get(client).Values.Keys, k => k.StartsWith("Is"));
+    }
+
+    // ---- helpers ----
+
+    /// <summary>The Firebase client as the app makes it, minus the Google token exchange (a signed JWT sent to Google).</summary>
+    private sealed class TokenlessFirebase(IHttpClientService http, IStreamProvider serviceAccount)
+        : FirebaseRemoteConfigService(http, serviceAccount, "5.0.0", urlRemoteConfigApi: "https://remote.example/")
+    {
+        protected override Task<string> GetAccessTokenAsync(Stream stream) => Task.FromResult("firebase-token");
+    }
+
+    /// <summary>Transport for HttpClientService: answers each request from the test's function and keeps what was sent.</summary>
+    private sealed class Web : HttpMessageHandler
+    {
+        private readonly Func<string, string?, (HttpStatusCode, string)> _answer;
+        public Web(Func<string, string?, (HttpStatusCode, string)> answer)
+        {
+            _answer = answer;
+            Http = new HttpClientService("LanviTixTests/1.0", 10, new ConfigurationBuilder().Build(), null, this);
+        }
+        public HttpClientService Http { get; }
+        public List<(HttpRequestMessage Request, string Url, string? Body)> Seen { get; } = [];
+        protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+        {
+            var body = request.Content is null ? null : await request.Content.ReadAsStringAsync(cancellationToken);
+            var url = request.RequestUri!.OriginalString;
+            Seen.Add((request, url, body));
+            var (code, text) = _answer(url, body);
+            return new HttpResponseMessage(code) { Content = new StringContent(text), RequestMessage = request };
+        }
+    }
+
+    /// <summary>
+    /// An interface answered from a table: a property reads what was set or stored under its name, a
+    /// method returns the stored value or calls a stored Func&lt;object?[], object?&gt;; anything else
+    /// gives the type's default (a completed task for async members).
+    /// </summary>
+    public class Stub<T> : DispatchProxy where T : class
+    {
+        public Dictionary<string, object?> Values { get; } = [];
+        public static T Of() => Create<T, Stub<T>>();
+        public static T With(params (string Name, object? Value)[] values)
+        {
+            var proxy = Of();
+            foreach (var (name, value) in values) Get(proxy).Values[name] = value;
+            return proxy;
+        }
+        public static Stub<T> Get(T proxy) => (Stub<T>)(object)proxy;
+
+        protected override object? Invoke(MethodInfo? method, object?[]? args)
+        {
+            var name = method!.Name;
+            args ??= [];
+            if (name.StartsWith("set_") && args.Length == 1) { Values[name[4..]] = args[0]; return null; }
+            if (name.StartsWith("add_") || name.StartsWith("remove_")) return null;
+            if (Values.TryGetValue(name.StartsWith("get_") ? name[4..] : name, out var value))
+                return value is Func<object?[], object?> call && method.ReturnType != typeof(Func<object?[], object?>) ? call(args) : value;
+            return Default(method.ReturnType);
+        }
+
+        private static object? Default(Type type)
+        {
+            if (type == typeof(void)) return null;
+            if (type == typeof(Task)) return Task.CompletedTask;
+            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Task<>))
+                return typeof(Task).GetMethod(nameof(Task.FromResult))!.MakeGenericMethod(type.GetGenericArguments()[0]).Invoke(null, [Default(type.GetGenericArguments()[0])]);
+            return type.IsValueType ? Activator.CreateInstance(type) : null;
+        }
+    }
+
+    private static ILanviTixAppConfig AppConfig(LanviTixAppType type) => Stub<ILanviTixAppConfig>.With(("AppType", type),
+        ("IsInHouse", type == LanviTixAppType.None), ("IsEnterprise", type == LanviTixAppType.Enterprise), ("IsPro", type == LanviTixAppType.Pro),
+        ("ShowAds", type == LanviTixAppType.Ad), ("IsStoreRelease", false));
+
+    private static ILanviTixApp App(LanviTixAppType type) => Stub<ILanviTixApp>.With(("AppConfiguration", AppConfig(type)),
+        ("UpdateMessages", (Func<object?[], object?>)(_ => Array.Empty<Microsoft.UI.Xaml.Controls.ContentDialog>())));
+
+    /// <summary>Setting persistence over a dictionary, the way SettingPersistance answers by key.</summary>
+    private static ISettingPersistence Settings(Dictionary<string, object?> store) => Stub<ISettingPersistence>.With(
+        ("SetSetting", (Func<object?[], object?>)(a => store[(string)a[0]!] = a[1])),
+        ("GetSettingWithDefault", (Func<object?[], object?>)(a => store.TryGetValue((string)a[0]!, out var v) ? v : a[1])),
+        ("TryGetSetting", (Func<object?[], object?>)(a => { var found = store.TryGetValue((string)a[0]!, out var v); a[1] = v; return found; })));
+
+    /// <summary>A sync provider that runs queued work at once (the tests have no UI thread).</summary>
+    private static IWinUISyncProvider SyncNow() => Stub<IWinUISyncProvider>.With(
+        ("TryEnqueue", (Func<object?[], object?>)(a => { ((Microsoft.UI.Dispatching.DispatcherQueueHandler)a[0]!)(); return true; })));
+
+    private static JObject JsonRead(string json)
+        => (JObject)JToken.ReadFrom(new Newtonsoft.Json.JsonTextReader(new StringReader(json)) { DateParseHandling = Newtonsoft.Json.DateParseHandling.None });
+
+    /// <summary>An ordinary later launch (not the first run, not just updated, ninth start), as SystemInformation records it at start-up.</summary>
+    private static void OrdinaryLaunch()
+    {
+        foreach (var (name, value) in new (string, object)[] { ("IsFirstRun", false), ("IsAppUpdated", false), ("LaunchCount", 9) })
+            typeof(LanviTix.WinUI.Core.StaticHelpers.SystemInformation).GetProperty(name)!.SetValue(null, value);
+    }
+
+    private static ActivationArgsInfo Protocol(string uri)
+    {
+        var info = (ActivationArgsInfo)Activator.CreateInstance(typeof(ActivationArgsInfo), nonPublic: true)!;
+        typeof(ActivationArgsInfo).GetProperty(nameof(ActivationArgsInfo.Kind))!.SetValue(info, ExtendedActivationKind.Protocol);
+        typeof(ActivationArgsInfo).GetProperty(nameof(ActivationArgsInfo.ProtocolUri))!.SetValue(info, new Uri(uri));
+        return info;
+    }
+
+    /// <summary>
+    /// LicenseService as the app builds it. SettingsManager reads Application.Current in its
+    /// constructor, so the one handed in here is an uninitialised instance holding only the tectonic
+    /// settings that LicenseService writes to.
+    /// </summary>
+    private static LicenseService NewLicenseService(LanviTixAppType type)
+    {
+        var settingsManager = (SettingsManager)RuntimeHelpers.GetUninitializedObject(typeof(SettingsManager));
+        typeof(SettingsManager).GetField("_tecSet", BindingFlags.Instance | BindingFlags.NonPublic)!.SetValue(settingsManager, Stub<ITectonicSettings>.Of());
+        var sync = Stub<IWinUISyncProvider>.With(("JoinableTaskFactory", new Microsoft.VisualStudio.Threading.JoinableTaskContext().Factory));
+        return new LicenseService(App(type), Stub<ILanviTixLogger>.Of(), Stub<IClientSettings>.Of(), sync, Stub<ITectonicSettings>.Of(), settingsManager);
+    }
+}
