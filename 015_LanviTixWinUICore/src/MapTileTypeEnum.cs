@@ -28,5 +28,6 @@ public enum MapTileTypeEnum {
     ProLight,
     Daylight = 22,
     Nautical = 23,
-    NightMarine
+    NightMarine,
+    Atmosphere
 }

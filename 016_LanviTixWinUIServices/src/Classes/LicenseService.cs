@@ -140,7 +140,7 @@ public class LicenseService : ReactiveUI.ReactiveObject, ILicenseService, IInsta
 
     #region Purchasing:
 
-    public async Task<(StorePurchaseStatus purchaseResult, StoreProduct addOn)> RequestStorePurchaseAsync(LicenseLevelType productKey, LicenseDurationType durationType = LicenseDurationType.None)
+    public async Task<(StorePurchaseStatus purchaseStatus, StoreProduct product)> RequestStorePurchaseAsync(LicenseLevelType productKey, LicenseDurationType durationType = LicenseDurationType.None)
     {
         var addOn = GetStoreProduct(productKey, durationType);
         var result = await AttemptPurchaseAsync(productKey.ToString(), addOn).ConfigureAwait(true);

@@ -41,7 +41,7 @@ public interface ILicenseService
 	/// <summary>
 	/// "durationType" option is unused.  The product stored in the constant determines the duration
 	/// </summary>
-	public Task<(Windows.Services.Store.StorePurchaseStatus, Windows.Services.Store.StoreProduct)> RequestStorePurchaseAsync(LicenseLevelType productKey, LicenseDurationType durationType = LicenseDurationType.None);
+	public Task<(Windows.Services.Store.StorePurchaseStatus purchaseStatus, Windows.Services.Store.StoreProduct product)> RequestStorePurchaseAsync(LicenseLevelType productKey, LicenseDurationType durationType = LicenseDurationType.None);
 
 	public event TypedEventHandler<ILicenseService, LicenseLevelType> LicenseLevelChanged;
 

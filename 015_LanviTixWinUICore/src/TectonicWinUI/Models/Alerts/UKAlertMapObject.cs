@@ -181,28 +181,28 @@ public class UKAlertMapObject : AlertMapObject
                         switch (splitted[1].ToLower())
                         {
                             case "yellow":
-                                uKAlertColor = TectonicWinUI.Enums.Alerts.UKAlertColor.Yellow;
+                                uKAlertColor = global::TectonicWinUI.Enums.Alerts.UKAlertColor.Yellow;
                                 break;
                             case "amber":
-                                uKAlertColor = TectonicWinUI.Enums.Alerts.UKAlertColor.Amber;
+                                uKAlertColor = global::TectonicWinUI.Enums.Alerts.UKAlertColor.Amber;
                                 break;
                             case "red":
-                                uKAlertColor = TectonicWinUI.Enums.Alerts.UKAlertColor.Red;
+                                uKAlertColor = global::TectonicWinUI.Enums.Alerts.UKAlertColor.Red;
                                 break;
                             default:
-                                uKAlertColor = TectonicWinUI.Enums.Alerts.UKAlertColor.None;
+                                uKAlertColor = global::TectonicWinUI.Enums.Alerts.UKAlertColor.None;
                                 break;
                         }
                     }
                     else
                     {
-                        uKAlertColor = TectonicWinUI.Enums.Alerts.UKAlertColor.None;
+                        uKAlertColor = global::TectonicWinUI.Enums.Alerts.UKAlertColor.None;
                     }
 
                 }
                 else
                 {
-                    uKAlertColor = TectonicWinUI.Enums.Alerts.UKAlertColor.None;
+                    uKAlertColor = global::TectonicWinUI.Enums.Alerts.UKAlertColor.None;
                 }
             }
 

@@ -39,7 +39,7 @@ public static class UriHelper
     }
 
     public static string CreateUriWithParameterAvoidDefaultValues(string uriString,
-        Dictionary<string, (object SelectedValue, object DefaultValue)> parameterValueList)
+        Dictionary<string, (object DefaultValue, object SelectedValue)> parameterValueList)
     {
         // Only values that differ from their default are written, so the URL stays short and
         // defaults are implied by absence.
