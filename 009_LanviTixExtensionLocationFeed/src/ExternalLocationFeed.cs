@@ -85,7 +85,7 @@ namespace LanviTix.Extension.LocationFeed
             provider.HeadingReceived += OnHeadingReceived;
 
             // Connecting is announced before the source starts; the first fix then moves the state
-            // to Active.
+            // to Connected.
             SetState(ExternalLocationFeedState.Connecting);
             Log($"starting source {provider.Description}");
 
@@ -106,7 +106,7 @@ namespace LanviTix.Extension.LocationFeed
             if (source is not null)
             {
                 // Handlers are detached first so a late fix cannot re-arm the stale timer or reset
-                // the state to Active after stopping.
+                // the state to Connected after stopping.
                 source.FixReceived -= OnFixReceived;
                 source.ParseError -= OnParseError;
                 source.HeadingReceived -= OnHeadingReceived;
@@ -134,7 +134,7 @@ namespace LanviTix.Extension.LocationFeed
             _current = point;
             _lastPositionReceivedUtc = DateTimeOffset.UtcNow;
 
-            // Each fix also lifts Stale or InvalidSelection back to Active.
+            // Each fix also lifts Stale or ParseError back to Connected.
             if (_state != ExternalLocationFeedState.Connected)
                 SetState(ExternalLocationFeedState.Connected);
 
@@ -148,7 +148,7 @@ namespace LanviTix.Extension.LocationFeed
         {
             Log($"source reported a parse error (feed-mode mismatch): {line}");
             // A parse error does not stop the source; the next good fix switches the state back to
-            // Active.
+            // Connected.
             SetState(ExternalLocationFeedState.ParseError);
         }
 
@@ -193,7 +193,7 @@ namespace LanviTix.Extension.LocationFeed
             bool wasActive;
             lock (_gate)
             {
-                // Only an Active feed turns Stale; Connecting, InvalidSelection and Off are left
+                // Only a Connected feed turns Stale; Connecting, ParseError and Disabled are left
                 // as they are.
                 wasActive = _state == ExternalLocationFeedState.Connected;
             }

@@ -126,8 +126,8 @@ namespace LanviTix.Extension.LocationFeed
                 return;
             }
 
-            // An empty series is still kept as the latest report; it maps to OutsideForecast, not
-            // WaitingForForecast.
+            // An empty series is still kept as the latest report; it maps to NoCoverage, not
+            // Unknown.
             _latest = payload;
 
             Log(payload.Series.Count == 0
@@ -187,7 +187,7 @@ namespace LanviTix.Extension.LocationFeed
                 return (CrosswindStatus.NoPublisher, null);
 
             // A publisher's reported problem outranks any stored report, so stale data is never
-            // shown as Active.
+            // shown as Ok.
             var broken = PluginAreaStatuses.NotWorking(engaged, "crosswind");
             if (broken is not null)
             {
