@@ -91,7 +91,7 @@ public sealed class LocationFeedTests : IClassFixture<LocationFeedTests.SignedPl
     public async Task PositionFeed_ConnectsOnAFix_GoesStaleWithoutOne_AndTakesTheLongestPluginStaleLimit()
     {
         _settings.ExternalLocationStaleTimeoutSeconds = 1;
-        var store = new PluginStateStore(Directory.CreateTempSubdirectory("lanvitix-feed-state-").FullName);
+        var store = new PluginStateStore(Directory.CreateDirectory(Path.Combine(_plugins.Root, "state")).FullName);
         PluginSupervisor supervisor = await StartScriptedAsync("nmea", store);
         IExternalLocationFeed feed = CreateFeed(supervisor);
         var states = new List<ExternalLocationFeedState>();
