@@ -2,22 +2,15 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Controls.Primitives;
 using Microsoft.UI.Xaml.Data;
-using LanviTix.WinUI.Common;
-using LanviTix.WinUI.Common.Constants;
 using LanviTix.WinUI.Core.Helpers;
 using LanviTix.WinUI.Core.Interfaces.Blade;
-using LanviTix.WinUI.Core.Interfaces.Services.WinRT;
-using LanviTix.WinUI.Presentation.Controls.Toast;
-using LanviTix.WinUI.Presentation.Properties;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages;
-using LanviTix.WinUI.Presentation.ViewModels.Controls.Toast;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Windows.Foundation;
 using Windows.Graphics;
-using Alerttitles = LanviTix.Languages.Localized.Presentation.Alerttitles;
-using Notificationpreferencespage = LanviTix.Languages.Localized.Presentation.Notificationpreferencespage;
+using Localized = LanviTix.Languages.Localized;
 
 namespace LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages;
 
@@ -38,12 +31,29 @@ public sealed partial class NotificationPreferencesContent : UserControl, INotif
     private LanviTixToggleButton LighteningProximityToggleSwitch;
     private Expander dndExpander;
 
+    private static Localized.PresentationResources.AlerttitlesResources Alerttitles => Localized.Presentation.Alerttitles;
+    private static Localized.PresentationResources.NotificationpreferencespageResources Notificationpreferencespage => Localized.Presentation.Notificationpreferencespage;
+
     public NotificationPreferencesContent()
     {
         Content = CreateAlertSettingsPanel();
-        // Refreshes the generated bindings whenever the DataContext changes, so they track the new
-        // view model.
-        DataContextChanged += (s, e) => Bindings.Update();
+    }
+
+    public event PropertyChangedEventHandler? PropertyChanged;
+
+    /// <summary>
+    /// Set by the hosting page. Every binding here is rooted at this control with a "ViewModel."
+    /// path, so replacing it raises PropertyChanged and the bindings follow the new instance.
+    /// </summary>
+    public NotificationPreferencesPageVM ViewModel
+    {
+        get;
+        set
+        {
+            if (ReferenceEquals(field, value)) return;
+            field = value;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(ViewModel)));
+        }
     }
 
     private StackPanel CreateAlertSettingsPanel()

@@ -3,7 +3,7 @@ using Acme.Core.Helpers;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Presentation.Models;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using TectonicWinUI;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages

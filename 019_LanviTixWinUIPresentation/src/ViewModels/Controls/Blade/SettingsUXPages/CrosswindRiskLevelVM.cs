@@ -1,7 +1,7 @@
 using Acme.Core;
 using LanviTix.WinUI.Core.Enums;
 using LanviTix.WinUI.Core.Models;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages;
 

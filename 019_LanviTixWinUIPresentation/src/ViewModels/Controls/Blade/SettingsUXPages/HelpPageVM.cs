@@ -8,7 +8,7 @@ using System.Diagnostics;
 
 using CommunityToolkit.Mvvm.Input;
 
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 using Windows.ApplicationModel.DataTransfer;
 using Windows.Storage;
@@ -31,7 +31,7 @@ using TectonicWinRT;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages;
 
-public class HelpPageVM : BladePageVM
+public partial class HelpPageVM : BladePageVM
 {
     public ILanviTixLogger Logger { get; }
     public IStringResourceObtainer StringResourceObtainer { get; }

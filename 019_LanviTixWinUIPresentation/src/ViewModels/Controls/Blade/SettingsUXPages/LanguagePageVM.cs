@@ -3,7 +3,7 @@ using LanviTix.WinUI.Common.Classes;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Settings;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 using System.Collections.Generic;
 using System.Linq;

@@ -14,7 +14,7 @@ using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Presentation;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 using System;
 using System.Reactive.Disposables;

@@ -14,7 +14,7 @@ using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages;
 using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages.Webhook;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages;
 
@@ -22,7 +22,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages;
 /// View model for the notification preferences page: rain alert threshold, alert subscription
 /// refresh and the entry point to webhook setup.
 /// </summary>
-public class NotificationPreferencesPageVM
+public partial class NotificationPreferencesPageVM
     : BladePageVM
 {
     DoubleDictionary<string, RainAlertIntensity> rainAlertIntensityDoubleDict;

@@ -14,14 +14,14 @@ using LanviTix.WinUI.Presentation.Classes.Blade.Messages;
 using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
 using LanviTix.WinUI.Presentation.Enums.Blade;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages;
 
 /// <summary>
 /// View model for deactivating the photo-sharing account, confirmed first in a dialog.
 /// </summary>
-public class PhotoShareAccountPageVM
+public partial class PhotoShareAccountPageVM
     : BladePageVM
 {
     public PhotoShareAccountPageVM(ILanviTixLogger logger, IStringResourceObtainer stringResourceObtainer, ITectonicSettings tectonicSettings, IFrameContainer frameContainer, IPhotoShareManager photoShareManager, INotifier notifier, CommunityToolkit.Mvvm.Messaging.IMessenger messenger)

@@ -1,5 +1,5 @@
 using LanviTix.Extensibility;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages;
 

@@ -26,7 +26,7 @@ using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Presentation;
 using LanviTix.WinUI.Presentation.Services.PluginForms;
 
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 using TectonicWinUI;
 

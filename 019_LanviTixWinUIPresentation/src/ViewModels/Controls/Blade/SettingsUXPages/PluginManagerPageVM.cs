@@ -7,7 +7,7 @@ using LanviTix.Extensibility.Hosting.Supervision;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Collections.ObjectModel;
 using System.Reactive.Disposables;
 

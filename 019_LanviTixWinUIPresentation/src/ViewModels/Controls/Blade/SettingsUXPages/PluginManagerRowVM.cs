@@ -2,7 +2,7 @@ using Acme.Core;
 using CommunityToolkit.Mvvm.Input;
 using LanviTix.Extensibility.Hosting.Supervision;
 using LanviTix.WinUI.Core.Interfaces;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Windows.Input;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages;

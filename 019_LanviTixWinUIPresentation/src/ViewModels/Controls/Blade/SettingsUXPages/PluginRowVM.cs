@@ -4,7 +4,7 @@ using Microsoft.UI.Xaml;
 using LanviTix.Extensibility.Hosting.Discovery;
 using LanviTix.Extensibility.Hosting.Supervision;
 using LanviTix.WinUI.Core.Interfaces;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Windows.Input;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages;

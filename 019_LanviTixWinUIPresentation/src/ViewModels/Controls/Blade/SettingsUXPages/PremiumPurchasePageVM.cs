@@ -1,4 +1,4 @@
-using LanviTix.Languages.Localized;
+using LanviTix.Languages;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.IdentityServices;
@@ -6,7 +6,7 @@ using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Presentation.Classes.Blade.Messages;
 using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

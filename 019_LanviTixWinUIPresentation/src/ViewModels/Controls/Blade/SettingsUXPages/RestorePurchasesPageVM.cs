@@ -4,7 +4,7 @@ using LanviTix.WinUI.Core.Interfaces.IdentityServices;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using Acme.Core;
 using Microsoft.UI.Xaml;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages;
 

@@ -2,10 +2,11 @@ using System.Diagnostics.CodeAnalysis;
 using System.Reactive.Disposables;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.UI.Xaml;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using Windows.Services.Store;
 using WinRT.Interop;
 using static LanviTix.WinUI.Core.StaticHelpers.DeploymentHelper;
+using Pages = LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages;
 
@@ -41,9 +42,12 @@ public partial class SettingsUXDefaultPageVM : BladePageVM
 		LanviTix.WinUI.Core.Interfaces.Services.IDeepLinkService deepLinkService,
 		LanviTix.WinUI.Core.Interfaces.Presentation.INotifier notifier,
 		CommunityToolkit.Mvvm.Messaging.IMessenger messenger,
-		LanviTix.WinUI.Core.Interfaces.Services.IDeviceGeolocatorManager geolocatorManager) :
+		LanviTix.WinUI.Core.Interfaces.Services.IDeviceGeolocatorManager geolocatorManager,
+		LanviTix.WinUI.Core.Interfaces.Presentation.IAppWindowContainer appWindow) :
 		base(FrameContainer)
 	{
+		// The fullscreen switch drives this window; nothing else sets it.
+		AppWindow = appWindow;
 		Messenger = messenger;
 
 		Logger = logger;
@@ -402,63 +406,63 @@ public partial class SettingsUXDefaultPageVM : BladePageVM
 	public void GotoPremiumPurchasePage()
 	{
 		Acme.Core.ExceptionEmitterHelper.ThrowWhenNull(FrameContainer, "");
-		FrameContainer?.Navigate<Controls.Blade.SettingsUXPages.PremiumPurchasePage>();
+		FrameContainer?.Navigate<Pages.PremiumPurchasePage>();
 	}
 
 	[RelayCommand]
 	public void GotoFixedLocationSettingsPage()
 	{
 		Acme.Core.ExceptionEmitterHelper.ThrowWhenNull(FrameContainer, "");
-		FrameContainer?.Navigate<Controls.Blade.SettingsUXPages.FixedLocationSettingsPage>();
+		FrameContainer?.Navigate<Pages.FixedLocationSettingsPage>();
 	}
 
 	[RelayCommand]
 	public void GotoNotificationPreferencesPage()
 	{
 		Acme.Core.ExceptionEmitterHelper.ThrowWhenNull(FrameContainer, "");
-		FrameContainer?.Navigate<Controls.Blade.SettingsUXPages.NotificationPreferencesPage>();
+		FrameContainer?.Navigate<Pages.NotificationPreferencesPage>();
 	}
 
 	[RelayCommand]
 	public void GotoLanviTixAccountPage()
 	{
 		Acme.Core.ExceptionEmitterHelper.ThrowWhenNull(FrameContainer, "");
-		FrameContainer?.Navigate<Controls.Blade.SettingsUXPages.LanviTixAccountPage>();
+		FrameContainer?.Navigate<Pages.LanviTixAccountPage>();
 	}
 
 	[RelayCommand]
 	public void GotoThemeModePage()
 	{
 		Acme.Core.ExceptionEmitterHelper.ThrowWhenNull(FrameContainer, "");
-		FrameContainer?.Navigate<Controls.Blade.SettingsUXPages.ThemeModePage>();
+		FrameContainer?.Navigate<Pages.ThemeModePage>();
 	}
 
 	[RelayCommand]
 	public void GotoLanguagePage()
 	{
 		Acme.Core.ExceptionEmitterHelper.ThrowWhenNull(FrameContainer, "");
-		FrameContainer?.Navigate<Controls.Blade.SettingsUXPages.LanguagePage>();
+		FrameContainer?.Navigate<Pages.LanguagePage>();
 	}
 
 	[RelayCommand]
 	public void GotoHelpPage()
 	{
 		Acme.Core.ExceptionEmitterHelper.ThrowWhenNull(FrameContainer, "");
-		FrameContainer?.Navigate<Controls.Blade.SettingsUXPages.HelpPage>();
+		FrameContainer?.Navigate<Pages.HelpPage>();
 	}
 
 	[RelayCommand]
 	public void ShowAttributionsPage()
 	{
 		Acme.Core.ExceptionEmitterHelper.ThrowWhenNull(FrameContainer, "");
-		FrameContainer?.Navigate<Controls.Blade.SettingsUXPages.AttributionsPage>();
+		FrameContainer?.Navigate<Pages.AttributionsPage>();
 	}
 
 	[RelayCommand]
 	public void GotoAdvancedSettingsPage()
 	{
 		Acme.Core.ExceptionEmitterHelper.ThrowWhenNull(FrameContainer, "");
-		FrameContainer?.Navigate<Controls.Blade.SettingsUXPages.AdvancedSettingsPage>();
+		FrameContainer?.Navigate<Pages.AdvancedSettingsPage>();
 	}
 
 	[RelayCommand]
@@ -472,7 +476,7 @@ public partial class SettingsUXDefaultPageVM : BladePageVM
 			bool isPhotoShareRegistered = await PhotoShareManager.IsUserPhotoShareRegisteredAndEnabledAsync();
 			if (isPhotoShareRegistered)
 			{
-				FrameContainer?.Navigate<Controls.Blade.SettingsUXPages.PhotoShareAccountPage>();
+				FrameContainer?.Navigate<Pages.PhotoShareAccountPage>();
 			}
 			else
 			{
@@ -482,7 +486,7 @@ public partial class SettingsUXDefaultPageVM : BladePageVM
 					return;
 				}
 
-				messenger.Send(Classes.Blade.Messages.BladeNavigationMessage.Create<Controls.Blade.UploadOptionsPages.PhotoShareLoadingPage>(Enums.Blade.BladeSectionType.Upload, null));
+				messenger.Send(Classes.Blade.Messages.BladeNavigationMessage.Create<global::LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages.PhotoShareLoadingPage>(Enums.Blade.BladeSectionType.Upload, null));
 			}
 		}
 		catch (Exception ex)

@@ -4,12 +4,13 @@ using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Settings;
-using LanviTix.Languages.Localized.Presentation;
+using Localized = LanviTix.Languages.Localized;
 using Acme.Core;
 using System.Collections.Generic;
 using System.Linq;
 using Microsoft.UI.Xaml;
-using ReactiveUI.Fody.Helpers;
+using ReactiveUI;
+using ReactiveUI.SourceGenerators;
 using BladeWindow;
 using Microsoft.UI.Xaml.Controls;
 
@@ -19,8 +20,10 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages;
 /// Settings page for choosing the theme. The choice is written to client settings at once, and the
 /// page then shows a restart message.
 /// </summary>
-public class ThemeModePageVM : BladePageVM
+public partial class ThemeModePageVM : BladePageVM
 {
+    private static Localized.PresentationResources.ThememodepageResources Thememodepage => Localized.Presentation.Thememodepage;
+
     public IStringResourceObtainer StringResourceObtainer { get; }
     public IClientSettings ClientSettings { get; }
     public readonly DoubleDictionary<Theme, string> themeDoubleDictionary;
@@ -54,7 +57,7 @@ public class ThemeModePageVM : BladePageVM
     }                
 
     [Reactive]
-    public Visibility RestartMessageVisibility { get; set; }
+    private Visibility _restartMessageVisibility;
 
     public string SelectedItem
     {

@@ -13,7 +13,7 @@ using LanviTix.WinUI.Core.Models.Webhook;
 using LanviTix.WinUI.Core.StaticHelpers;
 using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages.Webhook;
 using ReactiveUI;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;

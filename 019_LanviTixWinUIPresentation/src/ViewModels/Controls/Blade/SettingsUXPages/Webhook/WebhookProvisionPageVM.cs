@@ -11,7 +11,7 @@ using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Models.Webhook;
 using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages;
 using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages.Webhook;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using Mod_PageNavigation = LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using Mod_Models_Webhook = LanviTix.WinUI.Core.Models.Webhook;
 

@@ -40,7 +40,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages.
         }
     }
 
-    public abstract class WebhookWelcomeSubPage : BladePageVM
+    public abstract partial class WebhookWelcomeSubPage : BladePageVM
     {
         public IWebhookManager WebhookManager { get; }
 
