@@ -3,7 +3,7 @@ namespace LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages
     /// <summary>
     /// AttributionWebPage.
     /// </summary>
-    public sealed partial class AttributionWebPage : global::LanviTix.WinUI.Presentation.Controls.BladePage
+    public sealed partial class AttributionWebPage : global::LanviTix.WinUI.Presentation.Controls.Blade.BladePage
     {
         /// <summary>
         /// Typed view of PageViewModel for the x:Bind paths; the cast throws InvalidCastException

@@ -1,6 +1,5 @@
 using Microsoft.UI.Xaml.Navigation;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages;
-using LanviTix.WinUI.Services.Abstractions;
 
 namespace LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages
 {

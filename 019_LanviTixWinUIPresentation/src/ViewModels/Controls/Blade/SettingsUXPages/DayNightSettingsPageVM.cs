@@ -6,6 +6,7 @@ using LanviTix.WinUI.Core.Models;
 using LanviTix.WinUI.Presentation.Utility;
 using ReactiveUI;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages;
 

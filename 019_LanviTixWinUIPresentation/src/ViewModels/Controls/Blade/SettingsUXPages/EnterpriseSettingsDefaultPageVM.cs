@@ -10,6 +10,7 @@ using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages;
 using ReactiveUI;
 using System.Collections.ObjectModel;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages;
 

@@ -24,7 +24,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages
 
             // Maps display names to culture codes; the first entry maps the OS-default label to an
             // empty code, so an empty or null stored language selects it.
-            this.languageDoubleDictionary = new DoubleDictionary<string, string>(
+            this.languageDoubleDictionary = new DoubleDictionary<string, string>([
                 new KeyValuePair<string, string>(OperatingSystemLanguage, string.Empty),
                 new KeyValuePair<string, string>("English", "en"),
                 new KeyValuePair<string, string>("Español", "es"),
@@ -35,7 +35,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages
                 new KeyValuePair<string, string>("Korean", "ko"),
                 new KeyValuePair<string, string>("Dutch", "nl"),
                 new KeyValuePair<string, string>("Portugese (Brazil)", "pt-BR")
-                );
+                ]);
 
             // A pending next language wins over the current one, so reopening the page shows the
             // choice already waiting for restart.

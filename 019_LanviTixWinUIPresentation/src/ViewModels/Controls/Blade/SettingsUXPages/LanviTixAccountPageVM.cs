@@ -13,6 +13,7 @@ using LanviTix.WinUI.Core.Interfaces.IdentityServices;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Presentation;
 using LanviTix.WinUI.Core.Interfaces.Settings;
+using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages;
 
 using ReactiveUI;
 

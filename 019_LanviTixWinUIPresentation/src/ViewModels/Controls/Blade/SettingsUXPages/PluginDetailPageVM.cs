@@ -18,7 +18,6 @@ using Microsoft.UI.Xaml;
 using LanviTix.Core.Interfaces.Services;
 using LanviTix.Extensibility.Hosting.Discovery;
 using LanviTix.Extensibility.Hosting.Forms;
-using LanviTix.Extensibility.Hosting.Manifest;
 using LanviTix.Extensibility.Hosting.Supervision;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces;
@@ -30,7 +29,6 @@ using ReactiveUI;
 
 using TectonicWinUI;
 
-using VM.WinUI.Lib;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages
 {
@@ -203,7 +201,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages
         public string LastErrorText => _info?.LastError ?? string.Empty;
 
         public Visibility LastErrorVisibility =>
-            _info?.LastError is not null && _info!.Discovery == PluginDiscoveryState.Trusted ? Visibility.Visible : Visibility.Collapsed;
+            _info?.LastError is not null && _info!.Discovery == PluginDiscoveryState.Eligible ? Visibility.Visible : Visibility.Collapsed;
 
         public string LastDataText => _info?.LastPayloadUtc is { } utc ? FormatAge(utc) : "— (none this session)";
 
@@ -244,8 +242,8 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages
         /// startup; the health, data-health and area sections all derive from this one visibility.
         /// </summary>
         public Visibility LastHeartbeatVisibility =>
-            _info?.Discovery == PluginDiscoveryState.Trusted &&
-            _info.Runtime is not (PluginRuntimeState.Installed or PluginRuntimeState.Disabled or PluginRuntimeState.Starting or PluginRuntimeState.Incompatible)
+            _info?.Discovery == PluginDiscoveryState.Eligible &&
+            _info.Runtime is not (PluginRuntimeState.NotLoaded or PluginRuntimeState.Disabled or PluginRuntimeState.Starting)
                 ? Visibility.Visible
                 : Visibility.Collapsed;
 
@@ -264,7 +262,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages
                 // Only a failure whose recorded error starts with the supervisor's unresponsive
                 // message is reported as "not responding"; a crash from another cause falls
                 // through to "—".
-                if (_info.Runtime is PluginRuntimeState.Unresponsive or PluginRuntimeState.Crashed or PluginRuntimeState.RestartPending
+                if (_info.Runtime is PluginRuntimeState.Faulted or PluginRuntimeState.Restarting
                     && (_info.LastError?.StartsWith("plugin stopped responding", StringComparison.Ordinal) ?? false))
                 {
                     return "not responding";
@@ -332,7 +330,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages
         }
 
         public Visibility ActionsVisibility =>
-            _info is not null && _info.Discovery == PluginDiscoveryState.Trusted && _info.Runtime != PluginRuntimeState.Incompatible
+            _info is not null && _info.Discovery == PluginDiscoveryState.Eligible
                 ? Visibility.Visible
                 : Visibility.Collapsed;
 
@@ -383,7 +381,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages
         }
 
         public bool IsRetryEnabled =>
-            _info?.Runtime is PluginRuntimeState.Stopped or PluginRuntimeState.Crashed or PluginRuntimeState.RestartPending or PluginRuntimeState.Quarantined;
+            _info?.Runtime is PluginRuntimeState.Stopped or PluginRuntimeState.Faulted or PluginRuntimeState.Restarting or PluginRuntimeState.CircuitOpen;
 
         /// <summary>Stale threshold in seconds (0 = disabled) — two-way over the numeric setting.</summary>
         public double StaleLimitSeconds
@@ -443,7 +441,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages
         // ------------------------------------------------------------------ configuration (2d-β)
 
         public Visibility ConfigurationVisibility =>
-            _info?.Discovery == PluginDiscoveryState.Trusted &&
+            _info?.Discovery == PluginDiscoveryState.Eligible &&
             (_pluginSupervisor as PluginSupervisor)?.GetDiscovered(this.PluginId)?.Manifest?.ConfigurationSchema is { Length: > 0 }
                 ? Visibility.Visible
                 : Visibility.Collapsed;

@@ -46,17 +46,17 @@ public sealed class PluginRowVM : ReactiveObject
     public Visibility WarningVisibility => PluginStatusFormatter.Severity(_info) == PluginAttentionSeverity.Warning ? Visibility.Visible : Visibility.Collapsed;
 
     /// <summary>The on/off toggle shows only for a plugin that loaded cleanly.</summary>
-    public Visibility ToggleVisibility => _info.Discovery == PluginDiscoveryState.Probed ? Visibility.Visible : Visibility.Collapsed;
+    public Visibility ToggleVisibility => _info.Discovery == PluginDiscoveryState.Eligible ? Visibility.Visible : Visibility.Collapsed;
 
     /// <summary>False while the plugin still needs setup.</summary>
-    public bool IsToggleEnabled => _info.Runtime != PluginRuntimeState.NeedsSetup;
+    public bool IsToggleEnabled => _info.Runtime != PluginRuntimeState.NeedsConfiguration;
 
     /// <summary>Bound two-way to the on/off switch; toggling calls <see cref="PluginSupervisor.EnableAsync"/>/<see cref="PluginSupervisor.DisableAsync"/>.</summary>
     public bool IsOn
     {
         // Only Off reads as off; running, failed, needs-setup and deactivated states all show the
         // switch on.
-        get => _info.Runtime != PluginRuntimeState.Off;
+        get => _info.Runtime != PluginRuntimeState.Disabled;
         set
         {
             // Skips the supervisor call when the binding writes back the value it already shows.

@@ -35,7 +35,7 @@ internal static class PluginStatusFormatter
     public static PluginAttentionSeverity Severity(PluginRuntimeInfo info)
     {
         // A plugin that didn't load cleanly gets no tint.
-        if (info.Discovery != PluginDiscoveryState.Probed)
+        if (info.Discovery != PluginDiscoveryState.Eligible)
         {
             // Checked first so an unprobed plugin never gets a tint, whatever its runtime state.
             return PluginAttentionSeverity.None;
@@ -44,9 +44,9 @@ internal static class PluginStatusFormatter
         // Failure states.
         switch (info.Runtime)
         {
-            case PluginRuntimeState.StartFailed:
-            case PluginRuntimeState.Stopped:
-            case PluginRuntimeState.Tripped:
+            case PluginRuntimeState.FailedInitialization:
+            case PluginRuntimeState.Faulted:
+            case PluginRuntimeState.CircuitOpen:
                 // Failure states outrank area statuses, which are only consulted for a running
                 // plugin.
                 return PluginAttentionSeverity.Warning;
@@ -82,22 +82,22 @@ internal static class PluginStatusFormatter
         {
             // LastError is interpolated as is; a null error leaves an empty string after "Blocked:
             // ".
-            return info.Discovery == PluginDiscoveryState.Probed
+            return info.Discovery == PluginDiscoveryState.Eligible
                 ? "Deactivated"
                 : $"Deactivated (Blocked: {info.LastError})";
         }
 
         // Discovery is checked before the runtime switch, so an unprobed plugin shows only its
         // blocked reason.
-        if (info.Discovery != PluginDiscoveryState.Probed)
+        if (info.Discovery != PluginDiscoveryState.Eligible)
         {
             return $"Blocked: {info.LastError}";
         }
 
         return info.Runtime switch
         {
-            PluginRuntimeState.Off => "Off",
-            PluginRuntimeState.NeedsSetup => info.LastError is { } setupReason
+            PluginRuntimeState.Disabled => "Off",
+            PluginRuntimeState.NeedsConfiguration => info.LastError is { } setupReason
                 ? $"Needs setup — {setupReason}"
                 : "Needs setup",
             PluginRuntimeState.Starting => "Starting…",
@@ -105,12 +105,12 @@ internal static class PluginStatusFormatter
             PluginRuntimeState.Restarting => info.LastError is { } restartReason
                 ? $"Restarting… ({restartReason})"
                 : "Restarting…",
-            PluginRuntimeState.StartFailed => $"Failed to start: {info.LastError}",
-            PluginRuntimeState.Stopped => $"Stopped: {info.LastError}",
-            PluginRuntimeState.Tripped => info.LastError is { } tripReason
+            PluginRuntimeState.FailedInitialization => $"Failed to start: {info.LastError}",
+            PluginRuntimeState.Faulted => $"Stopped: {info.LastError}",
+            PluginRuntimeState.CircuitOpen => info.LastError is { } tripReason
                 ? $"Stopped — too many failures (last: {tripReason})"
                 : "Stopped — too many failures",
-            PluginRuntimeState.ShutDown => "Stopped",
+            PluginRuntimeState.Stopped => "Stopped",
             _ => string.Empty,
         };
     }

@@ -100,7 +100,7 @@ public class PremiumPurchasePageVM : BladePageVM
 
     public async Task PurchaseMonthlyButtonClickAsync()
     {
-        var ret = await LicenseService.RequestStorePurchaseAsync(LicenseLevelType.Premium, LicenseDurationType.Monthly);
+        (StorePurchaseStatus purchaseStatus, StoreProduct product) ret = await LicenseService.RequestStorePurchaseAsync(LicenseLevelType.Premium, LicenseDurationType.Monthly);
         // AlreadyPurchased is logged as a purchase too, but only a fresh success rebuilds licenses
         // and reports analytics.
         if (ret.purchaseStatus == StorePurchaseStatus.Succeeded || ret.purchaseStatus == StorePurchaseStatus.AlreadyPurchased)
@@ -122,7 +122,7 @@ public class PremiumPurchasePageVM : BladePageVM
 
     public async Task PurchaseYearlyButtonClickAsync()
     {
-        var ret = await LicenseService.RequestStorePurchaseAsync(LicenseLevelType.Premium, LicenseDurationType.Yearly);
+        (StorePurchaseStatus purchaseStatus, StoreProduct product) ret = await LicenseService.RequestStorePurchaseAsync(LicenseLevelType.Premium, LicenseDurationType.Yearly);
         if (ret.purchaseStatus == StorePurchaseStatus.Succeeded || ret.purchaseStatus == StorePurchaseStatus.AlreadyPurchased)
         {
             Logger.LogEvent("LanviTix Premium Purchased");

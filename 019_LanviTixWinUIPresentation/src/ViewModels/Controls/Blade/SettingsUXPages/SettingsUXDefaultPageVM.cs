@@ -387,7 +387,7 @@ public partial class SettingsUXDefaultPageVM : BladePageVM
 
 				// Notifier is nullable, so this line throws if it is null. The empty catch below
 				// then swallows that, and the user sees nothing.
-				await Notifier.ShowMessageAsync("No Update", caption);
+				await Notifier.ShowMessageAsync("No Update", caption, "Ok", null, null, Microsoft.UI.Xaml.Controls.ContentDialogButton.Close);
 			}
 		}
 		catch (Exception)
@@ -495,7 +495,7 @@ public partial class SettingsUXDefaultPageVM : BladePageVM
 			var caption = StringResourceObtainer?.GetStringLanguageValueByCallingAssemblyOrDefault("SettingsUXDefaultPage", "ConnectivityIssue", "Connectivity Issue");
 			var message = StringResourceObtainer?.GetStringLanguageValueByCallingAssemblyOrDefault("SettingsUXDefaultPage", "SomethingWentWrong",
 					"Something went wrong. Please, try again later. If the problem persists, contact customer support.");
-			await Notifier.ShowMessageAsync(caption, message, cancelText: null);
+			await Notifier.ShowMessageAsync(caption, message, "Ok", null, null, Microsoft.UI.Xaml.Controls.ContentDialogButton.Close);
 		}
 	}
 

@@ -11,7 +11,6 @@ using System.Linq;
 using Microsoft.UI.Xaml;
 using ReactiveUI;
 using ReactiveUI.SourceGenerators;
-using BladeWindow;
 using Microsoft.UI.Xaml.Controls;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages;
@@ -38,10 +37,10 @@ public partial class ThemeModePageVM : BladePageVM
 
         // Maps each theme to its localized label both ways. The combo box binds to the labels, and
         // settings store the Theme value.
-        this.themeDoubleDictionary = new DoubleDictionary<Theme, string>(
+        this.themeDoubleDictionary = new DoubleDictionary<Theme, string>([
                                           new KeyValuePair<Theme, string>(Theme.System, Thememodepage.ThemeSystem),
                                           new KeyValuePair<Theme, string>(Theme.Dark, Thememodepage.ThemeDark),
-                                          new KeyValuePair<Theme, string>(Theme.Light, Thememodepage.ThemeLight));
+                                          new KeyValuePair<Theme, string>(Theme.Light, Thememodepage.ThemeLight)]);
 
         // Stays hidden until the user actually picks a different theme.
         this.RestartMessageVisibility = Visibility.Collapsed;

@@ -1,11 +1,11 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using LanviTix.WinUI.Core;
-using LanviTix.WinUI.Core.Configuration.StaticHelpers;
 using LanviTix.WinUI.Core.Helpers;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Webhook;
 using LanviTix.WinUI.Core.StaticHelpers;
+using ReactiveUI;
 using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages.Webhook;
 using Microsoft.UI.Xaml;
 using System;
@@ -70,7 +70,7 @@ public partial class WebhookConfigVM : LanviTixViewModel
         // changes.
         set => this.RaiseAndSetIfChangedAlso(ref _uRLFieldCorrect,
                                              value,
-                                             alsoChangedPropertyNames: [nameof(this.AllFieldsAreCorrect)]);
+                                             alsoNotify: [nameof(this.AllFieldsAreCorrect)]);
     }
 
     public Style LocationTextBlockStyle
@@ -84,7 +84,7 @@ public partial class WebhookConfigVM : LanviTixViewModel
         get => _locationFieldCorrect;
         set => this.RaiseAndSetIfChangedAlso(ref _locationFieldCorrect, 
                                              value, 
-                                             alsoChangedPropertyNames: [nameof(this.AllFieldsAreCorrect)]);
+                                             alsoNotify: [nameof(this.AllFieldsAreCorrect)]);
     }
 
     [RelayCommand]

@@ -284,7 +284,7 @@ public partial class WebhookPageVM : BladePageVM
 		// Turning the form valid submits on its own: a not-yet-uploaded webhook is created, an
 		// uploaded one is updated, so the user never has to press a button once every field passes
 		// validation.
-		_ = OnAllFieldsAreCorrectChangedAsync(value)
+		OnAllFieldsAreCorrectChangedAsync(value)
 							  .FireAndForget(nameof(WebhookPageVM), Environment.StackTrace);
 	}
 
@@ -595,7 +595,7 @@ public partial class WebhookPageVM : BladePageVM
 
 	private void Webhook_PropertyChanged(object? sender, PropertyChangedEventArgs e)
 	{
-		_ = Webhook_PropertyChangedAsync(sender, e)
+		Webhook_PropertyChangedAsync(sender, e)
 							  .FireAndForget(nameof(WebhookPageVM), Environment.StackTrace);
 	}
 

@@ -4,7 +4,6 @@ using Acme.Core;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.Logging;
 using Microsoft.UI.Xaml;
-using LanviTix.Extensibility.Models.PageNavigation.Abstractions;
 using LanviTix.WinUI.Common.Interfaces.Services;
 using LanviTix.WinUI.Core.Enums.Webhook;
 using LanviTix.WinUI.Core.Interfaces;
