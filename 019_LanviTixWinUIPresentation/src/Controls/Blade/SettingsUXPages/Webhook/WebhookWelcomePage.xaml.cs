@@ -3,10 +3,6 @@
 #nullable enable
 #nullable disable warnings
 
-using CommunityToolkit.WinUI;
-using CommunityToolkit.WinUI.Converters;
-using CommunityToolkit.WinUI.Controls;
-using CommunityToolkit.WinUI.Extensions;
 using Microsoft.UI;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Text;
@@ -22,12 +18,8 @@ using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Markup;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Media.Animation;
-using LanviTix.WinUI.Core.Extensions;
-using LanviTix.WinUI.Presentation.Controls.AirSigmet;
 using LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages;
-using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages.Satellite;
 using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages.Webhook;
-using LanviTix.WinUI.Presentation.Controls.Conference;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages.Webhook;
 using Windows.Foundation;
 using Windows.Foundation.Collections;
