@@ -22,8 +22,8 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages
             this.Type = type;
             this.Title = title;
             this.Image = image;
-            this.Background = new SolidColorBrush(GetColorFromHexString(backgroundHex));
-            this.Border = new SolidColorBrush(GetColorFromHexString(borderHex));
+            this.Background = new SolidColorBrush(backgroundHex.GetColorFromHexString());
+            this.Border = new SolidColorBrush(borderHex.GetColorFromHexString());
             this.IsLocked = isLocked;
         }
 
