@@ -1,3 +1,4 @@
+using Acme.Core;
 using System.Diagnostics.CodeAnalysis;
 using System.Reactive.Disposables;
 using CommunityToolkit.Mvvm.Input;
