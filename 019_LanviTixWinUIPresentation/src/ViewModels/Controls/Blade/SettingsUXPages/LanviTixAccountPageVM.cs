@@ -13,8 +13,9 @@ using LanviTix.WinUI.Core.Interfaces.IdentityServices;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Presentation;
 using LanviTix.WinUI.Core.Interfaces.Settings;
+using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages;
 
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 using System;
 using System.Reactive.Disposables;

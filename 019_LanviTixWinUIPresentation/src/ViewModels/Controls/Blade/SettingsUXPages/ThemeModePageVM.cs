@@ -4,13 +4,13 @@ using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Settings;
-using LanviTix.Languages.Localized.Presentation;
+using Localized = LanviTix.Languages.Localized;
 using Acme.Core;
 using System.Collections.Generic;
 using System.Linq;
 using Microsoft.UI.Xaml;
-using ReactiveUI.Fody.Helpers;
-using BladeWindow;
+using ReactiveUI;
+using ReactiveUI.SourceGenerators;
 using Microsoft.UI.Xaml.Controls;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages;
@@ -19,8 +19,10 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages;
 /// Settings page for choosing the theme. The choice is written to client settings at once, and the
 /// page then shows a restart message.
 /// </summary>
-public class ThemeModePageVM : BladePageVM
+public partial class ThemeModePageVM : BladePageVM
 {
+    private static Localized.PresentationResources.ThememodepageResources Thememodepage => Localized.Presentation.Thememodepage;
+
     public IStringResourceObtainer StringResourceObtainer { get; }
     public IClientSettings ClientSettings { get; }
     public readonly DoubleDictionary<Theme, string> themeDoubleDictionary;
@@ -35,10 +37,10 @@ public class ThemeModePageVM : BladePageVM
 
         // Maps each theme to its localized label both ways. The combo box binds to the labels, and
         // settings store the Theme value.
-        this.themeDoubleDictionary = new DoubleDictionary<Theme, string>(
+        this.themeDoubleDictionary = new DoubleDictionary<Theme, string>([
                                           new KeyValuePair<Theme, string>(Theme.System, Thememodepage.ThemeSystem),
                                           new KeyValuePair<Theme, string>(Theme.Dark, Thememodepage.ThemeDark),
-                                          new KeyValuePair<Theme, string>(Theme.Light, Thememodepage.ThemeLight));
+                                          new KeyValuePair<Theme, string>(Theme.Light, Thememodepage.ThemeLight)]);
 
         // Stays hidden until the user actually picks a different theme.
         this.RestartMessageVisibility = Visibility.Collapsed;
@@ -54,7 +56,7 @@ public class ThemeModePageVM : BladePageVM
     }                
 
     [Reactive]
-    public Visibility RestartMessageVisibility { get; set; }
+    private Visibility _restartMessageVisibility;
 
     public string SelectedItem
     {

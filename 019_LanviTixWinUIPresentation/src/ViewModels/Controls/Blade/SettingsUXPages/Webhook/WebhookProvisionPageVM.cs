@@ -4,14 +4,13 @@ using Acme.Core;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.Logging;
 using Microsoft.UI.Xaml;
-using LanviTix.Extensibility.Models.PageNavigation.Abstractions;
 using LanviTix.WinUI.Common.Interfaces.Services;
 using LanviTix.WinUI.Core.Enums.Webhook;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Models.Webhook;
 using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages;
 using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages.Webhook;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using Mod_PageNavigation = LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using Mod_Models_Webhook = LanviTix.WinUI.Core.Models.Webhook;
 
