@@ -164,7 +164,7 @@ public partial class App : LanviTixApp
         {
             // A failure here is logged as a chain, written to the crash file, shown to the user,
             // and then ends the process.
-            await _appStartupCoordinator.OnLaunchedAsync(args, "entprem1", expiredDate: new DateTimeOffset(2027, 2, 1, 0, 0, 0, TimeSpan.Zero));
+            await _appStartupCoordinator.OnLaunchedAsync(args, "entprem1", freeWindow: new DateTimeOffset(2027, 2, 1, 0, 0, 0, TimeSpan.Zero));
         }
         catch (Exception ex)
         {
@@ -362,7 +362,7 @@ public class AppConfigValues : ILanviTixAppConfig
         var launchOptions = sp.GetService<PluginHostLaunchOptions>();
         return new PluginSupervisor(
             catalogs,
-            restartPolicy: null,
+            operatorPolicy: null,
             proxyFactory: discovered => new OutOfProcPluginProxy(discovered, launchOptions, log),
             log: log,
             stateStore: sp.GetService<PluginStateStore>(),

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading;
 using Windows.Foundation;
 using Microsoft.Extensions.DependencyInjection;
-using Microsoft.InteractiveExperiences;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;
 using Microsoft.Windows.AppNotifications;

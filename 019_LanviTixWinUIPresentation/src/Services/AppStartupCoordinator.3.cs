@@ -14,16 +14,12 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Navigation;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
-using LanviTix.WinUI.Presentation.Controls.Container.Preferences;
-using LanviTix.WinUI.Presentation.Services.Navigation;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.IdentityServices;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Core.Settings;
-using LanviTix.WinUI.Presentation.Classes.Account.Login;
-using LanviTix.WinUI.Presentation.Controls.Container;
 using LanviTix.WinUI.Presentation.Interfaces.ToastPush;
 using LanviTix.WinUI.Presentation.ViewModels;
 using LanviTix.WinUI.Presentation.Views;
@@ -34,8 +30,6 @@ using LanviTix.WinUI.Services.Messaging;
 using Exception = System.Exception;
 using Window = Microsoft.UI.Xaml.Window;
 using Acme.Core;
-using LanviTix.WinUI.Common.Hosting;
-using LanviTix.WinUI.Common.Services.LiveVideo;
 using LanviTix.WinUI.Presentation.Classes;
 using LanviTix.WinUI.Presentation.Interfaces;
 using LanviTix.WinUI.Common.Settings;
@@ -43,29 +37,15 @@ using LanviTix.WinUI.Resources;
 using LanviTix.WinUI.Core.StaticHelpers;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade;
 using LanviTix.WinUI.Presentation.ViewModels.MessageBanner;
-using LanviTix.WinUI.Presentation.ViewModels.Privacy;
 using LanviTix.WinUI.Presentation.ViewModels.Video;
 using LanviTix.WinUI.Presentation.ViewModels.Video.AdVideoPlayer;
-using LanviTix.WinUI.Presentation.ViewModels.Video.ChatDisplay;
-using LanviTix.WinUI.Presentation.Classes.Report;
-using LanviTix.WinUI.Presentation.Classes.GeneralUpload;
-using LanviTix.WinUI.Presentation.Views.ContentUploads.SocialMediaHandler;
-using LanviTix.WinUI.Services.Classes.CommonServices;
 using Microsoft.Extensions.DependencyInjection.Extensions;
 using Microsoft.UI.Xaml.Input;
 using LanviTix.WinUI.Common.Interfaces.Services;
-using LanviTix.WinUI.Presentation.Services.Blade;
-using LanviTix.WinUI.Presentation.ViewModels.ChatPanel;
-using LanviTix.WinUI.Presentation.Views.ContentUploads.VideoUploads;
 using LanviTix.WinUI.Presentation.Classes.Blade;
-using LanviTix.WinUI.Presentation.Classes.Enumerations;
-using LanviTix.WinUI.Presentation.Views.ContentUploads.ImageUploads;
-using LanviTix.WinUI.Common.Utilities;
 using WinRT;
 using InvalidOperationException = System.InvalidOperationException;
 using Microsoft.VisualStudio.Threading;
-using LanviTix.WinUI.Common.Interfaces.Hubs;
-using LanviTix.WinUI.Common.Core.Utilities.Classes;
 using SettingsManager = LanviTix.WinUI.Common.Settings.SettingsManager;
 using System.Threading;
 #endregion
@@ -254,6 +234,7 @@ public partial class AppStartupCoordinator
             
             var userOverlayManager = this.LanviTixApp.ServiceProvider.GetRequiredService<ICustomUserOverlayManager>();
             ExceptionEmitterHelper.ThrowWhenNull(userOverlayManager,"Could not retrieve ICustomUserOverlayManager from ServiceProvider");
+            userOverlayManager.Start();
             
             
                 // any Registration needed first

@@ -29,7 +29,7 @@ using LanviTix.WinUI.Presentation.Views;
 using LanviTix.WinUI.Services;
 using LanviTix.WinUI.Services.Classes;
 using Newtonsoft.Json;
-using ReactiveUI.Reactive.Builder;
+using ReactiveUI.Builder;
 using Windows.ApplicationModel;
 using Windows.ApplicationModel.Activation;
 
@@ -466,7 +466,7 @@ public partial class AppStartupCoordinator
             if (pushNotificationActivatedEventArgs is null)
             {
                 // Restart ourselves to handle the notification
-                AppInstance.Restart("");
+                Microsoft.Windows.AppLifecycle.AppInstance.Restart("");
             }
         });
     }

@@ -9,8 +9,6 @@ using LanviTix.WinUI.Common;
 using LanviTix.WinUI.Common.Classes;
 using LanviTix.WinUI.Common.Settings;
 using LanviTix.WinUI.Core.Classes;
-using LanviTix.WinUI.Core.Classes.Logging;
-using LanviTix.WinUI.Core.Classes.MsalIdentity;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Blade;
 using LanviTix.WinUI.Core.Interfaces.IdentityServices;
@@ -81,14 +79,10 @@ public partial class AppStartupCoordinator
 	#region InitializeLoginServices
 	private void InitializeLoginServices()
 	{
-		// This must run on the UI thread, because GetForCurrentThread returns null on a thread
-		// without a dispatcher queue, and the sync provider and the frame below depend on it.
-		var disQueue = DispatcherQueue.GetForCurrentThread();
-		var jtc = new JoinableTaskContext();
-
-		// The sync provider has to exist before the Windows 10 warning and the network monitor,
-		// since both use it.
-		WinUISyncProvider = new WinUISyncProvider(disQueue, MainWindow, jtc, Logger);
+		// The sync provider made with the main window (CreateMainWindow, which also registers it
+		// with its dispatcher queue and context) has to exist before the Windows 10 warning and the
+		// network monitor, since both use it.
+		ExceptionEmitterHelper.ThrowWhenNull(WinUISyncProvider, "WinUISyncProvider is made with the main window");
 
 		// This call also bumps the start counter every time the app launches, whether or not the
 		// dialog is shown.
@@ -116,10 +110,7 @@ public partial class AppStartupCoordinator
 
 			// These registrations only take effect when the host is built; the lambda captures the
 			// local queue, context and frame built above.
-			services.AddSingleton<DispatcherQueue>(disQueue);
-			services.AddSingleton<IWinUISyncProvider>(WinUISyncProvider);
 			services.AddSingleton<BladePageActivator>();
-			services.AddSingleton<Microsoft.VisualStudio.Threading.JoinableTaskContext>(jtc);
 			services.AddSingleton<IViewModelFactory, ViewModelFactory>();
 			services.AddSingleton<IBladeContentCache, BladeContentCache>();
 			services.AddSingleton<ISceneSettingsMapper, SceneSettingsMapper>();
@@ -313,7 +304,7 @@ public partial class AppStartupCoordinator
 	private LanviTixLogger CreateLogger(string writePath, bool logToFile, LogLevel logLevel, bool isForStartup = false)
 	{
 		var config = new LoggerConfiguration()
-					.MinimumLevel.Is(logLevel);
+					.MinimumLevel.Is(Serilog.Extensions.Logging.LevelConvert.ToSerilogLevel(logLevel));
 
 		// Startup logging goes to its own file so it does not mix with the normal run log.
 		var standardLogFileName = isForStartup ? kStartupLogFileName : kStandardLogFileName;

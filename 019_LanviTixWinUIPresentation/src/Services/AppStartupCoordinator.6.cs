@@ -28,7 +28,6 @@ using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
 using Windows.System;
-using static LanviTix.Common.Library.Win32StructuresAndConstants;
 using Path = System.IO.Path;
 
 namespace LanviTix.WinUI.Presentation.Services
@@ -157,7 +156,7 @@ namespace LanviTix.WinUI.Presentation.Services
     #endregion
 
     #region HelperMethods
-    private async Task<bool> RedirectActivationTo(string key)
+    private async Task<bool> DecideRedirectionAsync(string key)
     {
       var initialized = false;
       // Only launch, notification and protocol activations take part in single-instance routing;
@@ -196,7 +195,7 @@ namespace LanviTix.WinUI.Presentation.Services
       return initialized;
     }
 
-    private async Task<string?> SelectFileAsync()
+    private async Task<string?> BrowsePluginFilePathAsync()
     {
       var picker = LanviTixApp.ServiceProvider.GetService<IFilePicker>();
       if (picker is null)
@@ -217,6 +216,10 @@ namespace LanviTix.WinUI.Presentation.Services
     #endregion
 
     #region StartupMethods
+    // Older copies of ConfigureServices (now .5.cs), ConfigureCrashHandling (now CreateLogger's handler and
+    // App.RedAlert) and InitializeUpStepTwo (now InitializeLoginServices); they build a `host` field that no
+    // longer exists. Kept in the tree, not built.
+#if LANVITIX_OLDER_STARTUP_COPIES
     private void ConfigureServices(
       ILanviTixAppConfig lanvitixAppConfig,
       ICommandBarVM mainCommandBarVM,
@@ -361,6 +364,7 @@ namespace LanviTix.WinUI.Presentation.Services
           .AddSingleton<INetworkMonitor>(NetworkMonitor);
       }).Build();
     }
+#endif
     #endregion
   }
 }

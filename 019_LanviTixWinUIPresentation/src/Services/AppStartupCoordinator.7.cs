@@ -11,44 +11,21 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging;
 using Microsoft.UI.Xaml;
-using LanviTix.Classes;
-using LanviTix.Classes.Services.Localization;
 using LanviTix.Extensibility.Hosting;
 using LanviTix.WinUI.Common.Settings;
-using LanviTix.WinUI.Common.Settings.Providers;
-using LanviTix.WinUI.Core.Classes.Pagination;
-using LanviTix.WinUI.Core.FirebaseRemoteConfigService;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Settings;
-using LanviTix.WinUI.Presentation.AnimationProduct;
 using LanviTix.WinUI.Presentation.Classes;
 using LanviTix.WinUI.Presentation.Classes.Blade;
-using LanviTix.WinUI.Presentation.Classes.NavigationToken;
 using LanviTix.WinUI.Presentation.Classes.PageNavigation;
-using LanviTix.WinUI.Presentation.Settings;
-using LanviTix.WinUI.Presentation.Views.TopView.SettingsPage;
-using LanviTix.Converters;
-using LanviTix.SplashScreen;
-using LanviTix.ViewModels;
 using Serilog;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Presentation.Interfaces;
-using LanviTix.WinUI.Presentation.Interfaces.Ads;
-using LanviTix.WinUI.Presentation.Interfaces.Blade;
 using LanviTix.WinUI.Presentation.ViewModels;
-using LanviTix.WinUI.Presentation.ViewModels.Ads;
-using LanviTix.WinUI.Presentation.ViewModels.Buttons;
-using LanviTix.WinUI.Presentation.ViewModels.ClickActions;
-using LanviTix.WinUI.Presentation.ViewModels.ColorMapVM;
 using LanviTix.WinUI.Presentation.ViewModels.Controls;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade;
-using LanviTix.WinUI.Presentation.ViewModels.Controls.TopV2Page.SettingsPanels;
-using LanviTix.WinUI.Presentation.ViewModels.Controls.TopV2Page.SettingSections;
-using LanviTix.WinUI.Presentation.ViewModels.Dialog.AircraftDetails;
-using LanviTix.WinUI.Presentation.ViewModels.FDO;
-using LanviTix.WinUI.Presentation.ViewModels.Pages;
 using LanviTix.WinUI.Services;
 using LanviTix.WinUI.Services.Classes;
 
@@ -61,7 +38,7 @@ namespace LanviTix.WinUI.Presentation.Services
         /// Registrations take effect only when the host is built, so nothing here can be resolved
         /// from the container yet; every dependency is passed by hand instead.
         /// </summary>
-        public async Task InitializeCoreServicesAsync()
+        public async Task InitializeMinimalStartupServicesAsync()
         {
             BuildConfigurationInformation();
 
@@ -122,6 +99,8 @@ namespace LanviTix.WinUI.Presentation.Services
             await InitializeSettingProvidersAsync(lanvitixAppConfig, SettingsNameMapper, mainCommandBarVM, StringResourceObtainer, firebaseRemoteConfigService);
         }
 
+        // Older copy of InitializeSettingProvidersAsync; the one built is in AppStartupCoordinator.Plugins.cs.
+#if LANVITIX_OLDER_STARTUP_COPIES
         private async Task InitializeSettingProvidersAsync(ILanviTixAppConfig lanvitixAppConfig, SettingNameMapper settingsNameMapper, ICommandBarVM mainCommandBarVM, IStringResourceObtainer stringResourceObtainer, IRemoteConfigService remoteConfigService)
         {
             // The scenes service is passed as a factory because it can only be retrieved once the
@@ -145,5 +124,6 @@ namespace LanviTix.WinUI.Presentation.Services
                     .AddSingleton<IDiagnosticInfoService>(DiagnosticInfoService);
             });
         }
+#endif
     }
 }

@@ -474,7 +474,7 @@ public partial class AppStartupCoordinator
         // the window.
         DispatcherQueue dispatcherQueue = DispatcherQueue.GetForCurrentThread();
         Microsoft.VisualStudio.Threading.JoinableTaskContext joinableTaskContext = new();
-        var syncProvider = new WinUISyncProvider(dispatcherQueue, window, joinableTaskContext, Logger);
+        var syncProvider = WinUISyncProvider = new WinUISyncProvider(dispatcherQueue, window, joinableTaskContext, Logger);
         // SettingsManager must already exist, so InitializeSettingProvidersAsync has to run before
         // this.
         SettingsManager!.UISyncProvider = syncProvider;

@@ -12,8 +12,8 @@ using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 using ReactiveUI;
 using ReactiveUI.Binding;
-using ReactiveUI.Binding.Reactive;
-using ReactiveUI.Reactive;
+using ReactiveUI.Binding;
+using ReactiveUI;
 using TectonicWinUI;
 
 namespace LanviTix.WinUI.Presentation.Services;

@@ -21,7 +21,7 @@ using LanviTix.WinUI.Core.Models.Webhook;
 using LanviTix.WinUI.Core.Settings;
 using LanviTix.WinUI.Core.StaticHelpers;
 
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Presentation.Services
 {

@@ -93,7 +93,7 @@ namespace LanviTix.WinUI.Presentation.Classes.Blade
         /// </summary>
         public static IReadOnlyList<string> FindUnresolvable(
             Microsoft.Extensions.DependencyInjection.IServiceProviderIsService isService,
-            IEnumerable<Type> viewModelTypes, IEnumerable<Type> explicitTypes)
+            IEnumerable<Type> viewModelTypes, params Type[] explicitTypes)
         {
             var explicitList = explicitTypes.ToList();
             var unresolvable = new List<string>();

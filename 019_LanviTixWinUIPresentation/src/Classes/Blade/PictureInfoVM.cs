@@ -28,7 +28,7 @@ using LanviTix.WinUI.Core.Models;
 using LanviTix.WinUI.Core.Models.PhotoShare;
 using LanviTix.WinUI.Core.StaticHelpers;
 
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Presentation.Classes.Blade {
     public partial class PictureInfoVM : ReactiveObject, IPictureInfo {

@@ -5,7 +5,6 @@ using Microsoft.Extensions.Logging;
 using LanviTix.WinUI.Core.Classes.ToastPush;
 using LanviTix.WinUI.Core.Enums.ToastPush;
 using LanviTix.WinUI.Core.Interfaces;
-using LanviTix.WinUI.Presentation.Interfaces.Pages.MainPage;
 using LanviTix.WinUI.Presentation.Interfaces.ToastPush;
 using Newtonsoft.Json;
 

@@ -22,8 +22,8 @@ public static class PluginLogRouting
             return null;
 
         return PluginLogSink.Create(
-            minimumLevel: () => ResolveLevel(settings),
-            publish: (level, message) =>
+            minimum: () => ResolveLevel(settings),
+            route: (level, message) =>
             {
                 // Only events at or above the current minimum level reach this point; the minimum
                 // is re-read through ResolveLevel.

@@ -1,6 +1,6 @@
 using LanviTix.WinUI.Core.Interfaces.Blade;
 using LanviTix.WinUI.Core.Models.HistoricalHurricane;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Presentation.Classes.Blade.LayerPages;
 

@@ -3,7 +3,6 @@ using Microsoft.Extensions.Logging;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;
 using LanviTix.WinUI.Core.Interfaces;
-using LanviTix.WinUI.Presentation.AnimationProduct;
 using LanviTix.WinUI.Presentation.Controls.MessageBanner;
 using System;
 using TectonicWinUI;
