@@ -42,7 +42,7 @@ public static class Program
                 var pushMgr = (Microsoft.UI.Xaml.Application.Current as LanviTix.WinUI.LanviTixApp)?.ServiceProvider?
                     .GetService<LanviTix.WinUI.Presentation.Interfaces.ToastPush.IPushToastNotificationManagerGeneral>();
                 pushMgr?.ProcessRawJsonPayload(notifArgs.Argument,
-                    LanviTix.WinUI.Presentation.Classes.ToastPush.PushPayloadSource.ToastNotificationManager);
+                    LanviTix.WinUI.Presentation.Classes.ToastPush.PushPayloadSource.NotificationClicked);
             }
             catch
             {

@@ -9,7 +9,7 @@ using Microsoft.UI.Xaml;
 using LanviTix.WinUI.Common.Helpers;
 using LanviTix.WinUI.Core.Classes.ToastPush;
 using LanviTix.WinUI.Core.Interfaces;
-using LanviTix.WinUI.StaticHelpers.DeploymentHelper;
+using LanviTix.WinUI.Core.StaticHelpers;
 using Windows.ApplicationModel;
 using AppActivationArguments = Microsoft.Windows.AppLifecycle.AppActivationArguments;
 using AppInstance = Microsoft.Windows.AppLifecycle.AppInstance;

@@ -36,6 +36,7 @@ using LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification;
 using LanviTix.WinUI.Presentation.ViewModels.LocationSearch;
 using LanviTix.WinUI.Presentation.ViewModels.MessageBanner;
 using LanviTix.WinUI.Presentation.ViewModels.Video;
+using LanviTix.WinUI.Presentation.AnimationProduct;
 using LanviTix.WinUI.Presentation.ViewModels.Video.AdVideoPlayer;
 using LanviTix.WinUI.Presentation.Views;
 using LanviTix.WinUI.Services;

@@ -262,7 +262,7 @@ public partial class AppStartupCoordinator
             // Logger creation and the ReactiveUI setup share one try block; any failure is written
             // through LogNotLoggerCreatedException, because Logger may not exist yet, and then
             // rethrown so startup stops.
-            Logger = CreateLogger(_writePath, exceptionsToStdout: true, app.CommandLineArgs.LogLevel, true);
+            Logger = CreateLogger(_writePath, logToFile: true, app.CommandLineArgs.LogLevel, true);
 
             var stringBuilder = new StringBuilder();
 

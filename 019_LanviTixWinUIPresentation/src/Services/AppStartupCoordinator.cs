@@ -19,7 +19,6 @@ using Serilog;
 using TectonicWinUI;
 using Windows.ApplicationModel;
 using WinRT;
-using NotificationPresenter = LanviTix.WinUI.Services.Classes.NotificationPresenter;
 using LaunchActivatedEventArgs = Microsoft.UI.Xaml.LaunchActivatedEventArgs;
 using MessageBox = System.Windows.Forms.MessageBox;
 using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;

@@ -38,12 +38,14 @@ using TectonicWinUI.Models.MapObjects;
 using TectonicWinUI.Models.MapObjects.CameraStream;
 using WinRT;
 using DetailsBase = TectonicWinUI.Models.Alerts.DetailsBase;
-using Mainpage = LanviTix.Languages.Localized.Presentation.Mainpage;
+using LanviTix.Languages;
 
 namespace LanviTix.WinUI.Presentation.Services;
 
 public sealed class DeepLinkCoordinator : ReactiveObject, IDisposable
 {
+    private static Localized.PresentationResources.MainpageResources Mainpage => Localized.Presentation.Mainpage;
+
     private readonly IDeepLinkService _deepLinkService;
     private readonly IDeepLinkPresenter _presenter;
     private readonly ICommandBarVM _commandBarVM;
@@ -299,7 +301,7 @@ public sealed class DeepLinkCoordinator : ReactiveObject, IDisposable
     private IObservable<Unit> WhenMapReady() => _mapReadyStrategy switch
     {
         MapReadyStrategy.FirstRadarLoad => WhenFirstRadarLoad(),
-        MapReadyStrategy.FirstRadarLoadThenSettle => WhenFirstRadarLoad().Delay(_mapReadySettleDelay, RxSchedulers.MainThreadScheduler),
+        MapReadyStrategy.FirstRadarLoadThenSettle => WhenFirstRadarLoad().Delay(_mapReadySettleDelay).ObserveOn(RxSchedulers.MainThreadScheduler),
         _ => _tectonicSettings.WhenAnyValue(ts => ts.IsTectonicInitialized)
             .Where(initialized => initialized)
             .Select(_ => Unit.Default),
@@ -815,7 +817,7 @@ public sealed class DeepLinkCoordinator : ReactiveObject, IDisposable
                                  tag.StartsWith("de.", StringComparison.OrdinalIgnoreCase) ||
                                  tag.StartsWith("fr.", StringComparison.OrdinalIgnoreCase))
                         {
-                            var toAdd = AlertMapObject.CreateFromNotObjTectonic(jsonObj, _stringResourceObtainer);
+                            var toAdd = AlertMapObject.ParseWarning(jsonObj, _stringResourceObtainer);
                             toAdd.IsFeatureV2ServerRawDownloaded = true;
                             toAdd.FeatureV2ServerRaw = Newtonsoft.Json.JsonConvert.DeserializeObject<FeatureV2ServerRaw>(contents);
                             return toAdd;

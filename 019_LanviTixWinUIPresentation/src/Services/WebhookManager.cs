@@ -390,8 +390,7 @@ namespace LanviTix.WinUI.Presentation.Services
                 await ReplaceMainWebhookByAsync(response.Model);
             }
             else if (response is { HttpStatusCode: HttpStatusCode.BadRequest } &&
-                response?.WebhookProvision400ErrorResponse?.Detail?.Contains(WebhookProvisionDetailError
-                    .UrlValidationFailed) == true)
+                response?.WebhookProvision400ErrorResponse?.Detail?.Contains(WebhookProvisionDetailError.InvalidUrl) == true)
             {
                 TryAddInvalidURL(MainWebhook.Url);
             }

@@ -81,7 +81,7 @@ namespace LanviTix.WinUI.Presentation.Classes.Blade {
             get { return bsn; }
             set {
                 // TruncatedDescription is derived from Data, so it is notified alongside it.
-                this.RaiseAndSetIfChangedAlso(ref bsn, value, nameof(TruncatedDescription));
+                this.RaiseAndSetIfChangedAlso(ref bsn, value, [nameof(TruncatedDescription)]);
             }
         }
 
@@ -120,7 +120,7 @@ namespace LanviTix.WinUI.Presentation.Classes.Blade {
             get { return bso; }
             set {
                 // ThumbnailMessage is re-raised because its text comes from this resource lookup.
-                this.RaiseAndSetIfChangedAlso(ref bso, value, nameof(ThumbnailMessage));
+                this.RaiseAndSetIfChangedAlso(ref bso, value, [nameof(ThumbnailMessage)]);
             }
         }
 
@@ -272,7 +272,7 @@ namespace LanviTix.WinUI.Presentation.Classes.Blade {
             set {
                 // ImageGridColumn is raised here too, so the layout re-evaluates whenever the
                 // comments are replaced.
-                this.RaiseAndSetIfChangedAlso(ref bsr, value, nameof(ImageGridColumn));
+                this.RaiseAndSetIfChangedAlso(ref bsr, value, [nameof(ImageGridColumn)]);
             }
         }
 
@@ -298,7 +298,7 @@ namespace LanviTix.WinUI.Presentation.Classes.Blade {
         public Visibility CommentsVisibility {
             get { return bss; }
             set {
-                this.RaiseAndSetIfChangedAlso(ref bss, value, nameof(ImageGridColumn));
+                this.RaiseAndSetIfChangedAlso(ref bss, value, [nameof(ImageGridColumn)]);
             }
         }
 
@@ -384,7 +384,7 @@ namespace LanviTix.WinUI.Presentation.Classes.Blade {
             get { return bst; }
             set {
                 // ThumbnailMessage depends on this flag, so it is notified along with it.
-                this.RaiseAndSetIfChangedAlso(ref bst, value, nameof(ThumbnailMessage));
+                this.RaiseAndSetIfChangedAlso(ref bst, value, [nameof(ThumbnailMessage)]);
             }
         }
 

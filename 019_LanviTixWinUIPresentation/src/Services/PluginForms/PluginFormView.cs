@@ -118,7 +118,7 @@ public sealed class PluginFormView
 
             // Only the form that holds the rows can wire driver/dependents, once every row exists.
             // A ComboBox driver reveals controls by the choice it holds; a CheckBox driver reveals by Checked/Unchecked.
-            if (_input is ComboBox choice && field.Kind == PluginFormFieldKind.Choice)
+            if (_input is ComboBox choice && field.Kind == PluginFormFieldKind.SingleSelect)
             {
                 // Only a Choice ComboBox or a Boolean CheckBox raises ChoiceChanged; rows of any
                 // other kind never notify dependents.
@@ -142,7 +142,7 @@ public sealed class PluginFormView
         /// null when the driver field's kind isn't supported as a driver.</summary>
         public string? CurrentChoice => Field.Kind switch
         {
-            PluginFormFieldKind.Choice => (_input as ComboBox)?.SelectedItem as string,
+            PluginFormFieldKind.SingleSelect => (_input as ComboBox)?.SelectedItem as string,
             PluginFormFieldKind.Boolean => ((_input as CheckBox)?.IsChecked ?? false) ? "true" : "false",
             _ => null,
         };
@@ -174,8 +174,8 @@ public sealed class PluginFormView
             switch (Field.Kind)
             {
                 case PluginFormFieldKind.Text:
-                case PluginFormFieldKind.LongText:
-                case PluginFormFieldKind.Path:
+                case PluginFormFieldKind.MultilineText:
+                case PluginFormFieldKind.FilePath:
                     // Surrounding whitespace is trimmed before the empty and pattern checks, so "
                     // " counts as empty and the stored value has no padding.
                     string text = ((TextBox)_input).Text.Trim();
@@ -257,7 +257,7 @@ public sealed class PluginFormView
                 case PluginFormFieldKind.Boolean:
                     return (JsonValue.Create(((CheckBox)_input).IsChecked ?? false), null);
 
-                case PluginFormFieldKind.Choice:
+                case PluginFormFieldKind.SingleSelect:
                     string? option = ((ComboBox)_input).SelectedItem as string;
                     if (option == null)
                     {
@@ -265,7 +265,7 @@ public sealed class PluginFormView
                     }
                     return (JsonValue.Create(option), null);
 
-                case PluginFormFieldKind.MultiChoice:
+                case PluginFormFieldKind.MultiSelect:
                     // Only CheckBox children are read, and each one's Content is the option string
                     // set in BuildControl.
                     string[] chosen = ((StackPanel)_input).Children.OfType<CheckBox>()
@@ -340,7 +340,7 @@ public sealed class PluginFormView
                     var box = new TextBox { Text = TryString(initial) ?? TryString(field.Default) ?? string.Empty };
                     return (box, box);
                 }
-                case PluginFormFieldKind.LongText:
+                case PluginFormFieldKind.MultilineText:
                 {
                     var box = new TextBox
                     {
@@ -427,7 +427,7 @@ public sealed class PluginFormView
                     var box = new CheckBox { IsChecked = TryBool(initial) ?? TryBool(field.Default) ?? false };
                     return (box, box);
                 }
-                case PluginFormFieldKind.Choice:
+                case PluginFormFieldKind.SingleSelect:
                 {
                     var combo = new ComboBox { ItemsSource = field.Options, MinWidth = 220 };
                     string? chosen = TryString(initial) ?? TryString(field.Default);
@@ -439,7 +439,7 @@ public sealed class PluginFormView
                     }
                     return (combo, combo);
                 }
-                case PluginFormFieldKind.MultiChoice:
+                case PluginFormFieldKind.MultiSelect:
                 {
                     var selected = initial is JsonArray array
                         ? new HashSet<string>(array.Select(TryString).Where(v => v != null)!, StringComparer.Ordinal)
@@ -494,7 +494,7 @@ public sealed class PluginFormView
                     // and child 1 the time picker.
                     return (row, row);
                 }
-                case PluginFormFieldKind.Path:
+                case PluginFormFieldKind.FilePath:
                 {
                     var box = new TextBox { Text = TryString(initial) ?? TryString(field.Default) ?? string.Empty };
                     var browse = new Button { Content = "Browse…", Margin = new Thickness(8, 0, 0, 0) };

@@ -1,6 +1,6 @@
 using Acme.Core;
 using Microsoft.UI.Xaml.Controls;
-using LanviTix.Languages.Localized.Presentation;
+using LanviTix.Languages;
 using LanviTix.WinUI.Core.Classes.ToastPush;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Blade;
@@ -19,6 +19,8 @@ namespace LanviTix.WinUI.Presentation.Classes.Blade.MapObjectDetailPages;
 /// </summary>
 public static class MapObjectDetailHelper
 {
+    private static Localized.PresentationResources.StringsupportResources Stringsupport => Localized.Presentation.Stringsupport;
+
     /// <summary>
     /// Filled only in the static constructor and never changed afterwards, so reads need no
     /// locking.
