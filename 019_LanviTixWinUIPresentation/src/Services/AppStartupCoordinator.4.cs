@@ -507,6 +507,17 @@ public partial class AppStartupCoordinator
             }
         }
 
+        // A clean close resets the crash count and keeps the current settings as the last known good
+        // ones (StartupHealthService); bounded like the flush above.
+        try
+        {
+            StartupHealthService.MarkAsCleanShutdownAsync(LanviTixApp, Logger).WaitAsync(TimeSpan.FromSeconds(3)).GetAwaiter().GetResult();
+        }
+        catch (Exception ex)
+        {
+            Logger.LogWarning("Recording the clean shutdown failed: " + ex.Message);
+        }
+
         StopExternalLocationFeed();
         StopCrosswindWatch();
         StopShipRouteWatch();

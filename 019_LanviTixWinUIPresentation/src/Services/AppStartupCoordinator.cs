@@ -1,3 +1,4 @@
+using LanviTix.WinUI.Common.Classes;
 using System.Runtime.InteropServices;
 using Windows.ApplicationModel.Activation;
 using CommunityToolkit.WinUI;
@@ -62,6 +63,14 @@ public partial class AppStartupCoordinator
         // Blocks on a modal dialog before the splash screen appears, so the warning is never
         // hidden behind it.
         WarnUserOfTimeLimit(args,freeWindow);
+
+        // After repeated unclean shutdowns the user may start from the last known good settings; this
+        // runs before any settings are read, and before the topmost early splash would cover it.
+        var startupHealth = await StartupHealthService.CreateAsync(Logger);
+        if (!await startupHealth.IsOkayToStartAsync() && startupHealth.Data is { } healthData)
+        {
+            await new StartupHealthUI(Logger).ShowCrashRecoveryDialogAsync(healthData);
+        }
 
         EarlySplashScreen.Show();
         

@@ -301,7 +301,7 @@ public sealed class DeepLinkCoordinator : ReactiveObject, IDisposable
     private IObservable<Unit> WhenMapReady() => _mapReadyStrategy switch
     {
         MapReadyStrategy.FirstRadarLoad => WhenFirstRadarLoad(),
-        MapReadyStrategy.FirstRadarLoadThenSettle => WhenFirstRadarLoad().Delay(_mapReadySettleDelay).ObserveOn(RxSchedulers.MainThreadScheduler),
+        MapReadyStrategy.FirstRadarLoadThenSettle => WhenFirstRadarLoad().Delay(_mapReadySettleDelay).ObserveOn(SynchronizationContext.Current ?? new SynchronizationContext()), // back on the UI thread that asks
         _ => _tectonicSettings.WhenAnyValue(ts => ts.IsTectonicInitialized)
             .Where(initialized => initialized)
             .Select(_ => Unit.Default),

@@ -128,7 +128,7 @@ namespace LanviTix.WinUI.Presentation.Classes.Blade {
             get { return bsp; }
             set {
                 // Both dependent properties are derived from Vote and are refreshed with it.
-                this.RaiseAndSetIfChangedAlso(ref bsp, value, nameof(IsEnabledLikeCommand), nameof(IsLikedOn));
+                this.RaiseAndSetIfChangedAlso(ref bsp, value, [nameof(IsEnabledLikeCommand), nameof(IsLikedOn)]);
             }
         }
 

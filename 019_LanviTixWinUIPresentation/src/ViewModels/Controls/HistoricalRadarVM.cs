@@ -1,3 +1,4 @@
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using LanviTix.WinUI.Core.Interfaces;
 using ReactiveUI;

@@ -3,6 +3,8 @@ using Microsoft.Extensions.Logging;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;
 using LanviTix.WinUI.Core.Interfaces;
+using LanviTix.WinUI.Presentation.AnimationProduct;
+using Microsoft.UI.Xaml.Media;
 using LanviTix.WinUI.Presentation.Controls.MessageBanner;
 using System;
 using TectonicWinUI;

@@ -1,0 +1,77 @@
+using LanviTix.WinUI.Core.Interfaces.PageNavigation;
+using LanviTix.WinUI.Presentation.ViewModels;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Input;
+using TectonicWinUI;
+
+namespace LanviTix.WinUI.Presentation.Views;
+
+/// <summary>
+/// The main page (MainPageVM, handed by the navigator). Once it has its view model it makes the primary map (and,
+/// while the second pane is shown, the secondary map), registers them with the dual pane for sharing, gives each a
+/// legend, and hands the blade, banner, push popup and bars their view models; Loaded tells the view model.
+/// </summary>
+public sealed partial class MainPage : Page, IView<MainPageVM>
+{
+    public static readonly DependencyProperty ViewModelProperty = DependencyProperty.Register(
+        nameof(ViewModel), typeof(MainPageVM), typeof(MainPage),
+        new PropertyMetadata(null, (d, e) => ((MainPage)d).OnViewModelHanded((MainPageVM)e.NewValue)));
+
+    private Map? _primaryMap;
+    private Map? _secondaryMap;
+
+    public MainPage()
+    {
+        InitializeComponent();
+        Loaded += (_, _) => ViewModel?.Load();
+    }
+
+    public MainPageVM ViewModel
+    {
+        get => (MainPageVM)GetValue(ViewModelProperty);
+        set => SetValue(ViewModelProperty, value);
+    }
+
+    private void OnViewModelHanded(MainPageVM viewModel)
+    {
+        if (viewModel is null || _primaryMap is not null) return;
+
+        _primaryMap = new Map(viewModel.ClientSettings) { IsPrimaryMap = true };
+        PrimaryMapHost.Children.Add(_primaryMap);
+        viewModel.DualPane.AssignMap(new MapImageGeneratorInfo(_primaryMap, viewModel.DualPane, vm => vm.IsPrimaryTectonicLoaded));
+        PrimaryLegend.ViewModel = viewModel.CreateLegend(_primaryMap.TectonicSettings, isSecondary: false);
+
+        BladeHost.Initialize(viewModel.Blade, viewModel.Panel.BladeSectionSelection);
+        viewModel.Blade.AppWindow = viewModel.AppWindow;
+        Banner.HandedViewModel = viewModel.Banner;
+        PushPopup.ViewModel = viewModel.PushNotificationPopup;
+        CrosswindBarView.ViewModel = viewModel.CrosswindBar;
+        HistoricalRadarBar.ViewModel = viewModel.HistoricalRadar;
+        ProductPicker.ViewModel = viewModel.CategorySelection;
+        LocationSearchBox.ViewModel = viewModel.LocationSearch;
+        VideoPortalView.ViewModel = viewModel.VideoPortal;
+        FullscreenPlayer.ViewModel = viewModel.FullscreenVideoPlayer;
+
+        BladeResizeHandle.Resizing += (_, e) => BladeHost.Width = Math.Max(BladeResizeHandle.ActualWidth, e.GetCurrentPoint(this).Position.X);
+        viewModel.DualPane.PropertyChanged += (_, e) =>
+        {
+            if (e.PropertyName == nameof(DualPaneVM.IsSecondaryPaneVisible)) ShowSecondaryPane(viewModel);
+        };
+        ShowSecondaryPane(viewModel);
+    }
+
+    /// <summary>The second pane's map is made the first time the pane is shown and kept while it is hidden.</summary>
+    private void ShowSecondaryPane(MainPageVM viewModel)
+    {
+        var visible = viewModel.DualPane.IsSecondaryPaneVisible;
+        SecondaryMapColumn.Width = visible ? new GridLength(1, GridUnitType.Star) : new GridLength(0);
+        if (!visible || _secondaryMap is not null || _primaryMap is null) return;
+        _secondaryMap = Map.NewSecondary(_primaryMap);
+        SecondaryMapHost.Children.Add(_secondaryMap);
+        viewModel.DualPane.AssignMap(new MapImageGeneratorInfo(_secondaryMap, viewModel.DualPane, vm => vm.IsSecondaryTectonicLoaded));
+        SecondaryLegend.ViewModel = viewModel.CreateLegend(_secondaryMap.TectonicSettings, isSecondary: true);
+    }
+
+    private void Map_Tapped(object sender, TappedRoutedEventArgs e) => ViewModel?.MapTapped();
+}
