@@ -1,4 +1,6 @@
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
+using LanviTix.WinUI.Presentation.Classes.Blade;
+using LanviTix.WinUI.Presentation.Classes.Controls.AnimationProduct;
 using LanviTix.WinUI.Presentation.ViewModels;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
@@ -20,6 +22,7 @@ public sealed partial class MainPage : Page, IView<MainPageVM>
 
     private Map? _primaryMap;
     private Map? _secondaryMap;
+    private MessageBannerLegendRelocater? _legendRelocater;
 
     public MainPage()
     {
@@ -41,6 +44,8 @@ public sealed partial class MainPage : Page, IView<MainPageVM>
         PrimaryMapHost.Children.Add(_primaryMap);
         viewModel.DualPane.AssignMap(new MapImageGeneratorInfo(_primaryMap, viewModel.DualPane, vm => vm.IsPrimaryTectonicLoaded));
         PrimaryLegend.ViewModel = viewModel.CreateLegend(_primaryMap.TectonicSettings, isSecondary: false);
+        // Keeps the primary legend clear of the message banner.
+        _legendRelocater = new MessageBannerLegendRelocater(_primaryMap, PrimaryLegend, Banner, viewModel.Logger, DispatcherQueue);
 
         BladeHost.Initialize(viewModel.Blade, viewModel.Panel.BladeSectionSelection);
         viewModel.Blade.AppWindow = viewModel.AppWindow;
@@ -53,7 +58,10 @@ public sealed partial class MainPage : Page, IView<MainPageVM>
         VideoPortalView.ViewModel = viewModel.VideoPortal;
         FullscreenPlayer.ViewModel = viewModel.FullscreenVideoPlayer;
 
-        BladeResizeHandle.Resizing += (_, e) => BladeHost.Width = Math.Max(BladeResizeHandle.ActualWidth, e.GetCurrentPoint(this).Position.X);
+        BladeResizeHandle.ResizeStarted += (_, _) => viewModel.Panel.BeginBladeResize();
+        BladeResizeHandle.Resizing += (_, e) => viewModel.Panel.UpdateBladeResize(PanelLayout.WidthFromPointer(
+            viewModel.Panel.IsBladeDockedLeft, viewModel.Panel.IsBladeFloating, e.GetCurrentPoint(PanelHost).Position.X, PanelHost.ActualWidth));
+        BladeResizeHandle.ResizeCompleted += (_, _) => viewModel.Panel.EndBladeResize();
         viewModel.DualPane.PropertyChanged += (_, e) =>
         {
             if (e.PropertyName == nameof(DualPaneVM.IsSecondaryPaneVisible)) ShowSecondaryPane(viewModel);
@@ -71,6 +79,11 @@ public sealed partial class MainPage : Page, IView<MainPageVM>
         SecondaryMapHost.Children.Add(_secondaryMap);
         viewModel.DualPane.AssignMap(new MapImageGeneratorInfo(_secondaryMap, viewModel.DualPane, vm => vm.IsSecondaryTectonicLoaded));
         SecondaryLegend.ViewModel = viewModel.CreateLegend(_secondaryMap.TectonicSettings, isSecondary: true);
+    }
+
+    private void PanelHost_SizeChanged(object sender, SizeChangedEventArgs e)
+    {
+        if (ViewModel is not null) ViewModel.Panel.WindowWidthPixels = e.NewSize.Width;
     }
 
     private void Map_Tapped(object sender, TappedRoutedEventArgs e) => ViewModel?.MapTapped();
