@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading;
 using Windows.Foundation;
 using Microsoft.Extensions.DependencyInjection;
-using Microsoft.InteractiveExperiences;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;
 using Microsoft.Windows.AppNotifications;
@@ -43,7 +42,7 @@ public static class Program
                 var pushMgr = (Microsoft.UI.Xaml.Application.Current as LanviTix.WinUI.LanviTixApp)?.ServiceProvider?
                     .GetService<LanviTix.WinUI.Presentation.Interfaces.ToastPush.IPushToastNotificationManagerGeneral>();
                 pushMgr?.ProcessRawJsonPayload(notifArgs.Argument,
-                    LanviTix.WinUI.Presentation.Classes.ToastPush.PushPayloadSource.ToastNotificationManager);
+                    LanviTix.WinUI.Presentation.Classes.ToastPush.PushPayloadSource.NotificationClicked);
             }
             catch
             {

@@ -29,7 +29,7 @@ using LanviTix.WinUI.Presentation.Views;
 using LanviTix.WinUI.Services;
 using LanviTix.WinUI.Services.Classes;
 using Newtonsoft.Json;
-using ReactiveUI.Reactive.Builder;
+using ReactiveUI.Builder;
 using Windows.ApplicationModel;
 using Windows.ApplicationModel.Activation;
 
@@ -262,7 +262,7 @@ public partial class AppStartupCoordinator
             // Logger creation and the ReactiveUI setup share one try block; any failure is written
             // through LogNotLoggerCreatedException, because Logger may not exist yet, and then
             // rethrown so startup stops.
-            Logger = CreateLogger(_writePath, exceptionsToStdout: true, app.CommandLineArgs.LogLevel, true);
+            Logger = CreateLogger(_writePath, logToFile: true, app.CommandLineArgs.LogLevel, true);
 
             var stringBuilder = new StringBuilder();
 
@@ -466,7 +466,7 @@ public partial class AppStartupCoordinator
             if (pushNotificationActivatedEventArgs is null)
             {
                 // Restart ourselves to handle the notification
-                AppInstance.Restart("");
+                Microsoft.Windows.AppLifecycle.AppInstance.Restart("");
             }
         });
     }
@@ -505,6 +505,17 @@ public partial class AppStartupCoordinator
             {
                 Logger.LogWarning("Settings flush before shutdown failed or timed out: " + ex.Message);
             }
+        }
+
+        // A clean close resets the crash count and keeps the current settings as the last known good
+        // ones (StartupHealthService); bounded like the flush above.
+        try
+        {
+            StartupHealthService.MarkAsCleanShutdownAsync(LanviTixApp, Logger).WaitAsync(TimeSpan.FromSeconds(3)).GetAwaiter().GetResult();
+        }
+        catch (Exception ex)
+        {
+            Logger.LogWarning("Recording the clean shutdown failed: " + ex.Message);
         }
 
         StopExternalLocationFeed();

@@ -1,34 +1,25 @@
+using LanviTix.WinUI.Common.Classes;
 using System.Runtime.InteropServices;
 using Windows.ApplicationModel.Activation;
 using CommunityToolkit.WinUI;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;
-using Microsoft.InteractiveExperiences.Projection;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media;
 using LanviTix.Chat.WinUI;
 using LanviTix.Extensibility.Hosting.Forms;
 using LanviTix.WinUI.Common;
-using LanviTix.WinUI.Common.Extensions;
 using LanviTix.WinUI.Common.Settings;
 using LanviTix.WinUI.Presentation.Controls;
-using LanviTix.WinUI.Presentation.Extensions;
 using LanviTix.WinUI.Presentation.TestSupport;
 using LanviTix.WinUI.Presentation.ViewModels;
-using LanviTix.WinUI.Presentation.ViewModels.SignInSettings;
-using LanviTix.WinUI.Presentation.ViewModels.SplashScreen;
 using LanviTix.WinUI.Resources;
-using LanviTix.WinUI.Service.Classes;
 using LanviTix.WinUI.Services.Classes;
-using LanviTix.WinUI.Utilities;
 using Serilog;
 using TectonicWinUI;
 using Windows.ApplicationModel;
-using React.Extensions;
-using LanviTix.Utilities;
 using WinRT;
-using NotificationPresenter = LanviTix.WinUI.Services.Classes.NotificationPresenter;
 using LaunchActivatedEventArgs = Microsoft.UI.Xaml.LaunchActivatedEventArgs;
 using MessageBox = System.Windows.Forms.MessageBox;
 using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
@@ -72,6 +63,14 @@ public partial class AppStartupCoordinator
         // Blocks on a modal dialog before the splash screen appears, so the warning is never
         // hidden behind it.
         WarnUserOfTimeLimit(args,freeWindow);
+
+        // After repeated unclean shutdowns the user may start from the last known good settings; this
+        // runs before any settings are read, and before the topmost early splash would cover it.
+        var startupHealth = await StartupHealthService.CreateAsync(Logger);
+        if (!await startupHealth.IsOkayToStartAsync() && startupHealth.Data is { } healthData)
+        {
+            await new StartupHealthUI(Logger).ShowCrashRecoveryDialogAsync(healthData);
+        }
 
         EarlySplashScreen.Show();
         

@@ -3,7 +3,6 @@ using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Extensions.Logging;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Enums.Messaging.Models.V3;
-using LanviTix.WinUI.Core.Enums.Messaging.TectonicMessages;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.IdentityServices;
 using LanviTix.WinUI.Core.Interfaces.Services;
@@ -11,9 +10,7 @@ using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Core.Models;
 using LanviTix.WinUI.Core.Models.Alerts;
 using LanviTix.WinUI.Core.Models.Earthquake;
-using LanviTix.WinUI.Core.Models.Enum;
 using LanviTix.WinUI.Core.StaticHelpers;
-using LanviTix.WinUI.Core.Utility;
 using LanviTix.WinUI.Presentation.Classes.Blade.Messages;
 using LanviTix.WinUI.Presentation.Classes.Blade.MapObjectDetailPages;
 using LanviTix.WinUI.Presentation.Controls.Blade.LayerPages;
@@ -21,11 +18,9 @@ using LanviTix.WinUI.Presentation.Enums.Blade;
 using LanviTix.WinUI.Presentation.Interfaces;
 using LanviTix.WinUI.Presentation.Utility;
 using LanviTix.WinUI.Presentation.ViewModels;
-using LanviTix.WinUI.Presentation.ViewModels.BasePopup;
 using LanviTix.WinUI.Presentation.ViewModels.MapConfigConfirm;
-using LanviTix.WinUI.Presentation.ViewModels.MapObjects;
 using Newtonsoft.Json.Linq;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -43,12 +38,14 @@ using TectonicWinUI.Models.MapObjects;
 using TectonicWinUI.Models.MapObjects.CameraStream;
 using WinRT;
 using DetailsBase = TectonicWinUI.Models.Alerts.DetailsBase;
-using Mainpage = LanviTix.Languages.Localized.Presentation.Mainpage;
+using LanviTix.Languages;
 
 namespace LanviTix.WinUI.Presentation.Services;
 
 public sealed class DeepLinkCoordinator : ReactiveObject, IDisposable
 {
+    private static Localized.PresentationResources.MainpageResources Mainpage => Localized.Presentation.Mainpage;
+
     private readonly IDeepLinkService _deepLinkService;
     private readonly IDeepLinkPresenter _presenter;
     private readonly ICommandBarVM _commandBarVM;
@@ -304,7 +301,7 @@ public sealed class DeepLinkCoordinator : ReactiveObject, IDisposable
     private IObservable<Unit> WhenMapReady() => _mapReadyStrategy switch
     {
         MapReadyStrategy.FirstRadarLoad => WhenFirstRadarLoad(),
-        MapReadyStrategy.FirstRadarLoadThenSettle => WhenFirstRadarLoad().Delay(_mapReadySettleDelay, RxSchedulers.MainThreadScheduler),
+        MapReadyStrategy.FirstRadarLoadThenSettle => WhenFirstRadarLoad().Delay(_mapReadySettleDelay).ObserveOn(SynchronizationContext.Current ?? new SynchronizationContext()), // back on the UI thread that asks
         _ => _tectonicSettings.WhenAnyValue(ts => ts.IsTectonicInitialized)
             .Where(initialized => initialized)
             .Select(_ => Unit.Default),
@@ -820,7 +817,7 @@ public sealed class DeepLinkCoordinator : ReactiveObject, IDisposable
                                  tag.StartsWith("de.", StringComparison.OrdinalIgnoreCase) ||
                                  tag.StartsWith("fr.", StringComparison.OrdinalIgnoreCase))
                         {
-                            var toAdd = AlertMapObject.CreateFromNotObjTectonic(jsonObj, _stringResourceObtainer);
+                            var toAdd = AlertMapObject.ParseWarning(jsonObj, _stringResourceObtainer);
                             toAdd.IsFeatureV2ServerRawDownloaded = true;
                             toAdd.FeatureV2ServerRaw = Newtonsoft.Json.JsonConvert.DeserializeObject<FeatureV2ServerRaw>(contents);
                             return toAdd;

@@ -21,7 +21,7 @@ using LanviTix.WinUI.Core.Models.Webhook;
 using LanviTix.WinUI.Core.Settings;
 using LanviTix.WinUI.Core.StaticHelpers;
 
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Presentation.Services
 {
@@ -390,8 +390,7 @@ namespace LanviTix.WinUI.Presentation.Services
                 await ReplaceMainWebhookByAsync(response.Model);
             }
             else if (response is { HttpStatusCode: HttpStatusCode.BadRequest } &&
-                response?.WebhookProvision400ErrorResponse?.Detail?.Contains(WebhookProvisionDetailError
-                    .UrlValidationFailed) == true)
+                response?.WebhookProvision400ErrorResponse?.Detail?.Contains(WebhookProvisionDetailError.InvalidUrl) == true)
             {
                 TryAddInvalidURL(MainWebhook.Url);
             }
