@@ -1,3 +1,6 @@
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Data;
+using Microsoft.UI.Xaml.Input;
 namespace LanviTix.WinUI.Presentation.Controls;
 
 using System.Windows.Input;

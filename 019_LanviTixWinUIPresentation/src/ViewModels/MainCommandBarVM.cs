@@ -4,7 +4,7 @@ using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Presentation.Classes.Blade;
 using LanviTix.WinUI.Presentation.Enums.Blade;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.Collections.Generic;
 using System.Linq;

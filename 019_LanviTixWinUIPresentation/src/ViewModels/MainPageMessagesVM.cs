@@ -9,7 +9,7 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Media.Animation;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.Reactive;
 using System.Reactive.Disposables;

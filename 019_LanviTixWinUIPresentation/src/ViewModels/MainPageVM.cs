@@ -40,7 +40,7 @@ using LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification;
 using LanviTix.WinUI.Presentation.ViewModels.MessageBanner;
 using LanviTix.WinUI.Presentation.ViewModels.Video;
 using PubfinityWrapper;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Reactive.Disposables;

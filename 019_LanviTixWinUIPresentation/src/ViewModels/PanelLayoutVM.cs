@@ -4,7 +4,7 @@ using LanviTix.WinUI.Presentation.Classes.Blade;
 using LanviTix.WinUI.Presentation.Enums.Blade;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using TectonicWinUI;
 
 namespace LanviTix.WinUI.Presentation.ViewModels

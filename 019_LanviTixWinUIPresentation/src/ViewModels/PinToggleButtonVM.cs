@@ -2,7 +2,7 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.StaticHelpers;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Presentation.ViewModels
 {

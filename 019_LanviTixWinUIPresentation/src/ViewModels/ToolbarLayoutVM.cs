@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using LanviTix.WinUI.Presentation.Classes.Toolbar;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using Microsoft.UI.Xaml;
 
 namespace LanviTix.WinUI.Presentation.ViewModels;

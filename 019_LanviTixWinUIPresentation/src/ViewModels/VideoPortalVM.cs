@@ -23,7 +23,7 @@ using LanviTix.WinUI.Core.StaticHelpers;
 using LanviTix.WinUI.Presentation.Classes;
 using LanviTix.WinUI.Presentation.ViewModels.Video;
 using LanviTix.WinUI.Resources;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using Windows.UI.Core;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;

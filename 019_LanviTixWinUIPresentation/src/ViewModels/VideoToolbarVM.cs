@@ -1,6 +1,6 @@
 using System;
 using LanviTix.WinUI.Presentation.Controls;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Presentation;
 using System.Reactive.Disposables;

@@ -13,7 +13,7 @@ using LanviTix.WinUI.Core.Models;
 using LanviTix.WinUI.Core.StaticHelpers;
 using LanviTix.WinUI.Presentation.ViewModels.Controls;
 using Newtonsoft.Json;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

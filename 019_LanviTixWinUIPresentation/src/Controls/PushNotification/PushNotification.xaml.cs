@@ -10,7 +10,7 @@ using LanviTix.WinUI.Presentation.Classes.Base;
 using LanviTix.WinUI.Presentation.Classes.Controls.Video;
 using LanviTix.WinUI.Presentation.Properties;
 using ReactiveUI.Binding.Reactive;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.Reactive;
 using System.Reactive.Disposables;

@@ -14,6 +14,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
 
+using CommunityToolkit.Mvvm.ComponentModel;
 // To learn more about WinUI, the WinUI project structure,
 
 // and more about our project templates, see: http://aka.ms/winui-project-info.

@@ -14,7 +14,6 @@ using LanviTix.WinUI.Presentation.Classes.Widgets;
 using LanviTix.WinUI.Presentation.Controls.Navbar;
 using LanviTix.WinUI.Presentation.Controls.Video;
 using LanviTix.WinUI.Presentation.ViewModels.Video;
-using Serilog;
 using System;
 using System.Diagnostics;
 using System.Windows.Input;

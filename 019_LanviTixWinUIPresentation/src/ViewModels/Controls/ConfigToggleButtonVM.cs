@@ -1,7 +1,7 @@
 using LanviTix.WinUI.Core.StaticHelpers;
 using Microsoft.UI.Xaml;
 using LanviTix.WinUI.Presentation.Classes.FlyoutHelper;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Windows.Input;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls

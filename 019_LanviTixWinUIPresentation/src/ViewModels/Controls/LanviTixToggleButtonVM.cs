@@ -6,7 +6,7 @@ using Microsoft.UI.Xaml;
 
 using LanviTix.WinUI.Core.StaticHelpers;
 
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls;
 

@@ -1,3 +1,6 @@
+using LanviTix.WinUI.Core.Interfaces;
+using LanviTix.WinUI.Core.Interfaces.Settings;
+using LanviTix.WinUI.Core.Interfaces.UserControl;
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls;
 
 /// <summary>

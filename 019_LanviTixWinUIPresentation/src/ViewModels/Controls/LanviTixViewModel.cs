@@ -1,5 +1,5 @@
 using LanviTix.WinUI.Core.Interfaces.UserControl;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Reactive.Disposables;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls

@@ -6,7 +6,7 @@ using Microsoft.UI.Xaml.Controls;
 using LanviTix.WinUI.Common.Models.Search;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.StaticHelpers;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using LanviTix.WinUI.Presentation.ViewModels.Tooltips;
 using System;
 using TectonicWinUI;

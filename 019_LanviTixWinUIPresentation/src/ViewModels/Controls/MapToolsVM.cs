@@ -2,7 +2,7 @@ using CommunityToolkit.Mvvm.Input;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Settings;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 using System.Reactive.Disposables;
 using System.Reactive.Linq;

@@ -1,7 +1,7 @@
 using CommunityToolkit.Mvvm.Input;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.StaticHelpers;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Diagnostics.CodeAnalysis;
 using Windows.Foundation;
 

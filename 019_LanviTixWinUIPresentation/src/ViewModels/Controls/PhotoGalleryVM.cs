@@ -11,7 +11,7 @@ using LanviTix.WinUI.Core.Models;
 using LanviTix.WinUI.Core.Models.PhotoShare;
 using LanviTix.WinUI.Core.StaticHelpers;
 using LanviTix.WinUI.Presentation.Classes.Blade;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Collections.ObjectModel;
 using System.Net;
 using System.Threading;

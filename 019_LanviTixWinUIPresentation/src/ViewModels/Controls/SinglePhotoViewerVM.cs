@@ -3,7 +3,7 @@ using Microsoft.Extensions.Logging;
 using Microsoft.UI.Xaml;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.StaticHelpers;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,7 +1,7 @@
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Media;
 using LanviTix.WinUI.Core.StaticHelpers;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.Text.RegularExpressions;
 

@@ -1,5 +1,5 @@
 using AzureMapsToolkit.Search;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Windows.Input;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.LocationSearch;

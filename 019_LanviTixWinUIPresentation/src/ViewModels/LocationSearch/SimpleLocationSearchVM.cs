@@ -10,7 +10,7 @@ using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Core.Utility.Trafficlight.RequestSource;
 using LanviTix.WinUI.Presentation.ViewModels.Controls;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Collections.ObjectModel;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.LocationSearch;

@@ -10,7 +10,7 @@ using LanviTix.WinUI.Presentation.Utility;
 using LanviTix.WinUI.Presentation.ViewModels.Controls;
 using LanviTix.WinUI.Services.Messaging;
 using LanviTix.WinUI.Services.Messaging.Models.V3;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.ComponentModel;
 using System.Reflection;
 using TectonicWinUI.Classes.SPCCatOutlooks;

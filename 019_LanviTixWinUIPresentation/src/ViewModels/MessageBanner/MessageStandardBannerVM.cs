@@ -3,7 +3,7 @@ using LanviTix.WinUI.Core.Enums.Messaging.Models.V3;
 using LanviTix.WinUI.Presentation.ViewModels.Controls;
 using LanviTix.WinUI.Services.Messaging;
 using LanviTix.WinUI.Services.Messaging.Models.V3;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.MessageBanner
 {

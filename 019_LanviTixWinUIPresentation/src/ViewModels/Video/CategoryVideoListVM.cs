@@ -1,5 +1,5 @@
 using LanviTix.WinUI.Core.Models.Video;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Video
 {

@@ -15,7 +15,7 @@ using LanviTix.WinUI.Presentation.Classes;
 using LanviTix.WinUI.Presentation.Controls.Video;
 using LanviTix.WinUI.Presentation.ViewModels.Controls;
 using ReactiveUI;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

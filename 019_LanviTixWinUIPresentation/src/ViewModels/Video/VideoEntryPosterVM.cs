@@ -4,7 +4,7 @@ using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Media.Imaging;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Models.Video;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;

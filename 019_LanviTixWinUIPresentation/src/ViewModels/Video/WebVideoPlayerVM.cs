@@ -1,4 +1,4 @@
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Models.Video;
 using LanviTix.WinUI.Core.StaticHelpers;

@@ -3,7 +3,7 @@ namespace LanviTix.WinUI.Presentation.Controls.PushNotification.Pages
     /// <summary>
     /// CommonPNPage
     /// </summary>
-    public sealed partial class CommonPNPage : global::LanviTix.WinUI.Presentation.Controls.PushNotification.PushNotificationPage
+    public sealed partial class CommonPNPage : global::LanviTix.WinUI.Presentation.Controls.PushNotification.Pages.PushNotificationPage
     {
         /// <summary>
         /// A concrete strongly typed ViewModel representing a Model of this Page derived from <see cref="PushNotificationPage.PageViewModel"/>

@@ -1,33 +1,14 @@
-using Microsoft.UI.Xaml;
-using Microsoft.UI.Xaml.Data;
-using LanviTix.WinUI.Common.Settings.Attributes;
-using LanviTix.WinUI.Presentation.Classes.Blade.MapObjectDetailPages;
-using LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages;
 using LanviTix.WinUI.Presentation.Interfaces.PushNotification;
 
 namespace LanviTix.WinUI.Presentation.Controls.PushNotification.Pages;
 
 /// <summary>
-/// PushNotificationPage
+/// PushNotificationPage with its view model and payload types fixed; the typed ViewModel property is
+/// what the blade reads to pick the view model (the settings frame container comes from the base).
 /// </summary>
-public class PushNotificationPage<TViewModel, TModel> : MapObjectDetailPage<TViewModel, TModel>
+public class PushNotificationPage<TViewModel, TModel> : PushNotificationPage
     where TViewModel : class, IPushNotificationPageVM<TModel>
+    where TModel : class
 {
-    [BindingProp(BindingMode.TwoWay)]
-    public SettingsFrameContainer SettingsFrameContainer
-    {
-        // Returns null until a container is assigned.
-        get => (SettingsFrameContainer)GetValue(SettingsFrameContainerProperty);
-        set => SetValue(SettingsFrameContainerProperty, value);
-    }
-
-    /// <summary>
-    /// Static per closed generic type, so each TViewModel/TModel pairing registers its own property
-    /// under the same name; default is null.
-    /// </summary>
-    public static readonly DependencyProperty SettingsFrameContainerProperty =
-        DependencyProperty.Register(nameof(SettingsFrameContainer),
-            typeof(SettingsFrameContainer),
-            typeof(PushNotificationPage<TViewModel, TModel>),
-            new PropertyMetadata(null));
+    public TViewModel ViewModel => (TViewModel)PageViewModel;
 }

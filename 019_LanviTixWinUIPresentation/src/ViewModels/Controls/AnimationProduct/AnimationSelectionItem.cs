@@ -10,7 +10,7 @@ using LanviTix.WinUI.Resources.Extensions;
 using LanviTix.WinUI.Services.Helpers;
 using LanviTix.WinUI.Services.Localization;
 using ReactiveUI;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.Collections.Generic;
 using WinRT;

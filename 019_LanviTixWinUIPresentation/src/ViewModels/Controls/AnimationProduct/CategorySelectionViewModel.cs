@@ -23,7 +23,7 @@ using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Extensions.DependencyInjection;
 using ReactiveUI;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Text.Json.Nodes;
 using Newtonsoft.Json.Linq;
 using System.Reactive;

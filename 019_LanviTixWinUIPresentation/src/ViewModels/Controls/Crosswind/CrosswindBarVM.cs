@@ -21,8 +21,7 @@ using LanviTix.WinUI.Presentation.ViewModels;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Media;
-using ReactiveUI.Reactive;
-using Serilog;
+using ReactiveUI;
 using TectonicWinUI;
 using Windows.UI;
 

@@ -13,7 +13,7 @@ using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Services.Flight.FlightAware.FlightPlan;
 using LanviTix.WinUI.Services.Flight.FlightAware.FlightPlan.Models;
 
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 using TectonicWinUI;
 

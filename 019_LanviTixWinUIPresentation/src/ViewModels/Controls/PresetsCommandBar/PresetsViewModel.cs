@@ -20,12 +20,12 @@ using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Core.Interfaces.UserControl;
 using LanviTix.WinUI.Presentation.Classes.Presets;
 using LanviTix.WinUI.Presentation.Controls.Presets;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using TectonicWinUI;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PresetsCommandBar
 {
-    public partial class PresetsViewModel : ReactiveUI.Reactive.ReactiveObject, IDisposable, ILanviTixViewModel
+    public partial class PresetsViewModel : ReactiveUI.ReactiveObject, IDisposable, ILanviTixViewModel
     {
         private readonly CompositeDisposable _disposables = new();
         private IScenesService _scenesService;

@@ -2,7 +2,7 @@ using Microsoft.UI.Xaml;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Models.Video;
 using LanviTix.WinUI.Core.StaticHelpers;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using TectonicWinUI.Scene;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification;

@@ -12,7 +12,7 @@ using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Presentation.Controls.PushNotification.Pages;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification.Pages;
 using LanviTix.WinUI.Presentation.Interfaces.ToastPush;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.Threading.Tasks;
 using Windows.UI.Popups;

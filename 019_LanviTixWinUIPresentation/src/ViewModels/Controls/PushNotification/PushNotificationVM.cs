@@ -1,6 +1,8 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 
+using LanviTix.WinUI.Core.Interfaces;
+using LanviTix.WinUI.Core.Interfaces.Settings;
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification;
 
 public partial class PushNotificationVM : LanviTixUserControlVM

@@ -4,7 +4,7 @@ using LanviTix.WinUI.Core.StaticHelpers;
 using LanviTix.WinUI.Presentation.Classes.Video.AdVideoPlayer;
 using LanviTix.WinUI.Presentation.Enums.Video.AdVideoPlayer;
 using LanviTix.WinUI.Presentation.ViewModels.Controls;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Text.Json;
 using System.Text.RegularExpressions;
 using Windows.Storage;

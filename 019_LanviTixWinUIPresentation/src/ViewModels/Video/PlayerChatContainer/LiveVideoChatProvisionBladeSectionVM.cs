@@ -1,3 +1,9 @@
+using CommunityToolkit.Mvvm.ComponentModel;
+using CommunityToolkit.Mvvm.Input;
+using LanviTix.WinUI.Core.Interfaces;
+using LanviTix.WinUI.Core.Interfaces.PageNavigation;
+using LanviTix.WinUI.Presentation.Classes.PageNavigation;
+using Microsoft.UI.Xaml;
 namespace LanviTix.WinUI.Presentation.ViewModels.Video.PlayerChatContainer;
 
 public partial class LiveVideoChatProvisionBladeSectionVM : ObservableObject, ITitleContainer

@@ -2,6 +2,11 @@ using Acme.Core.Geo;
 using CommunityToolkit.Mvvm.Input;
 using LanviTix.WinUI.Common.Classes.ToastPush;
 
+using LanviTix.WinUI.Core.Interfaces;
+using LanviTix.WinUI.Core.Interfaces.PageNavigation;
+using LanviTix.WinUI.Core.Interfaces.Settings;
+using LanviTix.WinUI.Presentation.Classes;
+using TectonicWinUI;
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification.Pages;
 
 public partial class LocationZoomPNPageVM : PushNotificationVM<LocationZoomPayload>

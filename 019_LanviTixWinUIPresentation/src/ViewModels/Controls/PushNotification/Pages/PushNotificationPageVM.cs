@@ -11,7 +11,7 @@ using System;
 using System.ComponentModel;
 using Microsoft.Extensions.Logging;
 using ReactiveUI;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using LanviTix.WinUI.Core.Enums.ToastPush;
 using LanviTix.WinUI.Core.Interfaces.ToastPush.Payloads;
 using Microsoft.UI.Xaml;

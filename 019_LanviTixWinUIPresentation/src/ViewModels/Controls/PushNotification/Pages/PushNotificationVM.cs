@@ -4,6 +4,10 @@ using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages;
 using LanviTix.WinUI.Presentation.Interfaces.PushNotification;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailPages;
 
+using LanviTix.WinUI.Core.Interfaces;
+using LanviTix.WinUI.Core.Interfaces.PageNavigation;
+using LanviTix.WinUI.Core.Interfaces.Settings;
+using LanviTix.WinUI.Presentation.Classes.Blade;
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification.Pages;
 
 public abstract partial class PushNotificationVM<TModel> : MapObjectDetailPageVM<TModel>, IPushNotificationPageVM<TModel>
@@ -19,7 +23,7 @@ public abstract partial class PushNotificationVM<TModel> : MapObjectDetailPageVM
     /// Set from outside after construction; NotificationSetting throws NullReferenceException if it
     /// is still null.
     /// </summary>
-    public SettingsFrameContainer? SettingsFrameContainer { get; set; }
+    public SectionFrameContainer? SettingsFrameContainer { get; set; }
 
     [RelayCommand]
     public void Dismiss()

@@ -1,3 +1,8 @@
+using CommunityToolkit.Mvvm.Input;
+using LanviTix.WinUI.Core.Interfaces;
+using LanviTix.WinUI.Core.Interfaces.IdentityServices;
+using LanviTix.WinUI.Core.Interfaces.PageNavigation;
+using LanviTix.WinUI.Core.Interfaces.Settings;
 namespace LanviTix.WinUI.Presentation.ViewModels.Video.PlayerChatContainer.Pages;
 
 public partial class LiveVideoChatProvisionAuthenticationPageVM(ILanviTixLogger logger,

@@ -5,6 +5,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Threading.Tasks;
 
+using LanviTix.WinUI.Core.Interfaces;
+using LanviTix.WinUI.Core.Interfaces.PageNavigation;
+using LanviTix.WinUI.Core.Interfaces.Settings;
 namespace LanviTix.WinUI.Presentation.ViewModels.Video.PlayerChatContainer.Pages;
 
 /// <summary>

@@ -1,3 +1,14 @@
+using CommunityToolkit.Mvvm.Input;
+using LanviTix.Languages;
+using LanviTix.WinUI.Core.Enums;
+using LanviTix.WinUI.Core.Enums.PhotoShare;
+using LanviTix.WinUI.Core.Interfaces;
+using LanviTix.WinUI.Core.Interfaces.PageNavigation;
+using LanviTix.WinUI.Core.Interfaces.Services;
+using LanviTix.WinUI.Core.Interfaces.Settings;
+using LanviTix.WinUI.Core.Models.LiveVideoChat;
+using LanviTix.WinUI.Core.Models.PhotoShare;
+using LanviTix.WinUI.Presentation.Controls.Video;
 namespace LanviTix.WinUI.Presentation.ViewModels.Video.PlayerChatContainer.Pages;
 
 public partial class LiveVideoChatProvisionRegStep1PageVM : LiveVideoChatProvisionBasePageVM

@@ -12,7 +12,7 @@ using LanviTix.WinUI.Core.Models.PhotoShare;
 using LanviTix.WinUI.Core.StaticHelpers;
 using CommunityToolkit.Mvvm.Input;
 using ReactiveUI;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using Acme.Core;
 using Microsoft.Extensions.Logging;
 using System;
