@@ -15,7 +15,7 @@ public sealed partial class BinaryExclusiveSelector : UserControl
         this.InitializeComponent();
 
         ViewModel = new BinaryExclusiveSelectorVM();
-        this.BindProperties(ViewModel);
+        BindHelper.BindProperties(this, ViewModel);
 
         // Handle automation ID changes (apply to child toggle buttons)
         this.RegisterPropertyChangedCallback(Microsoft.UI.Xaml.Automation.AutomationProperties.AutomationIdProperty, (_, _) =>

@@ -1,6 +1,5 @@
 using System;
 using Acme.Core;
-using LanviTix.Languages.Extensions;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media;

@@ -5,7 +5,6 @@ namespace LanviTix.WinUI.Presentation.Controls;
 
 using System.Windows.Input;
 using Microsoft.UI.Xaml.Automation;
-using LanviTix.WinUI.Common.Attributes;
 using LanviTix.WinUI.Common.Helpers;
 using LanviTix.WinUI.Common.Settings.Attributes;
 using LanviTix.WinUI.Presentation.ViewModels.Controls;

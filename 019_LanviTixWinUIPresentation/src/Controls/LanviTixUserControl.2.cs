@@ -1,12 +1,8 @@
 using CommunityToolkit.WinUI.Helpers;
-using LanviTix.Providers.WeatherAPI.Requests;
 using LanviTix.WinUI.Common.Helpers;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Core.Interfaces.UserControl;
-using LanviTix.WinUI.Core.Providers;
-using LanviTix.WinUI.Services.Controls.Videos;
-using LanviTix.WinUI.Services.WindowServices;
 using Newtonsoft.Json;
 using System.Diagnostics.CodeAnalysis;
 using System.Net.Http;
@@ -16,7 +12,6 @@ using TectonicWinUI.Interfaces;
 using Acme.Core;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;
-using Acme.Core.Extensions;
 
 namespace LanviTix.WinUI.Presentation.Controls;
 public abstract class LanviTixUserControl<T> : LanviTixUserControlMin<T> where T : class, ILanviTixUserControlVM

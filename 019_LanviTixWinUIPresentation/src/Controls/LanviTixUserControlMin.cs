@@ -1,11 +1,7 @@
 using CommunityToolkit.WinUI.Helpers;
-using LanviTix.Controls.Models.WeatherProviders.Settings;
 using LanviTix.WinUI.Common.Helpers;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.UserControl;
-using LanviTix.WinUI.Core.Providers;
-using LanviTix.WinUI.Core.Providers.Window;
-using LanviTix.WinUI.Services.WindowServices;
 using System;
 using System.ComponentModel;
 using System.Linq;

@@ -48,7 +48,7 @@ public sealed partial class PinToggleButton : UserControl {
         // update when the control loads, so the bindings still find it.
         ViewModel = new PinToggleButtonVM();
         // IsPinned is marked for a two-way binding, and this call pairs it with the view model.
-        this.BindProperties(ViewModel, true);
+        BindHelper.BindProperties(this, ViewModel, true);
     }
 
     /// <summary>

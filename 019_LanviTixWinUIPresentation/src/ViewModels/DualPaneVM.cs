@@ -13,10 +13,7 @@ using LanviTix.WinUI.Presentation.ViewModels.Controls;
 using TectonicWinUI;
 using TectonicWinUI.Interfaces;
 using Microsoft.VisualStudio.Threading;
-using LanviTix.WinUI.Common.Extensions;
-using LanviTix.WinUI.Presentation.Tectonic;
 using LanviTix.WinUI.Core.Interfaces.Services;
-using TectonicWinUI.Scene;
 
 namespace LanviTix.WinUI.Presentation.ViewModels;
 

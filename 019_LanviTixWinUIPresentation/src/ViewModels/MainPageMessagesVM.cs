@@ -202,12 +202,12 @@ public sealed class MainPageMessagesVM : ReactiveObject, IDisposable
 
         InfoBarMessage = model.Content;
 
-        // Alert maps to Warning and Message maps to Error; every other style is Informational and
+        // Warning maps to Warning and Danger maps to Error; every other style is Informational and
         // shows no icon.
         InfoBarSeverity severity = model.BannerStyleType switch
         {
-            BannerStyleType.Alert => InfoBarSeverity.Warning,
-            BannerStyleType.Message => InfoBarSeverity.Error,
+            BannerStyleType.Warning => InfoBarSeverity.Warning,
+            BannerStyleType.Danger => InfoBarSeverity.Error,
             _ => InfoBarSeverity.Informational
         };
 
@@ -215,8 +215,8 @@ public sealed class MainPageMessagesVM : ReactiveObject, IDisposable
 
         IsInfoBarIconVisible = model.BannerStyleType switch
         {
-            BannerStyleType.Alert => true,
-            BannerStyleType.Message => true,
+            BannerStyleType.Warning => true,
+            BannerStyleType.Danger => true,
             _ => false
         };
 

@@ -73,7 +73,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels
         {
             get => _selectedSource;
             // Both visibilities derive from SelectedSource, so they are raised with it.
-            set => this.RaiseAndSetIfChangedAlso(ref _selectedSource, value, nameof(MediaPlayerElementVisibility), nameof(FakeGridVisibility));
+            set => this.RaiseAndSetIfChangedAlso(ref _selectedSource, value, [nameof(MediaPlayerElementVisibility), nameof(FakeGridVisibility)]);
         }
 
         /// <summary>

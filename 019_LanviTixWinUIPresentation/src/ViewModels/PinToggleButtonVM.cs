@@ -18,7 +18,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels
             get => _isPinned;
             // Symbol is derived from IsPinned, so it is raised too: pinned shows UnPin, unpinned
             // shows Pin.
-            set => this.RaiseAndSetIfChangedAlso(ref _isPinned, value, nameof(Symbol));
+            set => this.RaiseAndSetIfChangedAlso(ref _isPinned, value, [nameof(Symbol)]);
         }
 
         /// <summary>

@@ -7,17 +7,11 @@ using DynamicData;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;
 using Microsoft.VisualStudio.Threading;
-using LanviTix.WinUI.Core.Enums.Geo;
 using LanviTix.WinUI.Core.Enums.Video;
-using LanviTix.WinUI.Core.Exceptions;
-using LanviTix.WinUI.Core.Extensions;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Presentation;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Interfaces.Settings;
-using LanviTix.WinUI.Core.Models.ClientPlugin;
-using LanviTix.WinUI.Core.Models.Geo;
-using LanviTix.WinUI.Core.Models.Geo.Storm;
 using LanviTix.WinUI.Core.Models.Video;
 using LanviTix.WinUI.Core.StaticHelpers;
 using LanviTix.WinUI.Presentation.Classes;
@@ -29,7 +23,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using LanviTix.WinUI.Presentation.Classes.Video.Messages;
 using LanviTix.WinUI.Presentation.ViewModels;
-using LanviTix.WinUI.Common.Controls;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using CommunityToolkit.Mvvm.Messaging;
@@ -673,7 +666,7 @@ public partial class VideoPortalVM : LanviTixViewModel, IRecipient<VideoPortalNa
     public IVideoEntry SingleVideoViewVideoEntry
     {
         get => this._SingleVideoViewVideoEntry;
-        set => this.RaiseAndSetIfChangedAlso(ref _SingleVideoViewVideoEntry, value, nameof(SingleVideoViewViewsVisibility));        
+        set => this.RaiseAndSetIfChangedAlso(ref _SingleVideoViewVideoEntry, value, [nameof(SingleVideoViewViewsVisibility)]);        
     }
 
     private void OnIsSelectedChanged(bool value)
@@ -717,7 +710,7 @@ public partial class VideoPortalVM : LanviTixViewModel, IRecipient<VideoPortalNa
     public bool IsLoading
     {
         get => _isLoading;
-        set => this.RaiseAndSetIfChangedAlso(ref _isLoading, value, nameof(LoadingVisibility), nameof(FeaturedVisibility), nameof(ErrorVisibility), nameof(NotErrorVisibility));
+        set => this.RaiseAndSetIfChangedAlso(ref _isLoading, value, [nameof(LoadingVisibility), nameof(FeaturedVisibility), nameof(ErrorVisibility), nameof(NotErrorVisibility)]);
     }
     public bool IsRunning => this._isRunning > 0;
 
@@ -727,7 +720,7 @@ public partial class VideoPortalVM : LanviTixViewModel, IRecipient<VideoPortalNa
     public double VideoPortalHeight
     {
         get => _VideoPortalHeight;
-        set => this.RaiseAndSetIfChangedAlso(ref _VideoPortalHeight, value, nameof(VideoContentsTransformY));
+        set => this.RaiseAndSetIfChangedAlso(ref _VideoPortalHeight, value, [nameof(VideoContentsTransformY)]);
     }
     public double VideoContentsTransformY => IsSelected ? 0 : VideoPortalHeight;
 

@@ -1,6 +1,5 @@
 using System;
 using Microsoft.UI.Windowing;
-using LanviTix.WinUI.Common.Diagnostics;
 using LanviTix.WinUI.Core.Interfaces;
 using Windows.Foundation;
 using Windows.System;

@@ -11,18 +11,12 @@ using Microsoft.UI.Xaml.Markup;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Navigation;
 using LanviTix.Languages;
-using LanviTix.WinUI.Common.ViewModel.Presentation.MessageBanner;
-using LanviTix.WinUI.Common.WinUIDesigner.Attributes;
-using LanviTix.WinUI.Presentation.Controls.Attributions;
-using LanviTix.WinUI.Presentation.Controls.EditField;
 using LanviTix.WinUI.Presentation.ViewModels.MessageBanner;
 using Microsoft.UI;
 using Microsoft.UI.Xaml.Media;
-using LanviTix.WinUI.Presentation.Resources;
 
 using WinRT;
 
-using LanviTix.WinUI.Common.Settings.Imports;
 using LanviTix.WinUI.Common.Settings;
 using LanviTix.WinUI.Common.Settings.Attributes;
 using Microsoft.Windows.ApplicationModel.Resources;

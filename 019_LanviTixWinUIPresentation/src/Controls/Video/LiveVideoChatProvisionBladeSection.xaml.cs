@@ -1,15 +1,11 @@
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.UI.Xaml;
 using LanviTix.WinUI.Presentation.Controls.Blade;
-using LanviTix.WinUI.Presentation.Controls.Blade.LayerPages.Chat;
-using LanviTix.WinUI.Presentation.Controls.Blade.LayerPages.Video;
-using LanviTix.WinUI.Presentation.Controls.Video.Chat;
 using LanviTix.WinUI.Presentation.ViewModels.Video.PlayerChatContainer;
 using System;
 using LanviTix.WinUI.Common.Helpers;
 using LanviTix.WinUI.Common.Services;
 using LanviTix.WinUI.Common.Settings.Attributes;
-using LanviTix.WinUI.Presentation.Controls.Blade.LayerPages.Chat.ChatProvisioning;
 
 namespace LanviTix.WinUI.Presentation.Controls.Video;
 

@@ -10,6 +10,7 @@ using LanviTix.WinUI.Core.Models.LiveVideoChat;
 using System.Net;
 using Acme.Core;
 using Windows.Foundation;
+using ITimer = LanviTix.WinUI.Core.Interfaces.Presentation.ITimer;
 
 namespace LanviTix.WinUI.Presentation.Controls.Video
 {

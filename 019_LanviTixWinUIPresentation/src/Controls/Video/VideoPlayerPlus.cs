@@ -3,7 +3,6 @@ using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Shapes;
 using LanviTix.WinUI.Common.Helpers;
 using LanviTix.WinUI.Common.Settings.Attributes;
-using LanviTix.WinUI.Core.Extensions;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Presentation;
 using LanviTix.WinUI.Core.Models.Video;
@@ -80,7 +79,7 @@ namespace LanviTix.WinUI.Presentation.Controls.Video
  ViewModel = new VideoPlayerPlusVM(this);
  // Links the view model to the properties marked with BindingProp below. A new bindable input
  // needs that attribute to reach the view model.
- this.BindProperties(ViewModel);
+ BindHelper.BindProperties(this, ViewModel);
  }
 
  /// <summary>

@@ -31,7 +31,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls
         public ICommand ConfigCommand
         {
             get => _ConfigCommand;
-            set => this.RaiseAndSetIfChangedAlso(ref _ConfigCommand, value, nameof(ConfigVisibility), nameof(RealTappedCommand));
+            set => this.RaiseAndSetIfChangedAlso(ref _ConfigCommand, value, [nameof(ConfigVisibility), nameof(RealTappedCommand)]);
         }
 
         private object _ConfigCommandParameter;
@@ -105,7 +105,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls
             get => _HasConfigFlyout;
             // ConfigVisibility and RealTappedCommand depend on this flag, so their change
             // notifications are raised with it.
-            set => this.RaiseAndSetIfChangedAlso(ref _HasConfigFlyout, value, nameof(ConfigVisibility), nameof(RealTappedCommand));
+            set => this.RaiseAndSetIfChangedAlso(ref _HasConfigFlyout, value, [nameof(ConfigVisibility), nameof(RealTappedCommand)]);
         }
 
         private Visibility _IsOnVisibility;
@@ -119,7 +119,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls
         public Microsoft.UI.Xaml.Controls.Symbol? Symbol
         {
             get => _Symbol;
-            set => this.RaiseAndSetIfChangedAlso(ref _Symbol, value, nameof(SymbolVisibility), nameof(SymbolVisibilityOpposite), nameof(SymbolXAML));
+            set => this.RaiseAndSetIfChangedAlso(ref _Symbol, value, [nameof(SymbolVisibility), nameof(SymbolVisibilityOpposite), nameof(SymbolXAML)]);
         }
 
         /// <summary>

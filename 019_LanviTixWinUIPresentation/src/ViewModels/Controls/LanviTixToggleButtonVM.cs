@@ -61,7 +61,7 @@ public partial class LanviTixToggleButtonVM : ReactiveObject
         get => _middleText;
         // The visibility is derived from the text, so it is raised along with it; null and empty
         // text both collapse the caption.
-        set => this.RaiseAndSetIfChangedAlso(ref _middleText, value, nameof(MiddleTextVisibility));
+        set => this.RaiseAndSetIfChangedAlso(ref _middleText, value, [nameof(MiddleTextVisibility)]);
     }
 
     public Visibility MiddleTextVisibility =>
@@ -78,7 +78,7 @@ public partial class LanviTixToggleButtonVM : ReactiveObject
         get => _hideBorder;
         // GridStyle is computed from HideBorder and has no setter, so it must be raised here to
         // update.
-        set => this.RaiseAndSetIfChangedAlso(ref _hideBorder, value, nameof(GridStyle));
+        set => this.RaiseAndSetIfChangedAlso(ref _hideBorder, value, [nameof(GridStyle)]);
     }
 
     public Microsoft.UI.Xaml.Style? GridStyle => (!HideBorder) ? layerChoiceGridDarkStyle : layerChoiceGridDarkStyleNoBorder;
@@ -96,13 +96,13 @@ public partial class LanviTixToggleButtonVM : ReactiveObject
         get => _tappedCommand;
         // RealTappedCommand is what the view binds, so it is raised whenever the custom command
         // changes, including a reset to null that brings back the default toggle.
-        set => this.RaiseAndSetIfChangedAlso(ref _tappedCommand, value, nameof(RealTappedCommand));
+        set => this.RaiseAndSetIfChangedAlso(ref _tappedCommand, value, [nameof(RealTappedCommand)]);
     }
 
     public object? TappedCommandParameter
     {
         get => _tappedCommandParameter;
-        set => this.RaiseAndSetIfChangedAlso(ref _tappedCommandParameter, value, nameof(RealTappedCommandParameter));
+        set => this.RaiseAndSetIfChangedAlso(ref _tappedCommandParameter, value, [nameof(RealTappedCommandParameter)]);
     }
 
     public ICommand? RealTappedCommand

@@ -7,7 +7,6 @@ using LanviTix.WinUI.Common.Models.Search;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.StaticHelpers;
 using ReactiveUI;
-using LanviTix.WinUI.Presentation.ViewModels.Tooltips;
 using System;
 using TectonicWinUI;
 using LanviTix.WinUI.Presentation.ViewModels.LocationSearch;

@@ -121,9 +121,8 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls
             get;
             // Changing the resource obtainer also raises change notifications for the three
             // message parts, since their text is computed from it.
-            set => this.RaiseAndSetIfChangedAlso(ref field, value, 
-                nameof(ScrollInactiveWindowsPart1Message), nameof(ScrollInactiveWindowsPart2Message),
-                nameof(ScrollInactiveWindowsPart3Message));
+            set => this.RaiseAndSetIfChangedAlso(ref field, value, [nameof(ScrollInactiveWindowsPart1Message), nameof(ScrollInactiveWindowsPart2Message),
+                nameof(ScrollInactiveWindowsPart3Message)]);
         }
 
         /// <summary>

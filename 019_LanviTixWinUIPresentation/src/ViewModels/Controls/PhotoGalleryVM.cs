@@ -56,7 +56,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls
             get;
             // Assigning a new collection also refreshes NoImagesVisibility, which is computed from
             // it; adding or removing items alone does not.
-            set => this.RaiseAndSetIfChangedAlso(ref field, value, nameof(NoImagesVisibility));
+            set => this.RaiseAndSetIfChangedAlso(ref field, value, [nameof(NoImagesVisibility)]);
         }
 
         /// <summary>
@@ -346,7 +346,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls
         public Visibility ExceptionVisibility
         {
             get => exceptionVisibility;
-            set => this.RaiseAndSetIfChangedAlso(ref exceptionVisibility, value, nameof(NoImagesVisibility));
+            set => this.RaiseAndSetIfChangedAlso(ref exceptionVisibility, value, [nameof(NoImagesVisibility)]);
         }
 
         /// <summary>

@@ -94,7 +94,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls
         public bool IsSelected
         {
             get => _IsSelected;
-            set => this.RaiseAndSetIfChangedAlso(ref _IsSelected, value, nameof(SinglePhotoViewerVisibility));
+            set => this.RaiseAndSetIfChangedAlso(ref _IsSelected, value, [nameof(SinglePhotoViewerVisibility)]);
         }
 
 
@@ -112,7 +112,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls
         public string NewComment
         {
             get => _NewComment;
-            set => this.RaiseAndSetIfChangedAlso(ref _NewComment, value, nameof(IsEnabledAddNewCommentButton));
+            set => this.RaiseAndSetIfChangedAlso(ref _NewComment, value, [nameof(IsEnabledAddNewCommentButton)]);
         }
 
 
@@ -150,7 +150,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls
         public IStringResourceObtainer StringResourceObtainer
         {
             get => _StringResourceObtainer;
-            set => this.RaiseAndSetIfChangedAlso(ref _StringResourceObtainer, value, nameof(AddACommentPlaceholderText));
+            set => this.RaiseAndSetIfChangedAlso(ref _StringResourceObtainer, value, [nameof(AddACommentPlaceholderText)]);
         }
 
 

@@ -24,7 +24,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls
             get => _Text;
             // Text, RegexPattern and RequiredFunc all raise RequiredThickness and IsInvalid, since
             // both are computed from them.
-            set => this.RaiseAndSetIfChangedAlso(ref _Text, value, nameof(RequiredThickness), nameof(IsInvalid));
+            set => this.RaiseAndSetIfChangedAlso(ref _Text, value, [nameof(RequiredThickness), nameof(IsInvalid)]);
         }
 
 
@@ -34,7 +34,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls
         public string RegexPattern
         {
             get => _RegexPattern;
-            set => this.RaiseAndSetIfChangedAlso(ref _RegexPattern, value, nameof(RequiredThickness), nameof(IsInvalid));
+            set => this.RaiseAndSetIfChangedAlso(ref _RegexPattern, value, [nameof(RequiredThickness), nameof(IsInvalid)]);
         }
 
 
@@ -61,7 +61,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls
         public Func<string, (bool, string)> RequiredFunc
         {
             get => _RequiredFunc;
-            set => this.RaiseAndSetIfChangedAlso(ref _RequiredFunc, value, nameof(RequiredThickness), nameof(IsInvalid));
+            set => this.RaiseAndSetIfChangedAlso(ref _RequiredFunc, value, [nameof(RequiredThickness), nameof(IsInvalid)]);
         }
 
 

@@ -1,4 +1,4 @@
-using LanviTix.Languages.Localized.Presentation;
+using LanviTix.Languages;
 using LanviTix.WinUI.Presentation.Utility;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.MapConfigConfirm
@@ -12,6 +12,8 @@ namespace LanviTix.WinUI.Presentation.ViewModels.MapConfigConfirm
     /// </summary>
     public sealed class MapConfigConfirmFlow
     {
+    private static Localized.PresentationResources.StringsupportResources Stringsupport => Localized.Presentation.Stringsupport;
+
         private readonly MapConfigActivationPlan _plan;
         private readonly MapConfigActivation _activation;
         /// <summary>

@@ -277,15 +277,15 @@ namespace LanviTix.WinUI.Presentation.ViewModels.MessageBanner
         {
             get
             {
-                // Any unlisted style, or no message at all, falls back to Standard.
+                // Any unlisted style, or no message at all, falls back to Plain.
                 return (BannerInfo?.Top?.AcmeMessageV3?.Style) switch
                 {
-                    Core.Enums.Messaging.Models.V3.AcmeStyleType.info => Acme.Core.Messaging.BannerStyleType.Information,
+                    Core.Enums.Messaging.Models.V3.AcmeStyleType.info => Acme.Core.Messaging.BannerStyleType.Info,
                     Core.Enums.Messaging.Models.V3.AcmeStyleType.warning => Acme.Core.Messaging.BannerStyleType.Warning,
-                    Core.Enums.Messaging.Models.V3.AcmeStyleType.danger => Acme.Core.Messaging.BannerStyleType.Error,
-                    Core.Enums.Messaging.Models.V3.AcmeStyleType.inverse => Acme.Core.Messaging.BannerStyleType.ProTip,
-                    Core.Enums.Messaging.Models.V3.AcmeStyleType.promo => Acme.Core.Messaging.BannerStyleType.Hint,
-                    _ => Acme.Core.Messaging.BannerStyleType.Standard
+                    Core.Enums.Messaging.Models.V3.AcmeStyleType.danger => Acme.Core.Messaging.BannerStyleType.Danger,
+                    Core.Enums.Messaging.Models.V3.AcmeStyleType.inverse => Acme.Core.Messaging.BannerStyleType.Inverse,
+                    Core.Enums.Messaging.Models.V3.AcmeStyleType.promo => Acme.Core.Messaging.BannerStyleType.Promo,
+                    _ => Acme.Core.Messaging.BannerStyleType.Plain
                 };
             }
         }

@@ -1,5 +1,4 @@
 using CommunityToolkit.Mvvm.Messaging;
-using LanviTix.Languages.Localized.Presentation;
 using LanviTix.WinUI.Core.Enums.Messaging.Models.V3;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.IdentityServices;

@@ -18,8 +18,8 @@ using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Presentation;
 using LanviTix.WinUI.Presentation.Enums.Video;
 using LanviTix.WinUI.Presentation.Classes;
-using LanviTix.WinUI.Presentation.Extensions;
 using ITimer = LanviTix.WinUI.Core.Interfaces.Presentation.ITimer;
+using HttpClient = Windows.Web.Http.HttpClient;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Video;
 
@@ -259,7 +259,7 @@ public class AdaptiveMSController : ReactiveObject
 
                 // Only a non-success HTTP status switches to the error view and starts retrying. A
                 // failure with no response is logged but changes no state.
-                if (args.HttpResponseMessage is not null && !((int)args.HttpResponseMessage.StatusCode).IsSuccessCode())
+                if (args.HttpResponseMessage is not null && !((System.Net.HttpStatusCode)(int)args.HttpResponseMessage.StatusCode).IsSuccessCode())
                 {
                     await winUISyncProvider.Queue.EnqueueAsync(ExceptionToStateOfErrorType);
                 }

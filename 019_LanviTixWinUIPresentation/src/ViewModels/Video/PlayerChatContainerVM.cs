@@ -64,7 +64,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Video
             {
                 // ShowLiveChatButtonVisibility and IsChatCreated are derived from this value and
                 // have no setters, so their change notifications must be raised here.
-                this.RaiseAndSetIfChangedAlso(ref _LiveVideoChatVisibility, value, nameof(ShowLiveChatButtonVisibility), nameof(IsChatCreated));
+                this.RaiseAndSetIfChangedAlso(ref _LiveVideoChatVisibility, value, [nameof(ShowLiveChatButtonVisibility), nameof(IsChatCreated)]);
             }
         }
 

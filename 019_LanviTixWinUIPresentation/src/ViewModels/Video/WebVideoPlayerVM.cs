@@ -123,7 +123,7 @@ public class WebVideoPlayerVM : VideoPlayerBaseVM
         // Also raises change notifications for the two computed properties, which read
         // PlayerVisibility; without this, bindings to the play icon and thumbnail would not
         // refresh when the player is shown or hidden.
-        set => this.RaiseAndSetIfChangedAlso(ref field, value, nameof(PlayIconAndThumbnailVisibility), nameof(ThumbnailImageSource));
+        set => this.RaiseAndSetIfChangedAlso(ref field, value, [nameof(PlayIconAndThumbnailVisibility), nameof(ThumbnailImageSource)]);
     }
 
     /// <summary>

@@ -2,10 +2,6 @@ using Microsoft.UI.Xaml;
 using LanviTix.WinUI.Common.Settings.Attributes;
 using LanviTix.WinUI.Presentation.Classes.Blade;
 using LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages;
-using LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages.LayerPages;
-using LanviTix.WinUI.Presentation.Interfaces.Controls.Blade.MapObjectDetailPages;
-using LanviTix.WinUI.Presentation.Interfaces.Controls.PushNotification.Pages;
-using LanviTix.WinUI.Services.Settings;
 
 namespace LanviTix.WinUI.Presentation.Controls.PushNotification.Pages;
 

@@ -1,14 +1,10 @@
+using LanviTix.Languages;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Media.Imaging;
-using LanviTix.Languages.Localized.Presentation.Viewmodels.Controls;
-using LanviTix.Languages.Localized.Tectonic.Constant;
 using LanviTix.WinUI.Common.Helpers;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Models;
-using LanviTix.WinUI.Resources.Extensions;
-using LanviTix.WinUI.Services.Helpers;
-using LanviTix.WinUI.Services.Localization;
 using ReactiveUI;
 using ReactiveUI;
 using System;
@@ -22,6 +18,9 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.AnimationProduct;
 /// </summary>
 public class AnimationSelectionItem : ReactiveObject
 {
+    private static Localized.TectonicResources.ConstantResources.AnimationtypeResources Animationtype => Localized.Tectonic.Constant.Animationtype;
+    private static Localized.PresentationResources.ViewmodelsResources.ControlsResources.AnimationResources Animation => Localized.Presentation.Viewmodels.Controls.Animation;
+
     private string title;
     private bool _isLocked;
     internal const int kProductCardHeight = 75;

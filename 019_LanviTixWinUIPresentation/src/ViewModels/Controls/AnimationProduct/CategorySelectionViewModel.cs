@@ -1,8 +1,7 @@
+using LanviTix.Languages;
 using Acme.Core.Geo;
 using Microsoft.UI.Xaml;
 using Microsoft.Extensions.Logging;
-using LanviTix.Languages.Localized.Presentation.Controls.Animationproduct;
-using LanviTix.Languages.Localized.Tectonic.Constant;
 using LanviTix.Chat.WinUI.ViewModels;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Classes;
@@ -11,7 +10,6 @@ using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.IdentityServices;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Interfaces.Settings;
-using LanviTix.WinUI.Core.Messages;
 using LanviTix.WinUI.Core.Settings;
 using LanviTix.WinUI.Common.Models.PerStation;
 using LanviTix.WinUI.Common.Settings;
@@ -32,7 +30,6 @@ using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using TectonicWinUI;
 using TectonicWinUI.Classes.Messages;
-using TectonicWinUI.Classes.Maps;
 using LanviTix.WinUI.Presentation.ViewModels;
 using DynamicData;
 
@@ -40,6 +37,8 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.AnimationProduct;
 
 public partial class CategorySelectionViewModel : LanviTixViewModel
 {
+    private static Localized.TectonicResources.ConstantResources.AnimationtypeResources Animationtype => Localized.Tectonic.Constant.Animationtype;
+
     private readonly Subject<bool> _closePopupSubject = new();
     private readonly IStringResourceObtainer _stringResourceObtainer;
     private readonly IIdentityServices _identityServices;

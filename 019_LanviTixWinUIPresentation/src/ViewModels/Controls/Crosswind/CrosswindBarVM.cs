@@ -16,7 +16,6 @@ using LanviTix.WinUI.Presentation.Classes.Blade;
 using LanviTix.WinUI.Presentation.Classes.Blade.Messages;
 using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages;
 using LanviTix.WinUI.Presentation.Enums.Blade;
-using LanviTix.WinUI.Presentation.Ext;
 using LanviTix.WinUI.Presentation.ViewModels;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;

@@ -10,8 +10,6 @@ using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Flight;
 using LanviTix.WinUI.Core.Interfaces.Services;
-using LanviTix.WinUI.Services.Flight.FlightAware.FlightPlan;
-using LanviTix.WinUI.Services.Flight.FlightAware.FlightPlan.Models;
 
 using ReactiveUI;
 

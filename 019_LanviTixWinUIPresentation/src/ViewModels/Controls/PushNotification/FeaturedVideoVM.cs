@@ -3,7 +3,6 @@ using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Models.Video;
 using LanviTix.WinUI.Core.StaticHelpers;
 using ReactiveUI;
-using TectonicWinUI.Scene;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification;
 

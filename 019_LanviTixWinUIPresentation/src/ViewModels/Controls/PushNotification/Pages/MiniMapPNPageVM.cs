@@ -7,7 +7,6 @@ using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using System;
 using System.Globalization;
 using LanviTix.WinUI.Core.Enums.ToastPush;
-using LanviTix.WinUI.Core.Interfaces.ToastPush.Payloads;
 using LanviTix.WinUI.Presentation.Utility;
 using TectonicWinUI.Classes.Messages;
 using TectonicWinUI.Models;

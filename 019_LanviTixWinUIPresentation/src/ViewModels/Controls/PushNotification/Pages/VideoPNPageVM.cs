@@ -9,7 +9,6 @@ using System.Net.Http;
 using System.Net.Http.Json;
 using Windows.Storage;
 using Windows.Storage.Streams;
-using LanviTix.WinUI.Core.Interfaces.ToastPush.Payloads;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification.Pages;
 

@@ -9,7 +9,6 @@ using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Models.Video;
 using System;
 using System.Threading.Tasks;
-using LanviTix.WinUI.Core.Interfaces.ToastPush.Payloads;
 using Windows.System;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification.Pages;

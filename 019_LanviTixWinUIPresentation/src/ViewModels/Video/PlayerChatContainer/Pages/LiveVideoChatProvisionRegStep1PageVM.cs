@@ -91,13 +91,13 @@ public partial class LiveVideoChatProvisionRegStep1PageVM : LiveVideoChatProvisi
 	public bool ConsentConfirmed
 	{
 		get => field;
-		set => this.RaiseAndSetIfChangedAlso(ref field, value, nameof(CanContinue));
+		set => this.RaiseAndSetIfChangedAlso(ref field, value, [nameof(CanContinue)]);
 	}
 
 	public string StatusMessage
 	{
 		get => field;
-		set => this.RaiseAndSetIfChangedAlso(ref field, value, nameof(CanContinue));
+		set => this.RaiseAndSetIfChangedAlso(ref field, value, [nameof(CanContinue)]);
 	}
 
 	/// <summary>

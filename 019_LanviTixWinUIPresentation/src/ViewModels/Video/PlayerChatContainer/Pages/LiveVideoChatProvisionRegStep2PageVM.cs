@@ -72,19 +72,19 @@ public partial class LiveVideoChatProvisionRegStep2PageVM : LiveVideoChatProvisi
     public string SocialHandle
     {
         get => socialHandle;
-        set => this.RaiseAndSetIfChangedAlso(ref socialHandle, value, nameof(CanRegister), nameof(SocialHandleErrorMessage));
+        set => this.RaiseAndSetIfChangedAlso(ref socialHandle, value, [nameof(CanRegister), nameof(SocialHandleErrorMessage)]);
     }
 
     public bool IsExistingHandle
     {
         get => isExistingHandle;
-        set => this.RaiseAndSetIfChangedAlso(ref isExistingHandle, value, nameof(CanRegister), nameof(SocialHandleErrorMessage));
+        set => this.RaiseAndSetIfChangedAlso(ref isExistingHandle, value, [nameof(CanRegister), nameof(SocialHandleErrorMessage)]);
     }
 
     public bool IsBusy
     {
         get => isBusy;
-        set => this.RaiseAndSetIfChangedAlso(ref isBusy, value, nameof(CanRegister));
+        set => this.RaiseAndSetIfChangedAlso(ref isBusy, value, [nameof(CanRegister)]);
     }
 
     public string? ErrorMessage
@@ -96,7 +96,7 @@ public partial class LiveVideoChatProvisionRegStep2PageVM : LiveVideoChatProvisi
     public IReadOnlyList<string> SuggestedHandles
     {
         get => suggestedHandles;
-        private set => this.RaiseAndSetIfChangedAlso(ref suggestedHandles, value, nameof(HasSuggestedHandles));
+        private set => this.RaiseAndSetIfChangedAlso(ref suggestedHandles, value, [nameof(HasSuggestedHandles)]);
     }
 
     public bool HasSuggestedHandles => SuggestedHandles.Count > 0;
@@ -106,7 +106,7 @@ public partial class LiveVideoChatProvisionRegStep2PageVM : LiveVideoChatProvisi
     private string? RejectedSocialHandle
     {
         get => rejectedSocialHandle;
-        set => this.RaiseAndSetIfChangedAlso(ref rejectedSocialHandle, value, nameof(SocialHandleErrorMessage));
+        set => this.RaiseAndSetIfChangedAlso(ref rejectedSocialHandle, value, [nameof(SocialHandleErrorMessage)]);
     }
 
     public string? SocialHandleErrorMessage
