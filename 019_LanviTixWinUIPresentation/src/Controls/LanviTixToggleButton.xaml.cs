@@ -1,6 +1,7 @@
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Input;
+using Microsoft.UI.Xaml.Controls;
 namespace LanviTix.WinUI.Presentation.Controls;
 
 using System.Windows.Input;

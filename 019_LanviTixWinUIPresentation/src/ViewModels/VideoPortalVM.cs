@@ -1,6 +1,7 @@
 #if FULLFRAMEWORK
 using Windows.System;
 #endif
+using ITimer = LanviTix.WinUI.Core.Interfaces.Presentation.ITimer;
 using Acme.Core;
 using Acme.Core.Geo;
 using DynamicData;

@@ -1,3 +1,4 @@
+using LanviTix.WinUI.Presentation.ViewModels.Video;
 using System;
 using LanviTix.WinUI.Presentation.Controls;
 using ReactiveUI;
@@ -150,7 +151,7 @@ public sealed partial class VideoToolbarVM: ReactiveObject, IDisposable
     {
         // Leaving app full screen is skipped while the video player itself is full screen, so
         // Escape there exits only the player.
-        if( VideoPlayer.VideoPlayerFullScreenManager?.IsFullScreen != true)
+        if( VideoPlayerVM.VideoPlayerFullScreenManager?.IsFullScreen != true)
             this._appWindow?.UnFullScreen();
     }
     [RelayCommand]
@@ -161,10 +162,10 @@ public sealed partial class VideoToolbarVM: ReactiveObject, IDisposable
     #region Handle the ESC key to close the full screen
     private void TryToSubscribetoVideoPlayerFullScreenManagerChanged()
     {
-        videoPlayerFullScreenManager = VideoPlayer.VideoPlayerFullScreenManager;
+        videoPlayerFullScreenManager = VideoPlayerVM.VideoPlayerFullScreenManager;
         if (videoPlayerFullScreenManager == null)
         {
-            VideoPlayer.VideoPlayerFullScreenManagerChanged += VideoPlayer_VideoPlayerFullScreenManagerChanged;
+            VideoPlayerVM.VideoPlayerFullScreenManagerChanged += VideoPlayer_VideoPlayerFullScreenManagerChanged;
             return;
         }
         videoPlayerFullScreenManager.FullScreenChanged += VideoPlayerFullScreenManager_FullScreenChanged;

@@ -4,7 +4,7 @@ using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Microsoft.UI.Xaml;
-using LanviTix.Languages.Localized.Presentation;
+using LanviTix.Languages;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Enums;
 using LanviTix.WinUI.Core.Interfaces;
@@ -27,6 +27,8 @@ namespace LanviTix.WinUI.Presentation.ViewModels;
 
 public partial class WildFirePanelVM : LanviTixViewModel
 {
+    private static Localized.PresentationResources.WildfirepanelResources Wildfirepanel => Localized.Presentation.Wildfirepanel;
+
     public delegate WildFirePanelVM Factory(Wildfire wildfire);
 
     public static Factory CreateFactory(IServiceProvider services)
@@ -309,7 +311,7 @@ public partial class WildFirePanelVM : LanviTixViewModel
             // Characters such as & or ? would otherwise split it into separate parameters.
             Uri detailUri = DeeplinkHelper.GenerateDeeplinkUri($"layers/wildfires/details?v=5&url={Uri.EscapeDataString(Wildfire.DetailsUrl)}");
 
-            _ = SharingFileWindow.TryShareUri(detailUri,
+            SharingFileWindow.TryShareUri(detailUri,
                 Title ?? Wildfire.Header, Wildfirepanel.ShareWildfireDetails);
         }
         catch (Exception e)

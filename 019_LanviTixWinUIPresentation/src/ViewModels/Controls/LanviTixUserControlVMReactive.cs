@@ -1,3 +1,4 @@
+using ReactiveUI;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Core.Interfaces.UserControl;

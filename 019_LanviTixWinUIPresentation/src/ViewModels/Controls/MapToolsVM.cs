@@ -1,3 +1,5 @@
+using Microsoft.Extensions.Logging;
+using System.Reactive.Disposables.Fluent;
 using CommunityToolkit.Mvvm.Input;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces;

@@ -11,7 +11,7 @@ using System.Threading.Tasks;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls
 {
-    public partial class SinglePhotoViewerVM : ReactiveObject
+    public partial class SinglePhotoViewerVM : ReactiveObject, ISinglePhotoViewer
     {
         /// <summary>
         /// Owned photo; its PropertyChanged subscription is moved over whenever this value is
@@ -48,7 +48,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls
         {
             // Runs without awaiting so the property setter stays synchronous; FireAndForget takes
             // any failure of the loading work.
-            _ = OnPictureInfoChangedAsync(oldValue, newValue).FireAndForget();
+            OnPictureInfoChangedAsync(oldValue, newValue).FireAndForget();
         }
 
 
@@ -70,8 +70,8 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls
                 newValue.PropertyChanged += PictureInfo_PropertyChanged;
                 // Data and like vote load in parallel; the Data change is caught by the handler
                 // below to swap loading for content.
-                _ = newValue.RetrievePhotoDataAsync().FireAndForget();
-                _ = newValue.RetrievePhotoLikeVoteAsync().FireAndForget();
+                newValue.RetrievePhotoDataAsync().FireAndForget();
+                newValue.RetrievePhotoLikeVoteAsync().FireAndForget();
             }
         }
 

@@ -28,8 +28,7 @@ using LanviTix.Chat.WinUI.Services;
 namespace LanviTix.WinUI.Presentation.ViewModels.Video
 {
     [WinRTRuntimeClassNameAttribute ( "Microsoft.UI.Xaml.Data.INotifyPropertyChanged" )]
-    [WinRTExposedTypeAttribute (typeof ( global::WinRT.LanviTix_WinUI_PresentationVtableClasses.LanviTix_WinUI_Presentation_ViewModels_MessageBanner_MessageBannerVMWinRTTypeDetails ))]
-    public class PlayerChatContainerVM : LanviTixViewModel
+    public partial class PlayerChatContainerVM : LanviTixViewModel
     {
         public event EventHandler StopRequested;
 

@@ -13,7 +13,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Video;
 /// <summary>
 /// When playing on the platform itself
 /// </summary>
-public class WebVideoPlayerVM : VideoPlayerBaseVM
+public partial class WebVideoPlayerVM : VideoPlayerBaseVM
 {
     /// <summary>
     /// Provides access to the video's data
@@ -51,7 +51,12 @@ public class WebVideoPlayerVM : VideoPlayerBaseVM
     /// <summary>
     /// Gets or sets a value indicating whether the title, the author's name and the date published is visible or not
     /// </summary>
-    public bool IsVideoTitleAndVideoPublishedVisible { get; set => this.RaiseAndSetIfChanged(ref field, value); }
+    public bool IsVideoTitleAndVideoPublishedVisible { get; set => this.RaiseAndSetIfChangedAlso(ref field, value, [nameof(VideoTitleAndVideoPublishedVisibility)]); } = true;
+
+    /// <summary>
+    /// Shows the title and published line only while they are wanted.
+    /// </summary>
+    public Visibility VideoTitleAndVideoPublishedVisibility => IsVideoTitleAndVideoPublishedVisible ? Visibility.Visible : Visibility.Collapsed;
 
     /// <summary>
     /// For logging

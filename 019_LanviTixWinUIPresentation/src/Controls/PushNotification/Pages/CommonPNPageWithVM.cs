@@ -1,5 +1,5 @@
 using LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification.Pages;
-using LanviTix.WinUI.Common.Classes.ToastPush;
+using LanviTix.WinUI.Core.Classes.ToastPush;
 
 namespace LanviTix.WinUI.Presentation.Controls.PushNotification.Pages;
 

@@ -7,4 +7,4 @@ namespace LanviTix.WinUI.Presentation.Controls.PushNotification.Pages;
 /// <summary>
 /// VideoPNPage
 /// </summary>
-public abstract class VideoPNPageWithVM : PushNotificationPage<VideoPNPageVM, VideoPayload>;
+public abstract class VideoPNPageWithVM : PushNotificationPage<VideoPNPageVM, LanviTix.WinUI.Core.Classes.ToastPush.ToastPayloadBase>;

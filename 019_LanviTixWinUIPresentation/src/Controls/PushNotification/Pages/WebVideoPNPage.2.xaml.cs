@@ -6,7 +6,7 @@ namespace LanviTix.WinUI.Presentation.Controls.PushNotification.Pages;
 /// <summary>
 /// WebVideoPNPage
 /// </summary>
-public abstract class WebVideoPNPageWithVM : PushNotificationPage<WebVideoPNPageVM, WebVideoPayload>
+public abstract class WebVideoPNPageWithVM : PushNotificationPage<WebVideoPNPageVM, LanviTix.WinUI.Core.Classes.ToastPush.ToastPayloadBase>
 {
     /// <summary>
     /// Protected, so only derived XAML pages construct this abstract non-generic base.

@@ -47,11 +47,11 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification
 
 
         private void PushToastNotificationManagerGeneral_ToastPayloadChanged(IPushToastNotificationManagerGeneral sender, ToastPayloadBase toastPayload)
-        => _ = ProcessToastPayloadAsync(toastPayload).FireAndForget();
+        => ProcessToastPayloadAsync(toastPayload).FireAndForget();
 
 
         private void PushToastNotificationManagerGeneral_DetailsPayloadChanged(IPushToastNotificationManagerGeneral sender, ToastPayloadBase detailsPayload)
-        => _ = ProcessDetailsPayloadAsync(detailsPayload).FireAndForget();
+        => ProcessDetailsPayloadAsync(detailsPayload).FireAndForget();
 
 
         /// <summary>
@@ -59,8 +59,8 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification
         /// </summary>
         public void ProcessCurrentToastPayload()
         {
-             _ = ProcessToastPayloadAsync(pushToastNotificationManagerGeneral.ToastPayload).FireAndForget();
-            _ = ProcessDetailsPayloadAsync(pushToastNotificationManagerGeneral.DetailsPayload).FireAndForget();
+             ProcessToastPayloadAsync(pushToastNotificationManagerGeneral.ToastPayload).FireAndForget();
+            ProcessDetailsPayloadAsync(pushToastNotificationManagerGeneral.DetailsPayload).FireAndForget();
         }
 
 

@@ -361,6 +361,16 @@ public partial class AdVideoPlayerVM : LanviTixViewModel
     }
 
     /// <summary>
+    /// The ad page shows while an ad is available and not yet finished; the SDK failing to load ends it too.
+    /// </summary>
+    public Microsoft.UI.Xaml.Visibility WebView2Visibility =>
+            IsAdAvailable && Status is not (AdVideoPlayerStatus.GoogleImaSdkNotLoaded or AdVideoPlayerStatus.AdFinished
+                or AdVideoPlayerStatus.AdFinishedAfterAllAdsCompleted or AdVideoPlayerStatus.AdFinishedAfterError
+                or AdVideoPlayerStatus.AdFinishedAfterContentResumeRequested)
+                ? Microsoft.UI.Xaml.Visibility.Visible
+                : Microsoft.UI.Xaml.Visibility.Collapsed;
+
+    /// <summary>
     /// Always the opposite of WebView2Visibility, so exactly one of the two views is visible.
     /// </summary>
     public Microsoft.UI.Xaml.Visibility VideoPlayerVisibility =>

@@ -11,13 +11,21 @@ using LanviTix.WinUI.Presentation.Classes.Blade;
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification.Pages;
 
 public abstract partial class PushNotificationVM<TModel> : MapObjectDetailPageVM<TModel>, IPushNotificationPageVM<TModel>
+    where TModel : class
 {
     public PushNotificationVM(ILanviTixLogger logger, IStringResourceObtainer stringResourceObtainer, IClientSettings clientSettings, ITectonicSettings tectonicSettings,
-        IFrameContainer frameContainer, TModel model, ILanviTixApp lanviTixApp, IWinUISyncProvider winUISyncProvider) : base(logger,
-        stringResourceObtainer, clientSettings, tectonicSettings, frameContainer, model, lanviTixApp,
-         winUISyncProvider)
+        IFrameContainer frameContainer, TModel model, ILanviTixApp lanviTixApp, IWinUISyncProvider winUISyncProvider) : base(frameContainer, model)
     {
+        Logger = logger;
+        StringResourceObtainer = stringResourceObtainer;
+        TectonicSettings = tectonicSettings;
     }
+
+    public ILanviTixLogger Logger { get; }
+
+    public IStringResourceObtainer StringResourceObtainer { get; }
+
+    public ITectonicSettings TectonicSettings { get; }
 
     /// <summary>
     /// Set from outside after construction; NotificationSetting throws NullReferenceException if it

@@ -1,3 +1,6 @@
+using ReactiveUI;
+using Acme.Core;
+using LanviTix.WinUI.Core.StaticHelpers;
 using CommunityToolkit.Mvvm.Input;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.IdentityServices;
