@@ -125,13 +125,13 @@ namespace LanviTix.WinUI.Presentation.Controls
             }
         }
 
-        public global::LanviTix.WinUI.Presentation.ViewModels.FeaturedVideoVM ViewModel { get; private set; }
+        public global::LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification.FeaturedVideoVM ViewModel { get; private set; }
         public
         FeaturedVideo()
         {
             this.InitializeComponent();
-            ViewModel = new global::LanviTix.WinUI.Presentation.ViewModels.FeaturedVideoVM();
-            global::LanviTix.WinUI.Common.Helpers.BindHelper.BindProperties<global::LanviTix.WinUI.Presentation.Controls.FeaturedVideo, global::LanviTix.WinUI.Presentation.ViewModels.FeaturedVideoVM, global::LanviTix.WinUI.Presentation.Controls.FeaturedVideo, global::LanviTix.WinUI.Presentation.ViewModels.FeaturedVideoVM>(this, ViewModel, true, default);
+            ViewModel = new global::LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification.FeaturedVideoVM();
+            global::LanviTix.WinUI.Common.Helpers.BindHelper.BindProperties<global::LanviTix.WinUI.Presentation.Controls.FeaturedVideo, global::LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification.FeaturedVideoVM, global::LanviTix.WinUI.Presentation.Controls.FeaturedVideo, global::LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification.FeaturedVideoVM>(this, ViewModel, true, default);
         }
     }
 }

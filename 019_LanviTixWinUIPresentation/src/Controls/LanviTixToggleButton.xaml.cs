@@ -167,7 +167,7 @@ public sealed partial class LanviTixToggleButton {
     /// for reference types) when the key is in neither, or when its value is not a T.
     /// </summary>
     private T? GetResource<T>(string key) {
-        if (root.Resources.TryGetValue(key, out object? local) && local is T localValue) {
+        if (Resources.TryGetValue(key, out object? local) && local is T localValue) {
             return localValue;
         }
         if (Application.Current.Resources.TryGetValue(key, out object? global) && global is T globalValue) {

@@ -228,11 +228,11 @@ namespace LanviTix.WinUI.Presentation.ViewModels
 
 		private void CommandLineArgs_PropertyChanged(object? sender, PropertyChangedEventArgs e)
 		{
-			if (e.PropertyName == nameof(ICommandLineArgs.IsVideoPortalNavigation))
+			if (e.PropertyName == nameof(ICommandLineParser.IsVideoPortalNavigation))
 			{
 				OnIsVideoPortalNavigationChanged();
 			}
-			if (e.PropertyName == nameof(ICommandLineArgs.IsBladeNavigation))
+			if (e.PropertyName == nameof(ICommandLineParser.IsBladeNavigation))
 			{
 				OnIsBladeNavigationChanged();
 			}

@@ -409,7 +409,7 @@ public partial class VideoPortalVM : LanviTixViewModel, IRecipient<VideoPortalNa
 
         await this.WinUISyncProvider.EnqueueAsync(() =>
         {
-            toUpdateVideoList.AddOrInsertRange(newVideoEntriesToAdd);       
+            toUpdateVideoList.AddOrInsertRange(newVideoEntriesToAdd, toUpdateVideoList.Count);       
         }, DispatcherQueuePriority.Normal);
 
     }

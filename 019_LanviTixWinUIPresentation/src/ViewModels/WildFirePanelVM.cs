@@ -309,7 +309,7 @@ public partial class WildFirePanelVM : LanviTixViewModel
         {
             // The details URL is escaped because it travels as a query value inside the deeplink.
             // Characters such as & or ? would otherwise split it into separate parameters.
-            Uri detailUri = DeeplinkHelper.GenerateDeeplinkUri($"layers/wildfires/details?v=5&url={Uri.EscapeDataString(Wildfire.DetailsUrl)}");
+            Uri detailUri = DeeplinkHelper.GenerateDeeplinkUri($"layers/wildfires/details?v=5&url={Uri.EscapeDataString(Wildfire.DetailsUrl)}", null);
 
             SharingFileWindow.TryShareUri(detailUri,
                 Title ?? Wildfire.Header, Wildfirepanel.ShareWildfireDetails);

@@ -18,7 +18,7 @@ public sealed partial class PremiumConversionTeaser : global::Microsoft.UI.Xaml.
     private void Continue()
     {
         var section = OpenPurchaseAsRoot
-            ? global::LanviTix.WinUI.Presentation.Enums.Blade.BladeSectionType.Premium
+            ? global::LanviTix.WinUI.Presentation.Enums.Blade.BladeSectionType.Standalone
             : global::LanviTix.WinUI.Presentation.Enums.Blade.BladeSectionType.Settings;
         Messenger?.Send(new global::LanviTix.WinUI.Presentation.Classes.Blade.Messages.BladeNavigationMessage(section, typeof(global::LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages.PremiumPurchasePage), null));
         global::LanviTix.WinUI.Presentation.Classes.FlyoutHelper.FlyoutHelper.CloseFlyoutFromSubcontrol(this);

@@ -254,7 +254,7 @@ public sealed partial class MiniMapPNPage : PushNotificationPage
     // Clean map, stretched to fill the host.
     SingleLayerMiniMap miniMap = new()
     {
-      MiniMapLayer = MiniMapLayerEnum.Clean,
+      MiniMapLayer = MiniMapLayerEnum.None,
       Zoom = 9f,
       CurrentLocation = ViewModel.CurrentLocationPoint,
       HorizontalAlignment = HorizontalAlignment.Stretch,

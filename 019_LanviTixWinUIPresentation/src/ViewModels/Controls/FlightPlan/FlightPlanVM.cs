@@ -55,7 +55,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.FlightPlan
             FlightService = flightService;
             // The command's can-execute follows FlightId changes and re-reads IsSearchEnabled, so
             // the button enables on blank input or on more than two non-space characters.
-            SearchCommand = ReactiveCommand.Create(Search, this.WhenAnyValue(vm => vm.FlightId, (_) => IsSearchEnabled));
+            SearchCommand = ReactiveCommand.Create(Search, this.WhenAnyValue(vm => vm.FlightId, (string _) => IsSearchEnabled));
             // Exceptions from Search are logged instead of ending the command; the subscription is
             // disposed with the view model.
             SearchCommand.ThrownExceptions.Subscribe(exception => { Logger.LogException(exception);}).DisposeWith(Disposables);

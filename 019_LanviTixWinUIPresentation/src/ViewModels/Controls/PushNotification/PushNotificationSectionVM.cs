@@ -73,13 +73,13 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification
             if (detailsPayload == null) return;
             await winUISyncProvider.EnqueueAsync(() =>
             {
-                var detailData = UrlBackedDetailRouter.FromPushPayload(detailsPayload);
+                var detailData = UrlBackedDetailRouter.FromPushPayload(detailsPayload, null);
                 // A payload with no routable detail is dropped without closing the section.
                 if (detailData != null)
                 {
                     // The alert section is closed before the map object details are shown.
                     IsSelected = false;
-                    WeakReferenceMessenger.Default.Send(new ShowMapObjectDetailsMessage(detailData));
+                    WeakReferenceMessenger.Default.Send(new ShowMapObjectDetailsMessage([detailData]));
                 }
             });
         }
@@ -127,7 +127,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification
                 return false;
             // A page whose view model does not take a ToastPayloadBase model falls through to
             // navigation.
-            var pageVM = frameContainer.GetCurrentBladePageViewModel() as IMapObjectDetailPageVM<ToastPayloadBase>;
+            var pageVM = (frameContainer.Content as Controls.Blade.BladePage)?.PageViewModel as IMapObjectDetailPageVM<ToastPayloadBase>;
             if (pageVM == null) return false;
             pageVM.Model = toastPayload;
             return true;

@@ -80,7 +80,7 @@ public partial class MiniMapPNPageVM : PushNotificationPageVM<ToastPayloadBase>
 
             var mapObject = BuildMapObject();
             if (mapObject is not null)
-                WeakReferenceMessenger.Default.Send(new WinUI.Presentation.Classes.Blade.Messages.ShowMapObjectDetailsMessage(mapObject));
+                WeakReferenceMessenger.Default.Send(new WinUI.Presentation.Classes.Blade.Messages.ShowMapObjectDetailsMessage([mapObject]));
         }
         catch (Exception ex)
         {

@@ -108,7 +108,7 @@ public abstract class PushNotificationPageVM<TModel> : MapObjectDetailPageVM<TMo
 
             var mapObject = BuildMapObject();
             if (mapObject is not null)
-                WeakReferenceMessenger.Default.Send(new ShowMapObjectDetailsMessage(mapObject));
+                WeakReferenceMessenger.Default.Send(new ShowMapObjectDetailsMessage([mapObject]));
         }
         catch (Exception ex)
         {
