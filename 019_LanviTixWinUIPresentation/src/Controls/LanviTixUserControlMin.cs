@@ -1,4 +1,3 @@
-using CommunityToolkit.WinUI.Helpers;
 using LanviTix.WinUI.Common.Helpers;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.UserControl;

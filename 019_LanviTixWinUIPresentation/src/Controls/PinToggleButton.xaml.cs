@@ -1,4 +1,3 @@
-using CommunityToolkit.WinUI.Behaviors;
 
 using Microsoft.UI;
 using Microsoft.UI.Composition;

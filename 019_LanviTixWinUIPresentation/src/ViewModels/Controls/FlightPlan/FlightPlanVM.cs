@@ -73,7 +73,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.FlightPlan
             set => this.RaiseAndSetIfChanged(ref warningMessageVisibility, value);
         }
       
-        public ReactiveCommand<Unit, Unit> SearchCommand { get; }
+        public ReactiveCommand<ReactiveUI.Primitives.RxVoid, ReactiveUI.Primitives.RxVoid> SearchCommand { get; }
 
         public ILanviTixLogger Logger { get; }
         public IStringResourceObtainer StringResourceObtainer { get; }

@@ -127,7 +127,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification
                 return false;
             // A page whose view model does not take a ToastPayloadBase model falls through to
             // navigation.
-            var pageVM = (frameContainer.Content as Controls.Blade.BladePage)?.PageViewModel as IMapObjectDetailPageVM<ToastPayloadBase>;
+            var pageVM = (frameContainer.Content as global::LanviTix.WinUI.Presentation.Controls.Blade.BladePage)?.PageViewModel as IMapObjectDetailPageVM<ToastPayloadBase>;
             if (pageVM == null) return false;
             pageVM.Model = toastPayload;
             return true;

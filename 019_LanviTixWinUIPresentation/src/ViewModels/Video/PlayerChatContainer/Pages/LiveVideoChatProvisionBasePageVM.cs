@@ -1,3 +1,4 @@
+using CommunityToolkit.WinUI.Hack;
 using Acme.Core;
 using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages;
