@@ -1,8 +1,11 @@
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Data;
+using Microsoft.UI.Xaml.Input;
+using Microsoft.UI.Xaml.Controls;
 namespace LanviTix.WinUI.Presentation.Controls;
 
 using System.Windows.Input;
 using Microsoft.UI.Xaml.Automation;
-using LanviTix.WinUI.Common.Attributes;
 using LanviTix.WinUI.Common.Helpers;
 using LanviTix.WinUI.Common.Settings.Attributes;
 using LanviTix.WinUI.Presentation.ViewModels.Controls;
@@ -164,7 +167,7 @@ public sealed partial class LanviTixToggleButton {
     /// for reference types) when the key is in neither, or when its value is not a T.
     /// </summary>
     private T? GetResource<T>(string key) {
-        if (root.Resources.TryGetValue(key, out object? local) && local is T localValue) {
+        if (Resources.TryGetValue(key, out object? local) && local is T localValue) {
             return localValue;
         }
         if (Application.Current.Resources.TryGetValue(key, out object? global) && global is T globalValue) {

@@ -5,19 +5,15 @@ using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.UI.Xaml;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Presentation.Interfaces;
 using LanviTix.WinUI.Presentation.ViewModels.Controls;
-using Serilog;
 using TectonicWinUI;
 using TectonicWinUI.Interfaces;
 using Microsoft.VisualStudio.Threading;
-using LanviTix.WinUI.Common.Extensions;
-using LanviTix.WinUI.Presentation.Tectonic;
 using LanviTix.WinUI.Core.Interfaces.Services;
-using TectonicWinUI.Scene;
 
 namespace LanviTix.WinUI.Presentation.ViewModels;
 

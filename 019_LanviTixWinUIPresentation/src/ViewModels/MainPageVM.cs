@@ -6,12 +6,8 @@ using Microsoft.Extensions.Logging;
 using LanviTix.WinUI.Common.Settings;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;
-using LanviTix.Controls.Extensions;
 using LanviTix.WinUI.Core;
-using LanviTix.WinUI.Core.Classes.TaskSafety;
 using LanviTix.WinUI.Core.Classes.Tectonic;
-using LanviTix.WinUI.Core.Events;
-using LanviTix.WinUI.Core.Events.Presentation;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Blade;
 using LanviTix.WinUI.Core.Interfaces.IdentityServices;
@@ -22,7 +18,6 @@ using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Core.Models.Settings;
 using LanviTix.WinUI.Core.Models.Tectonic;
 using LanviTix.WinUI.Core.StaticHelpers;
-using LanviTix.WinUI.Presentation.AnimationProduct;
 using LanviTix.WinUI.Presentation.Classes.Blade;
 using LanviTix.WinUI.Presentation.Classes.Blade.Messages;
 using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages;
@@ -33,14 +28,12 @@ using LanviTix.WinUI.Presentation.ViewModels.Controls;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.AnimationProduct;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Crosswind;
-using LanviTix.WinUI.Presentation.ViewModels.Controls.MapToolsPcr;
-using LanviTix.WinUI.Presentation.ViewModels.Controls.MapToolsPcr.Profile;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.PresetsCommandBar;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification;
 using LanviTix.WinUI.Presentation.ViewModels.MessageBanner;
 using LanviTix.WinUI.Presentation.ViewModels.Video;
 using PubfinityWrapper;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Reactive.Disposables;
@@ -48,18 +41,9 @@ using System.Reactive.Linq;
 using System.Reflection;
 using System.Windows.Input;
 using TectonicWinUI;
-using TectonicWinUI.Adornments.Line;
-using TectonicWinUI.EventArgs.Cursors;
-using TectonicWinUI.Graphics;
 using TectonicWinUI.Interfaces;
 using TectonicWinUI.Models;
 using TectonicWinUI.Models.MapObjects;
-using TectonicWinUI.Models.MapObjects.Forecast;
-using TectonicWinUI.Prefabs;
-using TectonicWinUI.ResourceProviders;
-using TectonicWinUI.ResourceProviders.Fonts;
-using TectonicWinUI.Services;
-using TectonicWinUI.TouchTerrain;
 using Windows.Devices.Geolocation;
 using Windows.Foundation;
 using Windows.Networking.Connectivity;
@@ -244,11 +228,11 @@ namespace LanviTix.WinUI.Presentation.ViewModels
 
 		private void CommandLineArgs_PropertyChanged(object? sender, PropertyChangedEventArgs e)
 		{
-			if (e.PropertyName == nameof(ICommandLineArgs.IsVideoPortalNavigation))
+			if (e.PropertyName == nameof(ICommandLineParser.IsVideoPortalNavigation))
 			{
 				OnIsVideoPortalNavigationChanged();
 			}
-			if (e.PropertyName == nameof(ICommandLineArgs.IsBladeNavigation))
+			if (e.PropertyName == nameof(ICommandLineParser.IsBladeNavigation))
 			{
 				OnIsBladeNavigationChanged();
 			}

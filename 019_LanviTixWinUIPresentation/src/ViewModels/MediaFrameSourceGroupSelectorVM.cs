@@ -8,7 +8,7 @@ using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.StaticHelpers;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using Windows.Media.Capture;
 using Windows.Media.Capture.Frames;
 using Windows.Media.Core;
@@ -73,7 +73,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels
         {
             get => _selectedSource;
             // Both visibilities derive from SelectedSource, so they are raised with it.
-            set => this.RaiseAndSetIfChangedAlso(ref _selectedSource, value, nameof(MediaPlayerElementVisibility), nameof(FakeGridVisibility));
+            set => this.RaiseAndSetIfChangedAlso(ref _selectedSource, value, [nameof(MediaPlayerElementVisibility), nameof(FakeGridVisibility)]);
         }
 
         /// <summary>

@@ -4,7 +4,7 @@ using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Microsoft.UI.Xaml;
-using LanviTix.Languages.Localized.Presentation;
+using LanviTix.Languages;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Enums;
 using LanviTix.WinUI.Core.Interfaces;
@@ -13,7 +13,7 @@ using LanviTix.WinUI.Core.Models;
 using LanviTix.WinUI.Core.StaticHelpers;
 using LanviTix.WinUI.Presentation.ViewModels.Controls;
 using Newtonsoft.Json;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -27,6 +27,8 @@ namespace LanviTix.WinUI.Presentation.ViewModels;
 
 public partial class WildFirePanelVM : LanviTixViewModel
 {
+    private static Localized.PresentationResources.WildfirepanelResources Wildfirepanel => Localized.Presentation.Wildfirepanel;
+
     public delegate WildFirePanelVM Factory(Wildfire wildfire);
 
     public static Factory CreateFactory(IServiceProvider services)
@@ -307,9 +309,9 @@ public partial class WildFirePanelVM : LanviTixViewModel
         {
             // The details URL is escaped because it travels as a query value inside the deeplink.
             // Characters such as & or ? would otherwise split it into separate parameters.
-            Uri detailUri = DeeplinkHelper.GenerateDeeplinkUri($"layers/wildfires/details?v=5&url={Uri.EscapeDataString(Wildfire.DetailsUrl)}");
+            Uri detailUri = DeeplinkHelper.GenerateDeeplinkUri($"layers/wildfires/details?v=5&url={Uri.EscapeDataString(Wildfire.DetailsUrl)}", null);
 
-            _ = SharingFileWindow.TryShareUri(detailUri,
+            SharingFileWindow.TryShareUri(detailUri,
                 Title ?? Wildfire.Header, Wildfirepanel.ShareWildfireDetails);
         }
         catch (Exception e)

@@ -1,8 +1,10 @@
+using Microsoft.Extensions.Logging;
+using System.Reactive.Disposables.Fluent;
 using CommunityToolkit.Mvvm.Input;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Settings;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 using System.Reactive.Disposables;
 using System.Reactive.Linq;

@@ -11,7 +11,7 @@ using LanviTix.WinUI.Core.Models;
 using LanviTix.WinUI.Core.Models.PhotoShare;
 using LanviTix.WinUI.Core.StaticHelpers;
 using LanviTix.WinUI.Presentation.Classes.Blade;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Collections.ObjectModel;
 using System.Net;
 using System.Threading;
@@ -56,7 +56,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls
             get;
             // Assigning a new collection also refreshes NoImagesVisibility, which is computed from
             // it; adding or removing items alone does not.
-            set => this.RaiseAndSetIfChangedAlso(ref field, value, nameof(NoImagesVisibility));
+            set => this.RaiseAndSetIfChangedAlso(ref field, value, [nameof(NoImagesVisibility)]);
         }
 
         /// <summary>
@@ -346,7 +346,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls
         public Visibility ExceptionVisibility
         {
             get => exceptionVisibility;
-            set => this.RaiseAndSetIfChangedAlso(ref exceptionVisibility, value, nameof(NoImagesVisibility));
+            set => this.RaiseAndSetIfChangedAlso(ref exceptionVisibility, value, [nameof(NoImagesVisibility)]);
         }
 
         /// <summary>

@@ -3,7 +3,7 @@ using Microsoft.Extensions.Logging;
 using Microsoft.UI.Xaml;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.StaticHelpers;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -11,7 +11,7 @@ using System.Threading.Tasks;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls
 {
-    public partial class SinglePhotoViewerVM : ReactiveObject
+    public partial class SinglePhotoViewerVM : ReactiveObject, ISinglePhotoViewer
     {
         /// <summary>
         /// Owned photo; its PropertyChanged subscription is moved over whenever this value is
@@ -48,7 +48,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls
         {
             // Runs without awaiting so the property setter stays synchronous; FireAndForget takes
             // any failure of the loading work.
-            _ = OnPictureInfoChangedAsync(oldValue, newValue).FireAndForget();
+            OnPictureInfoChangedAsync(oldValue, newValue).FireAndForget();
         }
 
 
@@ -70,8 +70,8 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls
                 newValue.PropertyChanged += PictureInfo_PropertyChanged;
                 // Data and like vote load in parallel; the Data change is caught by the handler
                 // below to swap loading for content.
-                _ = newValue.RetrievePhotoDataAsync().FireAndForget();
-                _ = newValue.RetrievePhotoLikeVoteAsync().FireAndForget();
+                newValue.RetrievePhotoDataAsync().FireAndForget();
+                newValue.RetrievePhotoLikeVoteAsync().FireAndForget();
             }
         }
 
@@ -94,7 +94,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls
         public bool IsSelected
         {
             get => _IsSelected;
-            set => this.RaiseAndSetIfChangedAlso(ref _IsSelected, value, nameof(SinglePhotoViewerVisibility));
+            set => this.RaiseAndSetIfChangedAlso(ref _IsSelected, value, [nameof(SinglePhotoViewerVisibility)]);
         }
 
 
@@ -112,7 +112,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls
         public string NewComment
         {
             get => _NewComment;
-            set => this.RaiseAndSetIfChangedAlso(ref _NewComment, value, nameof(IsEnabledAddNewCommentButton));
+            set => this.RaiseAndSetIfChangedAlso(ref _NewComment, value, [nameof(IsEnabledAddNewCommentButton)]);
         }
 
 
@@ -150,7 +150,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls
         public IStringResourceObtainer StringResourceObtainer
         {
             get => _StringResourceObtainer;
-            set => this.RaiseAndSetIfChangedAlso(ref _StringResourceObtainer, value, nameof(AddACommentPlaceholderText));
+            set => this.RaiseAndSetIfChangedAlso(ref _StringResourceObtainer, value, [nameof(AddACommentPlaceholderText)]);
         }
 
 

@@ -5,12 +5,10 @@ using DynamicData;
 using LanviTix.WinUI.Common.Interfaces.Services;
 using LanviTix.WinUI.Common.Models.InHouse.Geocode;
 using LanviTix.WinUI.Common.Models.Search;
-using LanviTix.WinUI.Core.Failtracking;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Settings;
-using LanviTix.WinUI.Core.Utility.Trafficlight.RequestSource;
 using LanviTix.WinUI.Presentation.ViewModels.Controls;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Collections.ObjectModel;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.LocationSearch;

@@ -1,5 +1,4 @@
 using CommunityToolkit.Mvvm.Messaging;
-using LanviTix.Languages.Localized.Presentation;
 using LanviTix.WinUI.Core.Enums.Messaging.Models.V3;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.IdentityServices;
@@ -10,7 +9,7 @@ using LanviTix.WinUI.Presentation.Utility;
 using LanviTix.WinUI.Presentation.ViewModels.Controls;
 using LanviTix.WinUI.Services.Messaging;
 using LanviTix.WinUI.Services.Messaging.Models.V3;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.ComponentModel;
 using System.Reflection;
 using TectonicWinUI.Classes.SPCCatOutlooks;

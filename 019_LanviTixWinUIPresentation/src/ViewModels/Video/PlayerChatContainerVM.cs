@@ -15,7 +15,7 @@ using LanviTix.WinUI.Presentation.Classes;
 using LanviTix.WinUI.Presentation.Controls.Video;
 using LanviTix.WinUI.Presentation.ViewModels.Controls;
 using ReactiveUI;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -28,8 +28,7 @@ using LanviTix.Chat.WinUI.Services;
 namespace LanviTix.WinUI.Presentation.ViewModels.Video
 {
     [WinRTRuntimeClassNameAttribute ( "Microsoft.UI.Xaml.Data.INotifyPropertyChanged" )]
-    [WinRTExposedTypeAttribute (typeof ( global::WinRT.LanviTix_WinUI_PresentationVtableClasses.LanviTix_WinUI_Presentation_ViewModels_MessageBanner_MessageBannerVMWinRTTypeDetails ))]
-    public class PlayerChatContainerVM : LanviTixViewModel
+    public partial class PlayerChatContainerVM : LanviTixViewModel
     {
         public event EventHandler StopRequested;
 
@@ -64,7 +63,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Video
             {
                 // ShowLiveChatButtonVisibility and IsChatCreated are derived from this value and
                 // have no setters, so their change notifications must be raised here.
-                this.RaiseAndSetIfChangedAlso(ref _LiveVideoChatVisibility, value, nameof(ShowLiveChatButtonVisibility), nameof(IsChatCreated));
+                this.RaiseAndSetIfChangedAlso(ref _LiveVideoChatVisibility, value, [nameof(ShowLiveChatButtonVisibility), nameof(IsChatCreated)]);
             }
         }
 

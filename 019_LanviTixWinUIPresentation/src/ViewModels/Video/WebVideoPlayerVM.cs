@@ -1,4 +1,4 @@
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Models.Video;
 using LanviTix.WinUI.Core.StaticHelpers;
@@ -13,7 +13,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Video;
 /// <summary>
 /// When playing on the platform itself
 /// </summary>
-public class WebVideoPlayerVM : VideoPlayerBaseVM
+public partial class WebVideoPlayerVM : VideoPlayerBaseVM
 {
     /// <summary>
     /// Provides access to the video's data
@@ -51,7 +51,12 @@ public class WebVideoPlayerVM : VideoPlayerBaseVM
     /// <summary>
     /// Gets or sets a value indicating whether the title, the author's name and the date published is visible or not
     /// </summary>
-    public bool IsVideoTitleAndVideoPublishedVisible { get; set => this.RaiseAndSetIfChanged(ref field, value); }
+    public bool IsVideoTitleAndVideoPublishedVisible { get; set => this.RaiseAndSetIfChangedAlso(ref field, value, [nameof(VideoTitleAndVideoPublishedVisibility)]); } = true;
+
+    /// <summary>
+    /// Shows the title and published line only while they are wanted.
+    /// </summary>
+    public Visibility VideoTitleAndVideoPublishedVisibility => IsVideoTitleAndVideoPublishedVisible ? Visibility.Visible : Visibility.Collapsed;
 
     /// <summary>
     /// For logging
@@ -123,7 +128,7 @@ public class WebVideoPlayerVM : VideoPlayerBaseVM
         // Also raises change notifications for the two computed properties, which read
         // PlayerVisibility; without this, bindings to the play icon and thumbnail would not
         // refresh when the player is shown or hidden.
-        set => this.RaiseAndSetIfChangedAlso(ref field, value, nameof(PlayIconAndThumbnailVisibility), nameof(ThumbnailImageSource));
+        set => this.RaiseAndSetIfChangedAlso(ref field, value, [nameof(PlayIconAndThumbnailVisibility), nameof(ThumbnailImageSource)]);
     }
 
     /// <summary>

@@ -16,13 +16,11 @@ using LanviTix.WinUI.Presentation.Classes.Blade;
 using LanviTix.WinUI.Presentation.Classes.Blade.Messages;
 using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages;
 using LanviTix.WinUI.Presentation.Enums.Blade;
-using LanviTix.WinUI.Presentation.Ext;
 using LanviTix.WinUI.Presentation.ViewModels;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Media;
-using ReactiveUI.Reactive;
-using Serilog;
+using ReactiveUI;
 using TectonicWinUI;
 using Windows.UI;
 

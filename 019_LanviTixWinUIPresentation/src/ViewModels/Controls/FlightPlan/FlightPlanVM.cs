@@ -10,10 +10,8 @@ using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Flight;
 using LanviTix.WinUI.Core.Interfaces.Services;
-using LanviTix.WinUI.Services.Flight.FlightAware.FlightPlan;
-using LanviTix.WinUI.Services.Flight.FlightAware.FlightPlan.Models;
 
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 using TectonicWinUI;
 
@@ -57,7 +55,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.FlightPlan
             FlightService = flightService;
             // The command's can-execute follows FlightId changes and re-reads IsSearchEnabled, so
             // the button enables on blank input or on more than two non-space characters.
-            SearchCommand = ReactiveCommand.Create(Search, this.WhenAnyValue(vm => vm.FlightId, (_) => IsSearchEnabled));
+            SearchCommand = ReactiveCommand.Create(Search, this.WhenAnyValue(vm => vm.FlightId, (string _) => IsSearchEnabled));
             // Exceptions from Search are logged instead of ending the command; the subscription is
             // disposed with the view model.
             SearchCommand.ThrownExceptions.Subscribe(exception => { Logger.LogException(exception);}).DisposeWith(Disposables);
@@ -75,7 +73,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.FlightPlan
             set => this.RaiseAndSetIfChanged(ref warningMessageVisibility, value);
         }
       
-        public ReactiveCommand<Unit, Unit> SearchCommand { get; }
+        public ReactiveCommand<ReactiveUI.Primitives.RxVoid, ReactiveUI.Primitives.RxVoid> SearchCommand { get; }
 
         public ILanviTixLogger Logger { get; }
         public IStringResourceObtainer StringResourceObtainer { get; }

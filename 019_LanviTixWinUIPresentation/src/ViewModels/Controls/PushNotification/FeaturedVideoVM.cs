@@ -2,8 +2,7 @@ using Microsoft.UI.Xaml;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Models.Video;
 using LanviTix.WinUI.Core.StaticHelpers;
-using ReactiveUI.Reactive;
-using TectonicWinUI.Scene;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification;
 

@@ -12,7 +12,7 @@ using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Presentation.Controls.PushNotification.Pages;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification.Pages;
 using LanviTix.WinUI.Presentation.Interfaces.ToastPush;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.Threading.Tasks;
 using Windows.UI.Popups;
@@ -47,11 +47,11 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification
 
 
         private void PushToastNotificationManagerGeneral_ToastPayloadChanged(IPushToastNotificationManagerGeneral sender, ToastPayloadBase toastPayload)
-        => _ = ProcessToastPayloadAsync(toastPayload).FireAndForget();
+        => ProcessToastPayloadAsync(toastPayload).FireAndForget();
 
 
         private void PushToastNotificationManagerGeneral_DetailsPayloadChanged(IPushToastNotificationManagerGeneral sender, ToastPayloadBase detailsPayload)
-        => _ = ProcessDetailsPayloadAsync(detailsPayload).FireAndForget();
+        => ProcessDetailsPayloadAsync(detailsPayload).FireAndForget();
 
 
         /// <summary>
@@ -59,8 +59,8 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification
         /// </summary>
         public void ProcessCurrentToastPayload()
         {
-             _ = ProcessToastPayloadAsync(pushToastNotificationManagerGeneral.ToastPayload).FireAndForget();
-            _ = ProcessDetailsPayloadAsync(pushToastNotificationManagerGeneral.DetailsPayload).FireAndForget();
+             ProcessToastPayloadAsync(pushToastNotificationManagerGeneral.ToastPayload).FireAndForget();
+            ProcessDetailsPayloadAsync(pushToastNotificationManagerGeneral.DetailsPayload).FireAndForget();
         }
 
 
@@ -73,13 +73,13 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification
             if (detailsPayload == null) return;
             await winUISyncProvider.EnqueueAsync(() =>
             {
-                var detailData = UrlBackedDetailRouter.FromPushPayload(detailsPayload);
+                var detailData = UrlBackedDetailRouter.FromPushPayload(detailsPayload, null);
                 // A payload with no routable detail is dropped without closing the section.
                 if (detailData != null)
                 {
                     // The alert section is closed before the map object details are shown.
                     IsSelected = false;
-                    WeakReferenceMessenger.Default.Send(new ShowMapObjectDetailsMessage(detailData));
+                    WeakReferenceMessenger.Default.Send(new ShowMapObjectDetailsMessage([detailData]));
                 }
             });
         }
@@ -127,7 +127,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification
                 return false;
             // A page whose view model does not take a ToastPayloadBase model falls through to
             // navigation.
-            var pageVM = frameContainer.GetCurrentBladePageViewModel() as IMapObjectDetailPageVM<ToastPayloadBase>;
+            var pageVM = (frameContainer.Content as global::LanviTix.WinUI.Presentation.Controls.Blade.BladePage)?.PageViewModel as IMapObjectDetailPageVM<ToastPayloadBase>;
             if (pageVM == null) return false;
             pageVM.Model = toastPayload;
             return true;

@@ -4,7 +4,7 @@ using LanviTix.WinUI.Core.StaticHelpers;
 using LanviTix.WinUI.Presentation.Classes.Video.AdVideoPlayer;
 using LanviTix.WinUI.Presentation.Enums.Video.AdVideoPlayer;
 using LanviTix.WinUI.Presentation.ViewModels.Controls;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Text.Json;
 using System.Text.RegularExpressions;
 using Windows.Storage;
@@ -359,6 +359,16 @@ public partial class AdVideoPlayerVM : LanviTixViewModel
     {
         PlayerCommandRequested?.Invoke(this, AdPlayerCommand.ResumeAd);
     }
+
+    /// <summary>
+    /// The ad page shows while an ad is available and not yet finished; the SDK failing to load ends it too.
+    /// </summary>
+    public Microsoft.UI.Xaml.Visibility WebView2Visibility =>
+            IsAdAvailable && Status is not (AdVideoPlayerStatus.GoogleImaSdkNotLoaded or AdVideoPlayerStatus.AdFinished
+                or AdVideoPlayerStatus.AdFinishedAfterAllAdsCompleted or AdVideoPlayerStatus.AdFinishedAfterError
+                or AdVideoPlayerStatus.AdFinishedAfterContentResumeRequested)
+                ? Microsoft.UI.Xaml.Visibility.Visible
+                : Microsoft.UI.Xaml.Visibility.Collapsed;
 
     /// <summary>
     /// Always the opposite of WebView2Visibility, so exactly one of the two views is visible.

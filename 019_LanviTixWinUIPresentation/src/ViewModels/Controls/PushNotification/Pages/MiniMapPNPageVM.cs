@@ -7,7 +7,6 @@ using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using System;
 using System.Globalization;
 using LanviTix.WinUI.Core.Enums.ToastPush;
-using LanviTix.WinUI.Core.Interfaces.ToastPush.Payloads;
 using LanviTix.WinUI.Presentation.Utility;
 using TectonicWinUI.Classes.Messages;
 using TectonicWinUI.Models;
@@ -81,7 +80,7 @@ public partial class MiniMapPNPageVM : PushNotificationPageVM<ToastPayloadBase>
 
             var mapObject = BuildMapObject();
             if (mapObject is not null)
-                WeakReferenceMessenger.Default.Send(new WinUI.Presentation.Classes.Blade.Messages.ShowMapObjectDetailsMessage(mapObject));
+                WeakReferenceMessenger.Default.Send(new WinUI.Presentation.Classes.Blade.Messages.ShowMapObjectDetailsMessage([mapObject]));
         }
         catch (Exception ex)
         {

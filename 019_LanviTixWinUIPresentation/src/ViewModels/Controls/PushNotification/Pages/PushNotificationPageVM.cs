@@ -4,21 +4,18 @@ using CommunityToolkit.Mvvm.Messaging;
 using LanviTix.WinUI.Core.Classes.ToastPush;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Blade;
-using LanviTix.WinUI.Core.Interfaces.Blade.SettingsUXPage;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Models;
 using System;
 using System.ComponentModel;
 using Microsoft.Extensions.Logging;
 using ReactiveUI;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using LanviTix.WinUI.Core.Enums.ToastPush;
-using LanviTix.WinUI.Core.Interfaces.ToastPush.Payloads;
 using Microsoft.UI.Xaml;
 using LanviTix.WinUI.Presentation.Classes.Blade;
 using LanviTix.WinUI.Presentation.Classes.Blade.MapObjectDetailPages;
 using LanviTix.WinUI.Presentation.Classes.Blade.Messages;
-using LanviTix.WinUI.Presentation.Classes.Blade.TectonicScene.Messages;
 using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailPages;
 using TectonicWinUI.Classes.Messages;
@@ -111,7 +108,7 @@ public abstract class PushNotificationPageVM<TModel> : MapObjectDetailPageVM<TMo
 
             var mapObject = BuildMapObject();
             if (mapObject is not null)
-                WeakReferenceMessenger.Default.Send(new ShowMapObjectDetailsMessage(mapObject));
+                WeakReferenceMessenger.Default.Send(new ShowMapObjectDetailsMessage([mapObject]));
         }
         catch (Exception ex)
         {

@@ -4,22 +4,34 @@ using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages;
 using LanviTix.WinUI.Presentation.Interfaces.PushNotification;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailPages;
 
+using LanviTix.WinUI.Core.Interfaces;
+using LanviTix.WinUI.Core.Interfaces.PageNavigation;
+using LanviTix.WinUI.Core.Interfaces.Settings;
+using LanviTix.WinUI.Presentation.Classes.Blade;
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification.Pages;
 
 public abstract partial class PushNotificationVM<TModel> : MapObjectDetailPageVM<TModel>, IPushNotificationPageVM<TModel>
+    where TModel : class
 {
     public PushNotificationVM(ILanviTixLogger logger, IStringResourceObtainer stringResourceObtainer, IClientSettings clientSettings, ITectonicSettings tectonicSettings,
-        IFrameContainer frameContainer, TModel model, ILanviTixApp lanviTixApp, IWinUISyncProvider winUISyncProvider) : base(logger,
-        stringResourceObtainer, clientSettings, tectonicSettings, frameContainer, model, lanviTixApp,
-         winUISyncProvider)
+        IFrameContainer frameContainer, TModel model, ILanviTixApp lanviTixApp, IWinUISyncProvider winUISyncProvider) : base(frameContainer, model)
     {
+        Logger = logger;
+        StringResourceObtainer = stringResourceObtainer;
+        TectonicSettings = tectonicSettings;
     }
+
+    public ILanviTixLogger Logger { get; }
+
+    public IStringResourceObtainer StringResourceObtainer { get; }
+
+    public ITectonicSettings TectonicSettings { get; }
 
     /// <summary>
     /// Set from outside after construction; NotificationSetting throws NullReferenceException if it
     /// is still null.
     /// </summary>
-    public SettingsFrameContainer? SettingsFrameContainer { get; set; }
+    public SectionFrameContainer? SettingsFrameContainer { get; set; }
 
     [RelayCommand]
     public void Dismiss()

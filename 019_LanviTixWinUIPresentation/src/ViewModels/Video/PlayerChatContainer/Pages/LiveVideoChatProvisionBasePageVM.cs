@@ -1,3 +1,5 @@
+using CommunityToolkit.WinUI.Hack;
+using Acme.Core;
 using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages;
 using System;
@@ -5,6 +7,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Threading.Tasks;
 
+using LanviTix.WinUI.Core.Interfaces;
+using LanviTix.WinUI.Core.Interfaces.PageNavigation;
+using LanviTix.WinUI.Core.Interfaces.Settings;
 namespace LanviTix.WinUI.Presentation.ViewModels.Video.PlayerChatContainer.Pages;
 
 /// <summary>

@@ -1,3 +1,17 @@
+using ReactiveUI;
+using Acme.Core;
+using LanviTix.WinUI.Core.StaticHelpers;
+using CommunityToolkit.Mvvm.Input;
+using LanviTix.Languages;
+using LanviTix.WinUI.Core.Enums;
+using LanviTix.WinUI.Core.Enums.PhotoShare;
+using LanviTix.WinUI.Core.Interfaces;
+using LanviTix.WinUI.Core.Interfaces.PageNavigation;
+using LanviTix.WinUI.Core.Interfaces.Services;
+using LanviTix.WinUI.Core.Interfaces.Settings;
+using LanviTix.WinUI.Core.Models.LiveVideoChat;
+using LanviTix.WinUI.Core.Models.PhotoShare;
+using LanviTix.WinUI.Presentation.Controls.Video;
 namespace LanviTix.WinUI.Presentation.ViewModels.Video.PlayerChatContainer.Pages;
 
 public partial class LiveVideoChatProvisionRegStep1PageVM : LiveVideoChatProvisionBasePageVM
@@ -80,13 +94,13 @@ public partial class LiveVideoChatProvisionRegStep1PageVM : LiveVideoChatProvisi
 	public bool ConsentConfirmed
 	{
 		get => field;
-		set => this.RaiseAndSetIfChangedAlso(ref field, value, nameof(CanContinue));
+		set => this.RaiseAndSetIfChangedAlso(ref field, value, [nameof(CanContinue)]);
 	}
 
 	public string StatusMessage
 	{
 		get => field;
-		set => this.RaiseAndSetIfChangedAlso(ref field, value, nameof(CanContinue));
+		set => this.RaiseAndSetIfChangedAlso(ref field, value, [nameof(CanContinue)]);
 	}
 
 	/// <summary>
