@@ -41,6 +41,9 @@ public sealed partial class LayersDefaultPage : BladePage
         ShowOldProductSelection = false;
     }
 
+    /// <summary>Shows the purchase link while the paid-tier radar products are locked.</summary>
+    public Visibility LockedVisibility(bool available) => available ? Visibility.Collapsed : Visibility.Visible;
+
     private void AnimationHintButton_Tapped(object sender, TappedRoutedEventArgs e)
     {
         

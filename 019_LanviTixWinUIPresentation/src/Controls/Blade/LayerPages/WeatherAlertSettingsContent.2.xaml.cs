@@ -29,7 +29,7 @@ public sealed partial class WeatherAlertSettingsContent : UserControl, INotifyPr
     private void WeatherAlertSettingsContent_Loaded(object sender, RoutedEventArgs e)
     {
         // Scrolls to the top each time the panel loads, without animation.
-        BodyScrollViewer.ChangeView(null, 0, null, disableAnimation: true);
+        SettingsScroller.ChangeView(null, 0, null, disableAnimation: true);
     }
 
     private void GroupExpander_Expanding(Expander sender, ExpanderExpandingEventArgs args)

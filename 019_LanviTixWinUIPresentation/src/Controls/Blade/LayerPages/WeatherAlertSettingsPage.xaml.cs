@@ -1,0 +1,16 @@
+using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.LayerPages;
+
+namespace LanviTix.WinUI.Presentation.Controls.Blade.LayerPages;
+
+public sealed partial class WeatherAlertSettingsPage : BladePage
+{
+    /// <summary>
+    /// Typed for the page's x:Bind paths; throws if PageViewModel holds another type.
+    /// </summary>
+    public WeatherAlertSettingsPageVM ViewModel => (WeatherAlertSettingsPageVM)this.PageViewModel;
+
+    public WeatherAlertSettingsPage()
+    {
+        this.InitializeComponent();
+    }
+}
