@@ -19,7 +19,6 @@ using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.LayerPages.Satellite;
 using Newtonsoft.Json;
 using ReactiveUI;
-using ReactiveUI.Reactive;
 using TectonicWinUI;
 
 namespace LanviTix.WinUI.Presentation.Controls.Blade.LayerPages

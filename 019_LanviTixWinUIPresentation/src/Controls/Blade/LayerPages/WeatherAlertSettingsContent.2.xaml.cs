@@ -1,10 +1,8 @@
-using CommunityToolkit.WinUI.Extensions;
 
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Controls.Primitives;
 
-using LanviTix.Core.Managers;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces.Blade;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.LayerPages;

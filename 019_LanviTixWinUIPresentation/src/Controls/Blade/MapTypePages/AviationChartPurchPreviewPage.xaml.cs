@@ -1,13 +1,10 @@
 using CommunityToolkit.Mvvm.Input;
 using LanviTix.Languages;
 using LanviTix.WinUI.Common;
-using LanviTix.WinUI.Presentation.Extensions;
 using LanviTix.WinUI.Presentation.ViewModels.Controls;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages;
-using LanviTix.WinUI.Presentation.ViewModels.Panes;
 using LanviTix.WinUI.Presentation.Views;
-using TectonicWinUI.Controls.PresentationControls;
 using Windows.Foundation;
 using Windows.Storage;
 using Windows.UI.Popups;

@@ -1,6 +1,6 @@
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.LayerPages;
 

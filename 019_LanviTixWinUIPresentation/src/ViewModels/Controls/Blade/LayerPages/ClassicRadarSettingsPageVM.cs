@@ -1,4 +1,4 @@
-using CommunityToolkit.Mvvm.ComponentModel;
+using ReactiveUI;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
@@ -40,8 +40,7 @@ public partial class ClassicRadarSettingsPageVM : BladePageVM
 		}
 	}
 
-	[ObservableProperty]
-	private List<string>? classicLoopIntervalItems;
+	public List<string>? ClassicLoopIntervalItems { get => field; set => this.RaiseAndSetIfChanged(ref field, value); }
 
 	/// <summary>
 	/// Caches both labels in fields, because SelectedOption maps between these exact strings and

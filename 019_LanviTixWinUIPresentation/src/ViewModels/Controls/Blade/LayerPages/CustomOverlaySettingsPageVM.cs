@@ -10,7 +10,6 @@ using GeoJSON.Net.Feature;
 
 using Microsoft.Extensions.Logging;
 
-using LanviTix.WinUI.Common.Constants;
 using LanviTix.WinUI.Common.Interfaces.Services;
 using LanviTix.WinUI.Common.Models;
 using LanviTix.WinUI.Common.Services;
@@ -29,7 +28,7 @@ using LanviTix.WinUI.Presentation.Views.Controls.Blade.LayerPages.CustomOverlayS
 
 using Newtonsoft.Json;
 
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 using System;
 using System.Collections.Generic;
@@ -301,7 +300,7 @@ public partial class CustomOverlaySettingsPageVM : BladePageVM
                 // from picking or reading a local file. Any exception is shown to the user as
                 // FileNotFoundAtPath.
                 Logger.LogError( "AddUrlSourceAsync->AddFileSourceAsync SourceInfoPath:" + SourceInfoPath + " Exception: " + ex.Message );
-                await ShowValidityTestErrorAsync( ParseError.FileNotFoundAtPath ); // Show the user the error that made the chosen Source invaid
+                await ShowValidityTestErrorAsync( ParseError.InvalidFilePath ); // Show the user the error that made the chosen Source invaid
             }
         }
     }
@@ -329,7 +328,7 @@ public partial class CustomOverlaySettingsPageVM : BladePageVM
             {
                 var title = StringResourceObtainer?.GetStringLanguageValueOrDefault( "CustomOverlaySettingsPage", "WrongName", "Wrong Name" );
                 var content = StringResourceObtainer?.GetStringLanguageValueOrDefault( "CustomOverlaySettingsPage", "NameCannotBeEmpty", "Name cannot be empty" );
-                await Notifier.ShowMessageAsync( title, content, "OK" );
+                await Notifier.ShowMessageAsync(title, content, "OK", null, null, Microsoft.UI.Xaml.Controls.ContentDialogButton.None);
             }
         }
     }
@@ -364,7 +363,7 @@ public partial class CustomOverlaySettingsPageVM : BladePageVM
             Logger.LogError( "AddUrlSourceAsync->TryGetGeojsonFromUrlAsync SourceInfoPath:" + SourceInfoPath + " Exception: " + ex.Message );
             // Any download or network exception is shown as UrlSpecifiedIsInvalid, not
             // UnableToConnectToURL.
-            await ShowValidityTestErrorAsync( ParseError.UrlSpecifiedIsInvalid ); // Show the user the error that made the chosen Source invaid
+            await ShowValidityTestErrorAsync( ParseError.InvalidUrl ); // Show the user the error that made the chosen Source invaid
         }
     }
 
@@ -408,7 +407,7 @@ public partial class CustomOverlaySettingsPageVM : BladePageVM
             bool tryValidate = TryValidateGeojson( fileText, out var result );
             return (tryValidate, result.Geojson, result.ParseError);
         }
-        else return (false, null, ParseError.UrlSpecifiedIsInvalid);
+        else return (false, null, ParseError.InvalidUrl);
     }
 
     private bool TryGetGeojsonFromFile(string filePath, out (string Geojson, ParseError ParseError) result, bool cleanJson = true)
@@ -422,7 +421,7 @@ public partial class CustomOverlaySettingsPageVM : BladePageVM
         }
         else
         {
-            result = (null, ParseError.FileNotFoundAtPath);
+            result = (null, ParseError.InvalidFilePath);
             return false;
         }
     }
@@ -446,20 +445,20 @@ public partial class CustomOverlaySettingsPageVM : BladePageVM
             testCollection = JsonConvert.DeserializeObject<FeatureCollection>( fileText );
             if (testCollection == null)
             {
-                result = (null, ParseError.SourceGeoJSONIsInvalid);
+                result = (null, ParseError.InvalidGeoJson);
                 return false;
             }
         }
         catch (Exception)
         {
-            result = (null, ParseError.SourceGeoJSONIsInvalid);
+            result = (null, ParseError.InvalidGeoJson);
             return false;
         }
         // When cleaning, the returned text is the re-serialized collection and not the input.
         // Every property whose key is outside validKeys is dropped, along with any top-level
         // members that are not features.
         if (cleanJson) fileText = CleanJson( testCollection );
-        result = (fileText, ParseError.NoError);
+        result = (fileText, ParseError.None);
         return true;
     }
 
@@ -506,18 +505,18 @@ public partial class CustomOverlaySettingsPageVM : BladePageVM
         // process source" message.
         var msg = error switch
         {
-            ParseError.NoData => noData,
-            ParseError.UrlSpecifiedIsInvalid => urlInvalid,
-            ParseError.FileNotFoundAtPath => fileNotFound,
-            ParseError.UnableToConnectToURL => connectFail,
-            ParseError.SourceIsNotValidJSON => invalidJson,
-            ParseError.SourceGeoJSONIsInvalid => geoInvalid,
+            ParseError.DataNotFound => noData,
+            ParseError.InvalidUrl => urlInvalid,
+            ParseError.InvalidFilePath => fileNotFound,
+            ParseError.ConnectionFailed => connectFail,
+            ParseError.InvalidJson => invalidJson,
+            ParseError.InvalidGeoJson => geoInvalid,
             _ => unableProcess,
         };
 
         var itemInvalidTitle = StringResourceObtainer?.GetStringLanguageValueOrDefault( "CustomOverlaySettingsPage", "InvalidSource", "Invalid Source" );
         // If there is no notifier, the error is dropped silently.
-        if (Notifier != null) await Notifier.ShowMessageAsync( itemInvalidTitle, msg, "OK" );
+        if (Notifier != null) await Notifier.ShowMessageAsync(itemInvalidTitle, msg, "OK", null, null, Microsoft.UI.Xaml.Controls.ContentDialogButton.None);
     }
 
     private void SaveOverlayList()
@@ -672,7 +671,7 @@ public partial class CustomOverlaySettingsPageVM : BladePageVM
         {
             if (TryGetGeojsonFromFile( viewModel.Model.Source, out var resultFile ) == true)
             {
-                return (true, resultFile.Geojson, ParseError.NoError);
+                return (true, resultFile.Geojson, ParseError.None);
             }
             else
             {

@@ -5,7 +5,7 @@ using LanviTix.WinUI.Core.Enums;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Presentation.ViewModels;
-using CommunityToolkit.Mvvm.ComponentModel;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.LayerPages;
 
@@ -17,14 +17,11 @@ public partial class HiDefRadarSettingsPageVM : BladePageVM
 	/// </summary>
 	public IStringResourceObtainer StringResourceObtainer { get; }
 	public ITectonicSettings TectonicSettings { get; }
-	[ObservableProperty]
-	private double hDRadarOpacitySliderValue;
+	public double HDRadarOpacitySliderValue { get => field; set { if (field != value) { this.RaiseAndSetIfChanged(ref field, value); OnHDRadarOpacitySliderValueChanged(value); } } }
 
-	[ObservableProperty]
-	private double hDRadarAnimationSpeedSliderValue;
+	public double HDRadarAnimationSpeedSliderValue { get => field; set { if (field != value) { this.RaiseAndSetIfChanged(ref field, value); OnHDRadarAnimationSpeedSliderValueChanged(value); } } }
 
-	[ObservableProperty]
-	private double hdRadarLoopLengthSliderValue;
+	public double HdRadarLoopLengthSliderValue { get => field; set { if (field != value) { this.RaiseAndSetIfChanged(ref field, value); OnHdRadarLoopLengthSliderValueChanged(value); } } }
 	
 	public HiDefRadarSettingsPageVM(IStringResourceObtainer stringResourceObtainer, ITectonicSettings tectonicSettings, IFrameContainer FrameContainer) : base(FrameContainer)
 	{
@@ -82,7 +79,7 @@ public partial class HiDefRadarSettingsPageVM : BladePageVM
 	/// Writes go to HDRadar settings only for FLOW and to Morphing settings otherwise. The value is
 	/// rounded to two decimals, so 0.456 is stored as 0.46.
 	/// </summary>
-	partial void OnHDRadarOpacitySliderValueChanged(double value)
+	private void OnHDRadarOpacitySliderValueChanged(double value)
 	{
 		if (TectonicSettings.AnimationType == AnimationType.CompositeRadar)
 		{
@@ -94,7 +91,7 @@ public partial class HiDefRadarSettingsPageVM : BladePageVM
 		}
 	}
 
-	partial void OnHDRadarAnimationSpeedSliderValueChanged(double value)
+	private void OnHDRadarAnimationSpeedSliderValueChanged(double value)
 	{
 		if (TectonicSettings.AnimationType == AnimationType.CompositeRadar)
 		{
@@ -109,7 +106,7 @@ public partial class HiDefRadarSettingsPageVM : BladePageVM
 	/// <summary>
 	/// The cast truncates toward zero, so a slider value of 12.9 is stored as 12.
 	/// </summary>
-	partial void OnHdRadarLoopLengthSliderValueChanged(double value)
+	private void OnHdRadarLoopLengthSliderValueChanged(double value)
 	{
 		if (TectonicSettings.AnimationType == AnimationType.CompositeRadar)
 		{

@@ -6,9 +6,8 @@ using LanviTix.WinUI.Core.Interfaces.Blade;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Models.HistoricalHurricane;
-using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.HurricaneCollectionVMs;
 
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 using System;
 using System.Collections.Generic;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
 using Windows.System;
@@ -21,21 +22,19 @@ using LanviTix.WinUI.Core.MSAuth;
 using LanviTix.WinUI.Core.Observerables;
 using LanviTix.WinUI.Common.Settings;
 using LanviTix.WinUI.Common.Settings.Attributes;
-using LanviTix.Languages.Localized.Presentation;
 using LanviTix.WinUI.Presentation.Classes;
 using LanviTix.WinUI.Presentation.Controls.Blade.LayerPages;
 using LanviTix.WinUI.Presentation.Controls.Blade.LayerPages.MapTypeSelection;
 using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages;
-using LanviTix.WinUI.Presentation.Strings.Blade.LayerPages;
 using LanviTix.WinUI.Presentation.Enums;
-using LanviTix.WinUI.Presentation.Classes.ViewModelCommunicator;
 using ReactiveUI;
-using Tectonic;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.LayerPages;
 
-public class LayersDefaultPageVM : BladePageVM
+public partial class LayersDefaultPageVM : BladePageVM
 {
+    private static LanviTix.Languages.Localized.PresentationResources.LayersdefaultpageResources Layersdefaultpage => LanviTix.Languages.Localized.Presentation.Layersdefaultpage;
+
     private readonly IIdentityServices identityServices;
     private readonly IObservablesService _observablesService;
 

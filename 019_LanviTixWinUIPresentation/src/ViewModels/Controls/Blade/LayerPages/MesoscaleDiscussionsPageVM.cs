@@ -1,8 +1,5 @@
-using LanviTix.Extensions;
-using LanviTix.Services;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
-using LanviTix.WinUI.Core.Services;
 using LanviTix.WinUI.Presentation.ViewModels;
 using LanviTix.Languages;
 

@@ -1,4 +1,4 @@
-using CommunityToolkit.Mvvm.ComponentModel;
+using ReactiveUI;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Presentation.ViewModels;
@@ -10,8 +10,7 @@ public partial class SatelliteImagerySettingsPageVM : BladePageVM
 {
 	public IStringResourceObtainer StringResourceObtainer { get; }
 	public ITectonicSettings TectonicSettings { get; }
-	[ObservableProperty]
-	private double satelliteRadarLoopLengthSliderValue;
+	public double SatelliteRadarLoopLengthSliderValue { get => field; set { if (field != value) { this.RaiseAndSetIfChanged(ref field, value); OnSatelliteRadarLoopLengthSliderValueChanged(value); } } }
 
 	public SatelliteImagerySettingsPageVM(IStringResourceObtainer stringResourceObtainer, ITectonicSettings tectonicSettings, IFrameContainer FrameContainer) : base(FrameContainer)
 	{
@@ -44,7 +43,7 @@ public partial class SatelliteImagerySettingsPageVM : BladePageVM
 	/// <summary>
 	/// The cast truncates toward zero, so 30.7 is stored as 30.
 	/// </summary>
-	partial void OnSatelliteRadarLoopLengthSliderValueChanged(double value)
+	private void OnSatelliteRadarLoopLengthSliderValueChanged(double value)
 	{
 		TectonicSettings.SatelliteRadarLoopLength = (int)value;
 	}

@@ -1,5 +1,4 @@
 using Acme.Core;
-using Acme.Core.Extensions;
 using Acme.Core.Helpers;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
@@ -9,7 +8,7 @@ using Microsoft.UI;
 using Microsoft.UI.Text;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Media;
-using LanviTix.Languages.Localized.Presentation;
+using ReactiveUI;
 using LanviTix.WinUI.Common.Settings;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Classes.SPCCatOutlooks;
@@ -46,6 +45,8 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.LayerPages
     /// binding and command execution for SPC Outlook-related features.</remarks>
     public partial class SpcOutlookPageVM : BladePageVM
     {
+        private static LanviTix.Languages.Localized.PresentationResources.SpcoutlooksettingspageResources Spcoutlooksettingspage => LanviTix.Languages.Localized.Presentation.Spcoutlooksettingspage;
+
         private bool initialized;
         private readonly ITectonicSettings miniMapTectonicSettings;
         private (HttpStatusCodeResponse<SpcDiscussions>? Result, bool Error)? discussionsResult;

@@ -11,8 +11,6 @@ using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Presentation.Controls.Blade.LayerPages;
-using LanviTix.WinUI.Presentation.SettingsAbstract;
-using LanviTix.WinUI.Services.DIInjection;
 using System;
 using Windows.Foundation;
 using Windows.Foundation.Collections;

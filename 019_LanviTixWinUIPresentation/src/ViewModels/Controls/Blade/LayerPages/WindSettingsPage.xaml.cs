@@ -10,7 +10,7 @@ using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Presentation.Controls.Blade.LayerPages;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Collections.Generic;
 using Windows.Foundation;
 using Windows.Foundation.Collections;

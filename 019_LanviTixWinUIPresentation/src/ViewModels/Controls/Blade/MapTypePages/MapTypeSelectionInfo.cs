@@ -1,6 +1,6 @@
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Media;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.Reflection;
 

@@ -8,7 +8,7 @@ using Microsoft.UI.Xaml.Media.Imaging;
 using LanviTix.WinUI.Common.Models;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.LayerPages;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.Collections.Generic;
 using System.Linq;

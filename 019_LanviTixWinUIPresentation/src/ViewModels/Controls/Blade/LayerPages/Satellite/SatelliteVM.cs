@@ -1,7 +1,7 @@
 using CommunityToolkit.Mvvm.Input;
 using LanviTix.WinUI.Common.Models;
 using LanviTix.WinUI.Core.Models;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.LayerPages.Satellite;
