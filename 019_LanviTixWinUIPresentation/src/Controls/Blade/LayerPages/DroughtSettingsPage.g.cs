@@ -5,7 +5,7 @@ namespace LanviTix.WinUI.Presentation.Controls.Blade.LayerPages
     /// <summary>
     /// DroughtSettingsPage
     /// </summary>
-    public sealed partial class DroughtSettingsPage : global::LanviTix.WinUI.Presentation.Controls.BladePage
+    public sealed partial class DroughtSettingsPage : global::LanviTix.WinUI.Presentation.Controls.Blade.BladePage
     {
         public global::LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.LayerPages.DroughtSettingsPageVM ViewModel
         {

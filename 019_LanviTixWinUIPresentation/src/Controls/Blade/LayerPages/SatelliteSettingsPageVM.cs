@@ -66,8 +66,7 @@ namespace LanviTix.WinUI.Presentation.Controls.Blade.LayerPages
             // The selector ignores the term it is given and reads CanExecuteSearch. A null or
             // empty term keeps the command disabled.
             SearchBySearchTermCommand = ReactiveCommand.CreateFromTask(SearchBySearchTermAsync,
-                this.WhenAnyValue(vm => vm.SatelliteSearchTerm, 
-                    _ => CanExecuteSearch));
+                this.WhenAnyValue(vm => vm.SatelliteSearchTerm).Select(_ => CanExecuteSearch));
             // Satellites is observed as a property, not as a collection. Adding or removing items
             // does not change this can-execute value. Only changes to SearchedSatellite, or
             // replacing the collection, do.
@@ -83,8 +82,8 @@ namespace LanviTix.WinUI.Presentation.Controls.Blade.LayerPages
                 exception => Logger.LogException(exception)).DisposeWith(Disposables);
         }
 
-        public ReactiveCommand<Unit, Unit> SearchBySearchTermCommand { get; }
-        public ReactiveCommand<Unit, Unit> AddSearchedSatelliteCommand { get; }
+        public ReactiveCommand<ReactiveUI.Primitives.RxVoid, ReactiveUI.Primitives.RxVoid> SearchBySearchTermCommand { get; }
+        public ReactiveCommand<ReactiveUI.Primitives.RxVoid, ReactiveUI.Primitives.RxVoid> AddSearchedSatelliteCommand { get; }
 
         public Visibility SatelliteInitializationErrorMessageVisibility
         {

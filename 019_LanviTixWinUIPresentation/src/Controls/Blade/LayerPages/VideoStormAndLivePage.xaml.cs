@@ -1,14 +1,11 @@
 using Acme;
 using LanviTix.Core;
 using LanviTix.WinUI.Core.Interfaces;
-using LanviTix.WinUI.Core.ViewModels;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.LayerPages;
 using System.Diagnostics.CodeAnalysis;
 using System.Reflection.Metadata;
 using System.Runtime.CompilerServices;
 using GeoJSON.Net.Feature;
-using Serilog;
-using TectonicWinUI.Extension;
 using Windows.Foundation;
 using Windows.Foundation.Collections;
 using Microsoft.UI.Xaml;
@@ -25,7 +22,6 @@ namespace LanviTix.WinUI.Presentation.Controls.Blade.LayerPages;
 /// <summary>
 /// Layer page with switches for the video storm chasers and live stream layers.
 /// </summary>
-[WinRT.WinRTExposedType(typeof(WinRT.LanviTix_WinUI_PresentationVtableClasses.LanviTix_WinUI_Presentation_Controls_Blade_MapObjectDetailPages_HurricanesV3PageWinRTTypeDetails))]
 public sealed partial class VideoStormAndLivePage : BladePage
 {
 

@@ -3,7 +3,6 @@ namespace LanviTix.WinUI.Presentation.Controls.Blade.LayerPages.MapTypeSelection
     using CommunityToolkit.Mvvm.ComponentModel;
     using CommunityToolkit.WinUI;
     using Microsoft.UI.Xaml.Media;
-    using LanviTix.WinUI.Common.Controls.Map.Tectonic;
     using LanviTix.WinUI.Core.Interfaces;
     using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.LayerPages.MapTypeSelection;
     using TectonicWinUI;

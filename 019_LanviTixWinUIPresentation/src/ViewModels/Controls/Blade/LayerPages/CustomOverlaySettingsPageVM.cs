@@ -20,11 +20,10 @@ using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Presentation;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Interfaces.Settings;
-using LanviTix.WinUI.Core.Services.Message;
 using LanviTix.WinUI.Presentation.Enums;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.LayerPages.CustomOverlaySettings;
 using LanviTix.WinUI.Presentation.ViewModels.MessageBanner;
-using LanviTix.WinUI.Presentation.Views.Controls.Blade.LayerPages.CustomOverlaySettings;
+using LanviTix.WinUI.Presentation.Controls.Blade.LayerPages.CustomOverlaySettings;
 
 using Newtonsoft.Json;
 

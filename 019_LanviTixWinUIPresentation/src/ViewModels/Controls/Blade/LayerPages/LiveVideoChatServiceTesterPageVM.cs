@@ -1,8 +1,7 @@
-using CommunityToolkit.Mvvm.ComponentModel;
+using ReactiveUI;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.Languages;
-using LanviTix.WinUI.Core.Enums.LiveVideoChat;
 using LanviTix.WinUI.Core.Models;
 using LanviTix.WinUI.Core.Models.LiveVideoChat;
 using CommunityToolkit.Mvvm.Input;
@@ -34,11 +33,9 @@ public partial class LiveVideoChatServiceTesterPageVM : BladePageVM
 	}
 
 	/// <summary>
-	/// The source generator creates an observable GetProfileResult property, so a completed fetch
-	/// updates the bound view.
+	/// Raises its change, so a completed fetch updates the bound view.
 	/// </summary>
-	[ObservableProperty]
-	private HttpStatusCodeResponse<LVCProfileResponse> getProfileResult;
+	public HttpStatusCodeResponse<LVCProfileResponse> GetProfileResult { get => field; set => this.RaiseAndSetIfChanged(ref field, value); }
 
 	public ILiveVideoChatService LiveVideoChatService { get; }
 

@@ -78,11 +78,11 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.LayerPages
             ]);
 
             var settings = new TectonicSettings(
-                lanviTixApp: lanviTixApp,
+                app: lanviTixApp,
                 winUISyncProvider: winUISyncProvider,
                 settingPersistence: miniMapSettingPersistence,
                 clientSettings: clientSettings,
-                persistenceSettingHelper: persistenceSettingHelper,
+                nameMapper: persistenceSettingHelper,
                 logger: logger);
 
             // This must run before the caller turns specific flags back on. Everything boolean
