@@ -105,7 +105,7 @@ public partial class MapTypeDefaultV2PageVM : BladePageVM
     /// </summary>
     public GridLength MapTypeGridHeight => new(MapTypeGridBaseHeight + ((((IsNightMarineOffered ? 1 : 0) + (IsNauticalOffered ? 1 : 0)) + 1) / 2 * MapTypeGridRowHeight));
 
-    public List<MapTypeSelectionInfo> MapTypeSelectionInfoList { get; set; }
+    public List<MapTypeSelectionInfo> MapTypeSelectionInfoList { get => field; set => this.RaiseAndSetIfChanged(ref field, value); }
 
     MapTypeSelectionInfo _MapTypeSelectionInfoSelected;
     public MapTypeSelectionInfo MapTypeSelectionInfoSelected
