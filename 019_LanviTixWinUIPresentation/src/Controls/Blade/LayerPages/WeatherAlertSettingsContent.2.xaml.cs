@@ -1,10 +1,8 @@
-using CommunityToolkit.WinUI.Extensions;
 
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Controls.Primitives;
 
-using LanviTix.Core.Managers;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces.Blade;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.LayerPages;
@@ -29,7 +27,7 @@ public sealed partial class WeatherAlertSettingsContent : UserControl, INotifyPr
     private void WeatherAlertSettingsContent_Loaded(object sender, RoutedEventArgs e)
     {
         // Scrolls to the top each time the panel loads, without animation.
-        BodyScrollViewer.ChangeView(null, 0, null, disableAnimation: true);
+        SettingsScroller.ChangeView(null, 0, null, disableAnimation: true);
     }
 
     private void GroupExpander_Expanding(Expander sender, ExpanderExpandingEventArgs args)
