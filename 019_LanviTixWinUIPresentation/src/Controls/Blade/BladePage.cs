@@ -8,6 +8,8 @@ using LanviTix.WinUI.Presentation.ViewModels.Controls;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade;
 using System.ComponentModel;
 using static Acme.Core.LoggingExtensions;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
 
 namespace LanviTix.WinUI.Presentation.Controls.Blade;
 /// <summary>

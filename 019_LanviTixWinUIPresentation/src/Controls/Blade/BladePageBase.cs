@@ -6,6 +6,9 @@ using LanviTix.WinUI.Core.Interfaces.Presentation;
 using LanviTix.WinUI.Core.Interfaces.UserControl;
 using LanviTix.WinUI.Core.StaticHelpers;
 using System.Reactive.Disposables;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Navigation;
 
 namespace LanviTix.WinUI.Presentation.Controls.Blade;
 

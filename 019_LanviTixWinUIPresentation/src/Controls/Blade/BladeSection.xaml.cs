@@ -1,3 +1,5 @@
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
 namespace LanviTix.WinUI.Presentation.Controls.Blade;
 using LanviTix.WinUI.Common.Helpers;
 using LanviTix.WinUI.Common.Settings.Attributes;

@@ -1,4 +1,5 @@
 using LanviTix.WinUI.Presentation.Controls.Blade.ForecastPages;
+using Microsoft.UI.Xaml;
 
 namespace LanviTix.WinUI.Presentation.Controls.Blade;
 

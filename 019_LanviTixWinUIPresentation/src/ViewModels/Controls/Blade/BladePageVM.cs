@@ -6,7 +6,7 @@ using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Blade;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Presentation.Classes;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using TectonicWinUI;
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade;
 

@@ -10,7 +10,7 @@ using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Presentation.Classes;
 using LanviTix.WinUI.Presentation.Classes.Blade;
 using LanviTix.WinUI.Presentation.Enums.Blade;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using TectonicWinUI;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade;

@@ -9,7 +9,7 @@ using LanviTix.WinUI.Presentation.Classes.Blade.MapObjectDetailPages;
 using LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
 
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 using TectonicWinUI.Models.MapObjects;
 

@@ -9,7 +9,7 @@ using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Core.Models.PushNotifications;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
 
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 using Windows.Devices.Geolocation;
 

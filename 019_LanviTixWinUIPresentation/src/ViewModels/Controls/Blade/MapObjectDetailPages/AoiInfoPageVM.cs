@@ -8,7 +8,7 @@ using Microsoft.UI.Xaml.Media;
 using LanviTix.WinUI.Presentation.Extensions;
 using LanviTix.WinUI.Presentation.Services;
 using ReactiveUI;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.Reactive.Linq;
 using System.Threading.Tasks;

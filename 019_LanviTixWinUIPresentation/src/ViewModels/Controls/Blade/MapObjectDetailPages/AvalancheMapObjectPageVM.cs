@@ -13,7 +13,7 @@ using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Presentation.Classes.Blade.MapObjectDetailPages;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Diagnostics;
 using System.Threading.Tasks;
 using TectonicWinUI.Classes.Messages;

@@ -7,7 +7,7 @@ using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Models;
 using LanviTix.WinUI.Core.Models.Earthquake;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using TectonicWinUI.Models;
 using System;
 using System.Collections.Generic;

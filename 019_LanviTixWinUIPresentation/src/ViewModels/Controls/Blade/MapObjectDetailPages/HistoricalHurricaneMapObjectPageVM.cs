@@ -4,7 +4,7 @@ using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Models.HistoricalHurricane;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using TectonicWinUI.Interfaces;
 using TectonicWinUI.Models.MapObjects;
 using Microsoft.UI.Xaml;

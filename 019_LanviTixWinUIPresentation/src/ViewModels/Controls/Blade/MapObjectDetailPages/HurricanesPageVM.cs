@@ -14,7 +14,7 @@ using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Core.Settings;
 using ReactiveUI;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages;
 using WinRT;
 using Microsoft.UI;

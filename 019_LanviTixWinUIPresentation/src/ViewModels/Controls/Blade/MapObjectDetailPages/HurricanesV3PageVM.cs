@@ -11,7 +11,7 @@ using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Interfaces.Settings;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Text;
 using TectonicWinUI.Classes.Messages;
 using TectonicWinUI.Models.MapObjects;

@@ -10,7 +10,7 @@ using LanviTix.WinUI.Presentation.Classes.Blade.MapObjectDetailPages;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailPages.MapObjectDetailDefaultPage;
 using ReactiveUI;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Collections.Generic;
 using System.Linq;
 using TectonicWinUI.Models.MapObjects;

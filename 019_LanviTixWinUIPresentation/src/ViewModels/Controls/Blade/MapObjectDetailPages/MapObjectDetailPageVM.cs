@@ -5,7 +5,7 @@ using LanviTix.WinUI.Core.Interfaces.Blade;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 using ReactiveUI;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using TectonicWinUI.Interfaces;
 using TectonicWinUI.Models.Alerts;
 

@@ -6,7 +6,7 @@ using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Presentation.Classes.Blade.MapObjectDetailPages;
 using LanviTix.WinUI.Presentation.Utility;
 using ReactiveUI;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using TectonicWinUI.Models.MapObjects;
 

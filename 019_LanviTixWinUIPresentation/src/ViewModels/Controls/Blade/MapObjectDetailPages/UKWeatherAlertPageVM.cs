@@ -16,7 +16,7 @@ using LanviTix.WinUI.Core.Models.Alerts;
 using LanviTix.WinUI.Core.Settings;
 using LanviTix.WinUI.Core.StaticHelpers;
 using Newtonsoft.Json;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;

@@ -6,7 +6,7 @@ using System.Net;
 using System.Reactive;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using CommunityToolkit.Mvvm.Input;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;

@@ -18,7 +18,7 @@ using LanviTix.WinUI.Core.StaticHelpers;
 using LanviTix.WinUI.Presentation.Classes.Blade.MapObjectDetailPages;
 using LanviTix.WinUI.Presentation.ViewModels.Messages;
 using Newtonsoft.Json;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using TectonicWinUI.Classes.Messages;
 using TectonicWinUI.Models.Alerts;
 

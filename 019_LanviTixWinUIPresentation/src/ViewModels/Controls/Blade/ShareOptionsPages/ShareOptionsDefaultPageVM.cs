@@ -16,7 +16,7 @@ using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Presentation.Interfaces;
 using LanviTix.WinUI.Presentation.Interfaces.MapShareFileGen;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

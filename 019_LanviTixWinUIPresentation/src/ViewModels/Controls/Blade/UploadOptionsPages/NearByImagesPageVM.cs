@@ -13,7 +13,7 @@ using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Core.Settings;
 using LanviTix.WinUI.Presentation.Classes;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPages;
 

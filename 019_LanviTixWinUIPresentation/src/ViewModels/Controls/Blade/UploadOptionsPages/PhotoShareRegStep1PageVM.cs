@@ -17,7 +17,7 @@ using LanviTix.WinUI.Presentation.Controls.Blade;
 using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages.V3;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPages;
 

@@ -14,7 +14,7 @@ using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Models.PageParameters;
 using LanviTix.WinUI.Core.Models.PhotoShare;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.ComponentModel;
 using System.Threading;
 

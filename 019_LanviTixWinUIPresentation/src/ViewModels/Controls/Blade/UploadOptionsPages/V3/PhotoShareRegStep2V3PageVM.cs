@@ -3,7 +3,7 @@ using LanviTix.WinUI.Core.Enums.PhotoShare;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Models.PhotoShare;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPages.V3;
 

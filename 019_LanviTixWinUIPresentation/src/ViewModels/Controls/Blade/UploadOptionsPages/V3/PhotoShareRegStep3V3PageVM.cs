@@ -11,7 +11,7 @@ using LanviTix.WinUI.Core.Models.PhotoShare;
 using LanviTix.WinUI.Core.StaticHelpers;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages.V3;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Collections.ObjectModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Net;
