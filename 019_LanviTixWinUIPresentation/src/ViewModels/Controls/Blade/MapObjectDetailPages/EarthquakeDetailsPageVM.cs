@@ -15,12 +15,14 @@ using System.Linq;
 using System.Threading.Tasks;
 using Windows.ApplicationModel.DataTransfer;
 using Microsoft.UI.Xaml;
-using LanviTix.Languages.Localized.Presentation;
+using LanviTix.Languages;
+using LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailPages;
 
 public partial class EarthquakeDetailsPageVM : MapObjectDetailPageVM<Earthquake>
 {
+    private static Localized.PresentationResources.EarthquakedetailspageResources Earthquakedetailspage => Localized.Presentation.Earthquakedetailspage;
     public ILanviTixLogger Logger { get; }
     public IStringResourceObtainer StringResourceObtainer { get; }
 

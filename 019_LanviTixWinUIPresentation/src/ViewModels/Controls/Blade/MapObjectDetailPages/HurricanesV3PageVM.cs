@@ -4,7 +4,7 @@ using Acme.Core.Helpers;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.UI.Xaml;
-using LanviTix.Languages.Localized.Presentation;
+using LanviTix.Languages;
 using LanviTix.WinUI.Common.Helpers;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces;
@@ -20,6 +20,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
 
 public class HurricanesV3PageVM : MapObjectDetailPageVM<HurricaneV3>
 {
+    private static Localized.PresentationResources.NwseventpageResources Nwseventpage => Localized.Presentation.Nwseventpage;
     /// <summary>
     /// Placeholder shown for every missing value.
     /// </summary>

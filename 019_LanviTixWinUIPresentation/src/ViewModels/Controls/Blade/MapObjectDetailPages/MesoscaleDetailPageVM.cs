@@ -1,4 +1,4 @@
-using LanviTix.Languages.Localized.Presentation;
+using LanviTix.Languages;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
@@ -23,6 +23,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
         ISharingFileWindow sharingFileWindow) : UrlBackedDetailPageVM<MesoscaleDetailRequest, MesoscaleDiscussionDetails>(
             logger, tectonicSettings, frameContainer, model, httpClientService, sharingFileWindow)
     {
+    private static Localized.PresentationResources.StringsupportResources Stringsupport => Localized.Presentation.Stringsupport;
         public IClientSettings ClientSettings { get; } = clientSettings;
 
         public override string Title => Stringsupport.MesoscaleDiscussionTitle;

@@ -1,4 +1,4 @@
-using LanviTix.Languages.Localized.Presentation;
+using LanviTix.Languages;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
@@ -18,6 +18,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
     /// </summary>
     public class MeteorologyNoteDetailPageVM : UrlBackedDetailPageVM<MeteorologyNoteDetailRequest, MeteorologyNoteDetails>
     {
+    private static Localized.PresentationResources.StringsupportResources Stringsupport => Localized.Presentation.Stringsupport;
         public MeteorologyNoteDetailPageVM(
             ILanviTixLogger logger,
             IClientSettings clientSettings,

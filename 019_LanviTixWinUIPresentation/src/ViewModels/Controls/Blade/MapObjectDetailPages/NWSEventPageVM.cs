@@ -9,7 +9,7 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Extensions.Logging;
-using LanviTix.Languages.Localized.Presentation;
+using LanviTix.Languages;
 using LanviTix.WinUI.Classes.Messages;
 using LanviTix.WinUI.Common.Helpers;
 using LanviTix.WinUI.Common.Settings;
@@ -31,6 +31,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
 {
 	public partial class NWSEventPageVM : MapObjectDetailPageVM<NWSEvent>
 	{
+    private static Localized.PresentationResources.NwseventpageResources Nwseventpage => Localized.Presentation.Nwseventpage;
 		[ObservableProperty] private Visibility emphasisBannerVisibility = Visibility.Collapsed;
 		[ObservableProperty] private Visibility dontShowAlertButtonVisibility = Visibility.Collapsed;
 		[ObservableProperty] private string? emphasisBannerTitle;

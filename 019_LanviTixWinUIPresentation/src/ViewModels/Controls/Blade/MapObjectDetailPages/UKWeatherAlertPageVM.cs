@@ -3,7 +3,7 @@ using Acme.Core.Geo;
 using Acme.Core.Helpers;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
-using LanviTix.Languages.Localized.Presentation;
+using LanviTix.Languages;
 using LanviTix.WinUI.Common.Helpers;
 using LanviTix.WinUI.Common.Settings;
 using LanviTix.WinUI.Core;
@@ -38,6 +38,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
     [WinRT.GeneratedBindableCustomProperty]
     public class UKWeatherAlertPageVM : MapObjectDetailPageVM<UKAlertMapObject>
     {
+    private static Localized.PresentationResources.NwseventpageResources Nwseventpage => Localized.Presentation.Nwseventpage;
         public ILanviTixLogger Logger { get; }
         public IStringResourceObtainer StringResourceObtainer { get; }
         public IClientSettings ClientSettings { get; }

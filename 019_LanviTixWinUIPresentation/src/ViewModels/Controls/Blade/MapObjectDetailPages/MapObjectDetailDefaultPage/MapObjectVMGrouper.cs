@@ -12,13 +12,14 @@ using LanviTix.WinUI.Core.Models;
 using Microsoft.UI.Xaml.Data;
 using System.Diagnostics;
 using Microsoft.UI.Xaml;
-using LanviTix.Languages.Localized.Presentation;
+using LanviTix.Languages;
 
 #nullable enable
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailPages.MapObjectDetailDefaultPage
 {
     public class MapObjectVMGrouper
     {
+    private static Localized.PresentationResources.MapobjectdetaildefaultpageResources Mapobjectdetaildefaultpage => Localized.Presentation.Mapobjectdetaildefaultpage;
         public MapObjectVMGrouper(IEnumerable<MapObjectVM> mapObjectVMList, ILanviTixLogger logger)
         {
             this.mapObjectVMList = mapObjectVMList;

@@ -1,7 +1,7 @@
 using Acme.Core;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.Logging;
-using LanviTix.Languages.Localized.Presentation;
+using LanviTix.Languages;
 using LanviTix.WinUI.Common.Enum.Helpers;
 using LanviTix.WinUI.Common.Helpers;
 using LanviTix.WinUI.Core.Interfaces;
@@ -23,6 +23,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPag
 	[WinRT.GeneratedBindableCustomProperty]
 	public partial class PhotoShareRegStep3V3PageVM : UploadOptionsPageVM
 	{
+    private static Localized.PresentationResources.Photoshareregstep3pageResources Photoshareregstep3page => Localized.Presentation.Photoshareregstep3page;
 		/// <summary>
 		/// Logs parse, serialize and server-detail failures from the registration flow; set once in
 		/// the constructor.

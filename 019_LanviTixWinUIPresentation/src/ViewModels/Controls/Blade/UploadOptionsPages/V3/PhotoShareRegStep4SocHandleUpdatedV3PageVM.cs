@@ -1,5 +1,5 @@
 using CommunityToolkit.Mvvm.Input;
-using LanviTix.Languages.Localized.Presentation;
+using LanviTix.Languages;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
@@ -11,6 +11,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPag
 	[WinRT.GeneratedBindableCustomProperty]
 	public partial class PhotoShareRegStep4SocHandleUpdatedV3PageVM : UploadOptionsPageVM
 	{
+    private static Localized.PresentationResources.Photoshareregstep4sochandleupdatedv3pageResources Photoshareregstep4sochandleupdatedv3page => Localized.Presentation.Photoshareregstep4sochandleupdatedv3page;
 		public PhotoShareRegStep4SocHandleUpdatedV3PageVM(IFrameContainer frameContainer, IPhotoShareService photoShareService, IPhotoShareManager photoShareManager)
 			: base(frameContainer, photoShareService, photoShareManager)
 		{
