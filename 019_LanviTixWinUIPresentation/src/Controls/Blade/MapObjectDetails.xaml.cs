@@ -6,7 +6,6 @@ using ViewModels.Controls.Blade;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Data;
 
-using Core.DataObjects;
 using Core.Interfaces;
 
 using TectonicWinUI.Interfaces;

@@ -1,24 +1,16 @@
 using Microsoft.UI.Xaml;
 using LanviTix.Languages;
-using LanviTix.WinUI.Core.Messages;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailPages;
 using CommunityToolkit.Mvvm.Messaging;
 using LanviTix.WinUI.Core.Models;
 using LanviTix.WinUI.Core.Models.HistoricalHurricane;
-using LanviTix.WinUI.Core.Models.HurricaneCone;
-using LanviTix.WinUI.Core.Models.Hurricanes;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.Extensions.Logging;
 using CommunityToolkit.Mvvm.Input;
-using LanviTix.Services.Server.API;
 using Windows.Foundation;
 using Windows.Foundation.Collections;
 using Microsoft.UI.Xaml.Navigation;
-using LanviTix.WinUI.Controls;
-using LanviTix.WinUI.Core.Models.Location;
 using Microsoft.Extensions.DependencyInjection;
-using LanviTix.WinUI.Services.Map;
-using LanviTix.WinUI.Services.Server;
 using ReactiveUI;
 
 

@@ -1,6 +1,5 @@
 namespace LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages
 {
-    using CommunityToolkit.WinUI.Controls;
     using Microsoft.UI.Xaml;
     using Microsoft.UI.Xaml.Data;
     using LanviTix.WinUI.Common.Settings;

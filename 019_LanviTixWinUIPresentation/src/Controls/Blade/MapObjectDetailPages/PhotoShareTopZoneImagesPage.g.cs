@@ -19,9 +19,6 @@ using Microsoft.UI.Xaml.Markup;
 using Microsoft.UI.Xaml.Navigation;
 using Windows.Foundation;
 using Windows.UI;
-using CommunityToolkit.WinUI.Behaviors;
-using CommunityToolkit.WinUI.Converters;
-using CommunityToolkit.WinUI.Controls;
 namespace LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages
 {
     /// <summary>

@@ -4,7 +4,6 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Documents;
 using Microsoft.UI.Xaml.Media;
-using LanviTix.WinUI.Presentation.TargetedTypeExtensions;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailPages;
 
 namespace LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages;

@@ -1,6 +1,5 @@
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Input;
-using LanviTix.WinUI.Presentation.Extensions;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailPages;
 using WinRT;
 

@@ -1,9 +1,6 @@
 #pragma warning disable
 
 using CommunityToolkit.WinUI;
-using CommunityToolkit.WinUI.Converters;
-using CommunityToolkit.WinUI.Controls;
-using CommunityToolkit.WinUI.Extensions;
 using Microsoft.UI;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Input;
@@ -25,11 +22,7 @@ using Windows.Foundation;
 using Windows.Foundation.Collections;
 using Windows.UI;
 using Windows.UI.Xaml.Interop;
-using LanviTix.WinUI.Core.Extensions;
-using LanviTix.WinUI.Presentation.Controls.AirSigmet;
 using LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages;
-using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages.Satellite;
-using LanviTix.WinUI.Presentation.Controls.Conference;
 using LanviTix.WinUI.Presentation.Controls.Presets;
 
 

@@ -1,14 +1,10 @@
 using LanviTix.Chat.WinUI;
-using LanviTix.Core.Media;
 using LanviTix.Extensibility.Hosting;
 using LanviTix.Languages;
 using LanviTix.WinUI.Common;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailPages;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPages;
-using LanviTix.WinUI.Presentation.ViewModels.Controls.LayerPages;
-using LanviTix.WinUI.Services.Controls.Blade.MapObjectDetail;
-using Serilog;
 
 namespace LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
 

@@ -6,7 +6,6 @@ using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Interfaces.Settings;
-using LanviTix.WinUI.Core.Models.PushNotifications;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
 
 using ReactiveUI;

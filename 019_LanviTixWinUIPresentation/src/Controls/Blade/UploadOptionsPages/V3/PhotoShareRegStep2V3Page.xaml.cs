@@ -1,5 +1,4 @@
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPages.V3;
-using LanviTix.WinUI.Views.Controls.PhotoSharings.UploadOptionsPages.V3;
 using Windows.Foundation;
 using Windows.Foundation.Collections;
 

@@ -1,4 +1,3 @@
-using LanviTix.Mvvm;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPages.V3;
 
 namespace LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages.V3;

@@ -4,12 +4,10 @@ using LanviTix.WinUI.Common;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPages.V3;
 using LanviTix.WinUI.Services;
-using Serilog;
 using TectonicWinUI;
 using Windows.Foundation;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
-using Microsoft.UI.Xaml.Media.Animations;
 
 namespace LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages.V3;
 

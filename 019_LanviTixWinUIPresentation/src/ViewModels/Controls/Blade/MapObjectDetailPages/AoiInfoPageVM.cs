@@ -5,14 +5,12 @@ using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Models;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Media;
-using LanviTix.WinUI.Presentation.Extensions;
 using LanviTix.WinUI.Presentation.Services;
 using ReactiveUI;
 using ReactiveUI;
 using System;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
-using TectonicWinUI.Layers;
 using TectonicWinUI.Models;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailPages;

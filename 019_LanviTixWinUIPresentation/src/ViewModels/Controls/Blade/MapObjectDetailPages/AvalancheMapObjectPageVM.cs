@@ -1,5 +1,4 @@
 using Acme.Core;
-using Acme.Core.Extensions;
 using Acme.Core.Geo;
 using Acme.Core.Helpers;
 using CommunityToolkit.Mvvm.Input;

@@ -391,7 +391,7 @@ public partial class EarthquakeDetailsPageVM : MapObjectDetailPageVM<Earthquake>
             // The details URL is passed as a single query value, so it is escaped with
             // Uri.EscapeDataString. Otherwise its own '&' and '?' characters would split the deep
             // link's query.
-            var uri = DeeplinkHelper.GenerateDeeplinkUri($"layers/earthquakes/details?v=2&url={Uri.EscapeDataString(Model.DetailsUrl)}", DeeplinkType.Enforced);
+            var uri = DeeplinkHelper.GenerateDeeplinkUri($"layers/earthquakes/details?v=2&url={Uri.EscapeDataString(Model.DetailsUrl)}", null);
             SharingFileWindow.TryShareUri(uri, Title, Earthquakedetailspage.ShareEarthquakeDetails);
         }
         catch (Exception ex)

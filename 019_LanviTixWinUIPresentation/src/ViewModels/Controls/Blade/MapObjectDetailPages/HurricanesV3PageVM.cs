@@ -18,7 +18,7 @@ using TectonicWinUI.Models.MapObjects;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailPages;
 
-public class HurricanesV3PageVM : MapObjectDetailPageVM<HurricaneV3>
+public partial class HurricanesV3PageVM : MapObjectDetailPageVM<HurricaneV3>
 {
     private static Localized.PresentationResources.NwseventpageResources Nwseventpage => Localized.Presentation.Nwseventpage;
     /// <summary>
@@ -353,7 +353,7 @@ public class HurricanesV3PageVM : MapObjectDetailPageVM<HurricaneV3>
         try
         {
             // hurricane deeplink
-            var deeplink = DeeplinkHelper.GenerateDeeplinkUri($"layers/tropical/cyclones/active/details?v=3&url={Uri.EscapeDataString(Model.Details)}");
+            var deeplink = DeeplinkHelper.GenerateDeeplinkUri($"layers/tropical/cyclones/active/details?v=3&url={Uri.EscapeDataString(Model.Details)}", null);
             SharingFileWindow.TryShareUri(deeplink, Title, Nwseventpage.ShareWeatherAlertDetails);
         }
         catch (Exception ex)

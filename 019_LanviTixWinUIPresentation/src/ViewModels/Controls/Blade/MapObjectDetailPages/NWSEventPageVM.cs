@@ -10,7 +10,6 @@ using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Extensions.Logging;
 using LanviTix.Languages;
-using LanviTix.WinUI.Classes.Messages;
 using LanviTix.WinUI.Common.Helpers;
 using LanviTix.WinUI.Common.Settings;
 using LanviTix.WinUI.Core;
@@ -26,24 +25,25 @@ using TectonicWinUI.Classes.Messages;
 using TectonicWinUI.Models.Alerts;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Media;
+using ReactiveUI.SourceGenerators;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailPages
 {
 	public partial class NWSEventPageVM : MapObjectDetailPageVM<NWSEvent>
 	{
     private static Localized.PresentationResources.NwseventpageResources Nwseventpage => Localized.Presentation.Nwseventpage;
-		[ObservableProperty] private Visibility emphasisBannerVisibility = Visibility.Collapsed;
-		[ObservableProperty] private Visibility dontShowAlertButtonVisibility = Visibility.Collapsed;
-		[ObservableProperty] private string? emphasisBannerTitle;
-		[ObservableProperty] private string? emphasisBannerSubtitle;
-		[ObservableProperty] private Brush? emphasisBannerBackground;
-		[ObservableProperty] private Brush? emphasisBannerForeground;
+		[Reactive] private Visibility emphasisBannerVisibility = Visibility.Collapsed;
+		[Reactive] private Visibility dontShowAlertButtonVisibility = Visibility.Collapsed;
+		[Reactive] private string? emphasisBannerTitle;
+		[Reactive] private string? emphasisBannerSubtitle;
+		[Reactive] private Brush? emphasisBannerBackground;
+		[Reactive] private Brush? emphasisBannerForeground;
 
-		[ObservableProperty] private Uri? alertGraphicUri = new Uri("ms-appx:///lanvitix.winui.resources/Assets/png/AlertGraphics/alert_photo_generic@3x.jpg");
+		[Reactive] private Uri? alertGraphicUri = new Uri("ms-appx:///lanvitix.winui.resources/Assets/png/AlertGraphics/alert_photo_generic@3x.jpg");
 
 		private const string AlertGraphicBasePath = "ms-appx:///lanvitix.winui.resources/Assets/png/AlertGraphics/";
 
-		[ObservableProperty] private Visibility crossHairVisibility;
+		[Reactive] private Visibility crossHairVisibility;
 
 		public NWSEventPageVM(ILanviTixLogger logger,
 							  IStringResourceObtainer stringResourceObtainer,
@@ -74,23 +74,23 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
 
 		public IRelayCommand<string> ShutOffAlertTypeCommand { get; }
 
-		[ObservableProperty] private string? significanceTextBlockText;
+		[Reactive] private string? significanceTextBlockText;
 
-		[ObservableProperty] private string? phenomenonTextBlockText;
+		[Reactive] private string? phenomenonTextBlockText;
 
-		[ObservableProperty] private string? startEndTextBlockText;
+		[Reactive] private string? startEndTextBlockText;
 
-		[ObservableProperty] private string? descriptionTextBlockText;
+		[Reactive] private string? descriptionTextBlockText;
 
-		[ObservableProperty] private string? phenomKey;
+		[Reactive] private string? phenomKey;
 
-		[ObservableProperty] private string? phenomTypeString;
+		[Reactive] private string? phenomTypeString;
 
-		[ObservableProperty] private Visibility warningDetailsGridVisibility;
+		[Reactive] private Visibility warningDetailsGridVisibility;
 		
-		[ObservableProperty] private Visibility warningDetailsDownloadingGridVisibility;
+		[Reactive] private Visibility warningDetailsDownloadingGridVisibility;
 
-		[ObservableProperty] private Visibility weatherWarningDownloadErrorMessageGridVisibility;
+		[Reactive] private Visibility weatherWarningDownloadErrorMessageGridVisibility;
 
 		public override async Task OnBladePageLoadedAsync()
 		{
@@ -215,7 +215,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
 			{
 				// The details URL is escaped because it is carried as the value of a query
 				// parameter inside the deeplink.
-				var deeplink = DeeplinkHelper.GenerateDeeplinkUri($"layers/weatheralerts/details?v=2&url={Uri.EscapeDataString(Model.DetailsUrl)}", DeeplinkType.Release);
+				var deeplink = DeeplinkHelper.GenerateDeeplinkUri($"layers/weatheralerts/details?v=2&url={Uri.EscapeDataString(Model.DetailsUrl)}", null);
 				SharingFileWindow.TryShareUri(deeplink, Title, Nwseventpage.ShareWeatherAlertDetails);
 			}
 			catch (Exception exception)

@@ -1,7 +1,5 @@
-using Acme.Core.Needles.Interfaces.Services;
 using CommunityToolkit.Mvvm.Input;
 using LanviTix.WinUI.Common.Interfaces.Services;
-using LanviTix.WinUI.Core.Classes.Services.ViewerPhotoProviders;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;

@@ -6,7 +6,6 @@ using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Core.Models.Video;
 using LanviTix.WinUI.Core.Models.StormChaserVideo;
-using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailPages.StormChaserVideoPage;
 using ReactiveUI;
 using TectonicWinUI.Models.MapObjects;
 using LanviTix.WinUI.Core.Interfaces.Presentation;
@@ -206,7 +205,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
             {
                 // The Id is escaped because it is placed inside a URI path segment. Any exception
                 // here, or while sharing, is logged and not rethrown.
-                var uri = DeeplinkHelper.GenerateDeeplinkUri($"layers/streams/ss/{Uri.EscapeDataString(this.Model.Id)}?v=2", DeeplinkType.MainWindow);
+                var uri = DeeplinkHelper.GenerateDeeplinkUri($"layers/streams/ss/{Uri.EscapeDataString(this.Model.Id)}?v=2", null);
                 SharingFileWindow.TryShareUri(uri, this.Title, "description");
             }
             catch (Exception ex)

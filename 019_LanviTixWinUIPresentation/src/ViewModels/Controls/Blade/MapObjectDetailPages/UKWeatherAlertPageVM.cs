@@ -477,7 +477,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
                 // parameter of the deeplink.
                 var detailsUrlAsEscapedDataString = Uri.EscapeDataString(Model.DetailsUrl);
 
-                var uri = DeeplinkHelper.GenerateDeeplinkUri($"layers/weatheralerts/details?v=2&url={detailsUrlAsEscapedDataString}", Acme.Core.Helpers.DeeplinkType.Production);
+                var uri = DeeplinkHelper.GenerateDeeplinkUri($"layers/weatheralerts/details?v=2&url={detailsUrlAsEscapedDataString}", null);
                 SharingFileWindow.TryShareUri(uri, this.Title, Nwseventpage.ShareWeatherAlertDetails);
 
             }

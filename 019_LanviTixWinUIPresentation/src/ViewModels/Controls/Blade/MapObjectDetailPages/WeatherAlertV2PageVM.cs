@@ -16,7 +16,6 @@ using LanviTix.WinUI.Core.Interfaces.UserControl;
 using LanviTix.WinUI.Core.Models.Alerts;
 using LanviTix.WinUI.Core.StaticHelpers;
 using LanviTix.WinUI.Presentation.Classes.Blade.MapObjectDetailPages;
-using LanviTix.WinUI.Presentation.ViewModels.Messages;
 using Newtonsoft.Json;
 using ReactiveUI;
 using TectonicWinUI.Classes.Messages;

@@ -1,6 +1,5 @@
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
-using LanviTix.WinUI.Presentation.ViewModels.Extensibility.Controls.Blade.MapObjectDetailPages;
 using TectonicWinUI.Models;
 
 #nullable enable

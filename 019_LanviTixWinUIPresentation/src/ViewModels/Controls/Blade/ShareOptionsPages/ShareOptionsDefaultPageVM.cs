@@ -1,6 +1,5 @@
 using Acme.Core;
 using Acme.Core.Classes;
-using Acme.Core.Extensions;
 using Acme.Core.Helpers;
 using Acme.Core.Interfaces;
 using CommunityToolkit.Mvvm.ComponentModel;

@@ -1,9 +1,7 @@
-using LanviTix.Core.DependencyInjection;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
-using LanviTix.WinUI.Presentation.ViewModels.UpdateRequiredPage;
 using ReactiveUI;
 using Windows.System;
 

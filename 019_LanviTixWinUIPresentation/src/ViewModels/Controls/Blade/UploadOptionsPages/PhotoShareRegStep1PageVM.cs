@@ -12,7 +12,6 @@ using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Core.Models.PhotoShare;
-using LanviTix.WinUI.ExceptionHandling;
 using LanviTix.WinUI.Presentation.Controls.Blade;
 using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;

@@ -1,4 +1,3 @@
-using LanviTix.Core.DependencyInjection;
 using LanviTix.WinUI.Common.Enum.Helpers;
 using LanviTix.WinUI.Common.Helpers;
 using LanviTix.WinUI.Core;
@@ -9,7 +8,6 @@ using LanviTix.WinUI.Core.Models;
 using LanviTix.WinUI.Core.Models.PhotoShare;
 using LanviTix.WinUI.Core.StaticHelpers;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
-using LanviTix.WinUI.Presentation.ViewModels.UpdateRequiredPage;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
 using ReactiveUI;

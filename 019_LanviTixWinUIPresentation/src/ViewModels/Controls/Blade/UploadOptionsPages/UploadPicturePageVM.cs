@@ -11,7 +11,6 @@ using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Blade;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
-using LanviTix.WinUI.Core.Models.PageParameters;
 using LanviTix.WinUI.Core.Models.PhotoShare;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
 using ReactiveUI;
