@@ -124,7 +124,7 @@ public partial class BladeSection : UserControl,IFrameContainerContainer
         {
             // Values are copied from the section before binding, so the page starts with the
             // section's current values and not its own defaults.
-            BindHelper.TryInitializeValueFromSamePropertiesList(
+            BindHelper.TryInitializeValueFromSamePropertiesList<BladeSection, BladePageBase, BladeSection, BladePageBase>(
                 this, bladePage,BindHelperInitValueType.DepObjToVm);
             BindHelper.BindProperties(this, bladePage);
         }

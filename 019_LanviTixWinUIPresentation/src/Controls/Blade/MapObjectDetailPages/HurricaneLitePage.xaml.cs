@@ -1,6 +1,6 @@
 namespace LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages
 {
-    public sealed partial class HurricaneLitePage : global::LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPage
+    public sealed partial class HurricaneLitePage : global::LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages.MapObjectDetailPage
     {
         public global::LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailPages.HurricaneLitePageVM ViewModel
         {

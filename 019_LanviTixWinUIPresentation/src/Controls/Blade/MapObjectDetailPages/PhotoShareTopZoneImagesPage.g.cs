@@ -24,7 +24,7 @@ namespace LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages
     /// <summary>
     /// PhotoShareTopZoneImagesPage.
     /// </summary>
-    public sealed partial class PhotoShareTopZoneImagesPage : global::LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPage
+    public sealed partial class PhotoShareTopZoneImagesPage : global::LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages.MapObjectDetailPage
     {
         /// <summary>
         /// View model accessor.

@@ -107,9 +107,8 @@ public abstract class BladePageVM : LanviTixViewModel, IBladePageVM
         // When the page is not selected, the title maps to an empty string, and the Where filter
         // then drops it. Deselecting therefore never clears the title another page has set. A
         // blank Title is never pushed either.
-        this.WhenAnyValue(bvm => bvm.Title, bvm => bvm.IsSelected, bvm => bvm.TitleContainer)
-            .Select(((string title, bool isSelected, ITitleContainer container) item) =>
-                item.isSelected ? item.title : string.Empty)
+        this.WhenAnyValue(bvm => bvm.Title, bvm => bvm.IsSelected, bvm => bvm.TitleContainer,
+                (title, isSelected, container) => isSelected ? title : string.Empty)
             .Where(title => !string.IsNullOrWhiteSpace(title) && TitleContainer is not null)
             .Subscribe(title => TitleContainer.Title = title)
             .DisposeWith(disposables);

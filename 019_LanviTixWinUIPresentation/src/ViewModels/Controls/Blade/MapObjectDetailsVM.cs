@@ -12,6 +12,7 @@ using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
 using ReactiveUI;
 
 using TectonicWinUI.Models.MapObjects;
+using Microsoft.Extensions.Logging;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade;
 

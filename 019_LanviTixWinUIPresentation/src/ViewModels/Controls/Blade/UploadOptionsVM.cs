@@ -11,6 +11,7 @@ using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
 using ReactiveUI;
 
 using Windows.Devices.Geolocation;
+using Acme.Core;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade;
 

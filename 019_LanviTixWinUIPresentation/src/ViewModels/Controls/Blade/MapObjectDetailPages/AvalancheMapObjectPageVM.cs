@@ -64,7 +64,7 @@ public partial class AvalancheMapObjectPageVM: MapObjectDetailPageVM<AvalancheMa
 	    try
 	    {
 		    var deepLinkUrl = $"layers/avalanches/details/{Model.Id}";
-		    var uri = DeeplinkHelper.GenerateDeeplinkUri(deepLinkUrl);
+		    var uri = DeeplinkHelper.GenerateDeeplinkUri(deepLinkUrl, null);
             SharingFileWindow.TryShareUri(uri, Title, Localized.Presentation.Avalanchemapobjectpage.ShareAvalancheDetails);
 	    }
 	    catch (Exception exception)
@@ -94,7 +94,7 @@ public partial class AvalancheMapObjectPageVM: MapObjectDetailPageVM<AvalancheMa
 			    LocalizedHeadline = Localized.Presentation.Avalanchemapobjectpage.TestPushNotifyHeadlineFormat(LocalizedHeadline ?? string.Empty);
 				// Fallback order: current culture, then the default language, then any stored
 				// description, then a localized "no details" text.
-				DescriptionTextBlockText = Model.Descriptions[Model.CurrentCultureId] ??
+				DescriptionTextBlockText = Model.Descriptions[((LanviTix.WinUI.Core.Interfaces.IMapObjectV2)Model).CurrentCultureId] ??
                                             Model.Descriptions[Model.DefaultLanguage] ??
                                             Model.Descriptions.Values.Cast<string>().FirstOrDefault() ??
                                             Localized.Presentation.Avalanchemapobjectpage.NoAdditionalDetailsAvailable;
@@ -122,7 +122,7 @@ public partial class AvalancheMapObjectPageVM: MapObjectDetailPageVM<AvalancheMa
 
             // Same fallback chain as the test branch, applied after any fetch has updated the
             // descriptions.
-            DescriptionTextBlockText = Model.Descriptions[Model.CurrentCultureId] ?? 
+            DescriptionTextBlockText = Model.Descriptions[((LanviTix.WinUI.Core.Interfaces.IMapObjectV2)Model).CurrentCultureId] ?? 
                                         Model.Descriptions[Model.DefaultLanguage] ?? 
                                         Model.Descriptions.Values.Cast<string>().FirstOrDefault() ??
                                         Localized.Presentation.Avalanchemapobjectpage.NoAdditionalDetailsAvailable;
@@ -150,8 +150,8 @@ public partial class AvalancheMapObjectPageVM: MapObjectDetailPageVM<AvalancheMa
         StartEndTextBlockText = MapObjectDetailHelper.BuildStartEndString(Model.Begin, Model.End);
         // The current culture is tried as-is, and the default language only in lower case. A
         // missing key in both throws, which the caller handles.
-        LocalizedHeadline = Model.Headlines.ContainsKey(Model.CurrentCultureId)
-            ? Model.Headlines[Model.CurrentCultureId]
+        LocalizedHeadline = Model.Headlines.ContainsKey(((LanviTix.WinUI.Core.Interfaces.IMapObjectV2)Model).CurrentCultureId)
+            ? Model.Headlines[((LanviTix.WinUI.Core.Interfaces.IMapObjectV2)Model).CurrentCultureId]
             : Model.Headlines[Model.DefaultLanguage.ToLower()];
     }
 

@@ -61,7 +61,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
             {
                 // The source URL is percent-escaped so its own "?" and "&" stay inside the url
                 // parameter instead of splitting the deeplink query.
-                var deeplinkUri = DeeplinkHelper.GenerateDeeplinkUri($"layers/poweroutages/details?v=1&url={Uri.EscapeDataString(this.Model.WebviewSourceUrl)}");
+                var deeplinkUri = DeeplinkHelper.GenerateDeeplinkUri($"layers/poweroutages/details?v=1&url={Uri.EscapeDataString(this.Model.WebviewSourceUrl)}", null);
                 this.SharingFileWindow.TryShareUri(deeplinkUri, Title, "Share Poweroutages Details");
             }
             catch (Exception ex)

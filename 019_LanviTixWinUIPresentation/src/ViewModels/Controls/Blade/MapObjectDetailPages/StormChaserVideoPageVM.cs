@@ -159,7 +159,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
                 if (mediaPlayerInfo.IsPlaying == true)
                 {
                     // Go ahead and pause it
-                    this.videoPlayable.SetByMediaPlayerInfo(new MediaPlayerInfo() { IsPlaying = false });
+                    this.videoPlayable.SetByMediaPlayerInfo(new MediaPlayerInfo(null, null, null) { IsPlaying = false });
                 }
             }
         }

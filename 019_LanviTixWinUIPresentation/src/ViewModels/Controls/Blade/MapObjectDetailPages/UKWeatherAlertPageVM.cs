@@ -36,7 +36,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
     /// UK Weather alert
     /// </summary>
     [WinRT.GeneratedBindableCustomProperty]
-    public class UKWeatherAlertPageVM : MapObjectDetailPageVM<UKAlertMapObject>
+    public partial class UKWeatherAlertPageVM : MapObjectDetailPageVM<UKAlertMapObject>
     {
     private static Localized.PresentationResources.NwseventpageResources Nwseventpage => Localized.Presentation.Nwseventpage;
         public ILanviTixLogger Logger { get; }

@@ -39,7 +39,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
 /// </summary>
 /// <typeparam name="TRequest">The navigation request model (carries the details and graphic URLs).</typeparam>
 /// <typeparam name="TDetails">The deserialized details JSON payload.</typeparam>
-public abstract class UrlBackedDetailPageVM<TRequest, TDetails> 
+public abstract partial class UrlBackedDetailPageVM<TRequest, TDetails> 
     : MapObjectDetailPageVM<TRequest>
     where TRequest : UrlBackedDetailRequest
     where TDetails : class
@@ -441,7 +441,7 @@ public abstract class UrlBackedDetailPageVM<TRequest, TDetails>
         // itself never throws.
         try
         {
-            var shareUri = DeeplinkHelper.GenerateDeeplinkUri(BuildShareLinkSuffix());
+            var shareUri = DeeplinkHelper.GenerateDeeplinkUri(BuildShareLinkSuffix(), null);
             // Title fills both the share title and its description.
             _sharingFileWindow.TryShareUri(shareUri, Title, Title);
         }
@@ -451,7 +451,7 @@ public abstract class UrlBackedDetailPageVM<TRequest, TDetails>
         }
     }
 
-    public ReactiveCommand<Unit, Unit> ShowMapCommand { get; }
+    public ReactiveCommand<ReactiveUI.Primitives.RxVoid, ReactiveUI.Primitives.RxVoid> ShowMapCommand { get; }
 
     /// <summary>
     /// Shows the rendered polygon on the map: switches the feature layer on,

@@ -134,10 +134,10 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
                 int intstartTime = model.Begin.GetValueOrDefault();
                 int intendTime = model.End.GetValueOrDefault();
 
-                var text = MapObjectDetailHelper.BuildStartEndStringV2(intstartTime, intendTime);
-                StartTimeText = text.startTimeText;
-                EndTimeText = text.endTimeText;
-                RemainingText = text.remainingText;
+                var (startTimeText, endTimeText, remainingText) = MapObjectDetailHelper.BuildStartEndStringV2(intstartTime, intendTime);
+                StartTimeText = startTimeText;
+                EndTimeText = endTimeText;
+                RemainingText = remainingText;
 
                 // The result reads "<localized Source>: <source name>", for example "Source: X".
                 Source = StringResourceObtainer

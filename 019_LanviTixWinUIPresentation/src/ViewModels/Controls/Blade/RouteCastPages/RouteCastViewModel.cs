@@ -300,7 +300,7 @@ public class RouteCastViewModel : BladePageVM, IRouteCastViewModel
         set => this.RaiseAndSetIfChanged(ref _lastException, value);
     }
 
-    internal async void LoadCustomFleet(object sender, RoutedEventArgs e)
+    internal async void LoadCustomFleet(object sender, Microsoft.UI.Xaml.RoutedEventArgs e)
     {
         var xamlRoot = _syncProvider.GetXamlRoot();
 
@@ -317,7 +317,7 @@ public class RouteCastViewModel : BladePageVM, IRouteCastViewModel
 
         try
         {
-            if (sender is not FrameworkElement fe)
+            if (sender is not Microsoft.UI.Xaml.FrameworkElement fe)
             {
                 Logger.Log(new InvalidCastException("Couldn't cast the Sender to a FrameworkElement"));
                 helpDialog.Content = StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault(

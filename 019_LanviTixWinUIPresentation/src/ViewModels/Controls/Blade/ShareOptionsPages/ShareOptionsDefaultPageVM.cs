@@ -89,7 +89,7 @@ public partial class ShareOptionsDefaultPageVM : BladePageVM
             .DisposeWith(Disposables);
     }
 
-    public ReactiveCommand<Unit, Unit> ShareAnimationCommand { get; }
+    public ReactiveCommand<ReactiveUI.Primitives.RxVoid, ReactiveUI.Primitives.RxVoid> ShareAnimationCommand { get; }
 
     protected IFileCompressor FileCompressor { get; }
 

@@ -6,6 +6,7 @@ using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
+using Acme.Core;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPages;
 

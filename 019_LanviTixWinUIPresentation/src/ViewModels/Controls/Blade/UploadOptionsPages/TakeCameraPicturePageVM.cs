@@ -10,6 +10,9 @@ using Windows.Media.MediaProperties;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Media.Imaging;
+using ReactiveUI;
+using CommunityToolkit.Mvvm.Input;
+using LanviTix.WinUI.Core.Interfaces;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPages;
 

@@ -4,6 +4,9 @@ using LanviTix.WinUI.Common.Interfaces.Services;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Interfaces.Settings;
+using ReactiveUI;
+using CommunityToolkit.Mvvm.Input;
+using LanviTix.WinUI.Core.Interfaces;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPages;
 

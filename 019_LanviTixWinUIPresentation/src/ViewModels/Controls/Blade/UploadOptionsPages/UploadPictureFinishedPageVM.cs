@@ -1,5 +1,8 @@
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
+using ReactiveUI;
+using CommunityToolkit.Mvvm.Input;
+using LanviTix.WinUI.Core.Interfaces;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPages;
 

@@ -7,6 +7,7 @@ using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 
 using System.Text;
+using Microsoft.Extensions.Logging;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.WeatherChatBotPages;
 

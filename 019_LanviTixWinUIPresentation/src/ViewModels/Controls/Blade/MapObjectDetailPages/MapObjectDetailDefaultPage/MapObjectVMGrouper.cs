@@ -1,4 +1,4 @@
-using LanviTix.Languages.Localized;
+using LanviTix.Languages;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Models.Tectonic;
 using Microsoft.Extensions.Logging;
