@@ -189,7 +189,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPag
             {
                 // Also raises RegisterVisibility, which depends on this value; the message is
                 // shown only while it is not null.
-                this.RaiseAndSetIfChangedAlso(ref this._registerMessage, value, nameof(RegisterVisibility));
+                this.RaiseAndSetIfChangedAlso(ref this._registerMessage, value, [nameof(RegisterVisibility)]);
             }
         }
 
@@ -242,12 +242,12 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPag
             // shown, and any other value falls back to the localized generic text.
             return result switch
             {
-                SHUnsucessRequiredResult.SUCCESS => null,
-                SHUnsucessRequiredResult.SOCIAL_HANDLE_EMPTY => "Your username cannot be empty",
-                SHUnsucessRequiredResult.SOCIAL_HANDLE_TOO_LONG => "Your username can't be longer than 20 characters",
-                SHUnsucessRequiredResult.SOCIAL_HANDLE_LEADING_TRAILING_SPACE => "Your username cannot have leading or trailing spaces",
-                SHUnsucessRequiredResult.SOCIAL_HANDLE_INVALID_CHARACTER => "Your username may only contain alphanumeric characters, spaces, underscores, or hyphens",
-                SHUnsucessRequiredResult.SOCIAL_HANDLE_TOO_MANY_DIGITS => "Your username may only contain up to 4 digits",
+                SHUnsucessRequiredResult.None => null,
+                SHUnsucessRequiredResult.NotEmpty => "Your username cannot be empty",
+                SHUnsucessRequiredResult.LengthLessThan20 => "Your username can't be longer than 20 characters",
+                SHUnsucessRequiredResult.CannotHaveLeadingOrTrailingSpaces => "Your username cannot have leading or trailing spaces",
+                SHUnsucessRequiredResult.CanOnlyContainDigitLetterSpaceUnderscoreHyphens => "Your username may only contain alphanumeric characters, spaces, underscores, or hyphens",
+                SHUnsucessRequiredResult.MaximumOf4Digits => "Your username may only contain up to 4 digits",
                 _ => LanviTix.Languages.Localized.Presentation.Photoshareregstep3page.SocialHandleCannotBeUsed
             };
         }

@@ -18,8 +18,8 @@ public partial class PhotoShareRegInprogressStepV3PageVM : UploadOptionsPageVM
     [RelayCommand]
     public async Task RefreshAsync()
     {
-        // The cache is skipped so that a registration finished elsewhere shows up on this refresh.
-        var response = await PhotoShareService.GetProfileV3Async(pSkipCacheLookup: true);
+        // Asks the service again, so that a registration finished elsewhere shows up on this refresh.
+        var response = await PhotoShareService.GetProfileV3Async();
         if (response.HttpStatusCode == HttpStatusCode.OK && response.Model != default)
         {
             PhotoShareManager.PhotoShareProfileResponseV3 = response;

@@ -344,7 +344,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPag
 			get => registerMessage;
 			// RegisterVisibility is derived from this value, so its change is raised here too; a
 			// null message hides it.
-			set => this.RaiseAndSetIfChangedAlso(ref registerMessage, value, nameof(RegisterVisibility));
+			set => this.RaiseAndSetIfChangedAlso(ref registerMessage, value, [nameof(RegisterVisibility)]);
 		}
 
 		public Microsoft.UI.Xaml.Visibility RegisterVisibility => RegisterMessage == null
@@ -384,10 +384,10 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPag
 		{
 			return result switch
 			{
-				SHUnsucessRequiredResultV3.Success => null,
-				SHUnsucessRequiredResultV3.UsernameMinimumLength => Photoshareregstep3page.UsernameMinimumLength,
-				SHUnsucessRequiredResultV3.UsernameMaximumLength => Photoshareregstep3page.UsernameTooLong,
-				SHUnsucessRequiredResultV3.InvalidAllowedCharactersV3 => Photoshareregstep3page.UsernameAllowedCharactersV3,
+				SHUnsucessRequiredResultV3.None => null,
+				SHUnsucessRequiredResultV3.Length3CharactersAtLeast => Photoshareregstep3page.UsernameMinimumLength,
+				SHUnsucessRequiredResultV3.LengthLessThanOrEqualsTo20 => Photoshareregstep3page.UsernameTooLong,
+				SHUnsucessRequiredResultV3.CanOnlyContainDigitLetterUnderscore => Photoshareregstep3page.UsernameAllowedCharactersV3,
 				_ => Photoshareregstep3page.SocialHandleCannotBeUsed,
 			};
 		}

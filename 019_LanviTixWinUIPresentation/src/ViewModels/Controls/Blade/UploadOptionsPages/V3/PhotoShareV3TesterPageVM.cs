@@ -53,7 +53,7 @@ public partial class PhotoShareV3TesterPageVM : UploadOptionsPageVM
         get;
         // Also raises change for the visibility property, which derives from this value and would
         // otherwise not refresh in the view.
-        set => this.RaiseAndSetIfChangedAlso(ref field, value, () => ProfilehttpResponseVisibility);
+        set => this.RaiseAndSetIfChangedAlso(ref field, value, [nameof(ProfilehttpResponseVisibility)]);
     }
 
     /// <summary>
@@ -66,7 +66,7 @@ public partial class PhotoShareV3TesterPageVM : UploadOptionsPageVM
     public HttpStatusCodeResponse<PhotoShareProvisioningStatusResponseV3>? ProvisioningStatusHttpResponse
     {
         get;
-        set => this.RaiseAndSetIfChangedAlso(ref field, value, () => ProvisioningStatusHttpResponseVisibility);
+        set => this.RaiseAndSetIfChangedAlso(ref field, value, [nameof(ProvisioningStatusHttpResponseVisibility)]);
     }
 
     public Visibility ProvisioningStatusHttpResponseVisibility => ProvisioningStatusHttpResponse is null
