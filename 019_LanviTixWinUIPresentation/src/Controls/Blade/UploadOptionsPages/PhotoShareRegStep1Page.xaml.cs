@@ -10,7 +10,7 @@ namespace LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
 /// <remarks>Use this page to present the initial registration step for photo sharing features. The view model
 /// for this page can be accessed via the ViewModel property to control page behavior and data binding. This page is
 /// typically used within a navigation flow that leads to subsequent registration steps.</remarks>
-public sealed partial class PhotoShareRegStep1Page : UploadOptionsPage, IComponentConnector
+public sealed partial class PhotoShareRegStep1Page : UploadOptionsPage
 {
     /// <summary>
     /// Gets the view model associated with this page.

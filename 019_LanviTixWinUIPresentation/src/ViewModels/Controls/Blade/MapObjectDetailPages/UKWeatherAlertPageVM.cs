@@ -61,8 +61,8 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
         }
 
         public override string Title => StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault(
-            localizedPageName: $"UKWeatherAlertPage",
-            nameOfTheString: "Title",
+            resourceFileName: $"UKWeatherAlertPage",
+            keySentence: "Title",
             defaultValue: "Weather Alert");
 
 
@@ -217,14 +217,14 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
                 {
                     case AlertStatus.Expired:
                         result = StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault(
-                            localizedPageName: "UKWeatherAlertPage",
-                            nameOfTheString: "Expired",
+                            resourceFileName: "UKWeatherAlertPage",
+                            keySentence: "Expired",
                             defaultValue: "Expired");
                         break;
                     case AlertStatus.Canceled:
                         result = StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault(
-                            localizedPageName: "UKWeatherAlertPage",
-                            nameOfTheString: "Canceled",
+                            resourceFileName: "UKWeatherAlertPage",
+                            keySentence: "Canceled",
                             defaultValue: "Canceled");
                         break;
                     case AlertStatus.Issued:
@@ -250,8 +250,8 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
             var status = Model.Status;
             var statusString = StringToSentenceString(status.ToString());
             var itemText = StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault(
-                localizedPageName: "UKWeatherAlertPage",
-                nameOfTheString: statusString,
+                resourceFileName: "UKWeatherAlertPage",
+                keySentence: statusString,
                 defaultValue: statusString);
 
             // An End of 0 is treated the same as no End, so the alert reads as ongoing until
@@ -259,8 +259,8 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
             if (Model.End == null || Model.End == 0)
             {
                 var tillFurtherNoticeText = StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault(
-                    localizedPageName: "UKWeatherAlertPage",
-                    nameOfTheString: "ongoingUntilFurtherNotice",
+                    resourceFileName: "UKWeatherAlertPage",
+                    keySentence: "ongoingUntilFurtherNotice",
                     defaultValue: "ongoing until further notice");
                 // Sentence casing lowercases everything after the first letter, including the
                 // localized bracket text, e.g. "Actual (Ongoing...)" becomes "Actual
@@ -273,8 +273,8 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
             // becomes only the localized "Expired", dropping the status word.
             return result.isDate ? itemText + " (" + result.remainingTimeText + ")" :
                 StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault(
-                localizedPageName: "UKWeatherAlertPage",
-                nameOfTheString: result.remainingTimeText,
+                resourceFileName: "UKWeatherAlertPage",
+                keySentence: result.remainingTimeText,
                 defaultValue: result.remainingTimeText);
         }
 
@@ -300,24 +300,24 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
                 // unit word is never made singular.
                 timeValue = remainingTime.Ticks / TimeSpan.FromDays(1).Ticks;
                 timeUnit = StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault(
-                    localizedPageName: "UKWeatherAlertPage",
-                    nameOfTheString: "days",
+                    resourceFileName: "UKWeatherAlertPage",
+                    keySentence: "days",
                     defaultValue: "days");
             }
             else if (remainingTime >= TimeSpan.FromHours(1))
             {
                 timeValue = remainingTime.Ticks / TimeSpan.FromHours(1).Ticks;
                 timeUnit = StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault(
-                    localizedPageName: "UKWeatherAlertPage",
-                    nameOfTheString: "hours",
+                    resourceFileName: "UKWeatherAlertPage",
+                    keySentence: "hours",
                     defaultValue: "hours");
             }
             else // remainingTime < TimeSpan.FromHours(1))
             {
                 timeValue = remainingTime.Ticks / TimeSpan.FromMinutes(1).Ticks;
                 timeUnit = StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault(
-                    localizedPageName: "UKWeatherAlertPage",
-                    nameOfTheString: "min",
+                    resourceFileName: "UKWeatherAlertPage",
+                    keySentence: "min",
                     defaultValue: "min");
 
             }
@@ -326,8 +326,8 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
             // minute remains, so it is shown as 1 rather than "0 min remaining".
             var tickToMin = timeValue == 0 ? 1 : timeValue;
             var remainingStr = StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault(
-                    localizedPageName: "UKWeatherAlertPage",
-                    nameOfTheString: "remaining",
+                    resourceFileName: "UKWeatherAlertPage",
+                    keySentence: "remaining",
                     defaultValue: "remaining");
 
             return (isDate: true, $"{tickToMin} {timeUnit} {remainingStr}");
@@ -454,8 +454,8 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
         public string GetDateTimeStringFrom(int seconds)
         {
             var atString = StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault(
-                localizedPageName: "UKWeatherAlertPage",
-                nameOfTheString: "at",
+                resourceFileName: "UKWeatherAlertPage",
+                keySentence: "at",
                 defaultValue: "at");
 
             var dateTime = GetDateTimeFrom(seconds);

@@ -527,9 +527,9 @@ public partial class ShareOptionsDefaultPageVM : BladePageVM
             // The progress handle is stored only when generation actually started, so CancelAsync
             // has an operation to cancel. Failures are reported through the error callback
             // instead.
-            if (generateTuple.Success)
+            if (generateTuple.OperationStarted)
             {
-                LastOperationWithProgressContainer = generateTuple.OperationWithProgressContainer;
+                LastOperationWithProgressContainer = generateTuple.Container;
             }
         }
         catch (Exception e)
@@ -678,9 +678,9 @@ public partial class ShareOptionsDefaultPageVM : BladePageVM
 
                 , zipEnabled);
 
-            if (generateTuple.Success)
+            if (generateTuple.OperationStarted)
             {
-                LastOperationWithProgressContainer = generateTuple.OperationWithProgressContainer;
+                LastOperationWithProgressContainer = generateTuple.Container;
             }
         }
         catch (Exception e)

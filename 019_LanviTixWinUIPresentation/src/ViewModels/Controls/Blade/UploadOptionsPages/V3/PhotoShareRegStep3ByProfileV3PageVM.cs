@@ -10,6 +10,7 @@ using ReactiveUI;
 using System.Net;
 using Visibility = Microsoft.UI.Xaml.Visibility;
 using Microsoft.Extensions.Logging;
+using LanviTix.WinUI.Core.StaticHelpers;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPages.V3;
 
