@@ -1,0 +1,107 @@
+using System.Net;
+using System.Reflection;
+using LanviTix.WinUI.Core.Enums.PhotoShare;
+using LanviTix.WinUI.Core.Interfaces;
+using LanviTix.WinUI.Core.Interfaces.PageNavigation;
+using LanviTix.WinUI.Core.Interfaces.Services;
+using LanviTix.WinUI.Core.Models;
+using LanviTix.WinUI.Core.Models.PhotoShare;
+using LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages;
+using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
+using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages.V3;
+using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade;
+using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPages.V3;
+using Microsoft.UI.Xaml;
+using TectonicWinUI.Models;
+using TectonicWinUI.Models.MapObjects;
+using Xunit;
+
+namespace LanviTix.App.Tests;
+
+public class DetailPagesTests
+{
+    /// <summary>A frame that only records where it was sent (page type, parameter).</summary>
+    public class FrameLog : DispatchProxy
+    {
+        public List<(Type Page, object? Parameter)> Navigations { get; } = [];
+        public static (IFrameContainer Frame, FrameLog Log) Create() { var f = DispatchProxy.Create<IFrameContainer, FrameLog>(); return (f, (FrameLog)(object)f); }
+        protected override object? Invoke(MethodInfo? m, object?[]? a)
+        {
+            if (m!.Name.StartsWith("Navigate"))
+            {
+                Navigations.Add(m.IsGenericMethod ? (m.GetGenericArguments()[0], a!.ElementAtOrDefault(0)) : ((Type)a![0]!, a.ElementAtOrDefault(1)));
+                return true;
+            }
+            return m.ReturnType.IsValueType && m.ReturnType != typeof(void) ? Activator.CreateInstance(m.ReturnType) : null;
+        }
+    }
+
+    static IWinUISyncProvider InlineUi() => Fake<IWinUISyncProvider>.Create(("EnqueueAsync", a => a![0] is Func<Task> f ? f() : Run((Action)a[0]!)));
+    static Task Run(Action action) { action(); return Task.CompletedTask; }
+
+    [Fact]
+    public void Tapped_map_objects_open_the_page_of_their_model_type()
+    {
+        var (frame, log) = FrameLog.Create();
+        var vm = new MapObjectDetailsVM(Fake<ILanviTixLogger>.Create(), frame, InlineUi(), Fake<ITectonicSettings>.Create());
+
+        var overlay = new CustomDataOverlayInfo();
+        vm.MapObjects = [overlay];
+        Assert.Equal((typeof(CustomDataOverlayInfoPage), (object?)overlay), log.Navigations.Last());
+        Assert.True(vm.IsSelected);
+
+        vm.MapObjects = [new UserPhotoObjectMapObject()];
+        Assert.Equal(typeof(MyPicturesPage), log.Navigations.Last().Page);
+
+        vm.MapObjects = [new CustomDataOverlayInfo(), new UserPhotoObjectMapObject()];
+        Assert.Equal(typeof(MapObjectDetailDefaultPage), log.Navigations.Last().Page);
+    }
+
+    static IPhotoShareManager Manager(string? handle) => Fake<IPhotoShareManager>.Create(("get_PhotoShareProfileResponseV3",
+        _ => handle == null ? null : new HttpStatusCodeResponse<PhotoShareProfileResponseV3>(HttpStatusCode.OK, new PhotoShareProfileResponseV3 { SocialHandle = handle })));
+
+    [Theory]
+    [InlineData(null, typeof(PhotoShareRegStep3V3Page))]
+    [InlineData("storm_fan", typeof(PhotoShareRegStep3ByProfileV3Page))]
+    public async Task Step_two_stamps_terms_and_age_then_sends_new_or_existing_profiles_their_own_step_three(string? handle, Type expected)
+    {
+        var (frame, log) = FrameLog.Create();
+        var step2 = new PhotoShareRegStep2V3PageVM(frame, Fake<IPhotoShareService>.Create(), Manager(handle));
+        await step2.OnBladePageLoadedAsync();
+        step2.LegalAgeConfirmed = true;
+        step2.GotoPhotoShareProfileRequirementsResponsePage();
+
+        var (page, request) = Assert.Single(log.Navigations);
+        Assert.Equal(expected, page);
+        var sent = Assert.IsAssignableFrom<PhotoShareProfilePartialUpdateRequestV3>(request);
+        Assert.Equal(handle == null, sent is PhotoShareProvisionPostRequestV3);
+        Assert.NotNull(sent.TouAgreedAt);
+        Assert.Equal(AgeAttestStatus.over_18, sent.AgeAttestation.Attestation);
+    }
+
+    [Fact]
+    public async Task Step_three_by_profile_updates_the_profile_only_when_terms_and_age_are_given()
+    {
+        var updates = new List<PhotoShareProfilePartialUpdateRequestV3>();
+        var service = Fake<IPhotoShareService>.Create(("UpdateProfileV3Async", a =>
+        {
+            updates.Add((PhotoShareProfilePartialUpdateRequestV3)a![0]!);
+            return Task.FromResult(new PhotoShareDetailedHttpStatusCodeResponse<PhotoShareProfileResponseV3>(HttpStatusCode.OK, new PhotoShareProfileResponseV3()));
+        }));
+        var (frame, log) = FrameLog.Create();
+        var step3 = new PhotoShareRegStep3ByProfileV3PageVM(Fake<ILanviTixLogger>.Create(), frame, service, Manager("storm_fan"));
+        step3.Parameter = new PhotoShareProfilePartialUpdateRequestV3 { TouAgreedAt = DateTimeOffset.UtcNow };
+        await step3.OnBladePageLoadedAsync();
+        Assert.Equal("storm_fan", step3.SocialHandle);
+
+        await step3.RegisterAsync();
+        Assert.Equal(Visibility.Visible, step3.FillWarningVisibility);
+        Assert.Empty(updates);
+        Assert.Empty(log.Navigations);
+
+        step3.Request!.AgeAttestation = new() { Attestation = AgeAttestStatus.over_18, AttestedAt = DateTimeOffset.UtcNow };
+        await step3.RegisterAsync();
+        Assert.Same(step3.Request, Assert.Single(updates));
+        Assert.Equal(typeof(PhotoShareLoadingPage), Assert.Single(log.Navigations).Page);
+    }
+}
