@@ -1,3 +1,5 @@
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
 namespace LanviTix.WinUI.Presentation.Controls.Blade;
 using LanviTix.WinUI.Common.Helpers;
 using LanviTix.WinUI.Common.Settings.Attributes;
@@ -122,7 +124,7 @@ public partial class BladeSection : UserControl,IFrameContainerContainer
         {
             // Values are copied from the section before binding, so the page starts with the
             // section's current values and not its own defaults.
-            BindHelper.TryInitializeValueFromSamePropertiesList(
+            BindHelper.TryInitializeValueFromSamePropertiesList<BladeSection, BladePageBase, BladeSection, BladePageBase>(
                 this, bladePage,BindHelperInitValueType.DepObjToVm);
             BindHelper.BindProperties(this, bladePage);
         }

@@ -9,9 +9,10 @@ using LanviTix.WinUI.Presentation.Classes.Blade.MapObjectDetailPages;
 using LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
 
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 using TectonicWinUI.Models.MapObjects;
+using Microsoft.Extensions.Logging;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade;
 

@@ -6,12 +6,12 @@ using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Interfaces.Settings;
-using LanviTix.WinUI.Core.Models.PushNotifications;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
 
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 using Windows.Devices.Geolocation;
+using Acme.Core;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade;
 

@@ -7,7 +7,7 @@ using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Models;
 using LanviTix.WinUI.Core.Models.Earthquake;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using TectonicWinUI.Models;
 using System;
 using System.Collections.Generic;
@@ -15,12 +15,14 @@ using System.Linq;
 using System.Threading.Tasks;
 using Windows.ApplicationModel.DataTransfer;
 using Microsoft.UI.Xaml;
-using LanviTix.Languages.Localized.Presentation;
+using LanviTix.Languages;
+using LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailPages;
 
 public partial class EarthquakeDetailsPageVM : MapObjectDetailPageVM<Earthquake>
 {
+    private static Localized.PresentationResources.EarthquakedetailspageResources Earthquakedetailspage => Localized.Presentation.Earthquakedetailspage;
     public ILanviTixLogger Logger { get; }
     public IStringResourceObtainer StringResourceObtainer { get; }
 
@@ -389,7 +391,7 @@ public partial class EarthquakeDetailsPageVM : MapObjectDetailPageVM<Earthquake>
             // The details URL is passed as a single query value, so it is escaped with
             // Uri.EscapeDataString. Otherwise its own '&' and '?' characters would split the deep
             // link's query.
-            var uri = DeeplinkHelper.GenerateDeeplinkUri($"layers/earthquakes/details?v=2&url={Uri.EscapeDataString(Model.DetailsUrl)}", DeeplinkType.Enforced);
+            var uri = DeeplinkHelper.GenerateDeeplinkUri($"layers/earthquakes/details?v=2&url={Uri.EscapeDataString(Model.DetailsUrl)}", null);
             SharingFileWindow.TryShareUri(uri, Title, Earthquakedetailspage.ShareEarthquakeDetails);
         }
         catch (Exception ex)

@@ -4,22 +4,23 @@ using Acme.Core.Helpers;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.UI.Xaml;
-using LanviTix.Languages.Localized.Presentation;
+using LanviTix.Languages;
 using LanviTix.WinUI.Common.Helpers;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Interfaces.Settings;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Text;
 using TectonicWinUI.Classes.Messages;
 using TectonicWinUI.Models.MapObjects;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailPages;
 
-public class HurricanesV3PageVM : MapObjectDetailPageVM<HurricaneV3>
+public partial class HurricanesV3PageVM : MapObjectDetailPageVM<HurricaneV3>
 {
+    private static Localized.PresentationResources.NwseventpageResources Nwseventpage => Localized.Presentation.Nwseventpage;
     /// <summary>
     /// Placeholder shown for every missing value.
     /// </summary>
@@ -352,7 +353,7 @@ public class HurricanesV3PageVM : MapObjectDetailPageVM<HurricaneV3>
         try
         {
             // hurricane deeplink
-            var deeplink = DeeplinkHelper.GenerateDeeplinkUri($"layers/tropical/cyclones/active/details?v=3&url={Uri.EscapeDataString(Model.Details)}");
+            var deeplink = DeeplinkHelper.GenerateDeeplinkUri($"layers/tropical/cyclones/active/details?v=3&url={Uri.EscapeDataString(Model.Details)}", null);
             SharingFileWindow.TryShareUri(deeplink, Title, Nwseventpage.ShareWeatherAlertDetails);
         }
         catch (Exception ex)

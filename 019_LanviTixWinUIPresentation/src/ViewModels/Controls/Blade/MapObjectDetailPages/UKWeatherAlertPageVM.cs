@@ -3,7 +3,7 @@ using Acme.Core.Geo;
 using Acme.Core.Helpers;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
-using LanviTix.Languages.Localized.Presentation;
+using LanviTix.Languages;
 using LanviTix.WinUI.Common.Helpers;
 using LanviTix.WinUI.Common.Settings;
 using LanviTix.WinUI.Core;
@@ -16,7 +16,7 @@ using LanviTix.WinUI.Core.Models.Alerts;
 using LanviTix.WinUI.Core.Settings;
 using LanviTix.WinUI.Core.StaticHelpers;
 using Newtonsoft.Json;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
@@ -36,8 +36,9 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
     /// UK Weather alert
     /// </summary>
     [WinRT.GeneratedBindableCustomProperty]
-    public class UKWeatherAlertPageVM : MapObjectDetailPageVM<UKAlertMapObject>
+    public partial class UKWeatherAlertPageVM : MapObjectDetailPageVM<UKAlertMapObject>
     {
+    private static Localized.PresentationResources.NwseventpageResources Nwseventpage => Localized.Presentation.Nwseventpage;
         public ILanviTixLogger Logger { get; }
         public IStringResourceObtainer StringResourceObtainer { get; }
         public IClientSettings ClientSettings { get; }
@@ -60,8 +61,8 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
         }
 
         public override string Title => StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault(
-            localizedPageName: $"UKWeatherAlertPage",
-            nameOfTheString: "Title",
+            resourceFileName: $"UKWeatherAlertPage",
+            keySentence: "Title",
             defaultValue: "Weather Alert");
 
 
@@ -216,14 +217,14 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
                 {
                     case AlertStatus.Expired:
                         result = StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault(
-                            localizedPageName: "UKWeatherAlertPage",
-                            nameOfTheString: "Expired",
+                            resourceFileName: "UKWeatherAlertPage",
+                            keySentence: "Expired",
                             defaultValue: "Expired");
                         break;
                     case AlertStatus.Canceled:
                         result = StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault(
-                            localizedPageName: "UKWeatherAlertPage",
-                            nameOfTheString: "Canceled",
+                            resourceFileName: "UKWeatherAlertPage",
+                            keySentence: "Canceled",
                             defaultValue: "Canceled");
                         break;
                     case AlertStatus.Issued:
@@ -249,8 +250,8 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
             var status = Model.Status;
             var statusString = StringToSentenceString(status.ToString());
             var itemText = StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault(
-                localizedPageName: "UKWeatherAlertPage",
-                nameOfTheString: statusString,
+                resourceFileName: "UKWeatherAlertPage",
+                keySentence: statusString,
                 defaultValue: statusString);
 
             // An End of 0 is treated the same as no End, so the alert reads as ongoing until
@@ -258,8 +259,8 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
             if (Model.End == null || Model.End == 0)
             {
                 var tillFurtherNoticeText = StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault(
-                    localizedPageName: "UKWeatherAlertPage",
-                    nameOfTheString: "ongoingUntilFurtherNotice",
+                    resourceFileName: "UKWeatherAlertPage",
+                    keySentence: "ongoingUntilFurtherNotice",
                     defaultValue: "ongoing until further notice");
                 // Sentence casing lowercases everything after the first letter, including the
                 // localized bracket text, e.g. "Actual (Ongoing...)" becomes "Actual
@@ -272,8 +273,8 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
             // becomes only the localized "Expired", dropping the status word.
             return result.isDate ? itemText + " (" + result.remainingTimeText + ")" :
                 StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault(
-                localizedPageName: "UKWeatherAlertPage",
-                nameOfTheString: result.remainingTimeText,
+                resourceFileName: "UKWeatherAlertPage",
+                keySentence: result.remainingTimeText,
                 defaultValue: result.remainingTimeText);
         }
 
@@ -299,24 +300,24 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
                 // unit word is never made singular.
                 timeValue = remainingTime.Ticks / TimeSpan.FromDays(1).Ticks;
                 timeUnit = StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault(
-                    localizedPageName: "UKWeatherAlertPage",
-                    nameOfTheString: "days",
+                    resourceFileName: "UKWeatherAlertPage",
+                    keySentence: "days",
                     defaultValue: "days");
             }
             else if (remainingTime >= TimeSpan.FromHours(1))
             {
                 timeValue = remainingTime.Ticks / TimeSpan.FromHours(1).Ticks;
                 timeUnit = StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault(
-                    localizedPageName: "UKWeatherAlertPage",
-                    nameOfTheString: "hours",
+                    resourceFileName: "UKWeatherAlertPage",
+                    keySentence: "hours",
                     defaultValue: "hours");
             }
             else // remainingTime < TimeSpan.FromHours(1))
             {
                 timeValue = remainingTime.Ticks / TimeSpan.FromMinutes(1).Ticks;
                 timeUnit = StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault(
-                    localizedPageName: "UKWeatherAlertPage",
-                    nameOfTheString: "min",
+                    resourceFileName: "UKWeatherAlertPage",
+                    keySentence: "min",
                     defaultValue: "min");
 
             }
@@ -325,8 +326,8 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
             // minute remains, so it is shown as 1 rather than "0 min remaining".
             var tickToMin = timeValue == 0 ? 1 : timeValue;
             var remainingStr = StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault(
-                    localizedPageName: "UKWeatherAlertPage",
-                    nameOfTheString: "remaining",
+                    resourceFileName: "UKWeatherAlertPage",
+                    keySentence: "remaining",
                     defaultValue: "remaining");
 
             return (isDate: true, $"{tickToMin} {timeUnit} {remainingStr}");
@@ -453,8 +454,8 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
         public string GetDateTimeStringFrom(int seconds)
         {
             var atString = StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault(
-                localizedPageName: "UKWeatherAlertPage",
-                nameOfTheString: "at",
+                resourceFileName: "UKWeatherAlertPage",
+                keySentence: "at",
                 defaultValue: "at");
 
             var dateTime = GetDateTimeFrom(seconds);
@@ -476,7 +477,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
                 // parameter of the deeplink.
                 var detailsUrlAsEscapedDataString = Uri.EscapeDataString(Model.DetailsUrl);
 
-                var uri = DeeplinkHelper.GenerateDeeplinkUri($"layers/weatheralerts/details?v=2&url={detailsUrlAsEscapedDataString}", Acme.Core.Helpers.DeeplinkType.Production);
+                var uri = DeeplinkHelper.GenerateDeeplinkUri($"layers/weatheralerts/details?v=2&url={detailsUrlAsEscapedDataString}", null);
                 SharingFileWindow.TryShareUri(uri, this.Title, Nwseventpage.ShareWeatherAlertDetails);
 
             }

@@ -16,9 +16,8 @@ using LanviTix.WinUI.Core.Interfaces.UserControl;
 using LanviTix.WinUI.Core.Models.Alerts;
 using LanviTix.WinUI.Core.StaticHelpers;
 using LanviTix.WinUI.Presentation.Classes.Blade.MapObjectDetailPages;
-using LanviTix.WinUI.Presentation.ViewModels.Messages;
 using Newtonsoft.Json;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using TectonicWinUI.Classes.Messages;
 using TectonicWinUI.Models.Alerts;
 
@@ -135,10 +134,10 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
                 int intstartTime = model.Begin.GetValueOrDefault();
                 int intendTime = model.End.GetValueOrDefault();
 
-                var text = MapObjectDetailHelper.BuildStartEndStringV2(intstartTime, intendTime);
-                StartTimeText = text.startTimeText;
-                EndTimeText = text.endTimeText;
-                RemainingText = text.remainingText;
+                var (startTimeText, endTimeText, remainingText) = MapObjectDetailHelper.BuildStartEndStringV2(intstartTime, intendTime);
+                StartTimeText = startTimeText;
+                EndTimeText = endTimeText;
+                RemainingText = remainingText;
 
                 // The result reads "<localized Source>: <source name>", for example "Source: X".
                 Source = StringResourceObtainer

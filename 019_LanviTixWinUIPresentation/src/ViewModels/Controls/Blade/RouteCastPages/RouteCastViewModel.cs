@@ -9,14 +9,12 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using LanviTix.Languages;
 using LanviTix.WinUI.Common.Interfaces.Services;
-using LanviTix.WinUI.Core.Cartography;
 using LanviTix.WinUI.Core.Helpers;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Presentation;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Interfaces.Settings;
-using LanviTix.WinUI.Core.Models.MapTiling;
 using LanviTix.WinUI.Core.Models.RoadWeather;
 using LanviTix.WinUI.Presentation.Controls.Blade.RouteCastPages;
 using LanviTix.WinUI.Presentation.ViewModels.Controls;
@@ -302,7 +300,7 @@ public class RouteCastViewModel : BladePageVM, IRouteCastViewModel
         set => this.RaiseAndSetIfChanged(ref _lastException, value);
     }
 
-    internal async void LoadCustomFleet(object sender, RoutedEventArgs e)
+    internal async void LoadCustomFleet(object sender, Microsoft.UI.Xaml.RoutedEventArgs e)
     {
         var xamlRoot = _syncProvider.GetXamlRoot();
 
@@ -319,7 +317,7 @@ public class RouteCastViewModel : BladePageVM, IRouteCastViewModel
 
         try
         {
-            if (sender is not FrameworkElement fe)
+            if (sender is not Microsoft.UI.Xaml.FrameworkElement fe)
             {
                 Logger.Log(new InvalidCastException("Couldn't cast the Sender to a FrameworkElement"));
                 helpDialog.Content = StringResourceObtainer.GetStringLanguageValueByCallingAssemblyOrDefault(

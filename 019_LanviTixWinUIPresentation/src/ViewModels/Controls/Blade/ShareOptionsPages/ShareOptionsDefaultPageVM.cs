@@ -1,6 +1,5 @@
 using Acme.Core;
 using Acme.Core.Classes;
-using Acme.Core.Extensions;
 using Acme.Core.Helpers;
 using Acme.Core.Interfaces;
 using CommunityToolkit.Mvvm.ComponentModel;
@@ -16,7 +15,7 @@ using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Presentation.Interfaces;
 using LanviTix.WinUI.Presentation.Interfaces.MapShareFileGen;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -90,7 +89,7 @@ public partial class ShareOptionsDefaultPageVM : BladePageVM
             .DisposeWith(Disposables);
     }
 
-    public ReactiveCommand<Unit, Unit> ShareAnimationCommand { get; }
+    public ReactiveCommand<ReactiveUI.Primitives.RxVoid, ReactiveUI.Primitives.RxVoid> ShareAnimationCommand { get; }
 
     protected IFileCompressor FileCompressor { get; }
 
@@ -528,9 +527,9 @@ public partial class ShareOptionsDefaultPageVM : BladePageVM
             // The progress handle is stored only when generation actually started, so CancelAsync
             // has an operation to cancel. Failures are reported through the error callback
             // instead.
-            if (generateTuple.Success)
+            if (generateTuple.OperationStarted)
             {
-                LastOperationWithProgressContainer = generateTuple.OperationWithProgressContainer;
+                LastOperationWithProgressContainer = generateTuple.Container;
             }
         }
         catch (Exception e)
@@ -679,9 +678,9 @@ public partial class ShareOptionsDefaultPageVM : BladePageVM
 
                 , zipEnabled);
 
-            if (generateTuple.Success)
+            if (generateTuple.OperationStarted)
             {
-                LastOperationWithProgressContainer = generateTuple.OperationWithProgressContainer;
+                LastOperationWithProgressContainer = generateTuple.Container;
             }
         }
         catch (Exception e)

@@ -12,12 +12,11 @@ using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Core.Models.PhotoShare;
-using LanviTix.WinUI.ExceptionHandling;
 using LanviTix.WinUI.Presentation.Controls.Blade;
 using LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages.V3;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPages;
 

@@ -1,7 +1,7 @@
 using Acme.Core;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.Logging;
-using LanviTix.Languages.Localized.Presentation;
+using LanviTix.Languages;
 using LanviTix.WinUI.Common.Enum.Helpers;
 using LanviTix.WinUI.Common.Helpers;
 using LanviTix.WinUI.Core.Interfaces;
@@ -11,7 +11,7 @@ using LanviTix.WinUI.Core.Models.PhotoShare;
 using LanviTix.WinUI.Core.StaticHelpers;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages.V3;
-using ReactiveUI.Reactive;
+using ReactiveUI;
 using System.Collections.ObjectModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Net;
@@ -23,6 +23,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPag
 	[WinRT.GeneratedBindableCustomProperty]
 	public partial class PhotoShareRegStep3V3PageVM : UploadOptionsPageVM
 	{
+    private static Localized.PresentationResources.Photoshareregstep3pageResources Photoshareregstep3page => Localized.Presentation.Photoshareregstep3page;
 		/// <summary>
 		/// Logs parse, serialize and server-detail failures from the registration flow; set once in
 		/// the constructor.
@@ -343,7 +344,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPag
 			get => registerMessage;
 			// RegisterVisibility is derived from this value, so its change is raised here too; a
 			// null message hides it.
-			set => this.RaiseAndSetIfChangedAlso(ref registerMessage, value, nameof(RegisterVisibility));
+			set => this.RaiseAndSetIfChangedAlso(ref registerMessage, value, [nameof(RegisterVisibility)]);
 		}
 
 		public Microsoft.UI.Xaml.Visibility RegisterVisibility => RegisterMessage == null
@@ -383,10 +384,10 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPag
 		{
 			return result switch
 			{
-				SHUnsucessRequiredResultV3.Success => null,
-				SHUnsucessRequiredResultV3.UsernameMinimumLength => Photoshareregstep3page.UsernameMinimumLength,
-				SHUnsucessRequiredResultV3.UsernameMaximumLength => Photoshareregstep3page.UsernameTooLong,
-				SHUnsucessRequiredResultV3.InvalidAllowedCharactersV3 => Photoshareregstep3page.UsernameAllowedCharactersV3,
+				SHUnsucessRequiredResultV3.None => null,
+				SHUnsucessRequiredResultV3.Length3CharactersAtLeast => Photoshareregstep3page.UsernameMinimumLength,
+				SHUnsucessRequiredResultV3.LengthLessThanOrEqualsTo20 => Photoshareregstep3page.UsernameTooLong,
+				SHUnsucessRequiredResultV3.CanOnlyContainDigitLetterUnderscore => Photoshareregstep3page.UsernameAllowedCharactersV3,
 				_ => Photoshareregstep3page.SocialHandleCannotBeUsed,
 			};
 		}

@@ -19,15 +19,12 @@ using Microsoft.UI.Xaml.Markup;
 using Microsoft.UI.Xaml.Navigation;
 using Windows.Foundation;
 using Windows.UI;
-using CommunityToolkit.WinUI.Behaviors;
-using CommunityToolkit.WinUI.Converters;
-using CommunityToolkit.WinUI.Controls;
 namespace LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages
 {
     /// <summary>
     /// PhotoShareTopZoneImagesPage.
     /// </summary>
-    public sealed partial class PhotoShareTopZoneImagesPage : global::LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPage
+    public sealed partial class PhotoShareTopZoneImagesPage : global::LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages.MapObjectDetailPage
     {
         /// <summary>
         /// View model accessor.
