@@ -1,4 +1,4 @@
-using LanviTix.Languages.Localized.Presentation;
+using LanviTix.Languages;
 using LanviTix.WinUI.Core.Enums.Messaging.Models.V3;
 
 namespace LanviTix.WinUI.Presentation.Utility;
@@ -9,6 +9,10 @@ namespace LanviTix.WinUI.Presentation.Utility;
 /// </summary>
 public static class LayerDisplayName
 {
+    private static Localized.PresentationResources.MessagelayerbannerResources Messagelayerbanner => Localized.Presentation.Messagelayerbanner;
+    private static Localized.PresentationResources.SpcoutlooksettingspageResources Spcoutlooksettingspage => Localized.Presentation.Spcoutlooksettingspage;
+    private static Localized.PresentationResources.LayersdefaultpageResources Layersdefaultpage => Localized.Presentation.Layersdefaultpage;
+    private static Localized.PresentationResources.StringsupportResources Stringsupport => Localized.Presentation.Stringsupport;
     /// <summary>
     /// Gives the localized name for each layer that is mapped here. Any value not listed falls back
     /// to its enum member name, so it is shown untranslated rather than throwing.

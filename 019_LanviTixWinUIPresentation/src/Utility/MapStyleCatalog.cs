@@ -1,5 +1,5 @@
 using Microsoft.UI.Xaml.Media.Imaging;
-using LanviTix.Languages.Localized.Presentation;
+using LanviTix.Languages;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages;
 
@@ -12,6 +12,7 @@ namespace LanviTix.WinUI.Presentation.Utility;
 /// Enterprise-only; nautical is In-House or Enterprise only).
 /// </summary>
 public static class MapStyleCatalog {
+    private static Localized.PresentationResources.Maptypedefaultv2pageResources Maptypedefaultv2page => Localized.Presentation.Maptypedefaultv2page;
     /// <summary>
     /// Same format as MapTypeDisplay.AssetFormat; both must point at the same asset folder.
     /// </summary>
@@ -50,12 +51,12 @@ public static class MapStyleCatalog {
             .Where(e => isEnterpriseEdition || !e.EnterpriseOnly)
             .Where(e => isEnterpriseEdition || isInHouseEdition || !e.InHouseAndEnterpriseOnly)
             .Select(e => new MapStyleOption(
-                Type            : e.Type,
-                Name            : NameFor(e.Type),
-                Preview         : new BitmapImage(new System.Uri(string.Format(AssetFormat, e.Asset))),
-                BackgroundHex   : e.BackgroundHex,
-                BorderHex       : e.BorderHex,
-                IsLicenseLocked : e.Aviation && !aviationLicensed))];
+                type          : e.Type,
+                title         : NameFor(e.Type),
+                image         : new BitmapImage(new System.Uri(string.Format(AssetFormat, e.Asset))),
+                backgroundHex : e.BackgroundHex,
+                borderHex     : e.BorderHex,
+                isLocked      : e.Aviation && !aviationLicensed))];
 
     /// <summary>
     /// Aviation has no default, so every entry must state it explicitly. The other two flags

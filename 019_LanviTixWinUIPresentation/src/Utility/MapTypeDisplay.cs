@@ -1,6 +1,6 @@
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Media.Imaging;
-using LanviTix.Languages.Localized.Presentation;
+using LanviTix.Languages;
 using LanviTix.WinUI.Core;
 
 namespace LanviTix.WinUI.Presentation.Utility;
@@ -11,6 +11,7 @@ namespace LanviTix.WinUI.Presentation.Utility;
 /// </summary>
 public static class MapTypeDisplay
 {
+    private static Localized.PresentationResources.Maptypedefaultv2pageResources Maptypedefaultv2page => Localized.Presentation.Maptypedefaultv2page;
     // Filename-to-resource-asset lookup. The image ships as
     // LanviTixWinUI/LanviTix.WinUI.Resources/Assets/mapTypes/map_type_{x}_wide@3x.jpg; the URI
     // uses the "lanvitix.winui.resources" assets-folder alias.

@@ -1,10 +1,11 @@
-using LanviTix.Languages.Localized.Presentation;
-using Pushnotifications = LanviTix.Languages.Localized.Presentation.Pushnotifications;
+using LanviTix.Languages;
 
 namespace LanviTix.WinUI.Presentation.Utility;
 
 public static class RelativeTimeHelper
 {
+    private static Localized.PresentationResources.PushnotificationsResources Pushnotifications => Localized.Presentation.Pushnotifications;
+    private static Localized.PresentationResources.StringsupportResources Stringsupport => Localized.Presentation.Stringsupport;
     public static string FormatRelativeToNow(DateTime occurredUtc)
     {
         var age = DateTime.UtcNow - occurredUtc;

@@ -26,6 +26,7 @@ using LanviTix.WinUI.Presentation.Enums.Blade.Messages;
 using LanviTix.WinUI.Presentation.Services;
 using LanviTix.WinUI.Presentation.ViewModels.Controls;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.AnimationProduct;
+using LanviTix.WinUI.Presentation.AnimationProduct;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Crosswind;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.PresetsCommandBar;
