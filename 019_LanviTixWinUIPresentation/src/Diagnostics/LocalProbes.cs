@@ -133,8 +133,15 @@ internal static class EventLogProbe
         string[] sources = { ".NET Runtime", "Application Error", "Windows Error Reporting", Process.GetCurrentProcess().ProcessName };
         using EventLog log = new("Application");
         DateTime since = DateTime.Now.AddDays(-1);
-        var recent = log.Entries.Cast<EventLogEntry>().Reverse().TakeWhile(e => e.TimeGenerated >= since)
-            .Where(e => e.EntryType == EventLogEntryType.Error && sources.Contains(e.Source, StringComparer.OrdinalIgnoreCase)).Take(10);
-        foreach (EventLogEntry e in recent) s.Line($"{e.TimeGenerated:HH:mm:ss} {e.Source} {e.InstanceId}: {DiagnosticFormat.OneLine(e.Message, 300)}");
+        EventLogEntryCollection entries = log.Entries;
+        // Newest first, stopping at a day back, so a large log is not read whole.
+        for (int i = entries.Count - 1, shown = 0; i >= 0 && shown < 10; i--)
+        {
+            EventLogEntry e = entries[i];
+            if (e.TimeGenerated < since) break;
+            if (e.EntryType != EventLogEntryType.Error || !sources.Contains(e.Source, StringComparer.OrdinalIgnoreCase)) continue;
+            s.Line($"{e.TimeGenerated:HH:mm:ss} {e.Source} {e.InstanceId}: {DiagnosticFormat.OneLine(e.Message, 300)}");
+            shown++;
+        }
     }
 }
