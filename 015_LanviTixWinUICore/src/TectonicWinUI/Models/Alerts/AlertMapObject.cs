@@ -38,6 +38,13 @@ public class AlertMapObject : AlertInTectonic, IMapObjectV2
     [JsonIgnore]
     public bool IsTest { get; set; }
 
+    /// <summary>Set when the alert was read from a downloaded raw server feature (deep link).</summary>
+    [JsonIgnore]
+    public bool IsFeatureV2ServerRawDownloaded { get; set; }
+
+    [JsonIgnore]
+    public FeatureV2ServerRaw? FeatureV2ServerRaw { get; set; }
+
     [JsonProperty("bbox", NullValueHandling = NullValueHandling.Ignore)]
     public double[]? BoundingBox
     {
