@@ -309,19 +309,19 @@ public interface ISceneTectonicSettings
 	/// Marked obsolete with error set to true, so any reference to these Meso members fails to
 	/// compile; keep them only to hold the contract shape.
 	/// </summary>
-	[Obsolete("Do not use the SPC-Mesoscale product.  Use SPC-MD or SPC-MPD from the overlays feature in settings instead", true)]
+	[Obsolete("Do not use the SPC-Mesoscale product.  Use SPC-MD or SPC-MPD from the overlays feature in settings instead")]
 	int MesoAnimationFrameInterval { get; set; }
 
-	[Obsolete("Do not use the SPC-Mesoscale product.  Use SPC-MD or SPC-MPD from the overlays feature in settings instead", true)]
+	[Obsolete("Do not use the SPC-Mesoscale product.  Use SPC-MD or SPC-MPD from the overlays feature in settings instead")]
 	int MesoAnimationLoopLength { get; set; }
 
-	[Obsolete("Do not use the SPC-Mesoscale product.  Use SPC-MD or SPC-MPD from the overlays feature in settings instead", true)]
+	[Obsolete("Do not use the SPC-Mesoscale product.  Use SPC-MD or SPC-MPD from the overlays feature in settings instead")]
 	float MesoAnimationOpacity { get; set; }
 
-	[Obsolete("Do not use the SPC-Mesoscale product.  Use SPC-MD or SPC-MPD from the overlays feature in settings instead", true)]
+	[Obsolete("Do not use the SPC-Mesoscale product.  Use SPC-MD or SPC-MPD from the overlays feature in settings instead")]
 	double MesoAnimationSpeed { get; set; }
 
-	[Obsolete("Do not use the SPC-Mesoscale product.  Use SPC-MD or SPC-MPD from the overlays feature in settings instead", true)]
+	[Obsolete("Do not use the SPC-Mesoscale product.  Use SPC-MD or SPC-MPD from the overlays feature in settings instead")]
 	string MesoAnimationProduct { get; set; }
 
 	string Streamology2AccessCode { get; set; }

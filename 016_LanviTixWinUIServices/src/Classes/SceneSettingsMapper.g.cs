@@ -178,6 +178,11 @@ namespace LanviTix.WinUI.Services.Classes
             ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)target).WindType = ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)source).WindType;
             ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)target).kRouteWx2DataSourceVersion = ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)source).kRouteWx2DataSourceVersion;
             ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)target).kRouteWx2Mode = ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)source).kRouteWx2Mode;
+            ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)target).MesoAnimationFrameInterval = ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)source).MesoAnimationFrameInterval;
+            ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)target).MesoAnimationLoopLength = ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)source).MesoAnimationLoopLength;
+            ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)target).MesoAnimationOpacity = ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)source).MesoAnimationOpacity;
+            ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)target).MesoAnimationSpeed = ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)source).MesoAnimationSpeed;
+            ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)target).MesoAnimationProduct = ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)source).MesoAnimationProduct;
             ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)target).Streamology2AccessCode = ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)source).Streamology2AccessCode;
         }
         
@@ -314,6 +319,11 @@ namespace LanviTix.WinUI.Services.Classes
             target.WindType = ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)source).WindType;
             target.kRouteWx2DataSourceVersion = ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)source).kRouteWx2DataSourceVersion;
             target.kRouteWx2Mode = ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)source).kRouteWx2Mode;
+            target.MesoAnimationFrameInterval = ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)source).MesoAnimationFrameInterval;
+            target.MesoAnimationLoopLength = ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)source).MesoAnimationLoopLength;
+            target.MesoAnimationOpacity = ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)source).MesoAnimationOpacity;
+            target.MesoAnimationSpeed = ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)source).MesoAnimationSpeed;
+            target.MesoAnimationProduct = ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)source).MesoAnimationProduct;
             target.Streamology2AccessCode = ((global::LanviTix.WinUI.Core.Interfaces.ISceneTectonicSettings)source).Streamology2AccessCode;
         }
     }

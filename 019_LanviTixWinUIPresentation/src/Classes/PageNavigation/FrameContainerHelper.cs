@@ -10,5 +10,5 @@ public static class FrameContainerHelper
 {
     /// <summary>The view model of the blade page the frame shows now, or null.</summary>
     public static IBladePageVM? GetCurrentBladePageViewModel(IFrameContainer frameContainer)
-        => (frameContainer?.Content as Controls.Blade.BladePage)?.PageViewModel;
+        => (frameContainer?.Content as global::LanviTix.WinUI.Presentation.Controls.Blade.BladePage)?.PageViewModel;
 }
