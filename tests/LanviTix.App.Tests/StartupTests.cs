@@ -8,6 +8,8 @@ using LanviTix.WinUI.Core.Interfaces.Blade;
 using LanviTix.WinUI.Core.Interfaces.IdentityServices;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
+using LanviTix.WinUI.Core.Interfaces.Presentation;
+using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Core.Settings;
 using LanviTix.WinUI.Presentation.Classes.Blade;
 using LanviTix.WinUI.Presentation.Classes.Blade.LayerPages;
