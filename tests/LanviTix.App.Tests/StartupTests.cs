@@ -50,6 +50,7 @@ public class StartupTests
     public void EveryRegisteredAndResolvedTypeHasASatisfiableConstructor()
     {
         var builder = Host.CreateDefaultBuilder();
+        var config = new ConfigurationBuilder().AddInMemoryCollection().Build();
         IServiceCollection collection = null!;
         builder.ConfigureServices(services =>
         {
@@ -58,7 +59,7 @@ public class StartupTests
             // CreateMainWindow and InitializeLoginServices register as instances.
             foreach (var type in new[]
                      {
-                         typeof(ILanviTixApp), typeof(IConfiguration), typeof(ILanviTixAppConfig), typeof(SettingNameMapper),
+                         typeof(ILanviTixApp), typeof(ILanviTixAppConfig), typeof(SettingNameMapper),
                          typeof(ICommandBarVM), typeof(BladeSectionSelection), typeof(IThemeChanger), typeof(ResourceDictionary),
                          typeof(IStringResourceObtainer), typeof(IRemoteConfigService), typeof(IHttpClientService),
                          typeof(SettingsManager), typeof(IClientSettings), typeof(ISettingPersistence), typeof(IDiagnosticInfoService),
@@ -71,6 +72,8 @@ public class StartupTests
             {
                 services.AddSingleton(type, _ => throw new NotSupportedException("UI-step instance; not built here"));
             }
+            // HostBuilder.Build resolves IConfiguration itself (ResolveHost), so it is the real instance, as in step 1.
+            services.AddSingleton<IConfiguration>(config);
             // ... and as types, whose constructors are checked below.
             services.AddSingleton<BladePageActivator>();
             services.AddSingleton<IViewModelFactory, ViewModelFactory>();
@@ -85,7 +88,7 @@ public class StartupTests
         SetAutoProperty(app, nameof(LanviTixApp.AppConfiguration), new LanviTix.WinUI.Enterprise.AppConfigValues());
         var coordinator = (AppStartupCoordinator)RuntimeHelpers.GetUninitializedObject(typeof(AppStartupCoordinator));
         SetField(coordinator, "_hostBuilder", builder);
-        SetField(coordinator, "_config", new ConfigurationBuilder().AddInMemoryCollection().Build());
+        SetField(coordinator, "_config", config);
         SetAutoProperty(coordinator, "LanviTixApp", app);
         SetAutoProperty(coordinator, nameof(AppStartupCoordinator.Logger),
             new LanviTixLogger(NullLogger.Instance, Path.Combine(Path.GetTempPath(), "startup-test.txt"), Microsoft.Extensions.Logging.LogLevel.None));
