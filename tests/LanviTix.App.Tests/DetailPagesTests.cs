@@ -1,5 +1,6 @@
 using System.Net;
 using System.Reflection;
+using System.Reflection.Emit;
 using LanviTix.WinUI.Core.Enums.PhotoShare;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
@@ -20,10 +21,24 @@ namespace LanviTix.App.Tests;
 
 public class DetailPagesTests
 {
-    /// <summary>A frame that only records where it was sent (page type, parameter).</summary>
+    // The detail-page map scans the app assembly (GetTypes), and one of its types implements WinForms'
+    // IWin32Window; WinForms has no runtime here, so the scan would fail. That one interface stands in for it.
+    static DetailPagesTests() => AppDomain.CurrentDomain.AssemblyResolve += (_, e) =>
+    {
+        if (new AssemblyName(e.Name).Name != "System.Windows.Forms") return null;
+        var forms = AssemblyBuilder.DefineDynamicAssembly(new AssemblyName(e.Name), AssemblyBuilderAccess.Run);
+        var window = forms.DefineDynamicModule("Forms").DefineType("System.Windows.Forms.IWin32Window", TypeAttributes.Public | TypeAttributes.Interface | TypeAttributes.Abstract);
+        window.DefineMethod("get_Handle", MethodAttributes.Public | MethodAttributes.Abstract | MethodAttributes.Virtual | MethodAttributes.NewSlot | MethodAttributes.HideBySig | MethodAttributes.SpecialName, typeof(IntPtr), Type.EmptyTypes);
+        window.CreateType();
+        return forms;
+    };
+
+    /// <summary>A frame that only records where it was sent (page type, parameter); its Content is itself,
+    /// standing in for the shown page, whose Model the routing sets.</summary>
     public class FrameLog : DispatchProxy
     {
         public List<(Type Page, object? Parameter)> Navigations { get; } = [];
+        public object? Model { get; set; }
         public static (IFrameContainer Frame, FrameLog Log) Create() { var f = DispatchProxy.Create<IFrameContainer, FrameLog>(); return (f, (FrameLog)(object)f); }
         protected override object? Invoke(MethodInfo? m, object?[]? a)
         {
@@ -32,6 +47,7 @@ public class DetailPagesTests
                 Navigations.Add(m.IsGenericMethod ? (m.GetGenericArguments()[0], a!.ElementAtOrDefault(0)) : ((Type)a![0]!, a.ElementAtOrDefault(1)));
                 return true;
             }
+            if (m.Name == "get_Content") return this;
             return m.ReturnType.IsValueType && m.ReturnType != typeof(void) ? Activator.CreateInstance(m.ReturnType) : null;
         }
     }
@@ -48,6 +64,7 @@ public class DetailPagesTests
         var overlay = new CustomDataOverlayInfo();
         vm.MapObjects = [overlay];
         Assert.Equal((typeof(CustomDataOverlayInfoPage), (object?)overlay), log.Navigations.Last());
+        Assert.Same(overlay, log.Model);
         Assert.True(vm.IsSelected);
 
         vm.MapObjects = [new UserPhotoObjectMapObject()];
