@@ -174,7 +174,7 @@ public class ChatTests
     }
 }
 
-file sealed class WindowsFactAttribute : FactAttribute
+sealed class WindowsFactAttribute : FactAttribute
 {
     public WindowsFactAttribute()
     {

@@ -1,17 +1,22 @@
 using System.Net;
 using System.Reflection;
 using System.Reflection.Emit;
+using CommunityToolkit.Mvvm.Messaging;
 using LanviTix.WinUI.Core.Enums.PhotoShare;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Models;
 using LanviTix.WinUI.Core.Models.PhotoShare;
+using LanviTix.WinUI.Presentation.Classes.Blade.Messages;
+using LanviTix.WinUI.Presentation.Classes.ToastPush;
 using LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages;
+using LanviTix.WinUI.Presentation.Controls.PushNotification.Pages;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages.V3;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPages.V3;
+using LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification;
 using Microsoft.UI.Xaml;
 using TectonicWinUI.Models;
 using TectonicWinUI.Models.MapObjects;
@@ -72,6 +77,36 @@ public class DetailPagesTests
 
         vm.MapObjects = [new CustomDataOverlayInfo(), new UserPhotoObjectMapObject()];
         Assert.Equal(typeof(MapObjectDetailDefaultPage), log.Navigations.Last().Page);
+    }
+
+    [Fact]
+    public void Push_payloads_open_the_popup_page_of_their_alert_type_and_clicked_notes_open_their_details()
+    {
+        var (frame, log) = FrameLog.Create();
+        string? warningsReceived = null;
+        var manager = new PushToastNotificationManagerGeneral(
+            Fake<ITectonicSettings>.Create(("set_PushReceiptTimeWarnings", a => warningsReceived = (string?)a![0])), Fake<ILanviTixLogger>.Create());
+        var popup = new PushNotificationSectionVM(InlineUi(), manager, frame);
+
+        foreach (var (type, page) in new[] { ("video", typeof(VideoPNPage)), ("webvideo", typeof(WebVideoPNPage)), ("rain", typeof(MiniMapPNPage)), ("tornado", typeof(CommonPNPage)) })
+        {
+            popup.IsSelected = false;
+            manager.ProcessRawJsonPayload($$"""{"notif_type":"{{type}}","wns_title":"Alert"}""");
+            Assert.Equal((page, (object?)manager.ToastPayload), log.Navigations.Last());
+            Assert.Same(manager.ToastPayload, log.Model);
+            Assert.True(popup.IsSelected);
+        }
+        Assert.NotNull(warningsReceived);
+
+        manager.ProcessRawJsonPayload("""{"notif_type":"sunshine"}""");
+        var shown = new List<IMapObject>();
+        WeakReferenceMessenger.Default.Register<ShowMapObjectDetailsMessage>(shown, (r, m) => ((List<IMapObject>)r).AddRange(m.MapObjects));
+        manager.ProcessRawJsonPayload("""{"notif_type":"metnote","deep_link":"https://example.com/layers/metnotes/details/n42"}""", PushPayloadSource.NotificationClicked);
+        WeakReferenceMessenger.Default.UnregisterAll(shown);
+
+        Assert.Equal(4, log.Navigations.Count);
+        Assert.Equal("n42", Assert.IsType<MeteorologyNoteMapObject>(Assert.Single(shown)).Id);
+        Assert.False(popup.IsSelected);
     }
 
     static IPhotoShareManager Manager(string? handle) => Fake<IPhotoShareManager>.Create(("get_PhotoShareProfileResponseV3",
