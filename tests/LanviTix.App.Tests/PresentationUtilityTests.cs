@@ -5,6 +5,7 @@ using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.IdentityServices;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Presentation.Utility;
+using LanviTix.WinUI.Presentation.ViewModels.MapConfigConfirm;
 using TectonicWinUI.Classes.SPCCatOutlooks;
 using TectonicWinUI.Enums.SPCCatOutlooks;
 using Xunit;
@@ -53,6 +54,29 @@ public class PresentationUtilityTests
         Assert.Equal(true, map["IsDisplayingHurricanes"]);
         Assert.False(map.ContainsKey("IsConusWeatherRadiusRestricted"));
         Assert.Equal((int)MapTileTypeEnum.VFR, map["MapTileType"]);
+    }
+
+    [Fact]
+    public void Confirm_flow_asks_layers_then_map_type_applies_only_what_is_accepted_and_a_decline_ends_it()
+    {
+        var (activation, map) = Build(premium: true, newSpc: true, MapTileTypeEnum.Daylight);
+        var flow = new MapConfigConfirmFlow(activation.Resolve([AcmeLayerIdV3Type.hurricane_tracker], MapTileTypeEnum.VFR), activation);
+        Assert.True(flow.Start());
+        Assert.Equal((MapConfigConfirmStep.Layers, MapConfigConfirmFlow.NotNowText), (flow.CurrentStep, flow.DeclineText));
+
+        flow.Accept();
+        Assert.Equal(true, map["IsDisplayingHurricanes"]);
+        Assert.Equal((MapConfigConfirmStep.MapType, MapConfigConfirmFlow.SkipText), (flow.CurrentStep, flow.DeclineText));
+        flow.Decline();
+        Assert.False(flow.IsActive);
+        Assert.Equal((int)MapTileTypeEnum.Daylight, map["MapTileType"]);
+
+        flow = new MapConfigConfirmFlow(activation.Resolve([], MapTileTypeEnum.VFR), activation);
+        flow.Start();
+        Assert.Equal(MapConfigConfirmStep.MapType, flow.CurrentStep);
+        flow.Accept();
+        Assert.Equal((int)MapTileTypeEnum.VFR, map["MapTileType"]);
+        Assert.False(new MapConfigConfirmFlow(activation.Resolve([], MapTileTypeEnum.VFR), activation).Start());
     }
 }
 
