@@ -57,7 +57,7 @@ public class DetailPagesTests
         }
     }
 
-    static IWinUISyncProvider InlineUi() => Fake<IWinUISyncProvider>.Create(("EnqueueAsync", a => a![0] is Func<Task> f ? f() : Run((Action)a[0]!)));
+    internal static IWinUISyncProvider InlineUi() => Fake<IWinUISyncProvider>.Create(("EnqueueAsync", a => a![0] is Func<Task> f ? f() : Run((Action)a[0]!)));
     static Task Run(Action action) { action(); return Task.CompletedTask; }
 
     [Fact]

@@ -159,11 +159,11 @@ public class NonBladeTests
             CrosswindProblemNotice.ForBar(new(3000, " ", "ship", "")));
     }
 
-    /// <summary>Builds the bar on a XAML thread of its own (its brushes and timers need one) over a watch in the given state.</summary>
-    static Task<CrosswindBarVM> CrosswindBar(bool enabled, CrosswindStatus status, CrosswindIssue? issue, CrosswindChannelPayload? current)
+    /// <summary>Builds the bar on a XAML thread of its own (its brushes and timers need one) over a watch with no publisher yet, or the given fault or report.</summary>
+    static Task<CrosswindBarVM> CrosswindBar(bool enabled, CrosswindIssue? issue, CrosswindChannelPayload? current)
     {
         var queue = DispatcherQueueController.CreateOnDedicatedThread().DispatcherQueue;
-        var watch = Fake<ICrosswindWatch>.Create(("get_IsEnabled", _ => enabled), ("get_Status", _ => status), ("get_Issue", _ => issue), ("get_Current", _ => current));
+        var watch = Fake<ICrosswindWatch>.Create(("get_IsEnabled", _ => enabled), ("get_Status", _ => CrosswindStatus.NoPublisher), ("get_Issue", _ => issue), ("get_Current", _ => current));
         var settings = Fake<IClientSettings>.Create(("get_CrosswindRiskLevels", _ => CrosswindRiskLevels.Defaults), ("get_CrosswindAllClearColor", _ => "#FF8CBC4F"), ("get_CrosswindBarScalePercent", _ => 100));
         var built = new TaskCompletionSource<CrosswindBarVM>();
         queue.TryEnqueue(() =>
@@ -182,21 +182,21 @@ public class NonBladeTests
     [WindowsFact]
     public async Task Crosswind_bar_shows_the_watch_status_its_fault_or_the_series_with_the_peak_colour()
     {
-        var off = await CrosswindBar(false, CrosswindStatus.NoPublisher, null, null);
+        var off = await CrosswindBar(false, null, null);
         Assert.Equal(Visibility.Collapsed, off.BarVisibility);
 
-        var waiting = await CrosswindBar(true, CrosswindStatus.NoPublisher, null, null);
+        var waiting = await CrosswindBar(true, null, null);
         Assert.Equal((Visibility.Visible, Visibility.Collapsed), (waiting.NoticeVisibility, waiting.SeriesVisibility));
         Assert.StartsWith("Waiting for a position plugin", waiting.NoticeText);
 
         CrosswindSeriesEntry Entry(double speed) => new() { ValidTimeUtc = DateTimeOffset.UtcNow, SpeedMs = speed, RiskLevel = 0 };
         var report = new CrosswindChannelPayload { ReceivedUtc = DateTimeOffset.UtcNow, Latitude = 0, Longitude = 0, HeadingTrue = 90, MaxRiskLevel = 2, SeriesMaxRiskLevel = 2, Series = [Entry(4), Entry(13)] };
         var issue = new CrosswindIssue(2001, "Key rejected", "ship", "Ship Route");
-        var faulted = await CrosswindBar(true, CrosswindStatus.NoPublisher, issue, report);
+        var faulted = await CrosswindBar(true, issue, report);
         Assert.Equal((Visibility.Visible, Visibility.Collapsed), (faulted.ProblemVisibility, faulted.SeriesVisibility));
         Assert.Equal(CrosswindProblemNotice.ForBar(issue), faulted.NoticeText);
 
-        var reading = await CrosswindBar(true, CrosswindStatus.NoPublisher, null, report);
+        var reading = await CrosswindBar(true, null, report);
         Assert.Equal((Visibility.Visible, Visibility.Collapsed), (reading.SeriesVisibility, reading.NoticeVisibility));
         Assert.Equal(2, reading.Items.Count);
         Assert.Equal(Acme.Core.ColorExtensions.GetColorFromHexString("#FFEE8A8A"), ((SolidColorBrush)reading.MaxRiskBrush).Color);
@@ -214,8 +214,7 @@ public class NonBladeTests
             ("GetCategoryVideosAsync", a => Task.FromResult(new VideosListing { Videos = listings[(int)a![0]!] })));
         TypedEventHandler<ITimer, object>? tick = null;
         var timer = Fake<ITimer>.Create(("add_Tick", a => tick = (TypedEventHandler<ITimer, object>)a![0]!));
-        var ui = Fake<IWinUISyncProvider>.Create(("EnqueueAsync", a => { if (a![0] is Func<Task> f) return f(); ((Action)a[0]!)(); return Task.CompletedTask; }));
-        var vm = new VideoPortalVM(Fake<ILanviTixLogger>.Create(), Fake<IClientSettings>.Create(), service, ui, null!,
+        var vm = new VideoPortalVM(Fake<ILanviTixLogger>.Create(), Fake<IClientSettings>.Create(), service, DetailPagesTests.InlineUi(), null!,
             new StrongReferenceMessenger(), Fake<IExecuter>.Create(("CreateTimer", _ => timer)));
 
         await vm.StartAsync();
