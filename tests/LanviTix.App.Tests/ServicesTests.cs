@@ -23,6 +23,7 @@ using Microsoft.Windows.AppLifecycle;
 using Newtonsoft.Json.Linq;
 using Windows.Devices.Geolocation;
 using Xunit;
+using UrlManager = LanviTix.WinUI.UrlManager;
 
 namespace LanviTix.App.Tests;
 
@@ -404,6 +405,27 @@ public class ServicesTests
         await new ConfigOverrideManager(Stub<ILanviTixLogger>.Of(), AppConfig(LanviTixAppType.Enterprise), client, Stub<ITectonicSettings>.Of(), remote).StartAsync();
 
         Assert.DoesNotContain(Stub<IClientSettings>.Get(client).Values.Keys, k => k.StartsWith("Is"));
+    }
+
+    // ---- Endpoint defaults ----
+
+    [Fact]
+    public async Task The_default_endpoints_build_the_services_as_the_app_does_and_shape_their_requests()
+    {
+        var web = new Web((_, _) => (HttpStatusCode.OK, "{}"));
+        // As AppStartupCoordinator builds them from UrlManager: an empty endpoint throws here.
+        _ = new WebhookService(web.Http, "hooks.scope", "provision.scope", UrlManager.WebhooksProvisionBaseUrl, UrlManager.WebhooksBaseUrl,
+            Stub<IClientSettings>.Of(), Stub<IMSAuthService>.Of(), Stub<ILanviTixLogger>.Of());
+        _ = new SpcCategoricalOutlookService(web.Http, UrlManager.SpcCategoricalOutlookDiscussionUrl, Stub<IClientSettings>.Of(),
+            Stub<IMSAuthService>.Of(), Stub<ILanviTixLogger>.Of());
+        var location = new LanviTix.WinUI.Services.Classes.LocationServices.InHouseLocationService(web.Http, "geo-key", UrlManager.InHouseGeoCodesBaseUrl);
+        var satellites = new SatelliteService(web.Http, UrlManager.SatelliteFeaturedUrl, UrlManager.SatelliteGetSatelliteUrl);
+
+        await location.GetLocationResultsAsync("Seattle", "en", new Point(47.6, -122.3));
+        await satellites.GetSatelliteAsync("25544");
+
+        Assert.EndsWith("/location", new Uri(web.Seen[0].Url).AbsolutePath);
+        Assert.EndsWith("/25544", web.Seen[1].Url);
     }
 
     // ---- helpers ----

@@ -90,47 +90,47 @@ internal class UrlOverrides
     [JsonProperty(PropertyName = "firebaseRemoteConfigScope", NullValueHandling = NullValueHandling.Ignore)]
     public string FirebaseRemoteConfigScope { get; internal set; } = "https://www.googleapis.com/auth/firebase.remoteconfig";
 
-    // Endpoints with no default in this program: empty until a remote config supplies them.
+    // Shaped by their callers: a base URL gets the caller's path appended, a {0} is filled via string.Format.
     [JsonProperty(PropertyName = "avalancheBaseUrl", NullValueHandling = NullValueHandling.Ignore)]
-    public string AvalancheBaseUrl { get; internal set; } = "";
+    public string AvalancheBaseUrl { get; internal set; } = "https://avalanche.weatherapp.example/v1/zones";
     [JsonProperty(PropertyName = "flightPlanInfoUrl", NullValueHandling = NullValueHandling.Ignore)]
-    public string FlightPlanInfoUrl { get; internal set; } = "";
+    public string FlightPlanInfoUrl { get; internal set; } = "https://flightplans.weatherapp.example/v1/flights/{0}";
     [JsonProperty(PropertyName = "inHouseGeoCodesBaseUrl", NullValueHandling = NullValueHandling.Ignore)]
-    public string InHouseGeoCodesBaseUrl { get; internal set; } = "";
+    public string InHouseGeoCodesBaseUrl { get; internal set; } = "https://geocodes.weatherapp.example/v1/";
     [JsonProperty(PropertyName = "investmentPopupUrl", NullValueHandling = NullValueHandling.Ignore)]
-    public string InvestmentPopupUrl { get; internal set; } = "";
+    public string InvestmentPopupUrl { get; internal set; } = "https://marketing.weatherapp.example/v1/popups/investment";
     [JsonProperty(PropertyName = "liveVideoChatBaseUrl", NullValueHandling = NullValueHandling.Ignore)]
-    public string LiveVideoChatBaseUrl { get; internal set; } = "";
+    public string LiveVideoChatBaseUrl { get; internal set; } = "https://applications.weatherapp.example/v1/chat";
     [JsonProperty(PropertyName = "liveVideoStaticViewSnapshotBaseUrl", NullValueHandling = NullValueHandling.Ignore)]
-    public string LiveVideoStaticViewSnapshotBaseUrl { get; internal set; } = "";
+    public string LiveVideoStaticViewSnapshotBaseUrl { get; internal set; } = "https://livevideo.weatherapp.example/v1/snapshots/{0}";
     [JsonProperty(PropertyName = "mesoscaleDiscussionsUrl", NullValueHandling = NullValueHandling.Ignore)]
-    public string MesoscaleDiscussionsUrl { get; internal set; } = "";
+    public string MesoscaleDiscussionsUrl { get; internal set; } = "https://spc.weatherapp.example/v1/mesoscale-discussions/current";
     [JsonProperty(PropertyName = "meteorologyNotesUrl", NullValueHandling = NullValueHandling.Ignore)]
-    public string MeteorologyNotesUrl { get; internal set; } = "";
+    public string MeteorologyNotesUrl { get; internal set; } = "https://metnotes.weatherapp.example/v1/notes.json";
     [JsonProperty(PropertyName = "notificationBaseUrl", NullValueHandling = NullValueHandling.Ignore)]
-    public string NotificationBaseUrl { get; internal set; } = "";
+    public string NotificationBaseUrl { get; internal set; } = "https://notifications.weatherapp.example/v1";
     [JsonProperty(PropertyName = "oldPhotoSharePhotosBaseUrl", NullValueHandling = NullValueHandling.Ignore)]
-    public string OldPhotoSharePhotosBaseUrl { get; internal set; } = "";
+    public string OldPhotoSharePhotosBaseUrl { get; internal set; } = "https://photoshare.weatherapp.example/v1";
     [JsonProperty(PropertyName = "photoSharePhotoTilesBaseUrl", NullValueHandling = NullValueHandling.Ignore)]
-    public string PhotoSharePhotoTilesBaseUrl { get; internal set; } = "";
+    public string PhotoSharePhotoTilesBaseUrl { get; internal set; } = "https://photosharetiles.weatherapp.example/v2";
     [JsonProperty(PropertyName = "photoSharePhotosBaseUrl", NullValueHandling = NullValueHandling.Ignore)]
-    public string PhotoSharePhotosBaseUrl { get; internal set; } = "";
+    public string PhotoSharePhotosBaseUrl { get; internal set; } = "https://photoshare.weatherapp.example/v2";
     [JsonProperty(PropertyName = "photoShareProfileBaseUrl", NullValueHandling = NullValueHandling.Ignore)]
-    public string PhotoShareProfileBaseUrl { get; internal set; } = "";
+    public string PhotoShareProfileBaseUrl { get; internal set; } = "https://applications.weatherapp.example/v2/photoshare";
     [JsonProperty(PropertyName = "photoShareProfileBaseUrlV3", NullValueHandling = NullValueHandling.Ignore)]
-    public string PhotoShareProfileBaseUrlV3 { get; internal set; } = "";
+    public string PhotoShareProfileBaseUrlV3 { get; internal set; } = "https://applications.weatherapp.example/v3/photoshare";
     [JsonProperty(PropertyName = "photoShareThumbnailsBaseUrl", NullValueHandling = NullValueHandling.Ignore)]
-    public string PhotoShareThumbnailsBaseUrl { get; internal set; } = "";
+    public string PhotoShareThumbnailsBaseUrl { get; internal set; } = "https://photosharethumbs.weatherapp.example/v2/thumbnails";
     [JsonProperty(PropertyName = "photoShareThumbnailsBaseUrlForTectonic", NullValueHandling = NullValueHandling.Ignore)]
-    public string PhotoShareThumbnailsBaseUrlForTectonic { get; internal set; } = "";
+    public string PhotoShareThumbnailsBaseUrlForTectonic { get; internal set; } = "https://photosharethumbs.weatherapp.example/v2/thumbnails";
     [JsonProperty(PropertyName = "satelliteFeaturedUrl", NullValueHandling = NullValueHandling.Ignore)]
-    public string SatelliteFeaturedUrl { get; internal set; } = "";
+    public string SatelliteFeaturedUrl { get; internal set; } = "https://satellites.weatherapp.example/v1/satellites/featured";
     [JsonProperty(PropertyName = "satelliteGetSatelliteUrl", NullValueHandling = NullValueHandling.Ignore)]
-    public string SatelliteGetSatelliteUrl { get; internal set; } = "";
+    public string SatelliteGetSatelliteUrl { get; internal set; } = "https://satellites.weatherapp.example/v1/satellites/{0}";
     [JsonProperty(PropertyName = "spcCategoricalOutlookDiscussionUrl", NullValueHandling = NullValueHandling.Ignore)]
-    public string SpcCategoricalOutlookDiscussionUrl { get; internal set; } = "";
+    public string SpcCategoricalOutlookDiscussionUrl { get; internal set; } = "https://spc.weatherapp.example/v1/outlooks/categorical/discussions";
     [JsonProperty(PropertyName = "webhooksBaseUrl", NullValueHandling = NullValueHandling.Ignore)]
-    public string WebhooksBaseUrl { get; internal set; } = "";
+    public string WebhooksBaseUrl { get; internal set; } = "https://webhooks.weatherapp.example";
     [JsonProperty(PropertyName = "webhooksProvisionBaseUrl", NullValueHandling = NullValueHandling.Ignore)]
-    public string WebhooksProvisionBaseUrl { get; internal set; } = "";
+    public string WebhooksProvisionBaseUrl { get; internal set; } = "https://applications.weatherapp.example/v1/webhooks";
 }
