@@ -537,6 +537,8 @@ public partial class AppStartupCoordinator
         if (this.MainWindow != null)
         {
             Logger.LogWarning("System.Diagnostics.Process.GetCurrentProcess().Kill()");
+            // Nothing logs after this: the log files close before the process ends.
+            _loggerFactories.ForEach(factory => factory.Dispose());
             System.Diagnostics.Process.GetCurrentProcess().Kill();
         }
     }

@@ -297,6 +297,9 @@ public partial class AppStartupCoordinator
 	#endregion
 
 	#region CreateLogger
+	/// <summary>The factories behind the loggers, kept for the app's life (disposing one closes its log file); MainWindow_Closed disposes them.</summary>
+	private readonly List<ILoggerFactory> _loggerFactories = [];
+
 	/// <summary>
 	/// Every call sets the global ILogger and adds another UnhandledException handler, so each
 	/// extra call adds another duplicate log entry per exception.
@@ -324,12 +327,13 @@ public partial class AppStartupCoordinator
 			);
 		}
 
-		using var loggerFactory = SysLoggerFactory.Create(builder =>
+		var loggerFactory = SysLoggerFactory.Create(builder =>
 		{
 			builder
 			.AddSerilog(config.CreateLogger(), dispose: true) // Use Serilog as the logging provider
 			.AddFilter("LanviTix", logLevel);
 		});
+		_loggerFactories.Add(loggerFactory);
 
 		var logger = loggerFactory.CreateLogger("LanviTix");
 		var result = new LanviTixLogger(logger, Path.Combine(writePath, hardcodeFileName), logLevel);
