@@ -2,7 +2,8 @@ using System.Text;
 using Microsoft.Windows.AppLifecycle;
 using Microsoft.Windows.AppNotifications;
 using Microsoft.Windows.PushNotifications;
-using Newtonsoft.Json.Linq;
+using LanviTix.WinUI.Core.Classes.ToastPush;
+using Newtonsoft.Json;
 
 namespace LanviTix.WinUI.Enterprise;
 
@@ -27,12 +28,12 @@ public static class BackgroundPushHandler
             try
             {
                 var payload = Encoding.UTF8.GetString(push.Payload);
-                var json = JObject.Parse(payload);
+                var toast = JsonConvert.DeserializeObject<ToastPayloadBase>(payload);
                 string Escape(string? text) => System.Security.SecurityElement.Escape(text ?? string.Empty);
                 // The launch attribute is the notification's argument as a whole: the raw JSON payload.
                 var xml = $"<toast launch=\"{Escape(payload)}\"><visual><binding template=\"ToastGeneric\">" +
-                          $"<text>{Escape((string?)json["Title"] ?? (string?)json["title"] ?? "LanviTix")}</text>" +
-                          $"<text>{Escape((string?)json["Text"] ?? (string?)json["text"])}</text></binding></visual></toast>";
+                          $"<text>{Escape(toast?.Title ?? "LanviTix")}</text>" +
+                          $"<text>{Escape(toast?.Text)}</text></binding></visual></toast>";
                 AppNotificationManager.Default.Show(new AppNotification(xml));
             }
             finally
