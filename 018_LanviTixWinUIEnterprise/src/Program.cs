@@ -51,6 +51,9 @@ public static class Program
         };
         // Registered after the handler is attached, so no invocation arrives unhandled.
         AppNotificationManager.Default.Register();
+        // The app is unpackaged (no manifest to declare it): register the edition's deep-link scheme
+        // each start, so lanvitixent: links activate it by protocol ("" = this exe).
+        Microsoft.Windows.AppLifecycle.ActivationRegistrationManager.RegisterForProtocolActivation("lanvitixent", $"{Environment.ProcessPath},0", "LanviTix", "");
 
         try
         {
