@@ -3339,12 +3339,6 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
                 IsAnimatedLayerEnabled = true;
                 var defaultTypeVar = AnimationType.HdRadar;
                 var currentTypeVar = (AnimationType)GetSettingWithDefault(nameof(AnimationType), defaultTypeVar);
-                // A plain Radar request is stored as MorphingRadar.
-                if (value == AnimationType.Radar)
-                {
-                    value = AnimationType.HdRadar;
-                }
-
                 if ((AnimationType)GetSettingWithDefault(nameof(AnimationType), defaultTypeVar) != value)
                 {
                     // Entering or leaving historical mode swaps the whole scene. The skip flag is
