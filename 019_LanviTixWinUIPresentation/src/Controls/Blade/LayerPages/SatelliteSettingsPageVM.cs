@@ -129,6 +129,12 @@ namespace LanviTix.WinUI.Presentation.Controls.Blade.LayerPages
             get => LoadingVisibility == Visibility.Visible ? Visibility.Collapsed : Visibility.Visible;
         }
 
+        public override async Task OnBladePageLoadedAsync()
+        {
+            await base.OnBladePageLoadedAsync();
+            await StartAsync();
+        }
+
         [RelayCommand]
         public async Task StartAsync()
         {
