@@ -1,3 +1,4 @@
+using Microsoft.UI.Xaml;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.LayerPages;
 
 namespace LanviTix.WinUI.Presentation.Controls.Blade.LayerPages;
@@ -13,4 +14,7 @@ public sealed partial class HurricaneSettingsPage : BladePage
     {
         this.InitializeComponent();
     }
+
+    /// <summary>Shows the historical storm list once it is loaded.</summary>
+    public Visibility ListVisibility(HistoricalHurricaneListState state) => state == HistoricalHurricaneListState.Shown ? Visibility.Visible : Visibility.Collapsed;
 }

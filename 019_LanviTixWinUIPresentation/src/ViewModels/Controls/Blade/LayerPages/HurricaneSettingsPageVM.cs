@@ -124,9 +124,8 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.LayerPages
                     }
 
                     TectonicSettings.HurricaneDisplayType = HurricaneDisplayType.Historical;
-                    // The loading indicator is not collapsed on this success path; only the error
-                    // path collapses it.
                     HistoricalListState = HistoricalHurricaneListState.Shown;
+                    LoadingIndicatorStackPanelVisibility = Visibility.Collapsed;
                 }
 
                 ErrorMessageTextBlockVisibility = Visibility.Collapsed;
