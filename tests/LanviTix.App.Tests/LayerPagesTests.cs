@@ -1,9 +1,17 @@
+using System.Runtime.CompilerServices;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.IdentityServices;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Interfaces.Settings;
+using LanviTix.WinUI.Core.Interfaces.Blade;
+using LanviTix.WinUI.Core.Models;
+using LanviTix.WinUI.Core.Settings;
+using LanviTix.WinUI.Presentation.Controls.Blade.LayerPages;
+using Microsoft.UI.Xaml;
+using ReactiveUI.Primitives.Reactive.Concurrency;
+using TectonicWinUI;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.LayerPages;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages;
 using Xunit;
@@ -85,5 +93,57 @@ public class LayerPagesTests
 
         Assert.Equal((int)MapTileTypeEnum.Roads, values["MapTileType"]);
         Assert.NotEmpty(navigated);
+    }
+
+    /// <summary>The app's own map settings object, kept in memory (no persistence store); its pointer scheduler is only stored.</summary>
+    static TectonicSettings RealSettings() => new(Stub<ILanviTixApp>.Of(),
+        Stub<IWinUISyncProvider>.With(("QueueScheduler", RuntimeHelpers.GetUninitializedObject(typeof(DispatcherQueueSequencer)))),
+        null!, Stub<IClientSettings>.Of(), new SettingNameMapper([]), null!);
+
+    [Fact]
+    public void Classic_radar_is_stored_as_itself_and_its_gear_opens_the_classic_page()
+    {
+        var settings = RealSettings();
+        var (frame, log) = DetailPagesTests.FrameLog.Create();
+        var vm = new LayersDefaultPageVM(Stub<ILanviTixLogger>.Of(), Stub<IStringResourceObtainer>.Of(), Stub<IClientSettings>.Of(), settings,
+            frame, Stub<ILanviTixApp>.Of(), Stub<IWinUISyncProvider>.Of(), Stub<IIdentityServices>.Of(), Stub<IObservablesService>.Of());
+
+        vm.ClassicSelected = true;
+        vm.GotoMapSelectionTypePage();
+
+        Assert.Equal(AnimationType.Radar, settings.AnimationType);
+        Assert.False(vm.HDSelected);
+        Assert.Equal(typeof(ClassicRadarSettingsPage), log.Navigations.Single().Page);
+    }
+
+    [Fact]
+    public async Task Loading_the_orbital_tracking_page_lists_featured_and_saved_satellites_and_a_saved_one_can_be_removed()
+    {
+        var settings = RealSettings();
+        settings.UserSatelliteListJson = """[{"id":"25544","display_name":"ISS"}]""";
+        var service = Stub<ISatelliteService>.With(("GetFeaturedSatellitesAsync",
+            Task.FromResult<IEnumerable<Satellite>>([new Satellite { Id = "33591", Name = "NOAA 19" }])));
+        var vm = new SatelliteSettingsPageVM(Stub<IStringResourceObtainer>.Of(), settings, Stub<IFrameContainer>.Of(), service, Stub<ILanviTixLogger>.Of());
+
+        await vm.OnBladePageLoadedAsync();
+        Assert.Equal(["33591", "25544"], vm.Satellites.Select(s => s.Satellite.Id));
+
+        vm.Satellites.Single(s => s.IsRemovable).ShouldBeRemovedCommand.Execute(null);
+        Assert.Equal("33591", vm.Satellites.Single().Satellite.Id);
+        Assert.Equal("[]", settings.UserSatelliteListJson);
+    }
+
+    [Fact]
+    public void Switching_hurricanes_to_historical_shows_the_storm_list_and_hides_the_loading_ring()
+    {
+        var settings = RealSettings();
+        var vm = new HurricaneSettingsPageVM(Stub<ILanviTixLogger>.Of(), Stub<IStringResourceObtainer>.Of(), settings, Stub<IFrameContainer>.Of(),
+            Stub<IHistoricalHurricaneService>.Of(), Stub<IHurricaneCollectionViewContainer>.Of());
+
+        vm.IsShowingCurrent = false;
+
+        Assert.Equal(HurricaneDisplayType.Historical, settings.HurricaneDisplayType);
+        Assert.Equal(HistoricalHurricaneListState.Shown, vm.HistoricalListState);
+        Assert.Equal(Visibility.Collapsed, vm.LoadingIndicatorStackPanelVisibility);
     }
 }
