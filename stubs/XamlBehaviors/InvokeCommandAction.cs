@@ -1,5 +1,5 @@
 // Stand-in for Microsoft.Xaml.Interactivity.InvokeCommandAction (XAML Behaviors package, not served): executes its
-// Command with the trigger's parameter (the event's arguments) when the command can execute.
+// Command with its CommandParameter, else the trigger's parameter (the event's arguments), when the command can execute.
 using System.Windows.Input;
 using Microsoft.UI.Xaml;
 
@@ -16,10 +16,20 @@ public sealed class InvokeCommandAction : DependencyObject, IAction
         set => SetValue(CommandProperty, value);
     }
 
+    public static readonly DependencyProperty CommandParameterProperty = DependencyProperty.Register(
+        nameof(CommandParameter), typeof(object), typeof(InvokeCommandAction), new PropertyMetadata(null));
+
+    public object? CommandParameter
+    {
+        get => GetValue(CommandParameterProperty);
+        set => SetValue(CommandParameterProperty, value);
+    }
+
     public object Execute(object sender, object parameter)
     {
-        if (Command is null || !Command.CanExecute(parameter)) return false;
-        Command.Execute(parameter);
+        var resolved = CommandParameter ?? parameter;
+        if (Command is null || !Command.CanExecute(resolved)) return false;
+        Command.Execute(resolved);
         return true;
     }
 }
