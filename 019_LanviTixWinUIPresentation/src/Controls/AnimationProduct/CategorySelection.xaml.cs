@@ -4,7 +4,8 @@ using Microsoft.UI.Xaml.Controls;
 
 namespace LanviTix.WinUI.Presentation.Controls.AnimationProduct;
 
-/// <summary>The product picker over CategorySelectionViewModel: a clicked card becomes the map's animation type.</summary>
+/// <summary>The product picker over CategorySelectionViewModel: a clicked card becomes the map's animation type and
+/// closes the picker.</summary>
 public sealed partial class CategorySelection : UserControl
 {
     public static readonly DependencyProperty ViewModelProperty = DependencyProperty.Register(
@@ -19,13 +20,17 @@ public sealed partial class CategorySelection : UserControl
     public CategorySelection()
     {
         InitializeComponent();
+        // The view model asks for the picker to close once a product is picked.
+        RegisterPropertyChangedCallback(ViewModelProperty,
+            (_, _) => ViewModel?.ClosePopupObservable.Subscribe(_ => ViewModel.PickAnimationProduct = Visibility.Collapsed));
     }
 
     private void Products_ItemClick(object sender, ItemClickEventArgs e)
     {
-        if (e.ClickedItem is AnimationSelectionItem { IsLocked: false } item && ViewModel?.TectonicSettings is { } settings)
+        // The view model switches the product, or asks for the purchase when the user is not entitled to it.
+        if (e.ClickedItem is AnimationSelectionItem item && ViewModel is { } viewModel)
         {
-            settings.AnimationType = item.AnimationType;
+            viewModel.SelectedAnimationItem = item;
         }
     }
 }
