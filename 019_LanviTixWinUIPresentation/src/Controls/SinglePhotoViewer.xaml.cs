@@ -20,4 +20,7 @@ public sealed partial class SinglePhotoViewer : UserControl, ISinglePhotoViewer
         get => (IPictureInfo)GetValue(PictureInfoProperty);
         set => SetValue(PictureInfoProperty, value);
     }
+
+    /// <summary>Closing clears the picture, which hides the viewer.</summary>
+    private void Close_Click(object sender, RoutedEventArgs e) => PictureInfo = null;
 }

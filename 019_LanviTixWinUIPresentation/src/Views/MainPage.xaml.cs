@@ -1,10 +1,13 @@
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Presentation.Classes.Blade;
 using LanviTix.WinUI.Presentation.Classes.Controls.AnimationProduct;
+using LanviTix.WinUI.Presentation.Controls;
 using LanviTix.WinUI.Presentation.ViewModels;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Input;
+using ReactiveUI;
+using System.Reactive.Disposables;
 using TectonicWinUI;
 
 namespace LanviTix.WinUI.Presentation.Views;
@@ -12,7 +15,8 @@ namespace LanviTix.WinUI.Presentation.Views;
 /// <summary>
 /// The main page (MainPageVM, handed by the navigator). Once it has its view model it makes the primary map (and,
 /// while the second pane is shown, the secondary map), registers them with the dual pane for sharing, gives each a
-/// legend, and hands the blade, banner, push popup and bars their view models; Loaded tells the view model.
+/// legend, and hands the blade, banner, push popup and bars their view models (and the map's taps, texts and zoom
+/// suggester, the photo viewers); Loaded tells the view model and activates it, its map tools and product picker.
 /// </summary>
 public sealed partial class MainPage : Page, IView<MainPageVM>
 {
@@ -23,11 +27,24 @@ public sealed partial class MainPage : Page, IView<MainPageVM>
     private Map? _primaryMap;
     private Map? _secondaryMap;
     private MessageBannerLegendRelocater? _legendRelocater;
+    private CompositeDisposable? _activation;
 
     public MainPage()
     {
         InitializeComponent();
-        Loaded += (_, _) => ViewModel?.Load();
+        Loaded += (_, _) => { ViewModel?.Load(); Activate(); };
+        Unloaded += (_, _) => { _activation?.Dispose(); _activation = null; };
+    }
+
+    /// <summary>Each Loaded activates the page's view model, its map tools and product picker; Unloaded ends it.</summary>
+    private void Activate()
+    {
+        if (ViewModel is null) return;
+        _activation?.Dispose();
+        _activation = new CompositeDisposable();
+        ViewModel.HandleActivation(_activation);
+        ViewModel.MapTools.HandleActivation(_activation);
+        ViewModel.CategorySelection.HandleActivation(_activation);
     }
 
     public MainPageVM ViewModel
@@ -40,15 +57,26 @@ public sealed partial class MainPage : Page, IView<MainPageVM>
     {
         if (viewModel is null || _primaryMap is not null) return;
 
-        _primaryMap = new Map(viewModel.ClientSettings) { IsPrimaryMap = true };
+        _primaryMap = new Map(viewModel.ClientSettings) { IsPrimaryMap = true, StringResourceObtainer = viewModel.StringResourceObtainer };
         PrimaryMapHost.Children.Add(_primaryMap);
+        viewModel.GraphicEventObservable = _primaryMap.GraphicEventObservable;
+        viewModel.PrimaryMapZoomSuggester = _primaryMap.MapZoomSuggester;
+        viewModel.CategorySelection.TectonicSettings = _primaryMap.TectonicSettings;
         viewModel.DualPane.AssignMap(new MapImageGeneratorInfo(_primaryMap, viewModel.DualPane, vm => vm.IsPrimaryTectonicLoaded));
         PrimaryLegend.ViewModel = viewModel.CreateLegend(_primaryMap.TectonicSettings, isSecondary: false);
         // Keeps the primary legend clear of the message banner.
         _legendRelocater = new MessageBannerLegendRelocater(_primaryMap, PrimaryLegend, Banner, viewModel.Logger, DispatcherQueue);
 
-        BladeHost.Initialize(viewModel.Blade, viewModel.Panel.BladeSectionSelection);
         viewModel.Blade.AppWindow = viewModel.AppWindow;
+        BladeHost.SinglePhotoViewer = PhotoViewer;
+        BladeHost.FullScreenImageViewer = ImageViewer;
+        BladeHost.MapZoomSuggester = viewModel.PrimaryMapZoomSuggester;
+        BladeHost.Initialize(viewModel.Blade, viewModel.Panel.BladeSectionSelection);
+        // Tapped or pushed map objects go to the blade's details section.
+        viewModel.WhenAnyValue(vm => vm.MapObjects).Subscribe(mapObjects => viewModel.Blade.MapObjects = mapObjects);
+        // A picture handed to the photo viewer shows it; clearing it hides it.
+        PhotoViewer.RegisterPropertyChangedCallback(SinglePhotoViewer.PictureInfoProperty,
+            (_, _) => viewModel.IsSelectedSinglePhotoViewer = PhotoViewer.PictureInfo is not null);
         Banner.HandedViewModel = viewModel.Banner;
         PushPopup.ViewModel = viewModel.PushNotificationPopup;
         CrosswindBarView.ViewModel = viewModel.CrosswindBar;
@@ -76,6 +104,7 @@ public sealed partial class MainPage : Page, IView<MainPageVM>
         SecondaryMapColumn.Width = visible ? new GridLength(1, GridUnitType.Star) : new GridLength(0);
         if (!visible || _secondaryMap is not null || _primaryMap is null) return;
         _secondaryMap = Map.NewSecondary(_primaryMap);
+        _secondaryMap.StringResourceObtainer = viewModel.StringResourceObtainer;
         SecondaryMapHost.Children.Add(_secondaryMap);
         viewModel.DualPane.AssignMap(new MapImageGeneratorInfo(_secondaryMap, viewModel.DualPane, vm => vm.IsSecondaryTectonicLoaded));
         SecondaryLegend.ViewModel = viewModel.CreateLegend(_secondaryMap.TectonicSettings, isSecondary: true);
