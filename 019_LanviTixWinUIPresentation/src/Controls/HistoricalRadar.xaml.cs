@@ -24,6 +24,11 @@ public sealed partial class HistoricalRadar : UserControl
             if (ViewModel is null) return;
             DatePicker.MaxDate = ViewModel.MaxDate;
             DatePicker.Date = ViewModel.ChosenCalendarDate;
+            // The day follows the radar time when it changes elsewhere (HistoricalRadarVM.ShowTime).
+            ViewModel.PropertyChanged += (_, e) =>
+            {
+                if (e.PropertyName == nameof(HistoricalRadarVM.ChosenCalendarDate)) DatePicker.Date = ViewModel.ChosenCalendarDate;
+            };
         });
     }
 

@@ -8,6 +8,8 @@ using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Presentation.Classes.Toolbar;
 using LanviTix.WinUI.Presentation.Classes.Blade.Messages;
+using LanviTix.WinUI.Core.Enums.Messaging.Models.V3;
+using LanviTix.WinUI.Presentation.Interfaces.MessageBannerV3;
 using LanviTix.WinUI.Presentation.ViewModels;
 using ReactiveUI.Binding.Generated.Interceptors;
 using System;
@@ -23,7 +25,7 @@ namespace LanviTix.WinUI.Presentation.Controls;
 /// <summary>
 /// LanviTix's custom command bar
 /// </summary>
-public sealed partial class MRwBar : UserControl, IView<MainPageVM>, IResourceContainer, IDisposable
+public sealed partial class MRwBar : UserControl, IView<MainPageVM>, IResourceContainer, IDisposable, IFocusLocalizer
 {
 	private CompositeDisposable? _activationDisposables;
 	private DispatcherTimer? _layersHintTimer;
@@ -72,6 +74,7 @@ public sealed partial class MRwBar : UserControl, IView<MainPageVM>, IResourceCo
 	{
 		// This gives us a way to call both the overflow "..." button plus the presets button
 		presetsOverflowButton.Flyout = PresetsCommandBar.Menu;
+		presetsOverflowEntry.Flyout = PresetsCommandBar.Menu;
 
 		// React to toolbar pieces resizing.
 		MainCommandBar.SizeChanged += OnToolbarPieceSizeChanged;
@@ -96,6 +99,12 @@ public sealed partial class MRwBar : UserControl, IView<MainPageVM>, IResourceCo
 		ViewModel.DualPane
 			.WhenAnyValue(vm => vm.PresetVisiblity)
 			.Subscribe(_ => UpdateToolbarLayout())
+			.DisposeWith(disposables);
+
+		// The presets bar shows while the dual pane is off.
+		ViewModel.DualPane
+			.WhenAnyValue(vm => vm.PresetVisiblity)
+			.Subscribe(visibility => ViewModel.Presets.IsVisible = visibility == Visibility.Visible)
 			.DisposeWith(disposables);
 
 		// When asked to, point out how the dual pane works.
@@ -191,6 +200,8 @@ public sealed partial class MRwBar : UserControl, IView<MainPageVM>, IResourceCo
 			};
 
 			ViewModel.Toolbar.Update(input, RightHandButtonsOnTheBar(isHistorical));
+			// The buttons may have moved, so a banner pointing at one looks again.
+			FocusMightHaveChanged?.Invoke(this, EventArgs.Empty);
 		}
 		catch (Exception exception)
 		{
@@ -321,6 +332,8 @@ public sealed partial class MRwBar : UserControl, IView<MainPageVM>, IResourceCo
 	private void OnViewModelHanded(MainPageVM viewModel)
 	{
 		this.Logger = viewModel.Logger;
+		// Applying a preset tells the page (which hides the blade).
+		viewModel.Presets.ClickCommand = viewModel.PresetsCommandbarClickCommand;
 	}
 	#endregion
 
@@ -341,6 +354,32 @@ public sealed partial class MRwBar : UserControl, IView<MainPageVM>, IResourceCo
 	public FrameworkElement UploadToggleButton => uploadToggleButton;
 	public FrameworkElement ForecastToggleButton => forecastToggleButton;
 	public FrameworkElement AppSettingsToggleButton => appSettingsToggleButton;
+
+	/// <summary>
+	/// The toolbar button a banner message points at, in window coordinates; null while it is not on the bar.
+	/// </summary>
+	public Windows.Foundation.Rect? GetRectByAcmeFocusType(AcmeFocusType acmeFocusType)
+	{
+		var target = acmeFocusType switch
+		{
+			AcmeFocusType.toolbar_layers => LayerToggleButton,
+			AcmeFocusType.toolbar_maps => MapTypeToggleButton,
+			AcmeFocusType.toolbar_location => LocationFinderButton,
+			AcmeFocusType.toolbar_videos => VideoToggleButton,
+			AcmeFocusType.toolbar_share => ShareToggleButton,
+			AcmeFocusType.toolbar_photos => UploadToggleButton,
+			AcmeFocusType.toolbar_search => SearchToggleControlButton,
+			AcmeFocusType.toolbar_settings => AppSettingsToggleButton,
+			AcmeFocusType.toolbar_routecast => RouteCastVisibleToggleButton,
+			AcmeFocusType.toolbar_dualpane => DualPaneToggleButton,
+			AcmeFocusType.toolbar_forecast => ForecastToggleButton,
+			_ => null,
+		};
+		if (target is null || target.Visibility != Visibility.Visible || target.ActualWidth <= 0) return null;
+		return target.TransformToVisual(null).TransformBounds(new Windows.Foundation.Rect(0, 0, target.ActualWidth, target.ActualHeight));
+	}
+
+	public event EventHandler? FocusMightHaveChanged;
 
 	public Visibility RouteCastVisibility
 	{

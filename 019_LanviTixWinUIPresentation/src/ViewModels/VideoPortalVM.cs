@@ -16,6 +16,7 @@ using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Core.Models.Video;
 using LanviTix.WinUI.Core.StaticHelpers;
 using LanviTix.WinUI.Presentation.Classes;
+using LanviTix.WinUI.Presentation.Classes.Controls.Video;
 using LanviTix.WinUI.Presentation.ViewModels.Video;
 using LanviTix.WinUI.Resources;
 using ReactiveUI;
@@ -37,7 +38,7 @@ using Windows.UI;
 #endif
 namespace LanviTix.WinUI.Presentation.ViewModels;
 
-public partial class VideoPortalVM : LanviTixViewModel, IRecipient<VideoPortalNavigationMessage>
+public partial class VideoPortalVM : LanviTixViewModel, IRecipient<VideoPortalNavigationMessage>, IVideoNavigator
 {
 
     private IVideoEntryBase LastPushNotificationVideoEntry;

@@ -1,10 +1,12 @@
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Presentation.Classes.Blade;
 using LanviTix.WinUI.Presentation.Classes.Controls.AnimationProduct;
+using LanviTix.WinUI.Presentation.Enums.Blade;
 using LanviTix.WinUI.Presentation.ViewModels;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Input;
+using ReactiveUI;
 using TectonicWinUI;
 
 namespace LanviTix.WinUI.Presentation.Views;
@@ -57,6 +59,23 @@ public sealed partial class MainPage : Page, IView<MainPageVM>
         LocationSearchBox.ViewModel = viewModel.LocationSearch;
         VideoPortalView.ViewModel = viewModel.VideoPortal;
         FullscreenPlayer.ViewModel = viewModel.FullscreenVideoPlayer;
+        // The push popup's "watch" opens the video portal and its "settings" the settings section.
+        PushPopup.VideoNavigator = viewModel.VideoPortal;
+        PushPopup.SettingsFrameContainer = new SectionFrameContainer(viewModel.Blade, BladeSectionType.Settings);
+        VideoPortalView.PlayerChat.PageActivator = viewModel.PageActivator;
+        // The toolbar's video toggle and the portal open and close together; the toggle pulses while the portal finds a live broadcast.
+        viewModel.MainCommandBarVM.WhenAnyValue(bar => bar.IsVideoToggleButtonChecked).Subscribe(on => viewModel.VideoPortal.IsSelected = on);
+        viewModel.VideoPortal.WhenAnyValue(portal => portal.IsSelected).Subscribe(on => viewModel.MainCommandBarVM.IsVideoToggleButtonChecked = on);
+        viewModel.VideoPortal.WhenAnyValue(portal => portal.IsRealLiveBroadcasting).Subscribe(live => viewModel.Video.IsRealLiveBroadcasting = live);
+        // The open blade section's crosshair and map-opacity requests reach the primary map.
+        viewModel.Blade.WhenAnyValue(blade => blade.IsMapCrossHairMode).Subscribe(on => _primaryMap!.ReticleIsVisibile = on);
+        viewModel.Blade.WhenAnyValue(blade => blade.OnlyMapOpacity).Subscribe(opacity => _primaryMap!.OnlyMapOpacity = opacity);
+        // The notify popover shows the element the messages made for it.
+        viewModel.Messages.WhenAnyValue(messages => messages.IsNotifyVisible).Subscribe(_ =>
+        {
+            NotifyContent.Content = viewModel.Messages.NotifyUIElement;
+            NotifyHost.Width = viewModel.Messages.NotifyWidth;
+        });
 
         BladeResizeHandle.ResizeStarted += (_, _) => viewModel.Panel.BeginBladeResize();
         BladeResizeHandle.Resizing += (_, e) => viewModel.Panel.UpdateBladeResize(PanelLayout.WidthFromPointer(
@@ -87,4 +106,6 @@ public sealed partial class MainPage : Page, IView<MainPageVM>
     }
 
     private void Map_Tapped(object sender, TappedRoutedEventArgs e) => ViewModel?.MapTapped();
+
+    private void NotifyDismiss_Click(object sender, RoutedEventArgs e) => ViewModel.Messages.IsNotifyVisible = false;
 }

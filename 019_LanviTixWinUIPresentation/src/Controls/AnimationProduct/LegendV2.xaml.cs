@@ -1,5 +1,7 @@
+using LanviTix.WinUI.Common.Helpers;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
+using ReactiveUI;
 
 namespace LanviTix.WinUI.Presentation.AnimationProduct;
 
@@ -16,6 +18,7 @@ public sealed partial class LegendV2 : UserControl
     }
 
     private IDisposable? _loading;
+    private IDisposable? _palettes;
 
     public LegendV2()
     {
@@ -26,8 +29,18 @@ public sealed partial class LegendV2 : UserControl
             _loading?.Dispose();
             _loading = ViewModel?.TectonicLoadingObservable.Subscribe(isLoading =>
                 DispatcherQueue.TryEnqueue(() => LoadingRing.IsActive = isLoading));
+            // The radar palette the map set (MapDelegate) is drawn as the legend's colour scale.
+            _palettes?.Dispose();
+            _palettes = ViewModel?.TectonicSettings.WhenAnyValue(ts => ts.RadarPalettes).Subscribe(palettes =>
+                DispatcherQueue.TryEnqueue(() => PaletteScale.Fill = palettes is null
+                    ? null
+                    : PaletteMath.BuildGradientBrushFromStops(PaletteMath.BuildGradientStops(palettes))));
         });
-        Unloaded += (_, _) => _loading?.Dispose();
+        Unloaded += (_, _) =>
+        {
+            _loading?.Dispose();
+            _palettes?.Dispose();
+        };
     }
 
     public event EventHandler? OnLegendResize;

@@ -46,6 +46,8 @@ public sealed partial class Blade : UserControl
             section.PageActivator = viewModel.PageActivator;
             if (section is UploadOptions uploadOptions) uploadOptions.CreateViewModel = viewModel.CreateUploadOptions;
             if (section is MapObjectDetails mapObjectDetails) mapObjectDetails.CreateViewModel = viewModel.CreateMapObjectDetails;
+            section.RegisterPropertyChangedCallback(BladeSection.IsMapCrossHairModeProperty, (_, _) => ApplyMapInputs());
+            section.RegisterPropertyChangedCallback(BladeSection.OnlyMapOpacityProperty, (_, _) => ApplyMapInputs());
             section.Visibility = Visibility.Collapsed;
             _sections[info.Type] = section;
             SectionsHost.Children.Add(section);
@@ -64,6 +66,19 @@ public sealed partial class Blade : UserControl
             section.Visibility = isSelected ? Visibility.Visible : Visibility.Collapsed;
             section.IsSelected = isSelected;
         }
+        ApplyMapInputs();
+    }
+
+    /// <summary>
+    /// The open section's crosshair and map-opacity requests, where its registry entry asks for them, go to the blade's
+    /// view model (and from there to the map); otherwise the map has no crosshair and full opacity.
+    /// </summary>
+    private void ApplyMapInputs()
+    {
+        var inputs = BladeSectionRegistry.Find(ViewModel.SelectedSection)?.Inputs ?? BladeSectionInputs.None;
+        _sections.TryGetValue(ViewModel.SelectedSection, out var open);
+        ViewModel.IsMapCrossHairMode = open is not null && inputs.HasFlag(BladeSectionInputs.MapCrossHairMode) && open.IsMapCrossHairMode;
+        ViewModel.OnlyMapOpacity = open is not null && inputs.HasFlag(BladeSectionInputs.OnlyMapOpacity) ? open.OnlyMapOpacity : 1.0;
     }
 
     private void PinButton_Click(object sender, RoutedEventArgs e)
