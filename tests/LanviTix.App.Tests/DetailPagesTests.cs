@@ -156,4 +156,15 @@ public class DetailPagesTests
         Assert.Same(step3.Request, Assert.Single(updates));
         Assert.Equal(typeof(PhotoShareLoadingPage), Assert.Single(log.Navigations).Page);
     }
+
+    [Fact]
+    public void Camera_streams_open_the_camera_stream_page()
+    {
+        var (frame, log) = FrameLog.Create();
+        var vm = new MapObjectDetailsVM(Stub<ILanviTixLogger>.Of(), frame, InlineUi(), Stub<ITectonicSettings>.Of());
+
+        var camera = new TectonicWinUI.Models.MapObjects.CameraStream.CameraStreamContainerMO { StreamologyInformation = new() { Title = "Pier cam" } };
+        vm.MapObjects = [camera];
+        Assert.Equal((typeof(CameraStreamMOPage), (object?)camera), log.Navigations.Last());
+    }
 }
