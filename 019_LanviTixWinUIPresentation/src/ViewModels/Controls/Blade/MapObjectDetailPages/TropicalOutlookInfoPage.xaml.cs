@@ -1,8 +1,10 @@
-namespace LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages;
+using LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages;
 
-public sealed partial class AoiInfoPage : MapObjectDetailPage
+namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailPages;
+
+public sealed partial class TropicalOutlookInfoPage : MapObjectDetailPage
 {
-    public AoiInfoPage()
+    public TropicalOutlookInfoPage()
     {
         InitializeComponent();
     }
