@@ -109,6 +109,18 @@ public class SettingsPagesTests
         Assert.Equal(Visibility.Collapsed, none.ManagePluginsVisibility);
         Assert.Equal(Visibility.Collapsed, none.EmptyStateVisibility);
     }
+
+    [Fact]
+    public void Fixed_location_is_set_to_the_map_centre_the_user_panned_to()
+    {
+        var fixedPoint = new Acme.Core.Geo.Point(40, -105);
+        var client = Stub<IClientSettings>.With(("IsFixedLocationEnabled", true), ("FixedLocationPoint", fixedPoint));
+        var map = Stub<ITectonicSettings>.With(("CurrentLocationPoint", fixedPoint), ("MapCenter", new Acme.Core.Geo.Point(51.5, -0.12)));
+
+        new FixedLocationSettingsPageVM(Stub<IFrameContainer>.Of(), client, map).Execute();
+
+        Assert.Equal((51.5, -0.12), (client.FixedLocationPoint.Lat, client.FixedLocationPoint.Lon));
+    }
 }
 
 /// <summary>An interface answered from a table of member names; other members return defaults.</summary>

@@ -10,8 +10,8 @@ using Page = LanviTix.Languages.Localized;
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages;
 
 /// <summary>
-/// Fixed location settings: shows the stored fixed point and heading; Execute takes the map's current
-/// location as the fixed location and turns it on.
+/// Fixed location settings: shows the stored fixed point and heading; Execute takes the map's centre
+/// (where the user panned the map to) as the fixed location and turns it on.
 /// </summary>
 public partial class FixedLocationSettingsPageVM : BladePageVM
 {
@@ -46,11 +46,11 @@ public partial class FixedLocationSettingsPageVM : BladePageVM
 
     public Visibility ChangeTipMessageVisibility => HasFixedLocation ? Visibility.Visible : Visibility.Collapsed;
 
-    /// <summary>Stores the map's current location point as the fixed location and enables it.</summary>
+    /// <summary>Stores the map's centre as the fixed location and enables it.</summary>
     [RelayCommand]
     public void Execute()
     {
-        var point = TectonicSettings.CurrentLocationPoint;
+        var point = TectonicSettings.MapCenter;
         if (point is null)
         {
             return;
