@@ -483,4 +483,19 @@ public class ServicesTests
         var sync = Stub<IWinUISyncProvider>.With(("JoinableTaskFactory", new Microsoft.VisualStudio.Threading.JoinableTaskContext().Factory));
         return new LicenseService(App(type), Stub<ILanviTixLogger>.Of(), Stub<IClientSettings>.Of(), sync, Stub<ITectonicSettings>.Of(), settingsManager);
     }
+
+    // ---- Photo share, map share ----
+
+    [Fact]
+    public async Task Photo_share_hands_callers_the_statuses_they_switch_on()
+    {
+        var answers = new Queue<HttpStatusCode>([HttpStatusCode.Accepted, HttpStatusCode.NoContent, HttpStatusCode.Forbidden, HttpStatusCode.UnprocessableEntity]);
+        var web = new Web((_, _) => (answers.Dequeue(), "\"ok\""));
+        var service = new LanviTix.WinUI.Presentation.Services.PhotoShareService(web.Http, "profile.scope", "assets.scope", Stub<IClientSettings>.Of(),
+            Stub<IMSAuthService>.Of(), Stub<ILanviTixLogger>.Of(), "https://p", "https://p3", "https://photos", "https://old", "https://tiles", "https://thumbs");
+
+        Assert.Equal(HttpStatusCode.Accepted, (await service.UploadPhotoAsync(new() { ImageBinary = [] })).HttpStatusCode);
+        foreach (var expected in new[] { HttpStatusCode.NoContent, HttpStatusCode.Forbidden, HttpStatusCode.UnprocessableEntity })
+            Assert.Equal(expected, (await service.PutProfileAsync(new())).HttpStatusCode);
+    }
 }

@@ -17,15 +17,17 @@ namespace LanviTix.WinUI.Presentation.Services;
 /// <summary>
 /// Calls the PhotoShare APIs (profile and provisioning on the profile scope, photos, comments, likes and map
 /// markers on the assets scope) with the user's bearer token, in the style of LiveVideoChatService: OK gives the
-/// model, the expected refusals give the status without a model, anything else throws. The service is not in this
-/// repository; resource paths below the configured base URLs follow the method names.
+/// model (a text call takes any 2xx, with its body), the refusals the callers switch on give the status without a
+/// model, anything else throws. The service is not in this repository; resource paths below the configured base
+/// URLs follow the method names.
 /// </summary>
 public class PhotoShareService(
     IHttpClientService httpClientService, string profileScope, string assetsScope, IClientSettings clientSettings,
     IMSAuthService mSAuthService, ILanviTixLogger logger, string profileBaseUrl, string profileBaseUrlV3,
     string photosBaseUrl, string oldPhotosBaseUrl, string photoTilesBaseUrl, string thumbnailsBaseUrl) : IPhotoShareService
 {
-    private static readonly HttpStatusCode[] Refusals = [HttpStatusCode.BadRequest, HttpStatusCode.NotFound, HttpStatusCode.NotAcceptable];
+    private static readonly HttpStatusCode[] Refusals = [HttpStatusCode.BadRequest, HttpStatusCode.Unauthorized, HttpStatusCode.PaymentRequired,
+        HttpStatusCode.Forbidden, HttpStatusCode.NotFound, HttpStatusCode.MethodNotAllowed, HttpStatusCode.NotAcceptable, HttpStatusCode.UnprocessableEntity];
 
     public event TypedEventHandler<IPhotoShareService, HttpStatusCode> DeleteProfileEventV3;
     public event TypedEventHandler<IPhotoShareService, HttpStatusCode> DeleteProfileEvent;
@@ -152,7 +154,7 @@ public class PhotoShareService(
     {
         if (result.Code == HttpStatusCode.OK && result.Body is not null)
             return new HttpStatusCodeResponse<T>(result.Code, JsonConvert.DeserializeObject<T>(result.Body));
-        if (Refusals.Contains(result.Code) || result.Code == HttpStatusCode.Unauthorized)
+        if (Refusals.Contains(result.Code))
         {
             logger.Log($"PhotoShare refused with {result.Code}", Microsoft.Extensions.Logging.LogLevel.Warning);
             return new HttpStatusCodeResponse<T>(result.Code, default);
@@ -161,7 +163,7 @@ public class PhotoShareService(
     }
 
     private HttpStatusCodeResponse<string> Text((string? Body, HttpStatusCode Code) result)
-        => result.Code is HttpStatusCode.OK or HttpStatusCode.Created
+        => (int)result.Code is >= 200 and <= 299
             ? new HttpStatusCodeResponse<string>(result.Code, result.Body)
             : Read<string>(result);
 
