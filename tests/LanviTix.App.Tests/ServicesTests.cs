@@ -498,4 +498,19 @@ public class ServicesTests
         foreach (var expected in new[] { HttpStatusCode.NoContent, HttpStatusCode.Forbidden, HttpStatusCode.UnprocessableEntity })
             Assert.Equal(expected, (await service.PutProfileAsync(new())).HttpStatusCode);
     }
+
+    [Fact]
+    public async Task Sharing_before_the_map_is_loaded_ends_the_share_so_it_can_be_tried_again()
+    {
+        var generator = new LanviTix.WinUI.Presentation.Classes.MapShareFileGen.MapShareFileGenerator();
+        generator.AddMapImageGenerator(Stub<TectonicWinUI.Interfaces.IMapImageGenerator>.With(("IsTectonicLoaded", false), ("TectonicSettings", Stub<ITectonicSettings>.Of())));
+        var vm = new LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.ShareOptionsPages.ShareOptionsDefaultPageVM(Stub<ILanviTixLogger>.Of(),
+            Stub<IStringResourceObtainer>.Of(), Stub<IClientSettings>.Of(), Stub<ITectonicSettings>.Of(), Stub<LanviTix.WinUI.Core.Interfaces.PageNavigation.IFrameContainer>.Of(),
+            DetailPagesTests.InlineUi(), Stub<ISharingFileWindow>.Of(), generator);
+
+        await vm.ShareImageAsync();
+        await vm.ShareAnimationAsync();
+
+        Assert.True(vm.IsShareAnimationNotExecuting);
+    }
 }

@@ -56,7 +56,11 @@ public class MapShareFileGenerator : IMapShareFileGenerator
 
     private bool GeneratePicture(IReadOnlyList<IMapImageGenerator> maps, Action<StorageFile?> callback, Action<Exception> exceptionAction, bool isLandscape)
     {
-        if (maps.Count == 0 || maps.Any(m => !m.IsTectonicLoaded)) return false;
+        if (maps.Count == 0 || maps.Any(m => !m.IsTectonicLoaded))
+        {
+            exceptionAction(new InvalidOperationException("The map is not loaded yet."));
+            return false;
+        }
         _ = Run(async () =>
         {
             // The last captured frame is the map as it stands.
@@ -79,7 +83,11 @@ public class MapShareFileGenerator : IMapShareFileGenerator
         Action<string, IAsyncOperationWithProgress<TranscodeFailureReason, double>, AsyncStatus> callback,
         Action<Exception> exceptionAction, bool useIsTectonicLoadedProp, bool isLandscape)
     {
-        if (maps.Count == 0 || (useIsTectonicLoadedProp && maps.Any(m => !m.IsTectonicLoaded))) return (false, null);
+        if (maps.Count == 0 || (useIsTectonicLoadedProp && maps.Any(m => !m.IsTectonicLoaded)))
+        {
+            exceptionAction(new InvalidOperationException("The map is not loaded yet."));
+            return (false, null);
+        }
         var container = new OperationWithProgressContainer();
         _ = Run(async () =>
         {
