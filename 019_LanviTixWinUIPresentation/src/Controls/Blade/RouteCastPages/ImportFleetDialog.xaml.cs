@@ -31,13 +31,15 @@ namespace LanviTix.WinUI.Presentation.Controls.Blade.RouteCastPages
     public sealed partial class ImportFleetDialog : ContentDialog
     {
         /// <summary>
-        /// This dialog defines no content or buttons of its own, so anything it shows has to be set
-        /// on the instance before it is displayed.
+        /// Asks how to import a fleet file: append (primary) or replace (secondary) the vehicles; closing it
+        /// cancels the import (RouteCastViewModel.LoadCustomFleet reads the result).
         /// </summary>
         public ImportFleetDialog()
         {
-            // InitializeComponent loads the empty XAML body.
             this.InitializeComponent();
+            PrimaryButtonText = LanviTix.Languages.Localized.Presentation.Routecastblade.AppendFleet;
+            SecondaryButtonText = LanviTix.Languages.Localized.Presentation.Routecastblade.ReplaceFleet;
+            CloseButtonText = "Cancel";
         }
     }
 }
