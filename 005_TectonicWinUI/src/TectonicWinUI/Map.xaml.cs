@@ -1061,6 +1061,8 @@ public sealed partial class Map: UserControl,IDisposable,IMapImageGenerator
         MapPopup.IsOpen = false;
     }
 
+    private void ProductSelectionButton_Click(object sender, RoutedEventArgs e) => _productSelectionClick.OnNext(this);
+
 #pragma warning disable WinUIXamlMarkupProducer
     /// <summary>
     /// The inspector swatch is this size. Its canvas offset is 42 - 6 = 36.

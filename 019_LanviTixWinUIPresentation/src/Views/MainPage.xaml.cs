@@ -63,6 +63,7 @@ public sealed partial class MainPage : Page, IView<MainPageVM>
         viewModel.GraphicEventObservable = _primaryMap.GraphicEventObservable;
         viewModel.PrimaryMapZoomSuggester = _primaryMap.MapZoomSuggester;
         viewModel.CategorySelection.TectonicSettings = _primaryMap.TectonicSettings;
+        _primaryMap.ProductSelectionClickObservable.Subscribe(ShowProductPicker);
         viewModel.DualPane.AssignMap(new MapImageGeneratorInfo(_primaryMap, viewModel.DualPane, vm => vm.IsPrimaryTectonicLoaded));
         PrimaryLegend.ViewModel = viewModel.CreateLegend(_primaryMap.TectonicSettings, isSecondary: false);
         // Keeps the primary legend clear of the message banner.
@@ -124,8 +125,16 @@ public sealed partial class MainPage : Page, IView<MainPageVM>
         _secondaryMap = Map.NewSecondary(_primaryMap);
         _secondaryMap.StringResourceObtainer = viewModel.StringResourceObtainer;
         SecondaryMapHost.Children.Add(_secondaryMap);
+        _secondaryMap.ProductSelectionClickObservable.Subscribe(ShowProductPicker);
         viewModel.DualPane.AssignMap(new MapImageGeneratorInfo(_secondaryMap, viewModel.DualPane, vm => vm.IsSecondaryTectonicLoaded));
         SecondaryLegend.ViewModel = viewModel.CreateLegend(_secondaryMap.TectonicSettings, isSecondary: true);
+    }
+
+    /// <summary>A map's product selection button opens the picker for that map.</summary>
+    private void ShowProductPicker(Map map)
+    {
+        ViewModel.CategorySelection.TectonicSettings = map.TectonicSettings;
+        ProductPicker.Visibility = Visibility.Visible;
     }
 
     private void PanelHost_SizeChanged(object sender, SizeChangedEventArgs e)

@@ -22,8 +22,10 @@ public sealed partial class CategorySelection : UserControl
         InitializeComponent();
         // The view model asks for the picker to close once a product is picked.
         RegisterPropertyChangedCallback(ViewModelProperty,
-            (_, _) => ViewModel?.ClosePopupObservable.Subscribe(_ => ViewModel.PickAnimationProduct = Visibility.Collapsed));
+            (_, _) => ViewModel?.ClosePopupObservable.Subscribe(_ => Visibility = Visibility.Collapsed));
     }
+
+    private void Close_Click(object sender, RoutedEventArgs e) => Visibility = Visibility.Collapsed;
 
     private void Products_ItemClick(object sender, ItemClickEventArgs e)
     {
