@@ -6,7 +6,6 @@ using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade;
 using System.ComponentModel;
 using LanviTix.WinUI.Common.Helpers;
 using Acme.Core;
-using Microsoft.UI.Xaml.Controls;
 
 namespace LanviTix.WinUI.Presentation.Controls.Blade
 {

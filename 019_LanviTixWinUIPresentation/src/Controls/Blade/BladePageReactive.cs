@@ -1,9 +1,6 @@
 using LanviTix.WinUI.Common.Helpers;
 using LanviTix.WinUI.Core.Interfaces.Blade;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade;
-using Microsoft.UI.Xaml;
-using Microsoft.UI.Xaml.Controls;
-using Microsoft.UI.Xaml.Navigation;
 
 namespace LanviTix.WinUI.Presentation.Controls.Blade
 {

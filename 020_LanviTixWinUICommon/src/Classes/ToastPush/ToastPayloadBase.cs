@@ -17,7 +17,7 @@ namespace LanviTix.WinUI.Common.Classes.ToastPush
         {
             // Always written in upper case, so the JSON casing can differ from what came in.
             get => this.AlertType.ToString().ToUpper();
-            set => this.AlertType = Enum.TryParse(value, true, out ToastAlertType type) ? type : ToastAlertType.None;
+            set => this.AlertType = Enum.TryParse(value, true, out ToastAlertType type) ? type : ToastAlertType.NONE;
         }
 
         public ToastAlertType AlertType { get; set; }

@@ -1,11 +1,5 @@
 using System.Reactive.Linq;
 using LanviTix.WinUI.Presentation.Classes;
-using ReactiveUI;
-using LanviTix.WinUI.Core.Interfaces;
-using LanviTix.WinUI.Core.Interfaces.Blade;
-using LanviTix.WinUI.Core.Interfaces.PageNavigation;
-using LanviTix.WinUI.Core.Interfaces.Settings;
-using LanviTix.WinUI.Presentation.ViewModels.Controls;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade;
 

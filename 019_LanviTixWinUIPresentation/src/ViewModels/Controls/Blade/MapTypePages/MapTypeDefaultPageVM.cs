@@ -79,7 +79,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages
             // The cast runs before the null-conditional. This getter returns false when
             // TectonicSettings is null, and also when the settings object exposes a different
             // MapTileType value.
-            get { return ((ISceneTectonicSettings)TectonicSettings!)?.MapTileType == (int)MapTileTypeEnum.Roads; }
+            get { return ((ISceneTectonicSettings)TectonicSettings!)?.MapTileType == (int)MapTileTypeEnum.Normal; }
             set
             {
                 // Radio groups send false to the option being deselected. Only a true assignment
@@ -92,7 +92,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages
                     {
                         if (TectonicSettings != null)
                         {
-                            ((ISceneTectonicSettings)TectonicSettings).MapTileType = (int)MapTileTypeEnum.Roads;
+                            ((ISceneTectonicSettings)TectonicSettings).MapTileType = (int)MapTileTypeEnum.Normal;
                         }
                     }
                 }
@@ -128,7 +128,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages
         /// </summary>
         public bool IsGreyscaleSelected
         {
-            get { return ((ISceneTectonicSettings)TectonicSettings!)?.MapTileType == (int)MapTileTypeEnum.Gray; }
+            get { return ((ISceneTectonicSettings)TectonicSettings!)?.MapTileType == (int)MapTileTypeEnum.Shaded; }
             set
             {
                 if (value)
@@ -137,7 +137,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages
                     {
                         if (TectonicSettings != null)
                         {
-                            ((ISceneTectonicSettings)TectonicSettings).MapTileType = (int)MapTileTypeEnum.Gray;
+                            ((ISceneTectonicSettings)TectonicSettings).MapTileType = (int)MapTileTypeEnum.Shaded;
                         }
                     }
                 }
@@ -151,7 +151,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages
         /// </summary>
         public bool IsTopographySelected
         {
-            get { return ((ISceneTectonicSettings)TectonicSettings!)?.MapTileType == (int)MapTileTypeEnum.Topo; }
+            get { return ((ISceneTectonicSettings)TectonicSettings!)?.MapTileType == (int)MapTileTypeEnum.Topographic; }
             set
             {
                 if (value)
@@ -160,7 +160,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages
                     {
                         if (TectonicSettings != null)
                         {
-                            ((ISceneTectonicSettings)TectonicSettings).MapTileType = (int)MapTileTypeEnum.Topo;
+                            ((ISceneTectonicSettings)TectonicSettings).MapTileType = (int)MapTileTypeEnum.Topographic;
                         }
                     }
                 }
@@ -244,7 +244,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages
         /// </summary>
         public bool IsIFRSelected
         {
-            get { return ((ISceneTectonicSettings)TectonicSettings!)?.MapTileType == (int)MapTileTypeEnum.IFR; }
+            get { return ((ISceneTectonicSettings)TectonicSettings!)?.MapTileType == (int)MapTileTypeEnum.IFRL; }
             set
             {
                 if (value && AllowAviationTileTap())
@@ -253,7 +253,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages
                     {
                         if (TectonicSettings != null)
                         {
-                            ((ISceneTectonicSettings)TectonicSettings).MapTileType = (int)MapTileTypeEnum.IFR;
+                            ((ISceneTectonicSettings)TectonicSettings).MapTileType = (int)MapTileTypeEnum.IFRL;
                         }
                     }
                 }
@@ -267,7 +267,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages
         /// </summary>
         public bool IsIFRHSelected
         {
-            get { return ((ISceneTectonicSettings)TectonicSettings!)?.MapTileType == (int)MapTileTypeEnum.IFRHigh; }
+            get { return ((ISceneTectonicSettings)TectonicSettings!)?.MapTileType == (int)MapTileTypeEnum.IFRH; }
             set
             {
                 if (value && AllowAviationTileTap())
@@ -276,7 +276,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages
                     {
                         if (TectonicSettings != null)
                         {
-                            ((ISceneTectonicSettings)TectonicSettings).MapTileType = (int)MapTileTypeEnum.IFRHigh;
+                            ((ISceneTectonicSettings)TectonicSettings).MapTileType = (int)MapTileTypeEnum.IFRH;
                         }
                     }
                 }
@@ -318,7 +318,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages
             if (Enum.IsDefined(typeof(MapTileTypeEnum), ((ISceneTectonicSettings)TectonicSettings!).MapTileType))
                 selectedMapType = (MapTileTypeEnum)((ISceneTectonicSettings)TectonicSettings!).MapTileType;
             else
-                selectedMapType = MapTileTypeEnum.Roads;
+                selectedMapType = MapTileTypeEnum.Normal;
 
             // This runs before the tapped aviation type is written, so the setting still holds the
             // previous choice. That choice's setter then sees it already selected and writes
@@ -326,13 +326,13 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages
             // the default and switches the map to Roads.
             switch (selectedMapType)
             {
-                case MapTileTypeEnum.Roads:
+                case MapTileTypeEnum.Normal:
                     { IsRoadsSelected = true; break; }
                 case MapTileTypeEnum.Aerial:
                     { IsAerialSelected = true; break; }
-                case MapTileTypeEnum.Gray:
+                case MapTileTypeEnum.Shaded:
                     { IsGreyscaleSelected = true; break; }
-                case MapTileTypeEnum.Topo:
+                case MapTileTypeEnum.Topographic:
                     { IsTopographySelected = true; break; }
                 case MapTileTypeEnum.ProDark:
                     { IsProDarkSelected = true; break; }
