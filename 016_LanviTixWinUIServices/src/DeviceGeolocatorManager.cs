@@ -175,8 +175,10 @@ namespace LanviTix.WinUI.Services
 
                 //Whenever the state of ClientSettings.IsAggressivePositionFollowOn OR TectonicSettings.IsMapFollowLocationEnabled flag is flipped, we will execute!
                 this.WhenAnyValue(
-                        dgm => dgm.ClientSettings.IsAggressivePositionFollowOn, 
-                        dgm => dgm.TectonicSettings.IsMapFollowLocationEnabled, 
+                        dgm => 
+                            dgm.ClientSettings.IsAggressivePositionFollowOn, 
+                        dgm => 
+                            dgm.TectonicSettings.IsMapFollowLocationEnabled, 
                         (isAggressivePositionFollowOn, isMapFollowLocationEnabled) => 
                             isAggressivePositionFollowOn && isMapFollowLocationEnabled) 
                     .Subscribe(isAggressiveFollowActive =>
