@@ -306,8 +306,8 @@ public interface ISceneTectonicSettings
 	int kRouteWx2Mode { get; set; }
 
 	/// <summary>
-	/// Marked obsolete with error set to true, so any reference to these Meso members fails to
-	/// compile; keep them only to hold the contract shape.
+	/// Marked obsolete, so any reference to these Meso members warns; the settings mapper and the
+	/// animation-product picker still use them.
 	/// </summary>
 	[Obsolete("Do not use the SPC-Mesoscale product.  Use SPC-MD or SPC-MPD from the overlays feature in settings instead")]
 	int MesoAnimationFrameInterval { get; set; }

@@ -109,7 +109,7 @@ public partial class AppStartupCoordinator
 		{
 
 			// These registrations only take effect when the host is built; the lambda captures the
-			// local queue, context and frame built above.
+			// frame built above.
 			services.AddSingleton<BladePageActivator>();
 			services.AddSingleton<IViewModelFactory, ViewModelFactory>();
 			services.AddSingleton<IBladeContentCache, BladeContentCache>();
