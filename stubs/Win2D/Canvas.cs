@@ -1,6 +1,8 @@
 // Stand-in for Win2D's Microsoft.Graphics.Canvas (not part of the product): only the members the app calls.
 // A path builder records figures as point lists (arcs are flattened), and CanvasGeometry hands them on as an
-// IGeometrySource2D so composition paths can be made from it. It draws nothing itself: Win2D is a renderer.
+// IGeometrySource2D so the code that makes composition paths from it runs. It is a renderer stand-in: it draws
+// nothing, and on Windows composition does not draw what it records either (it is no Direct2D geometry), so the
+// reticle hint's path (005 ReticleHintAnimationBox) shows only with the real Win2D.
 using System.Numerics;
 using Windows.Graphics;
 
