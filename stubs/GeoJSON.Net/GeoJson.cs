@@ -160,14 +160,3 @@ namespace GeoJSON.Net.Feature
         public List<Feature> Features { get; }
     }
 }
-
-namespace GeoJSON.Net.CoordinateReferenceSystem
-{
-    /// <summary>Kinds of coordinate reference system; here so that imports of this namespace resolve.</summary>
-    public enum CRSType
-    {
-        Unspecified,
-        Name,
-        Link
-    }
-}

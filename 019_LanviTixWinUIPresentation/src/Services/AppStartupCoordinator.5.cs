@@ -2,8 +2,6 @@ using System.Diagnostics;
 using Windows.Storage;
 using Windows.UI.Popups;
 
-using CommunityToolkit.WinUI.Behaviors;
-
 using LanviTix.Chat.WinUI;
 using LanviTix.WinUI.Common;
 using LanviTix.WinUI.Common.Classes;

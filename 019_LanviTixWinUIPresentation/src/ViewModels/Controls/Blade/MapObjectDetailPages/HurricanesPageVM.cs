@@ -23,7 +23,6 @@ using Microsoft.UI.Xaml.Controls;
 using System.Net.Http;
 using TectonicWinUI.Models;
 using Windows.Devices.Bluetooth;
-using GeoJSON.Net.CoordinateReferenceSystem;
 using TectonicWinUI.Models.MapObjects.Hurricane;
 using System.Net.Http.Headers;
 
