@@ -1,8 +1,4 @@
-using System.Globalization;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using Acme.Core.Geo;
 using LanviTix.WinUI.Common.Classes.ToastPush;
 using LanviTix.WinUI.Common.Helpers;
 using LanviTix.WinUI.Common.Settings.Attributes;
@@ -13,8 +9,6 @@ using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Classes.ToastPush;
 using LanviTix.WinUI.Core.Enums.ToastPush;
 using LanviTix.WinUI.Core.Interfaces;
-using LanviTix.WinUI.Services.Classes;
-using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
 using Xunit;
@@ -24,35 +18,10 @@ namespace LanviTix.App.Tests;
 /// <summary>
 /// 020 Common. SettingsManager (its constructor reads Application.Current), ForecastManager and
 /// NowcastManager (they create a XAML DispatcherTimer) need the Windows App SDK runtime, so they
-/// are not built here; the forecast request they rely on is followed through ForecastService.
+/// are not built here; the forecast request they rely on is tested in ServicesTests.
 /// </summary>
 public class CommonTests
 {
-    [Fact]
-    public async Task Forecast_is_requested_for_the_point_in_units_and_language_and_parsed()
-    {
-        using var server = new TcpListener(IPAddress.Loopback, 0);
-        server.Start();
-        var port = ((IPEndPoint)server.LocalEndpoint).Port;
-        var requestLine = ServeOnceAsync(server, "{\"locationName\":\"Orlando\"}");
-        var culture = CultureInfo.CurrentCulture;
-        CultureInfo.CurrentCulture = new CultureInfo("de-DE"); // decimal comma must not reach the query
-        try
-        {
-            var http = new HttpClientService("tests", 5, new ConfigurationBuilder().Build());
-            var service = new ForecastService(http, $"http://127.0.0.1:{port}/v2/forecast", null!, null, "es-MX");
-            var (forecast, url) = await service.GetForecastAsync(MeasurementSystemType.Metric, new Point(28.5, -81.25));
-
-            Assert.NotNull(forecast);
-            Assert.Equal($"http://127.0.0.1:{port}/v2/forecast?lat=28.5&lon=-81.25&units=metric&language=es", url);
-            Assert.Equal("GET /v2/forecast?lat=28.5&lon=-81.25&units=metric&language=es HTTP/1.1", await requestLine.WaitAsync(TimeSpan.FromSeconds(10)));
-        }
-        finally
-        {
-            CultureInfo.CurrentCulture = culture;
-        }
-    }
-
     [Fact]
     public void Location_push_payload_keeps_deep_link_place_when_read_as_a_base_payload()
     {
@@ -99,18 +68,5 @@ public class CommonTests
 
         Assert.True(Of<UkAlertsRay>(nameof(UkAlertsRay.AreRedAlertsEnabled)).IsBypassDndDefaultOn);
         Assert.False(Of<UkAlertsRay>(nameof(UkAlertsRay.AreYellowAlertsEnabled)).IsBypassDndDefaultOn);
-    }
-
-    /// <summary>Stand-in for the forecast back end on 127.0.0.1: answers one request with the body, returns its request line.</summary>
-    private static async Task<string> ServeOnceAsync(TcpListener server, string body)
-    {
-        using var client = await server.AcceptTcpClientAsync();
-        using var stream = client.GetStream();
-        using var reader = new StreamReader(stream);
-        var requestLine = await reader.ReadLineAsync();
-        while (!string.IsNullOrEmpty(await reader.ReadLineAsync())) { }
-        var bytes = System.Text.Encoding.UTF8.GetBytes($"HTTP/1.1 200 OK\r\nContent-Type: application/json\r\nContent-Length: {System.Text.Encoding.UTF8.GetByteCount(body)}\r\nConnection: close\r\n\r\n{body}");
-        await stream.WriteAsync(bytes);
-        return requestLine!;
     }
 }

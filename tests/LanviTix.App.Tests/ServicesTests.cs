@@ -1,4 +1,7 @@
+using System.Collections.Concurrent;
+using System.Globalization;
 using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text;
@@ -29,7 +32,7 @@ namespace LanviTix.App.Tests;
 /// <summary>
 /// 016 services (forecast, deep links, registration and licences, messages, the web clients,
 /// notification tags, geolocation, presets, remote config) through their own classes over the
-/// real HttpClientService, whose transport is a handler the test supplies. Collaborators that are
+/// real HttpClientService, talking to a stand-in back end on 127.0.0.1. Collaborators that are
 /// only interfaces here (settings, logger, sign-in) are answered from a table.
 /// </summary>
 public class ServicesTests
@@ -39,13 +42,14 @@ public class ServicesTests
     [Fact]
     public async Task Forecast_is_requested_for_the_location_units_and_language_and_parsed()
     {
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE"); // a decimal comma must not reach the query
         var web = new Web((_, _) => (HttpStatusCode.OK, "{\"LocationName\":\"Seattle\"}"));
-        var service = new ForecastService(web.Http, "https://forecast.example/v2", Stub<ILocationService>.Of(), language: "es-MX");
+        var service = new ForecastService(web.Http, web.Url + "/v2", Stub<ILocationService>.Of(), language: "es-MX");
 
         var (forecast, url) = await service.GetForecastAsync(MeasurementSystemType.Metric, new Point(47.5, -122.25));
 
         Assert.Equal("Seattle", forecast.LocationName);
-        Assert.Equal("https://forecast.example/v2?lat=47.5&lon=-122.25&units=metric&language=es", url);
+        Assert.Equal(web.Url + "/v2?lat=47.5&lon=-122.25&units=metric&language=es", url);
         Assert.Equal(url, web.Seen.Single().Url);
         Assert.True(web.Seen[0].Request.Headers.CacheControl!.NoCache);
     }
@@ -90,12 +94,12 @@ public class ServicesTests
         var licence = Stub<ILicenseService>.Of();
         var config = new ConfigurationBuilder().AddInMemoryCollection(new Dictionary<string, string?> { ["DeviceReg_ApiAuthCode"] = "k-123" }).Build();
         var service = new DeviceRegistrationService(Settings(store), client, App(LanviTixAppType.Enterprise), Stub<ILanviTixLogger>.Of(), config,
-            licence, Stub<IWinUISyncProvider>.Of(), Stub<IStringResourceObtainer>.Of(), web.Http, "https://register.example/install");
+            licence, Stub<IWinUISyncProvider>.Of(), Stub<IStringResourceObtainer>.Of(), web.Http, web.Url + "/install");
 
         var registered = await service.CheckAcmeRegistrationAsync();
 
         var put = web.Seen.Single();
-        Assert.Equal((HttpMethod.Put, "https://register.example/install"), (put.Request.Method, put.Url));
+        Assert.Equal((HttpMethod.Put, web.Url + "/install"), (put.Request.Method, put.Url));
         Assert.Equal("k-123", put.Request.Headers.GetValues("x-functions-key").Single());
         var body = JObject.Parse(put.Body!);
         Assert.Equal((installId.ToString("N"), "Y3J5cHRv"), ((string)body["iid"]!, (string)body["cid"]!));
@@ -140,13 +144,13 @@ public class ServicesTests
     {
         var web = new Web((_, _) => (HttpStatusCode.OK,
             "{\"banners\":[{\"id\":\"b1\",\"presentation\":\"banner\",\"title\":\"Hi\"},{\"id\":\"b2\",\"presentation\":\"no-such\"}],\"modals\":[{\"id\":\"m1\",\"presentation\":\"modal\"}]}"));
-        var service = new MessageService(web.Http, "https://messages.example/v3", Stub<IClientSettings>.Of(), Stub<ILanviTixLogger>.Of());
+        var service = new MessageService(web.Http, web.Url + "/v3", Stub<IClientSettings>.Of(), Stub<ILanviTixLogger>.Of());
 
         var container = await service.GetAcmeMessageV3ContainerAsync();
 
         Assert.Equal(["b1", "b2"], container!.Banners.Select(b => b.Id));
         Assert.Equal("m1", container.Modals.Single().Id);
-        Assert.Equal("https://messages.example/v3", web.Seen.Single().Url);
+        Assert.Equal(web.Url + "/v3", web.Seen.Single().Url);
     }
 
     [Fact]
@@ -154,6 +158,9 @@ public class ServicesTests
     {
         var web = new Web((_, _) => (HttpStatusCode.OK,
             "{\"messages\":[{\"id\":\"seen\",\"presentation\":\"banner\"},{\"id\":\"new1\",\"presentation\":\"banner\"},{\"id\":\"new2\",\"presentation\":\"banner\"}]}"));
+        // The messages endpoint is a UrlManager default, which a remote config may overwrite: here it points at the web.
+        Newtonsoft.Json.JsonConvert.PopulateObject($"{{\"startupMessagesUrl\":\"{web.Url}/messages\"}}",
+            typeof(LanviTix.WinUI.UrlManager).GetProperty("Overrides", BindingFlags.NonPublic | BindingFlags.Static)!.GetValue(null)!);
         var store = new Dictionary<string, object?> { ["PastMsgs"] = "[\"seen\"]" };
         var service = new WhatsNewService(App(LanviTixAppType.Ad), Stub<IClientSettings>.Of(), Stub<IIdentityServices>.Of(), Stub<IWinUISyncProvider>.Of(),
             Stub<ILanviTixLogger>.Of(), Settings(store), null!, web.Http);
@@ -173,17 +180,19 @@ public class ServicesTests
     public async Task Earthquake_news_articles_are_read_field_by_field()
     {
         var web = new Web((_, _) => (HttpStatusCode.OK, "[{\"title\":\"M5.1\",\"link\":\"https://n.example/1\",\"source\":\"USGS\",\"imageUrl\":null}]"));
-        var article = (await new EarthquakeService(web.Http).GetEarthquakeNewsArticlesAsync("https://quakes.example/news")).Single();
+        var article = (await new EarthquakeService(web.Http).GetEarthquakeNewsArticlesAsync(web.Url + "/news")).Single();
         Assert.Equal(("M5.1", "https://n.example/1", "USGS", null), (article.Title, article.Url, article.Source, article.ImageUrl));
-        await Assert.ThrowsAsync<HttpRequestException>(() => new EarthquakeService(new Web((_, _) => (HttpStatusCode.BadGateway, "")).Http).GetEarthquakeNewsArticlesAsync("https://quakes.example/news"));
+        var failing = new Web((_, _) => (HttpStatusCode.BadGateway, ""));
+        await Assert.ThrowsAsync<HttpRequestException>(() => new EarthquakeService(failing.Http).GetEarthquakeNewsArticlesAsync(failing.Url + "/news"));
     }
 
     [Fact]
     public async Task Wildfire_detail_is_parsed_and_a_failure_carries_its_status()
     {
         var web = new Web((_, _) => (HttpStatusCode.OK, "{\"version\":\"5\",\"display_title\":\"Oak Fire\"}"));
-        Assert.Equal("Oak Fire", (await new WildfireService(web.Http).GetWildfireV5Async("https://fires.example/1")).Title);
-        var failed = await Assert.ThrowsAsync<HttpRequestException>(() => new WildfireService(new Web((_, _) => (HttpStatusCode.NotFound, "")).Http).GetWildfireV5Async("https://fires.example/2"));
+        Assert.Equal("Oak Fire", (await new WildfireService(web.Http).GetWildfireV5Async(web.Url + "/1")).Title);
+        var missing = new Web((_, _) => (HttpStatusCode.NotFound, ""));
+        var failed = await Assert.ThrowsAsync<HttpRequestException>(() => new WildfireService(missing.Http).GetWildfireV5Async(missing.Url + "/2"));
         Assert.Equal(HttpStatusCode.NotFound, failed.StatusCode);
     }
 
@@ -191,7 +200,7 @@ public class ServicesTests
     public async Task Satellite_is_looked_up_by_id_and_an_unknown_one_is_null()
     {
         var web = new Web((url, _) => url.EndsWith("/25544") ? (HttpStatusCode.OK, "{\"id\":\"25544\",\"display_name\":\"ISS\"}") : (HttpStatusCode.NotFound, ""));
-        var service = new SatelliteService(web.Http, "https://sats.example/featured", "https://sats.example/sat/{0}");
+        var service = new SatelliteService(web.Http, web.Url + "/featured", web.Url + "/sat/{0}");
         Assert.Equal("ISS", (await service.GetSatelliteAsync("25544")).Name);
         Assert.Null(await service.GetSatelliteAsync("1"));
     }
@@ -200,7 +209,7 @@ public class ServicesTests
     public async Task Power_outages_come_back_as_a_feature_collection()
     {
         var web = new Web((_, _) => (HttpStatusCode.OK, "{\"type\":\"FeatureCollection\",\"features\":[{\"type\":\"Feature\",\"id\":\"o1\"},{\"type\":\"Feature\",\"id\":\"o2\"}]}"));
-        var outages = await new PoweroutageService("LanviTixTests/1.0", "https://power.example/list", web.Http).GetPoweroutageFeatureCollectionAsync();
+        var outages = await new PoweroutageService("LanviTixTests/1.0", web.Url + "/list", web.Http).GetPoweroutageFeatureCollectionAsync();
         Assert.Equal(2, outages.Features.Count);
     }
 
@@ -208,7 +217,7 @@ public class ServicesTests
     public async Task Spc_discussions_are_read_per_day()
     {
         var web = new Web((_, _) => (HttpStatusCode.OK, "{\"day1\":\"Severe storms likely\",\"day2\":\"Marginal\"}"));
-        var service = new SpcCategoricalOutlookService(web.Http, "https://spc.example/discussions", Stub<IClientSettings>.Of(), Stub<IMSAuthService>.Of(), Stub<ILanviTixLogger>.Of());
+        var service = new SpcCategoricalOutlookService(web.Http, web.Url + "/discussions", Stub<IClientSettings>.Of(), Stub<IMSAuthService>.Of(), Stub<ILanviTixLogger>.Of());
         var response = await service.GetDiscussionsAsync();
         Assert.Equal(("Severe storms likely", "Marginal"), (response.Model!.Day1Discussion, response.Model.Day2Discussion));
     }
@@ -216,8 +225,8 @@ public class ServicesTests
     [Fact]
     public async Task Avalanche_is_fetched_under_the_base_url_and_missing_is_not_an_error()
     {
-        var web = new Web((url, _) => url == "https://avy.example/zones/z1" ? (HttpStatusCode.OK, "{\"type\":\"Feature\",\"id\":\"z1\"}") : (HttpStatusCode.NotFound, ""));
-        var service = new AvalancheService(web.Http, Stub<IClientSettings>.Of(), Stub<ILanviTixLogger>.Of(), "https://avy.example/zones");
+        var web = new Web((url, _) => url.EndsWith("/zones/z1") ? (HttpStatusCode.OK, "{\"type\":\"Feature\",\"id\":\"z1\"}") : (HttpStatusCode.NotFound, ""));
+        var service = new AvalancheService(web.Http, Stub<IClientSettings>.Of(), Stub<ILanviTixLogger>.Of(), web.Url + "/zones");
         Assert.Equal("z1", (await service.GetAvalancheAsync("z1")).Model!.Id);
         var missing = await service.GetAvalancheAsync("z2");
         Assert.Equal((HttpStatusCode.NotFound, null), (missing.HttpStatusCode, missing.Model));
@@ -227,7 +236,7 @@ public class ServicesTests
     public async Task Video_view_is_posted_to_the_registered_events_hub_with_its_signature()
     {
         var web = new Web((_, _) => (HttpStatusCode.Created, ""));
-        var hubs = new HubEndpoints { Events = new CommonProps { Endpoint = "https://hub.example/events", Authorization = "SharedAccessSignature sr=hub&sig=abc" } };
+        var hubs = new HubEndpoints { Events = new CommonProps { Endpoint = web.Url + "/events", Authorization = "SharedAccessSignature sr=hub&sig=abc" } };
         var service = new VideoService("LanviTixTests/1.0", "https://v.example/l", "https://v.example/l3", "https://v.example/c", "https://v.example/c3",
             Stub<IDeviceRegistrationService>.With(("HubEndpoints", hubs)), web.Http, "https://v.example/v/{0}", "https://v.example/w/{0}");
         var watcher = Guid.NewGuid();
@@ -235,7 +244,7 @@ public class ServicesTests
         var result = await service.PostVideoViewAsync("vid-7", watcher, "s-1", fromPushNotification: false);
 
         var post = web.Seen.Single();
-        Assert.Equal((HttpStatusCode.Created, "https://hub.example/events"), (result.HttpStatusCode!.Value, post.Url));
+        Assert.Equal((HttpStatusCode.Created, web.Url + "/events"), (result.HttpStatusCode!.Value, post.Url));
         Assert.Equal("SharedAccessSignature sr=hub&sig=abc", post.Request.Headers.Authorization!.ToString());
         var payload = JObject.Parse(post.Body!)["payload"]!;
         Assert.Equal((watcher.ToString("N"), "vid-7", "s-1"), ((string)payload["wid"]!, (string)payload["vid"]!, (string)payload["sid"]!));
@@ -248,13 +257,13 @@ public class ServicesTests
             ? (HttpStatusCode.OK, "[{\"id\":\"w1\",\"label\":\"Ops\",\"url\":null,\"latitude\":null,\"longitude\":null,\"place\":null,\"language\":null,\"enabled\":true}]")
             : (HttpStatusCode.BadRequest, "{\"error\":\"url\"}"));
         var auth = Stub<IMSAuthService>.With(("GetAccessTokenForScopeAsync", (Func<object?[], object?>)(a => Task.FromResult("token-for-" + a[0]))));
-        var service = new WebhookService(web.Http, "hooks.scope", "provision.scope", "https://provision.example", "https://hooks.example",
+        var service = new WebhookService(web.Http, "hooks.scope", "provision.scope", web.Url + "/provision", web.Url,
             Stub<IClientSettings>.Of(), auth, Stub<ILanviTixLogger>.Of());
 
         var list = await service.GetWebhooksAsync(includeKey: true);
         var added = await service.AddWebhookAsync(new WebhookResponse());
 
-        Assert.Equal(new Uri("https://hooks.example/v2/webhooks?include-key=true"), web.Seen[0].Request.RequestUri);
+        Assert.Equal(new Uri(web.Url + "/v2/webhooks?include-key=true"), web.Seen[0].Request.RequestUri);
         Assert.Equal("Bearer token-for-hooks.scope", web.Seen[0].Request.Headers.Authorization!.ToString());
         Assert.Equal("w1", list.Model!.Single().Id);
         Assert.Equal((HttpStatusCode.BadRequest, null), (added.HttpStatusCode!.Value, added.Model));
@@ -266,14 +275,14 @@ public class ServicesTests
     {
         var web = new Web((_, _) => (HttpStatusCode.OK, "{\"credential\":\"c-1\",\"token_type\":\"Bearer\"}"));
         var auth = Stub<IMSAuthService>.With(("GetAccessTokenForScopeAsync", (Func<object?[], object?>)(_ => Task.FromResult("t-9"))));
-        var service = new LiveVideoChatService(web.Http, "chat.scope", Stub<IClientSettings>.Of(), auth, null, "https://chat.example", "https://snap.example", Stub<IDeviceRegistrationService>.Of());
+        var service = new LiveVideoChatService(web.Http, "chat.scope", Stub<IClientSettings>.Of(), auth, null, web.Url, web.Url + "/snap", Stub<IDeviceRegistrationService>.Of());
 
         var access = await service.GetChatAccessAsync();
 
         Assert.Equal("c-1", access.Model!.Credential);
-        Assert.Equal(("https://chat.example/access", "Bearer t-9"), (web.Seen[0].Url, web.Seen[0].Request.Headers.Authorization!.ToString()));
-        var empty = new LiveVideoChatService(new Web((_, _) => (HttpStatusCode.OK, " ")).Http, "chat.scope", Stub<IClientSettings>.Of(), auth, null,
-            "https://chat.example", "https://snap.example", Stub<IDeviceRegistrationService>.Of());
+        Assert.Equal((web.Url + "/access", "Bearer t-9"), (web.Seen[0].Url, web.Seen[0].Request.Headers.Authorization!.ToString()));
+        var blank = new Web((_, _) => (HttpStatusCode.OK, " "));
+        var empty = new LiveVideoChatService(blank.Http, "chat.scope", Stub<IClientSettings>.Of(), auth, null, blank.Url, blank.Url + "/snap", Stub<IDeviceRegistrationService>.Of());
         await Assert.ThrowsAsync<InvalidOperationException>(() => empty.GetChatAccessAsync());
     }
 
@@ -285,14 +294,14 @@ public class ServicesTests
         var answer = HttpStatusCode.OK;
         var web = new Web((_, _) => (answer, ""));
         var client = Stub<IClientSettings>.With(("AppInstallationId", "inst-1"), ("UserAgent", "LanviTixTests/1.0"), ("PushNotificationTagsRevisionNumber", 3));
-        var service = new NotificationTagService(web.Http, "https://push.example", client, Stub<ITectonicSettings>.Of(), App(LanviTixAppType.Enterprise),
+        var service = new NotificationTagService(web.Http, web.Url, client, Stub<ITectonicSettings>.Of(), App(LanviTixAppType.Enterprise),
             Stub<ILanviTixLogger>.Of(), Stub<IIdentityServices>.Of());
 
         await service.UpdatePushAlertTagsAsync(["tornado", "hail"], "fr-CA");
         answer = HttpStatusCode.Conflict;
         await Assert.ThrowsAsync<HttpRequestException>(() => service.UpdatePushAlertTagsAsync(["tornado"], "ja-JP"));
 
-        Assert.Equal(["https://push.example/tags/windows/inst-1/3", "https://push.example/tags/windows/inst-1/4"], web.Seen.Select(s => s.Url));
+        Assert.Equal([web.Url + "/tags/windows/inst-1/3", web.Url + "/tags/windows/inst-1/4"], web.Seen.Select(s => s.Url));
         Assert.Equal(["en", "ja"], web.Seen.Select(s => s.Request.Headers.GetValues("x-mrs-tags-language").Single()));
         Assert.Equal("[\"tornado\",\"hail\"]", web.Seen[0].Body);
         Assert.Equal(4, Stub<IClientSettings>.Get(client).Values["PushNotificationTagsRevisionNumber"]);
@@ -305,14 +314,14 @@ public class ServicesTests
         var client = Stub<IClientSettings>.With(("AppInstallationId", "inst-2"), ("PushToken", new Uri("https://wns.example/t/1")),
             ("PushNotificationLastOpen", new DateTimeOffset(2026, 1, 2, 3, 4, 5, TimeSpan.Zero)));
         var identity = Stub<IIdentityServices>.With(("LicenseService", Stub<ILicenseService>.With(("LicenseLevel", LicenseLevelType.Premium))));
-        var service = new NotificationTagService(web.Http, "https://push.example", client, Stub<ITectonicSettings>.Of(), App(LanviTixAppType.Enterprise),
+        var service = new NotificationTagService(web.Http, web.Url, client, Stub<ITectonicSettings>.Of(), App(LanviTixAppType.Enterprise),
             Stub<ILanviTixLogger>.Of(), identity);
 
         await service.UpdateCurrentPositionAsync(new Point(47.61234, -122.33389));
         await Assert.ThrowsAsync<ArgumentException>(() => service.UpdateCurrentPositionAsync(new Point(0, 0)));
 
         var put = web.Seen.Single();
-        Assert.Equal(("https://push.example/devices", "inst-2"), (put.Url, put.Request.Headers.GetValues("x-mrs-device-id").Single()));
+        Assert.Equal((web.Url + "/devices", "inst-2"), (put.Url, put.Request.Headers.GetValues("x-mrs-device-id").Single()));
         var body = JsonRead(put.Body!);
         Assert.Equal((47.612, -122.334, "windows.native", true, "2026-01-02T03:04:05Z"),
             ((double)body["lat"]!, (double)body["lon"]!, (string)body["platform"]!, (bool)body["isSubscriber"]!, (string)body["lastOpen"]!));
@@ -382,13 +391,13 @@ public class ServicesTests
         var json = "{\"parameters\":{\"Win\":" + Set("IsGaleFeatureEnabled") + ",\"WinTest\":" + Set("IsLiveVideoChatActivated") +
                    ",\"WinInHouse\":" + Set("IsHailFeatureActivated") + ",\"WinEnt\":" + Set("IsWebhooksActivated") + ",\"WinEntTest\":" + Set("IsPanelPlacementActivated") + "}}";
         var web = new Web((_, _) => (HttpStatusCode.OK, json));
-        var remote = new TokenlessFirebase(web.Http, Stub<IStreamProvider>.With(("CreateStream", (Func<object?[], object?>)(_ => new MemoryStream(Encoding.UTF8.GetBytes("{\"project_id\":\"lanvitix-test\"}"))))));
+        var remote = new TokenlessFirebase(web, Stub<IStreamProvider>.With(("CreateStream", (Func<object?[], object?>)(_ => new MemoryStream(Encoding.UTF8.GetBytes("{\"project_id\":\"lanvitix-test\"}"))))));
         var client = Stub<IClientSettings>.Of();
         var manager = new ConfigOverrideManager(Stub<ILanviTixLogger>.Of(), AppConfig(edition), client, Stub<ITectonicSettings>.Of(), remote);
 
         await manager.StartAsync();
 
-        Assert.Equal(("https://remote.example/v1/projects/lanvitix-test/remoteConfig", "Bearer firebase-token"), (web.Seen[0].Url, web.Seen[0].Request.Headers.Authorization!.ToString()));
+        Assert.Equal((web.Url + "/v1/projects/lanvitix-test/remoteConfig", "Bearer firebase-token"), (web.Seen[0].Url, web.Seen[0].Request.Headers.Authorization!.ToString()));
         var on = new[] { "IsGaleFeatureEnabled", "IsHailFeatureActivated", "IsWebhooksActivated", "IsLiveVideoChatActivated", "IsPanelPlacementActivated" }
             .Where(f => Stub<IClientSettings>.Get(client).Values.TryGetValue(f, out var v) && v is true);
         Assert.Equal([flagOn], on);
@@ -398,7 +407,7 @@ public class ServicesTests
     public async Task Remote_config_without_the_editions_parameter_changes_nothing()
     {
         var web = new Web((_, _) => (HttpStatusCode.OK, "{\"parameters\":{}}"));
-        var remote = new TokenlessFirebase(web.Http, Stub<IStreamProvider>.With(("CreateStream", (Func<object?[], object?>)(_ => new MemoryStream(Encoding.UTF8.GetBytes("{\"project_id\":\"p\"}"))))));
+        var remote = new TokenlessFirebase(web, Stub<IStreamProvider>.With(("CreateStream", (Func<object?[], object?>)(_ => new MemoryStream(Encoding.UTF8.GetBytes("{\"project_id\":\"p\"}"))))));
         var client = Stub<IClientSettings>.Of();
 
         await new ConfigOverrideManager(Stub<ILanviTixLogger>.Of(), AppConfig(LanviTixAppType.Enterprise), client, Stub<ITectonicSettings>.Of(), remote).StartAsync();
@@ -409,30 +418,59 @@ public class ServicesTests
     // ---- helpers ----
 
     /// <summary>The Firebase client as the app makes it, minus the Google token exchange (a signed JWT sent to Google).</summary>
-    private sealed class TokenlessFirebase(IHttpClientService http, IStreamProvider serviceAccount)
-        : FirebaseRemoteConfigService(http, serviceAccount, "5.0.0", urlRemoteConfigApi: "https://remote.example/")
+    private sealed class TokenlessFirebase(Web web, IStreamProvider serviceAccount)
+        : FirebaseRemoteConfigService(web.Http, serviceAccount, "5.0.0", urlRemoteConfigApi: web.Url + "/")
     {
         protected override Task<string> GetAccessTokenAsync(Stream stream) => Task.FromResult("firebase-token");
     }
 
-    /// <summary>Transport for HttpClientService: answers each request from the test's function and keeps what was sent.</summary>
-    private sealed class Web : HttpMessageHandler
+    /// <summary>A back end on 127.0.0.1 that the real HttpClientService reaches over its own sockets: each Web
+    /// answers the requests under its own path (Url) from the test's function and keeps what was sent.</summary>
+    private sealed class Web
     {
+        private static readonly ConcurrentDictionary<string, Web> Webs = new();
+        private static readonly string Root = Listen();
         private readonly Func<string, string?, (HttpStatusCode, string)> _answer;
+
         public Web(Func<string, string?, (HttpStatusCode, string)> answer)
         {
             _answer = answer;
-            Http = new HttpClientService("LanviTixTests/1.0", 10, new ConfigurationBuilder().Build(), null, this);
+            var id = Webs.Count.ToString();
+            Webs[id] = this;
+            Url = $"{Root}/{id}";
         }
-        public HttpClientService Http { get; }
+        public string Url { get; }
+        public HttpClientService Http { get; } = new("LanviTixTests/1.0", 10, new ConfigurationBuilder().Build());
         public List<(HttpRequestMessage Request, string Url, string? Body)> Seen { get; } = [];
-        protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+
+        private static string Listen()
         {
-            var body = request.Content is null ? null : await request.Content.ReadAsStringAsync(cancellationToken);
-            var url = request.RequestUri!.OriginalString;
-            Seen.Add((request, url, body));
-            var (code, text) = _answer(url, body);
-            return new HttpResponseMessage(code) { Content = new StringContent(text), RequestMessage = request };
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var root = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}";
+            probe.Stop();
+            var listener = new HttpListener();
+            listener.Prefixes.Add(root + "/");
+            listener.Start();
+            _ = Task.Run(async () =>
+            {
+                while (true)
+                {
+                    var context = await listener.GetContextAsync();
+                    var request = context.Request;
+                    var url = root + request.RawUrl;
+                    var body = request.HasEntityBody ? await new StreamReader(request.InputStream).ReadToEndAsync() : null;
+                    var sent = new HttpRequestMessage(new HttpMethod(request.HttpMethod), url);
+                    foreach (var name in request.Headers.AllKeys) sent.Headers.TryAddWithoutValidation(name!, request.Headers.GetValues(name!)!);
+                    var web = Webs[request.Url!.Segments[1].TrimEnd('/')];
+                    web.Seen.Add((sent, url, body));
+                    var (code, text) = web._answer(url, body);
+                    context.Response.StatusCode = (int)code;
+                    await context.Response.OutputStream.WriteAsync(Encoding.UTF8.GetBytes(text));
+                    context.Response.Close();
+                }
+            });
+            return root;
         }
     }
 

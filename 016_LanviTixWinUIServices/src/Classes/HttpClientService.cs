@@ -28,7 +28,7 @@ public class HttpClientService : IHttpClientService, IAsyncDisposable
 	private int _activeRequests;
 	private bool _disposed;
 
-	public HttpClientService(string userAgent, int cancellationDelaySeconds, IConfiguration configuration, ILanviTixLogger logger = null, HttpMessageHandler? handler = null)
+	public HttpClientService(string userAgent, int cancellationDelaySeconds, IConfiguration configuration, ILanviTixLogger logger = null)
 	{
 		ArgumentNullException.ThrowIfNull(userAgent);
 		ArgumentNullException.ThrowIfNull(configuration);
@@ -40,8 +40,7 @@ public class HttpClientService : IHttpClientService, IAsyncDisposable
 		// pings.
 		_apiAuthCode = configuration["PingApiAuthCode"] ?? "Was Unable To successfully locate PingApiAuthCode key in User Secrets file or embedded in resources for LanviTix.WinUI.Presentation";
 
-		// handler: the transport to use; none given means the app's dual-stack sockets handler.
-		var socketsHttpHandler = handler ?? new SocketsHttpHandler
+		var socketsHttpHandler = new SocketsHttpHandler
 		{
 			ConnectCallback = (context, token) => DualStackConnector.ConnectAsync(context, token, LogFallbackOncePerHost)
 		};
