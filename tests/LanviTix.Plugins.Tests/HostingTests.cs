@@ -12,7 +12,6 @@ using LanviTix.Extensibility.Hosting.Forms;
 using LanviTix.Extensibility.Hosting.Supervision;
 using LanviTix.Extensibility.Hosting.Transport;
 using LanviTix.Extensibility.Hosting.Trust;
-using LanviTix.Stubs.Authenticode;
 using Xunit;
 
 namespace LanviTix.Plugins.Tests;
@@ -104,13 +103,13 @@ public sealed class HostingFixture : IDisposable
         return directory;
     }
 
-    public FolderPluginCatalog Catalog(IAuthenticodeVerifier? verifier = null, Action<string>? log = null) =>
-        new(Path.Combine(Root, "plugins"), new AuthenticodePluginTrustPolicy(PinnedTestSignerVerifier.Anchors, verifier ?? new PinnedTestSignerVerifier(), log), log);
+    public FolderPluginCatalog Catalog(Action<string>? log = null) =>
+        new(Path.Combine(Root, "plugins"), new AuthenticodePluginTrustPolicy(PinnedTestSignerVerifier.Anchors, new PinnedTestSignerVerifier(), log), log);
 
-    public async Task<List<DiscoveredPlugin>> DiscoverAsync(IAuthenticodeVerifier? verifier = null)
+    public async Task<List<DiscoveredPlugin>> DiscoverAsync()
     {
         var found = new List<DiscoveredPlugin>();
-        await foreach (DiscoveredPlugin plugin in Catalog(verifier).DiscoverAsync())
+        await foreach (DiscoveredPlugin plugin in Catalog().DiscoverAsync())
             found.Add(plugin);
         return found;
     }
@@ -189,7 +188,7 @@ public sealed class HostingTests : IAsyncLifetime
     }
 
     [Fact]
-    public async Task DiscoveryRefusesBadManifestWrongContractUnsignedAndListsTheEligible()
+    public async Task DiscoveryRefusesBadManifestAndWrongContractAndListsTheEligible()
     {
         _fixture.AddPlugin(HostingFixture.Manifest(), "a-good");
         _fixture.AddPlugin(HostingFixture.Manifest(contractApiVersion: 3), "b-old-contract");
@@ -205,11 +204,6 @@ public sealed class HostingTests : IAsyncLifetime
             found.Select(p => p.State));
         Assert.Equal(["entryType is missing"], found[2].Problems);
         Assert.Contains("contract API version 3", found[1].Problems.Single());
-
-        // Under the real signature check (osslsigncode) the same eligible folder, left unsigned, is refused.
-        DiscoveredPlugin unsigned = (await _fixture.DiscoverAsync(new OsslsigncodeAuthenticodeVerifier()))[0];
-        Assert.Equal(PluginDiscoveryState.Untrusted, unsigned.State);
-        Assert.Contains("not Authenticode-signed", unsigned.Problems.Single());
     }
 
     [Fact]

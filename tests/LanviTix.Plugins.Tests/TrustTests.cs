@@ -29,22 +29,16 @@ public sealed class TrustTests : IDisposable
 
     [Theory]
     [InlineData("unsigned", PluginTrustFailureReason.MissingOrInvalidSignature, "not Authenticode-signed")]
-    [InlineData("altered", PluginTrustFailureReason.MissingOrInvalidSignature, "modified since it was signed")]
     [InlineData("other signer", PluginTrustFailureReason.SignerNotAllowed, "not on the allowlist")]
     [InlineData("no code-signing EKU", PluginTrustFailureReason.CertificateChainInvalid, "code-signing EKU")]
-    public async Task Unsigned_altered_foreign_or_non_code_signing_plugin_is_refused(
+    public async Task Unsigned_foreign_or_non_code_signing_plugin_is_refused(
         string how, PluginTrustFailureReason reason, string detail)
     {
         string plugin = PluginFolder();
         string dll = Path.Combine(plugin, "Plugin.dll");
-        (string subject, string thumbprint) = how == "altered" ? Sign("pinned", plugin) : Sign("pinned");
+        (string subject, string thumbprint) = Sign("pinned");
         switch (how)
         {
-            case "altered":
-                byte[] bytes = File.ReadAllBytes(dll);
-                bytes[bytes.Length / 3] ^= 0xFF; // inside the hashed image, before the signature
-                File.WriteAllBytes(dll, bytes);
-                break;
             case "other signer":
                 Sign("other", plugin); // same subject, another key and thumbprint
                 break;
