@@ -200,63 +200,64 @@ public sealed class NmeaPositionTests
 
     private static bool Is(JsonNode status, string area, string level, int issueId) =>
         (string?)status["area"] == area && (string?)status["level"] == level && (int?)status["issueId"] == issueId;
+}
 
-    /// <summary>What the application's plug-in host gives a plug-in: the answer to its form, a settings view, and the channels it publishes on.</summary>
-    private sealed class TestHost(JsonNode? configuration) : IPluginHostContext, IPluginLogger
+/// <summary>What the application's plug-in host gives a plug-in (in the NMEA position and ship route tests): the answer
+/// to its form, a settings view, and the channels it publishes on.</summary>
+internal sealed class TestHost(JsonNode? configuration) : IPluginHostContext, IPluginLogger
+{
+    private readonly Channel<(string Channel, JsonNode Payload)> _published = Channel.CreateUnbounded<(string, JsonNode)>();
+
+    public int HostApiVersion => 4;
+    public IPluginLogger Logger => this;
+    public TestSettings Settings { get; } = new();
+    IPluginSettings IPluginHostContext.Settings => Settings;
+
+    public Task<JsonNode> RequestUserInputAsync(JsonNode schema, CancellationToken cancellationToken) =>
+        Task.FromResult<JsonNode>(configuration?.DeepClone()!);
+
+    public Task PublishAsync(string channel, JsonNode payload, CancellationToken cancellationToken)
     {
-        private readonly Channel<(string Channel, JsonNode Payload)> _published = Channel.CreateUnbounded<(string, JsonNode)>();
-
-        public int HostApiVersion => 4;
-        public IPluginLogger Logger => this;
-        public TestSettings Settings { get; } = new();
-        IPluginSettings IPluginHostContext.Settings => Settings;
-
-        public Task<JsonNode> RequestUserInputAsync(JsonNode schema, CancellationToken cancellationToken) =>
-            Task.FromResult<JsonNode>(configuration?.DeepClone()!);
-
-        public Task PublishAsync(string channel, JsonNode payload, CancellationToken cancellationToken)
-        {
-            _published.Writer.TryWrite((channel, payload.DeepClone()));
-            return Task.CompletedTask;
-        }
-
-        public Task HeartbeatAsync(CancellationToken cancellationToken) => Task.CompletedTask;
-
-        /// <summary>The next payload on <paramref name="channel"/> that matches, passing over the others; at most 20 s.</summary>
-        public async Task<JsonNode> NextAsync(string channel, Func<JsonNode, bool> match)
-        {
-            using var timeout = new CancellationTokenSource(TimeSpan.FromSeconds(20));
-            while (true)
-            {
-                var (name, payload) = await _published.Reader.ReadAsync(timeout.Token);
-                if (name == channel && match(payload)) return payload;
-            }
-        }
-
-        public void Debug(string messageTemplate, params object[] args) { }
-        public void Information(string messageTemplate, params object[] args) { }
-        public void Warning(string messageTemplate, params object[] args) { }
-        public void Error(string messageTemplate, params object[] args) { }
-        public void Error(Exception exception, string messageTemplate, params object[] args) { }
+        _published.Writer.TryWrite((channel, payload.DeepClone()));
+        return Task.CompletedTask;
     }
 
-    private sealed class TestSettings : IPluginSettings
+    public Task HeartbeatAsync(CancellationToken cancellationToken) => Task.CompletedTask;
+
+    /// <summary>The next payload on <paramref name="channel"/> that matches, passing over the others; at most 20 s.</summary>
+    public async Task<JsonNode> NextAsync(string channel, Func<JsonNode, bool> match)
     {
-        private readonly Dictionary<string, JsonNode?> _values = [];
-
-        public IReadOnlyCollection<string> Names => _values.Keys;
-        public JsonNode? Get(string name) => _values.GetValueOrDefault(name)?.DeepClone();
-        public bool? GetBoolean(string name) => JsonScalar.TryGetBoolean(Get(name), out var v) ? v : null;
-        public double? GetDouble(string name) => JsonScalar.TryGetDouble(Get(name), out var v) ? v : null;
-        public string? GetString(string name) => JsonScalar.TryGetString(Get(name), out var v) ? v : null;
-        public PluginGeoPoint? GetPoint(string name) => null;
-        public event EventHandler<PluginSettingChangedEventArgs>? Changed;
-        public Task<bool> SetAsync(string name, JsonNode? value, CancellationToken cancellationToken) => Task.FromResult(false);
-
-        public void Set(string name, JsonNode? value)
+        using var timeout = new CancellationTokenSource(TimeSpan.FromSeconds(20));
+        while (true)
         {
-            _values[name] = value;
-            Changed?.Invoke(this, new PluginSettingChangedEventArgs { Name = name, Value = value });
+            var (name, payload) = await _published.Reader.ReadAsync(timeout.Token);
+            if (name == channel && match(payload)) return payload;
         }
+    }
+
+    public void Debug(string messageTemplate, params object[] args) { }
+    public void Information(string messageTemplate, params object[] args) { }
+    public void Warning(string messageTemplate, params object[] args) { }
+    public void Error(string messageTemplate, params object[] args) { }
+    public void Error(Exception exception, string messageTemplate, params object[] args) { }
+}
+
+internal sealed class TestSettings : IPluginSettings
+{
+    private readonly Dictionary<string, JsonNode?> _values = [];
+
+    public IReadOnlyCollection<string> Names => _values.Keys;
+    public JsonNode? Get(string name) => _values.GetValueOrDefault(name)?.DeepClone();
+    public bool? GetBoolean(string name) => JsonScalar.TryGetBoolean(Get(name), out var v) ? v : null;
+    public double? GetDouble(string name) => JsonScalar.TryGetDouble(Get(name), out var v) ? v : null;
+    public string? GetString(string name) => JsonScalar.TryGetString(Get(name), out var v) ? v : null;
+    public PluginGeoPoint? GetPoint(string name) => null;
+    public event EventHandler<PluginSettingChangedEventArgs>? Changed;
+    public Task<bool> SetAsync(string name, JsonNode? value, CancellationToken cancellationToken) => Task.FromResult(false);
+
+    public void Set(string name, JsonNode? value)
+    {
+        _values[name] = value;
+        Changed?.Invoke(this, new PluginSettingChangedEventArgs { Name = name, Value = value });
     }
 }

@@ -1,12 +1,12 @@
 using System.Collections.Concurrent;
 using System.Net;
 using System.Net.Sockets;
-using System.Text;
 using System.Text.Json.Nodes;
 using LanviTix.Extensibility;
 using LanviTix.Extension.LocationBridge.PluginSupport;
 using LanviTix.Extension.LocationBridge.Sources.ShipData;
 using LanviTix.Plugin.ShipRoute;
+using LanviTix.Stubs.FeedServers;
 using LanviTix.Stubs.NotifyPortal;
 using Xunit;
 
@@ -36,25 +36,29 @@ public sealed class ShipRouteTests
     [Fact]
     public async Task Job4_ShipDataBecomesRoutePayloads_AndPositionAndRouteReachThePortal()
     {
-        await using var feed = new XmlFeed(ShipDataXml);
+        await using var feed = new ShipDataServer(0, [ShipDataXml]);
+        feed.Start();
         await using var portal = new NotifyPortalServer(FreePort(), "key-1");
         var host = new TestHost(new JsonObject
         {
-            ["url"] = feed.Url.ToString(), ["pollSeconds"] = 1, ["reportSeconds"] = 1,
+            ["url"] = feed.BaseUrl + "/ship_data.xml", ["pollSeconds"] = 1, ["reportSeconds"] = 1,
             ["apiBaseUrl"] = portal.BaseUrl + "api/v1", ["apiKey"] = "key-1",
         });
 
+        RouteChannelPayload route;
+        PluginStatusPayload report;
         await using (IPlugin plugin = new ShipRoutePlugin())
         {
             await plugin.InitializeAsync(host, CancellationToken.None);
-            await Until(() => portal.Routes.ContainsKey(Imo) && host.Statuses("report").Any());
+            route = RouteChannelPayload.FromJsonNode(await host.NextAsync("route", _ => true))!;
+            report = PluginStatusPayload.FromJsonNode(await host.NextAsync("status", s => (string?)s["area"] == "report"))!;
+            await Until(() => portal.Routes.ContainsKey(Imo));
         }
 
-        var route = RouteChannelPayload.FromJsonNode(host.Published.First(p => p.Channel == "route").Payload)!;
         Assert.Equal([Imo, "Maas", "Elbe 1"], [route.AssetId!, .. route.Waypoints.Select(w => w.Name!)]);
         Assert.Equal("MV Example", (string?)portal.Positions[0]["name"]);
         Assert.Equal(2, portal.Routes[Imo]["waypoints"]!.AsArray().Count);
-        Assert.Equal(PluginStatusLevel.Green, host.Statuses("report").First().Level);
+        Assert.Equal(PluginStatusLevel.Green, report.Level);
     }
 
     [Fact]
@@ -172,69 +176,5 @@ public sealed class ShipRouteTests
         for (var waited = 0; !condition() && waited < 15_000; waited += 50)
             await Task.Delay(50);
         Assert.True(condition(), "timed out");
-    }
-
-    /// <summary>Serves one SHIP_DATA document to every GET, on 127.0.0.1.</summary>
-    private sealed class XmlFeed : IAsyncDisposable
-    {
-        private readonly HttpListener _listener = new();
-        private readonly Task _loop;
-
-        public XmlFeed(string xml)
-        {
-            Url = new Uri($"http://127.0.0.1:{FreePort()}/ship_data.xml");
-            _listener.Prefixes.Add(Url.GetLeftPart(UriPartial.Authority) + "/");
-            _listener.Start();
-            _loop = Task.Run(async () =>
-            {
-                while (_listener.IsListening)
-                {
-                    try
-                    {
-                        var context = await _listener.GetContextAsync();
-                        var bytes = Encoding.UTF8.GetBytes(xml);
-                        await context.Response.OutputStream.WriteAsync(bytes);
-                        context.Response.Close();
-                    }
-                    catch (Exception) when (!_listener.IsListening)
-                    {
-                    }
-                }
-            });
-        }
-
-        public Uri Url { get; }
-
-        public async ValueTask DisposeAsync()
-        {
-            _listener.Close();
-            await _loop;
-        }
-    }
-
-    private sealed class TestHost(JsonNode configuration) : IPluginHostContext, IPluginLogger
-    {
-        public ConcurrentQueue<(string Channel, JsonNode Payload)> Published { get; } = new();
-
-        public IEnumerable<PluginStatusPayload> Statuses(string area) =>
-            Published.Where(p => p.Channel == "status").Select(p => PluginStatusPayload.FromJsonNode(p.Payload)!).Where(s => s.Area == area);
-
-        public int HostApiVersion => PluginContract.ApiVersion;
-        public IPluginLogger Logger => this;
-        public IPluginSettings Settings => null!;
-        public Task<JsonNode> RequestUserInputAsync(JsonNode schema, CancellationToken cancellationToken) => Task.FromResult(configuration.DeepClone());
-
-        public Task PublishAsync(string channel, JsonNode payload, CancellationToken cancellationToken)
-        {
-            Published.Enqueue((channel, payload));
-            return Task.CompletedTask;
-        }
-
-        public Task HeartbeatAsync(CancellationToken cancellationToken) => Task.CompletedTask;
-        public void Debug(string messageTemplate, params object[] args) { }
-        public void Information(string messageTemplate, params object[] args) { }
-        public void Warning(string messageTemplate, params object[] args) { }
-        public void Error(string messageTemplate, params object[] args) { }
-        public void Error(Exception exception, string messageTemplate, params object[] args) { }
     }
 }
