@@ -1,5 +1,4 @@
 using System.Globalization;
-using System.Reflection;
 using Acme.Core;
 using LanviTix.Controls.Forecast;
 using LanviTix.Controls.Forecast.ViewModels;
@@ -140,36 +139,18 @@ public sealed class ControlsTests
         };
     }
 
-    static (IForecastInitializer, List<Exception>) Initializer(Func<object?[]?, Task<(ForecastV2?, string?)>> getForecast, bool hasLocation = true)
+    static (IForecastInitializer, List<Exception>) Initializer(Func<object?[], object?> getForecast, bool hasLocation = true)
     {
         IPoint? location = hasLocation ? new SimpleLocation(41.9, -87.6) : null;
         var logged = new List<Exception>();
-        var service = Fake<IForecastService>.Create(
+        var service = Stub<IForecastService>.With(
             ("GetForecastAsync", getForecast),
-            ("GetForecastLocationNameAsync", _ => Task.FromResult<string?>("Springfield")));
-        var settings = Fake<IClientSettings>.Create(("get_ForecastLocation", _ => location));
-        var logger = Fake<ILanviTixLogger>.Create(("Log", a => { if (a![0] is Exception ex) logged.Add(ex); return null; }));
-        var obtainer = Fake<IStringResourceObtainer>.Create();
-        var initializer = Fake<IForecastInitializer>.Create(
-            ("get_ForecastService", _ => service), ("get_ClientSettings", _ => settings),
-            ("get_Logger", _ => logger), ("get_StringResourceObtainer", _ => obtainer));
+            ("GetForecastLocationNameAsync", Task.FromResult<string?>("Springfield")));
+        var settings = Stub<IClientSettings>.With(("ForecastLocation", location));
+        var logger = Stub<ILanviTixLogger>.With(("Log", (Func<object?[], object?>)(a => { if (a[0] is Exception ex) logged.Add(ex); return null; })));
+        var initializer = Stub<IForecastInitializer>.With(
+            ("ForecastService", service), ("ClientSettings", settings),
+            ("Logger", logger), ("StringResourceObtainer", Stub<IStringResourceObtainer>.Of()));
         return (initializer, logged);
     }
-}
-
-/// <summary>An interface answered from a table of member names; other members return defaults.</summary>
-public class Fake<T> : DispatchProxy where T : class
-{
-    readonly Dictionary<string, Func<object?[]?, object?>> _answers = [];
-
-    public static T Create(params (string Member, Func<object?[]?, object?> Answer)[] answers)
-    {
-        var proxy = DispatchProxy.Create<T, Fake<T>>();
-        foreach (var (member, answer) in answers) ((Fake<T>)(object)proxy)._answers[member] = answer;
-        return proxy;
-    }
-
-    protected override object? Invoke(MethodInfo? method, object?[]? args) =>
-        _answers.TryGetValue(method!.Name, out var answer) ? answer(args)
-        : method.ReturnType.IsValueType && method.ReturnType != typeof(void) ? Activator.CreateInstance(method.ReturnType) : null;
 }

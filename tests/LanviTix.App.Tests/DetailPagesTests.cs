@@ -38,9 +38,9 @@ public class DetailPagesTests
         return forms;
     };
 
-    /// <summary>A frame that only records where it was sent (page type, parameter); its Content is itself,
-    /// standing in for the shown page, whose Model the routing sets.</summary>
-    public class FrameLog : DispatchProxy
+    /// <summary>A frame that records where it was sent (page type, also a generic Navigate's, and parameter); its Content
+    /// is itself, standing in for the shown page, whose Model the routing sets. Other members answer as Stub's do.</summary>
+    public class FrameLog : Stub<IFrameContainer>
     {
         public List<(Type Page, object? Parameter)> Navigations { get; } = [];
         public object? Model { get; set; }
@@ -52,19 +52,18 @@ public class DetailPagesTests
                 Navigations.Add(m.IsGenericMethod ? (m.GetGenericArguments()[0], a!.ElementAtOrDefault(0)) : ((Type)a![0]!, a.ElementAtOrDefault(1)));
                 return true;
             }
-            if (m.Name == "get_Content") return this;
-            return m.ReturnType.IsValueType && m.ReturnType != typeof(void) ? Activator.CreateInstance(m.ReturnType) : null;
+            return m.Name == "get_Content" ? this : base.Invoke(m, a);
         }
     }
 
-    internal static IWinUISyncProvider InlineUi() => Fake<IWinUISyncProvider>.Create(("EnqueueAsync", a => a![0] is Func<Task> f ? f() : Run((Action)a[0]!)));
+    internal static IWinUISyncProvider InlineUi() => Stub<IWinUISyncProvider>.With(("EnqueueAsync", (Func<object?[], object?>)(a => a[0] is Func<Task> f ? f() : Run((Action)a[0]!))));
     static Task Run(Action action) { action(); return Task.CompletedTask; }
 
     [Fact]
     public void Tapped_map_objects_open_the_page_of_their_model_type()
     {
         var (frame, log) = FrameLog.Create();
-        var vm = new MapObjectDetailsVM(Fake<ILanviTixLogger>.Create(), frame, InlineUi(), Fake<ITectonicSettings>.Create());
+        var vm = new MapObjectDetailsVM(Stub<ILanviTixLogger>.Of(), frame, InlineUi(), Stub<ITectonicSettings>.Of());
 
         var overlay = new CustomDataOverlayInfo();
         vm.MapObjects = [overlay];
@@ -83,9 +82,8 @@ public class DetailPagesTests
     public void Push_payloads_open_the_popup_page_of_their_alert_type_and_clicked_notes_open_their_details()
     {
         var (frame, log) = FrameLog.Create();
-        string? warningsReceived = null;
-        var manager = new PushToastNotificationManagerGeneral(
-            Fake<ITectonicSettings>.Create(("set_PushReceiptTimeWarnings", a => warningsReceived = (string?)a![0])), Fake<ILanviTixLogger>.Create());
+        var settings = Stub<ITectonicSettings>.Of();
+        var manager = new PushToastNotificationManagerGeneral(settings, Stub<ILanviTixLogger>.Of());
         var popup = new PushNotificationSectionVM(InlineUi(), manager, frame);
 
         foreach (var (type, page) in new[] { ("video", typeof(VideoPNPage)), ("webvideo", typeof(WebVideoPNPage)), ("rain", typeof(MiniMapPNPage)), ("tornado", typeof(CommonPNPage)) })
@@ -96,7 +94,7 @@ public class DetailPagesTests
             Assert.Same(manager.ToastPayload, log.Model);
             Assert.True(popup.IsSelected);
         }
-        Assert.NotNull(warningsReceived);
+        Assert.NotNull(Stub<ITectonicSettings>.Get(settings).Values["PushReceiptTimeWarnings"]);
 
         manager.ProcessRawJsonPayload("""{"notif_type":"sunshine"}""");
         var shown = new List<IMapObject>();
@@ -109,8 +107,8 @@ public class DetailPagesTests
         Assert.False(popup.IsSelected);
     }
 
-    static IPhotoShareManager Manager(string? handle) => Fake<IPhotoShareManager>.Create(("get_PhotoShareProfileResponseV3",
-        _ => handle == null ? null : new HttpStatusCodeResponse<PhotoShareProfileResponseV3>(HttpStatusCode.OK, new PhotoShareProfileResponseV3 { SocialHandle = handle })));
+    static IPhotoShareManager Manager(string? handle) => Stub<IPhotoShareManager>.With(("PhotoShareProfileResponseV3",
+        handle == null ? null : new HttpStatusCodeResponse<PhotoShareProfileResponseV3>(HttpStatusCode.OK, new PhotoShareProfileResponseV3 { SocialHandle = handle })));
 
     [Theory]
     [InlineData(null, typeof(PhotoShareRegStep3V3Page))]
@@ -118,7 +116,7 @@ public class DetailPagesTests
     public async Task Step_two_stamps_terms_and_age_then_sends_new_or_existing_profiles_their_own_step_three(string? handle, Type expected)
     {
         var (frame, log) = FrameLog.Create();
-        var step2 = new PhotoShareRegStep2V3PageVM(frame, Fake<IPhotoShareService>.Create(), Manager(handle));
+        var step2 = new PhotoShareRegStep2V3PageVM(frame, Stub<IPhotoShareService>.Of(), Manager(handle));
         await step2.OnBladePageLoadedAsync();
         step2.LegalAgeConfirmed = true;
         step2.GotoPhotoShareProfileRequirementsResponsePage();
@@ -135,13 +133,13 @@ public class DetailPagesTests
     public async Task Step_three_by_profile_updates_the_profile_only_when_terms_and_age_are_given()
     {
         var updates = new List<PhotoShareProfilePartialUpdateRequestV3>();
-        var service = Fake<IPhotoShareService>.Create(("UpdateProfileV3Async", a =>
+        var service = Stub<IPhotoShareService>.With(("UpdateProfileV3Async", (Func<object?[], object?>)(a =>
         {
-            updates.Add((PhotoShareProfilePartialUpdateRequestV3)a![0]!);
+            updates.Add((PhotoShareProfilePartialUpdateRequestV3)a[0]!);
             return Task.FromResult(new PhotoShareDetailedHttpStatusCodeResponse<PhotoShareProfileResponseV3>(HttpStatusCode.OK, new PhotoShareProfileResponseV3()));
-        }));
+        })));
         var (frame, log) = FrameLog.Create();
-        var step3 = new PhotoShareRegStep3ByProfileV3PageVM(Fake<ILanviTixLogger>.Create(), frame, service, Manager("storm_fan"));
+        var step3 = new PhotoShareRegStep3ByProfileV3PageVM(Stub<ILanviTixLogger>.Of(), frame, service, Manager("storm_fan"));
         step3.Parameter = new PhotoShareProfilePartialUpdateRequestV3 { TouAgreedAt = DateTimeOffset.UtcNow };
         await step3.OnBladePageLoadedAsync();
         Assert.Equal("storm_fan", step3.SocialHandle);

@@ -16,22 +16,16 @@ public class LayerPagesTests
     /// <summary>Map settings kept in a table: each set_X stores, each get_X reads back.</summary>
     static (ITectonicSettings Settings, Dictionary<string, object?> Values) Settings(params (string Name, object? Value)[] start)
     {
-        var values = start.ToDictionary(s => s.Name, s => s.Value);
-        var answers = typeof(ITectonicSettings).GetInterfaces().Append(typeof(ITectonicSettings)).SelectMany(t => t.GetProperties())
-            .SelectMany(p => new (string, Func<object?[]?, object?>)[]
-            {
-                ("get_" + p.Name, _ => values.TryGetValue(p.Name, out var v) ? v : p.PropertyType.IsValueType ? Activator.CreateInstance(p.PropertyType) : null),
-                ("set_" + p.Name, a => { values[p.Name] = a![0]; return null; }),
-            }).DistinctBy(a => a.Item1).ToArray();
-        return (Fake<ITectonicSettings>.Create(answers), values);
+        var settings = Stub<ITectonicSettings>.With(start);
+        return (settings, Stub<ITectonicSettings>.Get(settings).Values);
     }
 
-    static ILicenseService License(bool paid) => Fake<ILicenseService>.Create(("IsLicenseValid", _ => paid));
+    static ILicenseService License(bool paid) => Stub<ILicenseService>.With(("IsLicenseValid", paid));
 
     static LayersDefaultPageVM Layers(ITectonicSettings settings, bool paid) => new(
-        Fake<ILanviTixLogger>.Create(), Fake<IStringResourceObtainer>.Create(), Fake<IClientSettings>.Create(), settings,
-        Fake<IFrameContainer>.Create(), Fake<ILanviTixApp>.Create(), Fake<IWinUISyncProvider>.Create(),
-        Fake<IIdentityServices>.Create(("get_LicenseService", _ => License(paid))), Fake<IObservablesService>.Create());
+        Stub<ILanviTixLogger>.Of(), Stub<IStringResourceObtainer>.Of(), Stub<IClientSettings>.Of(), settings,
+        Stub<IFrameContainer>.Of(), Stub<ILanviTixApp>.Of(), Stub<IWinUISyncProvider>.Of(),
+        Stub<IIdentityServices>.With(("LicenseService", License(paid))), Stub<IObservablesService>.Of());
 
     [Fact]
     public void Hail_toggle_writes_the_layer_setting_and_clears_its_auto_activation()
@@ -77,9 +71,9 @@ public class LayerPagesTests
     {
         var (settings, values) = Settings(("MapTileType", (int)MapTileTypeEnum.Roads));
         var navigated = new List<string>();
-        var frame = Fake<IFrameContainer>.Create(("Navigate", a => { navigated.Add("Navigate"); return true; }));
-        var vm = new MapTypeDefaultV2PageVM(settings, frame, Fake<ILanviTixApp>.Create(),
-            Fake<ILicenseService>.Create(), Fake<IDayNightDisplay>.Create());
+        var frame = Stub<IFrameContainer>.With(("Navigate", (Func<object?[], object?>)(a => { navigated.Add("Navigate"); return true; })));
+        var vm = new MapTypeDefaultV2PageVM(settings, frame, Stub<ILanviTixApp>.Of(),
+            Stub<ILicenseService>.Of(), Stub<IDayNightDisplay>.Of());
 
         vm.IsVFRSelected = true;
 

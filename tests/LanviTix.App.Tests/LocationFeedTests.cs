@@ -13,7 +13,6 @@ using LanviTix.Stubs.FeedServers;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Interfaces.Settings;
-using LanviTix.WinUI.Core.Settings;
 using LanviTix.WinUI.Presentation.Services.PluginSettings;
 using Xunit;
 
@@ -31,7 +30,7 @@ public sealed class LocationFeedTests : IClassFixture<LocationFeedTests.SignedPl
 {
     private const string NmeaId = "com.acme.lanvitix.plugin.nmeaposition", RouteId = "com.acme.lanvitix.plugin.shiproute";
     private readonly SignedPlugins _plugins;
-    private readonly IClientSettings _settings = SettingsOver<IClientSettings>(new InMemorySettingPersistance());
+    private readonly IClientSettings _settings = Stub<IClientSettings>.Of();
     private readonly Dictionary<string, ScriptedProxy> _proxies = [];
     private readonly List<string> _log = [];
     private PluginSupervisor? _supervisor;
@@ -188,7 +187,7 @@ public sealed class LocationFeedTests : IClassFixture<LocationFeedTests.SignedPl
 
     /// <summary>The app's plug-in settings registry (019) over the settings; no UI queue (the plug-ins here write no settings).</summary>
     private AppPluginSettingsRegistry Registry() =>
-        new(_settings, SettingsOver<ITectonicSettings>(new InMemorySettingPersistance()), null!, Log);
+        new(_settings, Stub<ITectonicSettings>.Of(), null!, Log);
 
     private async Task<PluginSupervisor> StartScriptedAsync(string catalog, PluginStateStore? store = null)
     {
@@ -230,33 +229,6 @@ public sealed class LocationFeedTests : IClassFixture<LocationFeedTests.SignedPl
         {
             Assert.True(clock.Elapsed < TimeSpan.FromSeconds(seconds), "condition not reached in time");
             await Task.Delay(50);
-        }
-    }
-
-    /// <summary>The app's settings interface as a view over the 015 in-memory setting store: each property
-    /// is read and written under its own name (the way 020's SettingsManager keys them).</summary>
-    private static T SettingsOver<T>(ISettingPersistence store)
-    {
-        T settings = DispatchProxy.Create<T, SettingsView>();
-        ((SettingsView)(object)settings).Store = store;
-        return settings;
-    }
-
-    public class SettingsView : DispatchProxy
-    {
-        internal ISettingPersistence Store = null!;
-
-        protected override object? Invoke(MethodInfo? method, object?[]? args) => method!.Name switch
-        {
-            var n when n.StartsWith("get_") => Store.GetSettingWithDefault(n[4..], method.ReturnType.IsValueType ? Activator.CreateInstance(method.ReturnType)! : null!),
-            var n when n.StartsWith("set_") => Set(n[4..], args![0]),
-            _ => null,
-        };
-
-        private object? Set(string key, object? value)
-        {
-            Store.SetSetting(key, value!);
-            return null;
         }
     }
 

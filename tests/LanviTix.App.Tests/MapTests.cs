@@ -22,8 +22,10 @@ namespace LanviTix.App.Tests;
 /// </summary>
 public class MapTests
 {
-    /// <summary>The settings as InitTectonicSettings builds them, keeping values in memory (no persistence).</summary>
-    private static TectonicSettings NewSettings() => new(Fake<ILanviTixApp>(), Fake<IWinUISyncProvider>(), null!, Fake<IClientSettings>(),
+    /// <summary>The settings as InitTectonicSettings builds them, keeping values in memory (no persistence); the sync
+    /// provider's scheduler is only stored, never run.</summary>
+    private static TectonicSettings NewSettings() => new(Stub<ILanviTixApp>.Of(), Stub<IWinUISyncProvider>.With(("QueueScheduler",
+        RuntimeHelpers.GetUninitializedObject(typeof(ReactiveUI.Primitives.Reactive.Concurrency.DispatcherQueueSequencer)))), null!, Stub<IClientSettings>.Of(),
         new SettingNameMapper([typeof(TectonicSettings).GetTypeInfo(), typeof(SettingsManager).GetTypeInfo()]), NullLogger.Instance);
 
     /// <summary>A map delegate without its native map or WinUI control; only the engine-facing parsing runs.</summary>
@@ -118,15 +120,5 @@ public class MapTests
 
         process.Invoke(md, ["""[{"tectonic_object_type":"smoke","density":16}]"""]);
         Assert.Equal(("Medium", "Smoke Hazard"), (md.TooltipTitle, md.TooltipSubtitle));
-    }
-
-    private static T Fake<T>() => DispatchProxy.Create<T, FakeProxy>();
-
-    /// <summary>Answers every member with its type's default; the sync provider's scheduler is only stored, never run.</summary>
-    public class FakeProxy : DispatchProxy
-    {
-        protected override object? Invoke(MethodInfo? method, object?[]? args) =>
-            method!.Name == "get_QueueScheduler" ? RuntimeHelpers.GetUninitializedObject(method.ReturnType)
-            : method.ReturnType.IsValueType && method.ReturnType != typeof(void) ? Activator.CreateInstance(method.ReturnType) : null;
     }
 }

@@ -33,8 +33,8 @@ public class NonBladeTests
     static MessageBannerVM Banner(params AcmeMessageV3[] messages)
     {
         var container = new AcmeMessageLogicContainerV3 { BannerInfo = new AcmeMessageBannerInfo(messages) };
-        var manager = Fake<IMessageManager>.Create(("get_CurrentAcmeMessageLogicContainerV3", _ => container), ("get_IsReady", _ => true));
-        return new MessageBannerVM(manager, Fake<ILanviTixLogger>.Create(), null!, null!);
+        var manager = Stub<IMessageManager>.With(("CurrentAcmeMessageLogicContainerV3", container), ("IsReady", true));
+        return new MessageBannerVM(manager, Stub<ILanviTixLogger>.Of(), null!, null!);
     }
 
     [Fact]
@@ -85,23 +85,21 @@ public class NonBladeTests
     [Fact]
     public void F_key_applies_the_favourite_in_that_slot_through_the_scenes_service_and_ignores_empty_slots()
     {
-        ISceneSettings Scene(string id) => Fake<ISceneSettings>.Create(("get_Id", _ => id), ("get_Name", _ => "P" + id[..4]));
+        ISceneSettings Scene(string id) => Stub<ISceneSettings>.With(("Id", id), ("Name", "P" + id[..4]));
         var favourites = new ObservableCollection<ISceneSettings> { Scene(Guid.NewGuid().ToString()), Scene(Guid.NewGuid().ToString()) };
-        ISceneSettings? selected = null;
         var applied = new List<string>();
-        var scenes = Fake<IScenesService>.Create(("get_Favorites", _ => favourites), ("get_HasPresets", _ => true),
-            ("get_SelectedPreset", _ => selected), ("set_SelectedPreset", a => selected = (ISceneSettings?)a![0]),
-            ("ApplySettings", a => { applied.Add((string)a![0]!); return null; }));
+        var scenes = Stub<IScenesService>.With(("Favorites", favourites), ("HasPresets", true),
+            ("ApplySettings", (Func<object?[], object?>)(a => { applied.Add((string)a[0]!); return null; })));
         var keys = new Subject<LanviTixShortCutTypes>();
-        var vm = new PresetsViewModel(Fake<ILanviTixLogger>.Create(), Fake<IStringResourceObtainer>.Create(), scenes,
-            Fake<ILanviTixApp>.Create(), Fake<IWinUISyncProvider>.Create(), Fake<IKeyboardInputService>.Create(("get_ShortCutObservable", _ => keys)));
+        var vm = new PresetsViewModel(Stub<ILanviTixLogger>.Of(), Stub<IStringResourceObtainer>.Of(), scenes,
+            Stub<ILanviTixApp>.Of(), Stub<IWinUISyncProvider>.Of(), Stub<IKeyboardInputService>.With(("ShortCutObservable", keys)));
 
         keys.OnNext(LanviTixShortCutTypes.Preset5);
         Assert.Empty(applied);
 
         keys.OnNext(LanviTixShortCutTypes.Preset2);
         Assert.Equal([favourites[1].Id], applied);
-        Assert.Same(favourites[1], selected);
+        Assert.Same(favourites[1], Stub<IScenesService>.Get(scenes).Values["SelectedPreset"]);
         Assert.True(vm.IsShowingPreset);
     }
 
@@ -163,16 +161,16 @@ public class NonBladeTests
     static Task<CrosswindBarVM> CrosswindBar(bool enabled, CrosswindIssue? issue, CrosswindChannelPayload? current)
     {
         var queue = DispatcherQueueController.CreateOnDedicatedThread().DispatcherQueue;
-        var watch = Fake<ICrosswindWatch>.Create(("get_IsEnabled", _ => enabled), ("get_Status", _ => CrosswindStatus.NoPublisher), ("get_Issue", _ => issue), ("get_Current", _ => current));
-        var settings = Fake<IClientSettings>.Create(("get_CrosswindRiskLevels", _ => CrosswindRiskLevels.Defaults), ("get_CrosswindAllClearColor", _ => "#FF8CBC4F"), ("get_CrosswindBarScalePercent", _ => 100));
+        var watch = Stub<ICrosswindWatch>.With(("IsEnabled", enabled), ("Status", CrosswindStatus.NoPublisher), ("Issue", issue), ("Current", current));
+        var settings = Stub<IClientSettings>.With(("CrosswindRiskLevels", CrosswindRiskLevels.Defaults), ("CrosswindAllClearColor", "#FF8CBC4F"), ("CrosswindBarScalePercent", 100));
         var built = new TaskCompletionSource<CrosswindBarVM>();
         queue.TryEnqueue(() =>
         {
             try
             {
                 WindowsXamlManager.InitializeForCurrentThread();
-                built.SetResult(new CrosswindBarVM(settings, Fake<IWinUISyncProvider>.Create(("get_Queue", _ => queue)), watch,
-                    Fake<IExternalLocationFeed>.Create(), Fake<IDayNightDisplay>.Create(), new StrongReferenceMessenger()));
+                built.SetResult(new CrosswindBarVM(settings, Stub<IWinUISyncProvider>.With(("Queue", queue)), watch,
+                    Stub<IExternalLocationFeed>.Of(), Stub<IDayNightDisplay>.Of(), new StrongReferenceMessenger()));
             }
             catch (Exception e) { built.SetException(e); }
         });
@@ -208,14 +206,14 @@ public class NonBladeTests
         static VideoEntry Video(int id, int plays = 0) => new() { Id = id, PlayCount = plays };
         List<Category> categories = [new() { Id = 1 }, new() { Id = 2 }];
         var listings = new Dictionary<int, List<VideoEntry>> { [1] = [Video(10)], [2] = [Video(20), Video(21, 5)] };
-        var service = Fake<IVideoService>.Create(
-            ("IsLiveBroadcastingAsync", _ => Task.FromResult((false, (VideoInformation)null!))),
-            ("GetVideoInformationAsync", _ => Task.FromResult(new VideoInformation { Gallery = new() { _Featured = new Featured { Id = 7 }, Categories = categories } })),
-            ("GetCategoryVideosAsync", a => Task.FromResult(new VideosListing { Videos = listings[(int)a![0]!] })));
+        var service = Stub<IVideoService>.With(
+            ("IsLiveBroadcastingAsync", Task.FromResult((false, (VideoInformation)null!))),
+            ("GetVideoInformationAsync", (Func<object?[], object?>)(_ => Task.FromResult(new VideoInformation { Gallery = new() { _Featured = new Featured { Id = 7 }, Categories = categories } }))),
+            ("GetCategoryVideosAsync", (Func<object?[], object?>)(a => Task.FromResult(new VideosListing { Videos = listings[(int)a[0]!] }))));
         TypedEventHandler<ITimer, object>? tick = null;
-        var timer = Fake<ITimer>.Create(("add_Tick", a => tick = (TypedEventHandler<ITimer, object>)a![0]!));
-        var vm = new VideoPortalVM(Fake<ILanviTixLogger>.Create(), Fake<IClientSettings>.Create(), service, DetailPagesTests.InlineUi(), null!,
-            new StrongReferenceMessenger(), Fake<IExecuter>.Create(("CreateTimer", _ => timer)));
+        var timer = Stub<ITimer>.With(("add_Tick", (Func<object?[], object?>)(a => tick = (TypedEventHandler<ITimer, object>)a[0]!)));
+        var vm = new VideoPortalVM(Stub<ILanviTixLogger>.Of(), Stub<IClientSettings>.Of(), service, DetailPagesTests.InlineUi(), null!,
+            new StrongReferenceMessenger(), Stub<IExecuter>.With(("CreateTimer", timer)));
 
         await vm.StartAsync();
         var shown = vm.CategoryVideosList;

@@ -1,4 +1,3 @@
-using System.Reflection;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Enums.Messaging.Models.V3;
 using LanviTix.WinUI.Core.Interfaces;
@@ -17,13 +16,10 @@ public class PresentationUtilityTests
 {
     static (MapConfigActivation Activation, Dictionary<string, object?> Map) Build(bool premium, bool newSpc, MapTileTypeEnum current)
     {
-        var map = RecordingFake<ITectonicSettings>.Create(out var values);
-        values["MapTileType"] = (int)current;
-        var client = RecordingFake<IClientSettings>.Create(out var clientValues);
-        clientValues["IsNewSpcOutlookLayerActivated"] = newSpc;
-        var licence = RecordingFake<ILicenseService>.Create(out var licenceValues);
-        licenceValues["IsLicenseValid"] = premium;
-        return (new MapConfigActivation(client, map, licence), values);
+        var map = Stub<ITectonicSettings>.With(("MapTileType", (int)current));
+        var client = Stub<IClientSettings>.With(("IsNewSpcOutlookLayerActivated", newSpc));
+        var licence = Stub<ILicenseService>.With(("IsLicenseValid", premium));
+        return (new MapConfigActivation(client, map, licence), Stub<ITectonicSettings>.Get(map).Values);
     }
 
     [Fact]
@@ -77,25 +73,5 @@ public class PresentationUtilityTests
         flow.Accept();
         Assert.Equal((int)MapTileTypeEnum.VFR, map["MapTileType"]);
         Assert.False(new MapConfigConfirmFlow(activation.Resolve([], MapTileTypeEnum.VFR), activation).Start());
-    }
-}
-
-/// <summary>Interface fake whose properties (and parameterless-keyed methods) read and write one dictionary.</summary>
-public class RecordingFake<T> : DispatchProxy where T : class
-{
-    Dictionary<string, object?> _values = [];
-
-    public static T Create(out Dictionary<string, object?> values)
-    {
-        var proxy = DispatchProxy.Create<T, RecordingFake<T>>();
-        values = ((RecordingFake<T>)(object)proxy)._values;
-        return proxy;
-    }
-
-    protected override object? Invoke(MethodInfo? method, object?[]? args)
-    {
-        if (method!.Name.StartsWith("set_")) { _values[method.Name[4..]] = args![0]; return null; }
-        return _values.TryGetValue(method.Name.StartsWith("get_") ? method.Name[4..] : method.Name, out var v) ? v
-            : method.ReturnType.IsValueType && method.ReturnType != typeof(void) ? Activator.CreateInstance(method.ReturnType) : null;
     }
 }

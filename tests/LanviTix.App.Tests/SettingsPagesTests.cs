@@ -1,5 +1,4 @@
 using System.Reactive.Disposables;
-using System.Reflection;
 using LanviTix.Core.Interfaces.Services;
 using LanviTix.Extensibility;
 using LanviTix.Extensibility.Hosting.Discovery;
@@ -23,10 +22,10 @@ public class SettingsPagesTests
     public async Task Webhook_url_is_checked_then_resolved_before_done_writes_it_back()
     {
         var calls = new List<string>();
-        var frame = SettingsFake<IFrameContainer>.Create(("GoBack", _ => { calls.Add("back"); return null; }),
-            ("Navigate", _ => { calls.Add("navigate"); return true; }));
+        var frame = Stub<IFrameContainer>.With(("GoBack", (Func<object?[], object?>)(_ => { calls.Add("back"); return null; })),
+            ("Navigate", (Func<object?[], object?>)(_ => { calls.Add("navigate"); return true; })));
         var original = new WebhookResponse { Url = "https://old.example.com/hook" };
-        var vm = new WebhookURLPageVM(SettingsFake<ILanviTixLogger>.Create(), frame) { Parameter = original };
+        var vm = new WebhookURLPageVM(Stub<ILanviTixLogger>.Of(), frame) { Parameter = original };
 
         vm.ModifiedWebhook!.Url = "http://hooks.example.com/x";
         Assert.Equal((false, "URL must start with https://"), vm.URLHandleRequiredFunc(vm.ModifiedWebhook.Url));
@@ -93,8 +92,8 @@ public class SettingsPagesTests
     {
         EnterpriseSettingsDefaultPageVM Page(IPluginSupervisor supervisor)
         {
-            var vm = new EnterpriseSettingsDefaultPageVM(SettingsFake<ILanviTixLogger>.Create(), SettingsFake<IFrameContainer>.Create(),
-                SettingsFake<IWinUISyncProvider>.Create(), supervisor, SettingsFake<IClientSettings>.Create());
+            var vm = new EnterpriseSettingsDefaultPageVM(Stub<ILanviTixLogger>.Of(), Stub<IFrameContainer>.Of(),
+                Stub<IWinUISyncProvider>.Of(), supervisor, Stub<IClientSettings>.Of());
             vm.HandleActivation(new CompositeDisposable());
             return vm;
         }
@@ -104,26 +103,9 @@ public class SettingsPagesTests
         Assert.Equal(Visibility.Visible, empty.EmptyStateVisibility);
         Assert.Equal(Visibility.Collapsed, empty.IntegrationsUnavailableVisibility);
 
-        var none = Page(SettingsFake<IPluginSupervisor>.Create());
+        var none = Page(Stub<IPluginSupervisor>.Of());
         Assert.Equal(Visibility.Visible, none.IntegrationsUnavailableVisibility);
         Assert.Equal(Visibility.Collapsed, none.ManagePluginsVisibility);
         Assert.Equal(Visibility.Collapsed, none.EmptyStateVisibility);
     }
-}
-
-/// <summary>An interface answered from a table of member names; other members return defaults.</summary>
-public class SettingsFake<T> : DispatchProxy where T : class
-{
-    readonly Dictionary<string, Func<object?[]?, object?>> _answers = [];
-
-    public static T Create(params (string Member, Func<object?[]?, object?> Answer)[] answers)
-    {
-        var proxy = DispatchProxy.Create<T, SettingsFake<T>>();
-        foreach (var (member, answer) in answers) ((SettingsFake<T>)(object)proxy)._answers[member] = answer;
-        return proxy;
-    }
-
-    protected override object? Invoke(MethodInfo? method, object?[]? args) =>
-        _answers.TryGetValue(method!.Name, out var answer) ? answer(args)
-        : method.ReturnType.IsValueType && method.ReturnType != typeof(void) ? Activator.CreateInstance(method.ReturnType) : null;
 }

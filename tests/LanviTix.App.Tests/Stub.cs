@@ -4,8 +4,8 @@ namespace LanviTix.App.Tests;
 
 /// <summary>
 /// An interface answered from a table: a property reads what was set or stored under its name, a
-/// method returns the stored value or calls a stored Func&lt;object?[], object?&gt;; anything else
-/// gives the type's default (a completed task for async members).
+/// method (or event add/remove) returns the stored value or calls a stored Func&lt;object?[], object?&gt;;
+/// anything else gives the type's default (a completed task for async members).
 /// </summary>
 public class Stub<T> : DispatchProxy where T : class
 {
@@ -24,7 +24,6 @@ public class Stub<T> : DispatchProxy where T : class
         var name = method!.Name;
         args ??= [];
         if (name.StartsWith("set_") && args.Length == 1) { Values[name[4..]] = args[0]; return null; }
-        if (name.StartsWith("add_") || name.StartsWith("remove_")) return null;
         if (Values.TryGetValue(name.StartsWith("get_") ? name[4..] : name, out var value))
             return value is Func<object?[], object?> call && method.ReturnType != typeof(Func<object?[], object?>) ? call(args) : value;
         return Default(method.ReturnType);
