@@ -59,7 +59,7 @@ public class LayerPagesTests
     {
         var (settings, values) = Settings(("AnimationType", AnimationType.HdRadar));
         var vm = Layers(settings, paid);
-        vm.IsHistoricalRadarAvailable = paid;
+        vm.IsHistoricalRadarAvailable = true; // the availability flag open: only the licence decides
 
         vm.HistoricalSelected = true;
 
