@@ -1,29 +1,21 @@
 using System.Reflection;
-using LanviTix.WinUI.Core;
-using LanviTix.WinUI.Core.Attributes;
+using System.Runtime.CompilerServices;
+using LanviTix.WinUI.Common.Settings;
+using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Settings;
+using TectonicWinUI;
 using Xunit;
 
 namespace LanviTix.App.Tests;
 
 /// <summary>
-/// Settings persistence as the app uses it unpackaged: keys routed to the local-folder JSON
-/// property set (under LocalApplicationData, pointed at a temporary folder here) and read back
-/// by a new instance.
+/// Settings persistence as the app uses it unpackaged: the app's SettingsManager with the name mapper start-up
+/// builds, its keys routed to the local-folder JSON property set (under LocalApplicationData, pointed at a
+/// temporary folder here) and read back by a new instance. SettingsManager's own constructor reads
+/// Application.Current, so each instance is made through its SettingPersistance constructor, which builds the store.
 /// </summary>
 public class CoreTestsSettings
 {
-    public interface ITestSettings
-    {
-        double Zoom { get; }
-        bool IsOn { get; }
-        MeasurementSystemType Units { get; }
-        string Label { get; }
-        [PersistIgnore] int SessionCount { get; }
-    }
-
-    private sealed class TestSettings() : SettingPersistance(null!, new SettingNameMapper([typeof(ITestSettings).GetTypeInfo()]));
-
     static CoreTestsSettings()
     {
         var dataHome = Path.Combine(Path.GetTempPath(), "lanvitix-core-tests-" + Guid.NewGuid().ToString("N"));
@@ -32,9 +24,11 @@ public class CoreTestsSettings
         Environment.SetEnvironmentVariable("LOCALAPPDATA", dataHome);
     }
 
-    private static async Task<TestSettings> OpenAsync()
+    private static async Task<SettingsManager> OpenAsync()
     {
-        var settings = new TestSettings();
+        var settings = (SettingsManager)RuntimeHelpers.GetUninitializedObject(typeof(SettingsManager));
+        typeof(SettingPersistance).GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic, [typeof(ILanviTixLogger), typeof(SettingNameMapper)])!
+            .Invoke(settings, [null, new SettingNameMapper([typeof(TectonicSettings).GetTypeInfo(), typeof(SettingsManager).GetTypeInfo()])]);
         await settings.InitializeAsync();
         return settings;
     }
@@ -43,52 +37,47 @@ public class CoreTestsSettings
     public async Task Values_written_by_key_are_read_back_by_a_new_instance_with_their_types()
     {
         var first = await OpenAsync();
-        first.SetSetting(nameof(ITestSettings.Zoom), 7.5);
-        first.SetSetting(nameof(ITestSettings.IsOn), true);
-        first.SetSetting(nameof(ITestSettings.Units), MeasurementSystemType.Imperial);
-        first.SetSetting(nameof(ITestSettings.Label), "harbour");
+        first.BladeUserWidthPixels = 7.5;
+        first.IsBladePinned = true;
+        first.PluginLogLevel = "Debug";
         await first.FlushSettingsAsync();
 
         var second = await OpenAsync();
-        Assert.Equal(7.5, second.GetSettingWithDefault(nameof(ITestSettings.Zoom), 0.0));
-        Assert.True(second.GetSettingWithDefault(nameof(ITestSettings.IsOn), false));
-        Assert.Equal(MeasurementSystemType.Imperial, second.GetSettingWithDefault(nameof(ITestSettings.Units), MeasurementSystemType.Metric));
-        Assert.True(second.TryGetSettingString(nameof(ITestSettings.Label), out var label));
-        Assert.Equal("harbour", label);
+        Assert.Equal((7.5, true, "Debug"), (second.BladeUserWidthPixels, second.IsBladePinned, second.PluginLogLevel));
     }
 
     [Fact]
     public async Task Missing_or_unconvertible_values_give_the_fallback()
     {
         var settings = await OpenAsync();
-        Assert.Equal(42, settings.GetSettingWithDefault("NeverWritten", 42));
+        Assert.Equal(60, settings.ExternalLocationStaleTimeoutSeconds);
 
-        settings.SetSetting("Counter", "not a number");
-        Assert.Equal(3, settings.GetSettingWithDefault("Counter", 3));
+        settings.SetSetting(nameof(SettingsManager.ExternalLocationStaleTimeoutSeconds), "not a number");
+        Assert.Equal(60, settings.ExternalLocationStaleTimeoutSeconds);
     }
 
     [Fact]
     public async Task A_PersistIgnore_key_lives_only_in_the_instance_that_set_it()
     {
         var first = await OpenAsync();
-        first.SetSetting(nameof(ITestSettings.SessionCount), 5);
+        first.SetSetting(nameof(TectonicSettingsBase.LocalGeoJsonStatus), true);
         await first.FlushSettingsAsync();
-        Assert.Equal(5, first.GetSettingWithDefault(nameof(ITestSettings.SessionCount), 0));
+        Assert.True(first.GetSettingWithDefault(nameof(TectonicSettingsBase.LocalGeoJsonStatus), false));
 
         var second = await OpenAsync();
-        Assert.Equal(0, second.GetSettingWithDefault(nameof(ITestSettings.SessionCount), 0));
+        Assert.False(second.GetSettingWithDefault(nameof(TectonicSettingsBase.LocalGeoJsonStatus), false));
     }
 
     [Fact]
     public void In_memory_persistence_reads_back_by_key_and_checks_the_type()
     {
         var settings = new InMemorySettingPersistance();
-        settings.SetSetting("Zoom", 4);
+        settings.SetSetting(nameof(SettingsManager.ExternalLocationStaleTimeoutSeconds), 4);
 
-        Assert.Equal(4, settings.GetSettingWithDefault("Zoom", 0));
-        Assert.Equal("none", settings.GetSettingWithDefault("Other", "none"));
-        Assert.True(settings.TryGetSetting<int>("Zoom", out var zoom));
-        Assert.Equal(4, zoom);
-        Assert.False(settings.TryGetSetting<string>("Zoom", out _));
+        Assert.Equal(4, settings.GetSettingWithDefault(nameof(SettingsManager.ExternalLocationStaleTimeoutSeconds), 0));
+        Assert.Equal("Error", settings.GetSettingWithDefault(nameof(SettingsManager.PluginLogLevel), "Error"));
+        Assert.True(settings.TryGetSetting<int>(nameof(SettingsManager.ExternalLocationStaleTimeoutSeconds), out var timeout));
+        Assert.Equal(4, timeout);
+        Assert.False(settings.TryGetSetting<string>(nameof(SettingsManager.ExternalLocationStaleTimeoutSeconds), out _));
     }
 }
