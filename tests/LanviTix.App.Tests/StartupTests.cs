@@ -2,47 +2,37 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using LanviTix.WinUI;
 using LanviTix.WinUI.Common.Classes;
+using LanviTix.WinUI.Common.Interfaces.Services;
 using LanviTix.WinUI.Common.Settings;
 using LanviTix.WinUI.Core.Interfaces;
-using LanviTix.WinUI.Core.Interfaces.Blade;
-using LanviTix.WinUI.Core.Interfaces.IdentityServices;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
-using LanviTix.WinUI.Core.Interfaces.Presentation;
 using LanviTix.WinUI.Core.Interfaces.Settings;
-using LanviTix.WinUI.Core.Settings;
 using LanviTix.WinUI.Presentation.Classes.Blade;
-using LanviTix.WinUI.Presentation.Classes.Blade.LayerPages;
-using LanviTix.WinUI.Presentation.Classes.PageNavigation;
-using LanviTix.WinUI.Presentation.Framework;
+using LanviTix.WinUI.Presentation.Interfaces.ToastPush;
 using LanviTix.WinUI.Presentation.Services;
 using LanviTix.WinUI.Presentation.ViewModels;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade;
-using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.SettingsUXPages;
-using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPages;
 using LanviTix.WinUI.Presentation.ViewModels.Video;
 using LanviTix.WinUI.Presentation.ViewModels.Video.AdVideoPlayer;
 using LanviTix.WinUI.Presentation.ViewModels.MessageBanner;
-using LanviTix.WinUI.Presentation.Views;
-using LanviTix.WinUI.Services.Classes;
+using LanviTix.WinUI.Services.Messaging;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
 using Microsoft.Extensions.Logging.Abstractions;
-using Microsoft.UI.Dispatching;
-using Microsoft.UI.Xaml;
-using Microsoft.UI.Xaml.Controls;
-using Microsoft.VisualStudio.Threading;
 using Xunit;
 
 namespace LanviTix.App.Tests;
 
 /// <summary>
-/// The start path's container: AppStartupCoordinator.InitializeRemainingServices runs as written (it only registers);
-/// the steps before it that make UI objects (window, frame, sync provider, settings) are stood in for by their
-/// registrations, by type, with factories that are never called. Then the coordinator's own check,
-/// BladeViewModelFactory.FindUnresolvable, must find a satisfiable constructor for every type it registers and
-/// for MainPageVM and the blade view models.
+/// The start path's container as the coordinator's own steps fill it: the registration callbacks that
+/// InitializeMinimalStartupServicesAsync, InitializeSettingProvidersAsync, SetLoggingLevel, CreateMainWindow and
+/// InitializeLoginServices hand the host builder run as written, then InitializeRemainingServices runs (it only registers)
+/// and builds the host. The steps themselves also make the window, frame, resources and logger, which need a running
+/// WinUI app: what the callbacks capture of those is an uninitialised stand-in, registered and never used. Then the
+/// coordinator's own check, BladeViewModelFactory.FindUnresolvable, must find a satisfiable constructor for every type
+/// registered and for MainPageVM and the blade view models, and what the launch takes from the container must be there.
 /// </summary>
 public class StartupTests
 {
@@ -50,48 +40,28 @@ public class StartupTests
     public void EveryRegisteredAndResolvedTypeHasASatisfiableConstructor()
     {
         var builder = Host.CreateDefaultBuilder();
-        var config = new ConfigurationBuilder().AddInMemoryCollection().Build();
-        IServiceCollection collection = null!;
-        builder.ConfigureServices(services =>
-        {
-            collection = services;
-            // What InitializeMinimalStartupServicesAsync, InitializeSettingProvidersAsync, SetLoggingLevel,
-            // CreateMainWindow and InitializeLoginServices register as instances.
-            foreach (var type in new[]
-                     {
-                         typeof(ILanviTixApp), typeof(ILanviTixAppConfig), typeof(SettingNameMapper),
-                         typeof(ICommandBarVM), typeof(BladeSectionSelection), typeof(IThemeChanger), typeof(ResourceDictionary),
-                         typeof(IStringResourceObtainer), typeof(IRemoteConfigService), typeof(IHttpClientService),
-                         typeof(SettingsManager), typeof(IClientSettings), typeof(ISettingPersistence), typeof(IDiagnosticInfoService),
-                         typeof(ILanviTixLogger), typeof(Microsoft.Extensions.Logging.ILogger), typeof(MainWindow), typeof(MainWindowVM),
-                         typeof(Window), typeof(DispatcherQueue), typeof(JoinableTaskContext), typeof(IWinUISyncProvider),
-                         typeof(IDisplayMonitorManager), typeof(MapObjectDetailsVM.Factory), typeof(UploadOptionsVM.Factory),
-                         typeof(LanviTixAccountPageVM), typeof(IIdentityServices), typeof(ILicenseService), typeof(ITectonicSettings),
-                         typeof(Frame), typeof(INotifier), typeof(INetworkMonitor),
-                     })
-            {
-                services.AddSingleton(type, _ => throw new NotSupportedException("UI-step instance; not built here"));
-            }
-            // HostBuilder.Build resolves IConfiguration itself (ResolveHost), so it is the real instance, as in step 1.
-            services.AddSingleton<IConfiguration>(config);
-            // ... and as types, whose constructors are checked below.
-            services.AddSingleton<BladePageActivator>();
-            services.AddSingleton<IViewModelFactory, ViewModelFactory>();
-            services.AddSingleton<IBladeContentCache, BladeContentCache>();
-            services.AddSingleton<ISceneSettingsMapper, SceneSettingsMapper>();
-            services.AddTransient<BladeVM>();
-            services.AddTransient<IHurricaneCollectionViewContainer, HurricaneCollectionViewContainer>();
-            services.AddSingleton<IFrameContainer, FrameContainer>();
-        });
-
         var app = (LanviTixApp)RuntimeHelpers.GetUninitializedObject(typeof(LanviTixApp));
         SetAutoProperty(app, nameof(LanviTixApp.AppConfiguration), new LanviTix.WinUI.Enterprise.AppConfigValues());
         var coordinator = (AppStartupCoordinator)RuntimeHelpers.GetUninitializedObject(typeof(AppStartupCoordinator));
         SetField(coordinator, "_hostBuilder", builder);
-        SetField(coordinator, "_config", config);
+        SetField(coordinator, "_config", new ConfigurationBuilder().AddInMemoryCollection().Build());
         SetAutoProperty(coordinator, "LanviTixApp", app);
         SetAutoProperty(coordinator, nameof(AppStartupCoordinator.Logger),
             new LanviTixLogger(NullLogger.Instance, Path.Combine(Path.GetTempPath(), "startup-test.txt"), Microsoft.Extensions.Logging.LogLevel.None));
+        StandIns(coordinator, coordinator);
+
+        IServiceCollection collection = null!;
+        builder.ConfigureServices(services =>
+        {
+            collection = services;
+            foreach (var step in new[] { "InitializeMinimalStartupServicesAsync", "InitializeSettingProvidersAsync", "SetLoggingLevel", "CreateMainWindow", "InitializeLoginServices" })
+                foreach (var callback in typeof(AppStartupCoordinator).GetNestedTypes(BindingFlags.NonPublic).Prepend(typeof(AppStartupCoordinator))
+                             .SelectMany(t => t.GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                             .Where(m => m.Name.StartsWith($"<{step}>b__") && m.GetParameters().LastOrDefault()?.ParameterType == typeof(IServiceCollection)))
+                    callback.Invoke(callback.DeclaringType == typeof(AppStartupCoordinator) ? coordinator
+                            : StandIns(RuntimeHelpers.GetUninitializedObject(callback.DeclaringType!), coordinator, deep: true),
+                        callback.GetParameters().Length == 2 ? [null, services] : [services]);
+        });
 
         typeof(AppStartupCoordinator).GetMethod("InitializeRemainingServices", BindingFlags.Instance | BindingFlags.NonPublic)!
             .Invoke(coordinator, null);
@@ -108,6 +78,31 @@ public class StartupTests
             .ToList();
 
         Assert.Empty(unresolvable);
+        // What the launch takes from the container by type (NormalLaunchAsync, AfterActivationStartupAsync, the navigator's factory).
+        Assert.Empty(new[] { typeof(ILanguageManager), typeof(ILiveVideoChatManager), typeof(IAppUpdateService), typeof(INetworkMonitor),
+            typeof(SettingsManager), typeof(IDeviceGeolocatorManager), typeof(ICrosswindWatch), typeof(IShipRouteWatch), typeof(IPushNotificationManager),
+            typeof(INotificationTagService), typeof(INotificationTagManager), typeof(IPushToastNotificationManagerGeneral), typeof(IVideoCountsManager),
+            typeof(IMVVMNavigator), typeof(ICustomUserOverlayManager), typeof(IIdentityServices), typeof(IClientSettings), typeof(IWhatsNewService),
+            typeof(IFrameContainer), typeof(IThemeChanger), typeof(ILanviTixLogger) }.Where(t => !isService.IsService(t)));
+    }
+
+    /// <summary>Fills the target's empty fields: a closure's coordinator is the coordinator, an interface a Stub, a class an
+    /// uninitialised instance; with <paramref name="deep"/> the app's own classes get theirs filled too (the window's view model).</summary>
+    private static object StandIns(object target, AppStartupCoordinator coordinator, bool deep = false)
+    {
+        foreach (var field in target.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                     .Where(f => f.GetValue(target) is null))
+        {
+            var type = field.FieldType;
+            if (type == typeof(AppStartupCoordinator)) field.SetValue(target, coordinator);
+            else if (type.IsInterface) field.SetValue(target, typeof(Stub<>).MakeGenericType(type).GetMethod("Of")!.Invoke(null, null));
+            else if (type.IsClass && !type.IsAbstract && !type.IsArray && type != typeof(string) && !type.IsSubclassOf(typeof(Delegate)))
+            {
+                var standIn = RuntimeHelpers.GetUninitializedObject(type);
+                field.SetValue(target, deep && type.Namespace!.StartsWith("LanviTix") ? StandIns(standIn, coordinator) : standIn);
+            }
+        }
+        return target;
     }
 
     private static void SetField(object target, string name, object value)
