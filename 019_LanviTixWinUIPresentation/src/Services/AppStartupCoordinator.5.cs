@@ -2,8 +2,6 @@ using System.Diagnostics;
 using Windows.Storage;
 using Windows.UI.Popups;
 
-using CommunityToolkit.WinUI.Behaviors;
-
 using LanviTix.Chat.WinUI;
 using LanviTix.WinUI.Common;
 using LanviTix.WinUI.Common.Classes;
@@ -109,7 +107,7 @@ public partial class AppStartupCoordinator
 		{
 
 			// These registrations only take effect when the host is built; the lambda captures the
-			// local queue, context and frame built above.
+			// frame built above.
 			services.AddSingleton<BladePageActivator>();
 			services.AddSingleton<IViewModelFactory, ViewModelFactory>();
 			services.AddSingleton<IBladeContentCache, BladeContentCache>();
