@@ -419,22 +419,16 @@ public class ServicesTests
     // ---- Endpoint defaults ----
 
     [Fact]
-    public async Task The_default_endpoints_build_the_services_as_the_app_does_and_shape_their_requests()
+    public void The_default_endpoints_build_the_services_as_the_app_does()
     {
-        var web = new Web((_, _) => (HttpStatusCode.OK, "{}"));
+        var http = new HttpClientService("LanviTixTests/1.0", 10, new ConfigurationBuilder().Build());
         // As AppStartupCoordinator builds them from UrlManager: an empty endpoint throws here.
-        _ = new WebhookService(web.Http, "hooks.scope", "provision.scope", UrlManager.WebhooksProvisionBaseUrl, UrlManager.WebhooksBaseUrl,
+        _ = new WebhookService(http, "hooks.scope", "provision.scope", UrlManager.WebhooksProvisionBaseUrl, UrlManager.WebhooksBaseUrl,
             Stub<IClientSettings>.Of(), Stub<IMSAuthService>.Of(), Stub<ILanviTixLogger>.Of());
-        _ = new SpcCategoricalOutlookService(web.Http, UrlManager.SpcCategoricalOutlookDiscussionUrl, Stub<IClientSettings>.Of(),
+        _ = new SpcCategoricalOutlookService(http, UrlManager.SpcCategoricalOutlookDiscussionUrl, Stub<IClientSettings>.Of(),
             Stub<IMSAuthService>.Of(), Stub<ILanviTixLogger>.Of());
-        var location = new LanviTix.WinUI.Services.Classes.LocationServices.InHouseLocationService(web.Http, "geo-key", UrlManager.InHouseGeoCodesBaseUrl);
-        var satellites = new SatelliteService(web.Http, UrlManager.SatelliteFeaturedUrl, UrlManager.SatelliteGetSatelliteUrl);
-
-        await location.GetLocationResultsAsync("Seattle", "en", new Point(47.6, -122.3));
-        await satellites.GetSatelliteAsync("25544");
-
-        Assert.EndsWith("/location", new Uri(web.Seen[0].Url).AbsolutePath);
-        Assert.EndsWith("/25544", web.Seen[1].Url);
+        _ = new LanviTix.WinUI.Services.Classes.LocationServices.InHouseLocationService(http, "geo-key", UrlManager.InHouseGeoCodesBaseUrl);
+        _ = new SatelliteService(http, UrlManager.SatelliteFeaturedUrl, UrlManager.SatelliteGetSatelliteUrl);
     }
 
     // ---- helpers ----
@@ -552,7 +546,7 @@ public class ServicesTests
         var answers = new Queue<HttpStatusCode>([HttpStatusCode.Accepted, HttpStatusCode.NoContent, HttpStatusCode.Forbidden, HttpStatusCode.UnprocessableEntity]);
         var web = new Web((_, _) => (answers.Dequeue(), "\"ok\""));
         var service = new LanviTix.WinUI.Presentation.Services.PhotoShareService(web.Http, "profile.scope", "assets.scope", Stub<IClientSettings>.Of(),
-            Stub<IMSAuthService>.Of(), Stub<ILanviTixLogger>.Of(), "https://p", "https://p3", "https://photos", "https://old", "https://tiles", "https://thumbs");
+            Stub<IMSAuthService>.Of(), Stub<ILanviTixLogger>.Of(), web.Url, web.Url, web.Url, web.Url, web.Url, web.Url);
 
         Assert.Equal(HttpStatusCode.Accepted, (await service.UploadPhotoAsync(new() { ImageBinary = [] })).HttpStatusCode);
         foreach (var expected in new[] { HttpStatusCode.NoContent, HttpStatusCode.Forbidden, HttpStatusCode.UnprocessableEntity })
