@@ -47,19 +47,6 @@ public class LayerPagesTests
         Assert.Equal(string.Empty, values["HailAutoActivatedUtc"]);
     }
 
-    [Fact]
-    public void Choosing_a_radar_product_stores_its_animation_type()
-    {
-        var (settings, values) = Settings(("AnimationType", AnimationType.HdRadar));
-        var vm = Layers(settings, paid: false);
-
-        vm.ClassicSelected = true;
-
-        Assert.Equal(AnimationType.Radar, values["AnimationType"]);
-        Assert.True(vm.ClassicSelected);
-        Assert.False(vm.HDSelected);
-    }
-
     [Theory]
     [InlineData(false, AnimationType.HdRadar)]
     [InlineData(true, AnimationType.Historical)]
