@@ -192,17 +192,13 @@ public sealed class HostingTests : IAsyncLifetime
     {
         _fixture.AddPlugin(HostingFixture.Manifest(), "a-good");
         _fixture.AddPlugin(HostingFixture.Manifest(contractApiVersion: 3), "b-old-contract");
-        JsonObject bad = HostingFixture.Manifest();
-        bad.Remove("entryType");
-        _fixture.AddPlugin(bad, "c-bad-manifest");
-        File.WriteAllText(Path.Combine(_fixture.AddPlugin(bad, "d-not-json"), "plugin.json"), "{ not json");
+        File.WriteAllText(Path.Combine(_fixture.AddPlugin(HostingFixture.Manifest(), "c-not-json"), "plugin.json"), "{ not json");
 
         List<DiscoveredPlugin> found = await _fixture.DiscoverAsync();
 
         Assert.Equal(
-            [PluginDiscoveryState.Eligible, PluginDiscoveryState.IncompatibleContract, PluginDiscoveryState.ManifestInvalid, PluginDiscoveryState.ManifestInvalid],
+            [PluginDiscoveryState.Eligible, PluginDiscoveryState.IncompatibleContract, PluginDiscoveryState.ManifestInvalid],
             found.Select(p => p.State));
-        Assert.Equal(["entryType is missing"], found[2].Problems);
         Assert.Contains("contract API version 3", found[1].Problems.Single());
     }
 

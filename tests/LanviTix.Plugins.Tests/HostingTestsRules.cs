@@ -23,6 +23,7 @@ public sealed class HostingTestsRules : IDisposable
         manifest["id"] = " ";
         manifest.Remove("displayName");
         manifest["version"] = "1.0-beta";
+        manifest.Remove("entryType");
         manifest["entryAssembly"] = "../LanviTix.Plugins.Tests.dll";
         manifest["publishes"]!.AsArray().Add(new JsonObject { ["channel"] = "status", ["schema"] = "status.json" });
         manifest["heartbeat"] = new JsonObject { ["expectedIntervalSeconds"] = 0 };
@@ -42,6 +43,7 @@ public sealed class HostingTestsRules : IDisposable
             "id is missing",
             "displayName is missing",
             "version \"1.0-beta\" is not a dotted-numeric version",
+            "entryType is missing",
             "entryAssembly \"../LanviTix.Plugins.Tests.dll\" must be a relative path inside the plugin directory",
             "publishes lists the built-in \"status\" channel, which a plugin must not declare (every plugin may publish on it)",
             "heartbeat.expectedIntervalSeconds 0 must be at least 1",

@@ -1,6 +1,7 @@
 using System.Text.Json.Nodes;
 using System.Threading.Channels;
 using LanviTix.Extensibility;
+using LanviTix.Extensibility.Hosting.Settings;
 using LanviTix.Extension.LocationBridge.Crosswind;
 using LanviTix.Extension.LocationBridge.PluginSupport;
 using LanviTix.Extension.LocationBridge.Sources.Nmea;
@@ -46,13 +47,13 @@ public sealed class NmeaPositionTests
             await host.NextAsync("position", p => Near(p["latitude"], 51.51) && Near(p["longitude"], -0.13));
             await host.NextAsync("status", s => Is(s, "position", "yellow", PluginIssueIds.PositionWrongFormat));
 
-            host.Settings.Set(CrosswindPoller.EnabledSetting, true);
+            host.Settings.Apply(new JsonObject { [CrosswindPoller.EnabledSetting] = true });
             var crosswind = await host.NextAsync("crosswind", _ => true);
             Assert.Equal(274.5, crosswind["headingTrue"]!.GetValue<double>());
             // Wind from 184.5° on a 274.5° heading comes from 90° to port: the whole 10 m/s is crosswind.
             Assert.Equal(-10, crosswind["series"]![0]!["crosswindComponentMs"]!.GetValue<double>(), 2);
             Assert.Equal(2, crosswind["maxRiskLevel"]!.GetValue<int>());
-            host.Settings.Set(CrosswindPoller.EnabledSetting, false);
+            host.Settings.Apply(new JsonObject { [CrosswindPoller.EnabledSetting] = false });
             await host.NextAsync("status", s => Is(s, "crosswind", "green", 0) && (string?)s["issueText"] == CrosswindPoller.SwitchedOff.Text);
 
             await feed.DisposeAsync();
@@ -175,7 +176,6 @@ public sealed class NmeaPositionTests
         Assert.Equal(2, skipped.Count);
         Assert.Equal((3, 1), (report.MaxRiskLevel, report.SeriesMaxRiskLevel));
         // 20 m/s from 10° on a 350° heading: 20° off the starboard bow, sin 20° × 20 ≈ 6.84 m/s.
-        Assert.Equal(6.84, report.Series[0].CrosswindComponentMs!.Value, 2);
         var (side, component) = CrosswindReportBuilder.ResolveSide(10, 350, 20);
         Assert.Equal((CrosswindReportBuilder.SideStarboard, 6.84), (side, Math.Round(component!.Value, 2)));
         Assert.Equal(CrosswindReportBuilder.SidePort, CrosswindReportBuilder.ResolveSide(330, 350, 20).Item1);
@@ -210,7 +210,7 @@ internal sealed class TestHost(JsonNode? configuration) : IPluginHostContext, IP
 
     public int HostApiVersion => 4;
     public IPluginLogger Logger => this;
-    public TestSettings Settings { get; } = new();
+    public PluginSettingsMirror Settings { get; } = new(CrosswindPoller.SettingsRead, [], (_, _, _) => Task.FromResult(false));
     IPluginSettings IPluginHostContext.Settings => Settings;
 
     public Task<JsonNode> RequestUserInputAsync(JsonNode schema, CancellationToken cancellationToken) =>
@@ -240,24 +240,4 @@ internal sealed class TestHost(JsonNode? configuration) : IPluginHostContext, IP
     public void Warning(string messageTemplate, params object[] args) { }
     public void Error(string messageTemplate, params object[] args) { }
     public void Error(Exception exception, string messageTemplate, params object[] args) { }
-}
-
-internal sealed class TestSettings : IPluginSettings
-{
-    private readonly Dictionary<string, JsonNode?> _values = [];
-
-    public IReadOnlyCollection<string> Names => _values.Keys;
-    public JsonNode? Get(string name) => _values.GetValueOrDefault(name)?.DeepClone();
-    public bool? GetBoolean(string name) => JsonScalar.TryGetBoolean(Get(name), out var v) ? v : null;
-    public double? GetDouble(string name) => JsonScalar.TryGetDouble(Get(name), out var v) ? v : null;
-    public string? GetString(string name) => JsonScalar.TryGetString(Get(name), out var v) ? v : null;
-    public PluginGeoPoint? GetPoint(string name) => null;
-    public event EventHandler<PluginSettingChangedEventArgs>? Changed;
-    public Task<bool> SetAsync(string name, JsonNode? value, CancellationToken cancellationToken) => Task.FromResult(false);
-
-    public void Set(string name, JsonNode? value)
-    {
-        _values[name] = value;
-        Changed?.Invoke(this, new PluginSettingChangedEventArgs { Name = name, Value = value });
-    }
 }

@@ -52,7 +52,7 @@ public sealed class ShipRouteTests
             await plugin.InitializeAsync(host, CancellationToken.None);
             route = RouteChannelPayload.FromJsonNode(await host.NextAsync("route", _ => true))!;
             report = PluginStatusPayload.FromJsonNode(await host.NextAsync("status", s => (string?)s["area"] == "report"))!;
-            await Until(() => portal.Routes.ContainsKey(Imo));
+            await HostingFixture.Until(() => portal.Routes.ContainsKey(Imo));
         }
 
         Assert.Equal([Imo, "Maas", "Elbe 1"], [route.AssetId!, .. route.Waypoints.Select(w => w.Name!)]);
@@ -169,12 +169,5 @@ public sealed class ShipRouteTests
         var port = ((IPEndPoint)listener.LocalEndpoint).Port;
         listener.Stop();
         return port;
-    }
-
-    private static async Task Until(Func<bool> condition)
-    {
-        for (var waited = 0; !condition() && waited < 15_000; waited += 50)
-            await Task.Delay(50);
-        Assert.True(condition(), "timed out");
     }
 }
