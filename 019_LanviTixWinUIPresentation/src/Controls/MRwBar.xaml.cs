@@ -95,16 +95,15 @@ public sealed partial class MRwBar : UserControl, IView<MainPageVM>, IResourceCo
 			.Subscribe(_ => UpdateToolbarLayout())
 			.DisposeWith(disposables);
 
-		// The presets' visibility changes what fits on the bar
+		// The presets' visibility changes what fits on the bar, and the presets bar shows while the
+		// dual pane is off.
 		ViewModel.DualPane
 			.WhenAnyValue(vm => vm.PresetVisiblity)
-			.Subscribe(_ => UpdateToolbarLayout())
-			.DisposeWith(disposables);
-
-		// The presets bar shows while the dual pane is off.
-		ViewModel.DualPane
-			.WhenAnyValue(vm => vm.PresetVisiblity)
-			.Subscribe(visibility => ViewModel.Presets.IsVisible = visibility == Visibility.Visible)
+			.Subscribe(visibility =>
+			{
+				UpdateToolbarLayout();
+				ViewModel.Presets.IsVisible = visibility == Visibility.Visible;
+			})
 			.DisposeWith(disposables);
 
 		// When asked to, point out how the dual pane works.
