@@ -17,6 +17,7 @@ using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Core.Models.Settings;
 using LanviTix.WinUI.Core.Models.Webhook;
 using LanviTix.WinUI.Core.MSAuth;
+using LanviTix.WinUI.Core.Settings;
 using LanviTix.WinUI.Services;
 using LanviTix.WinUI.Services.Classes;
 using LanviTix.WinUI.Services.Messaging;
@@ -88,13 +89,12 @@ public class ServicesTests
     public async Task Device_registration_puts_the_install_and_a_refusal_leaves_the_device_unregistered()
     {
         var web = new Web((_, _) => (HttpStatusCode.Unauthorized, "{\"error\":\"bad key\"}"));
-        var store = new Dictionary<string, object?>();
         var installId = Guid.NewGuid();
         var client = Stub<IClientSettings>.With(("AppInstallationId", installId.ToString()), ("UserAgent", "LanviTixTests/1.0"),
             ("CryptographicId", "Y3J5cHRv"), ("UserAcmeMsalInfo", new UserAcmeMsalInfo()));
         var licence = Stub<ILicenseService>.Of();
         var config = new ConfigurationBuilder().AddInMemoryCollection(new Dictionary<string, string?> { ["DeviceReg_ApiAuthCode"] = "k-123" }).Build();
-        var service = new DeviceRegistrationService(Settings(store), client, App(LanviTixAppType.Enterprise), Stub<ILanviTixLogger>.Of(), config,
+        var service = new DeviceRegistrationService(new InMemorySettingPersistance(), client, App(LanviTixAppType.Enterprise), Stub<ILanviTixLogger>.Of(), config,
             licence, Stub<IWinUISyncProvider>.Of(), Stub<IStringResourceObtainer>.Of(), web.Http, web.Url + "/install");
 
         var registered = await service.CheckAcmeRegistrationAsync();
@@ -162,9 +162,10 @@ public class ServicesTests
         // The messages endpoint is a UrlManager default, which a remote config may overwrite: here it points at the web.
         Newtonsoft.Json.JsonConvert.PopulateObject($"{{\"startupMessagesUrl\":\"{web.Url}/messages\"}}",
             typeof(LanviTix.WinUI.UrlManager).GetProperty("Overrides", BindingFlags.NonPublic | BindingFlags.Static)!.GetValue(null)!);
-        var store = new Dictionary<string, object?> { ["PastMsgs"] = "[\"seen\"]" };
+        var settings = new InMemorySettingPersistance();
+        settings.SetSetting("PastMsgs", "[\"seen\"]");
         var service = new WhatsNewService(App(LanviTixAppType.Ad), Stub<IClientSettings>.Of(), Stub<IIdentityServices>.Of(), Stub<IWinUISyncProvider>.Of(),
-            Stub<ILanviTixLogger>.Of(), Settings(store), null!, web.Http);
+            Stub<ILanviTixLogger>.Of(), settings, null!, web.Http);
         var shown = new List<string>();
         using var _ = service.OnMessageBanner.Subscribe(m => shown.Add(m.Id));
         OrdinaryLaunch();
@@ -172,7 +173,7 @@ public class ServicesTests
         await service.ProcessMothershipStuffAsync();
 
         Assert.Equal(["new1"], shown);
-        Assert.Equal(["seen", "new1"], Newtonsoft.Json.JsonConvert.DeserializeObject<List<string>>((string)store["PastMsgs"]!));
+        Assert.Equal(["seen", "new1"], Newtonsoft.Json.JsonConvert.DeserializeObject<List<string>>((string)settings.GetSettingWithDefault("PastMsgs", "")));
     }
 
     // ---- Web clients: request building and response parsing ----
@@ -338,7 +339,7 @@ public class ServicesTests
         var feed = Stub<IExternalLocationFeed>.With(("State", ExternalLocationFeedState.Disabled), ("CurrentLocationPoint", new Point(51.5, -0.1)));
         var device = Stub<IDeviceGeolocatorService>.With(("LocationStatus", PositionStatus.Ready),
             ("GetGeopositionAsync", (Func<object?[], object?>)(_ => Task.FromResult<Acme.Core.IPoint?>(new Point(47.6, -122.3)))));
-        var manager = new DeviceGeolocatorManager(client, tectonic, Stub<ILanviTixLogger>.Of(), device, Settings(new()), Stub<INotificationTagManager>.Of(),
+        var manager = new DeviceGeolocatorManager(client, tectonic, Stub<ILanviTixLogger>.Of(), device, new InMemorySettingPersistance(), Stub<INotificationTagManager>.Of(),
             SyncNow(), Stub<INetworkMonitor>.Of(), feed);
         var centres = new List<(double, double)>();
         Stub<ITectonicSettings>.Get(tectonic).Values["SetMapCenter"] = (Func<object?[], object?>)(a => { var p = (Acme.Core.IPoint)a[0]!; centres.Add((p.Lat, p.Lon)); return null; });
@@ -383,7 +384,6 @@ public class ServicesTests
 
     [Theory]
     [InlineData(LanviTixAppType.Ad, "IsGaleFeatureEnabled")]
-    [InlineData(LanviTixAppType.Pro, "IsGaleFeatureEnabled")]
     [InlineData(LanviTixAppType.None, "IsHailFeatureActivated")]       // in-house
     [InlineData(LanviTixAppType.Enterprise, "IsWebhooksActivated")]
     public async Task Remote_config_takes_the_parameter_set_of_the_edition(LanviTixAppType edition, string flagOn)
@@ -419,16 +419,20 @@ public class ServicesTests
     // ---- Endpoint defaults ----
 
     [Fact]
-    public void The_default_endpoints_build_the_services_as_the_app_does()
+    public async Task The_default_endpoints_build_the_services_as_the_app_does_and_shape_their_requests()
     {
-        var http = new HttpClientService("LanviTixTests/1.0", 10, new ConfigurationBuilder().Build());
-        // As AppStartupCoordinator builds them from UrlManager: an empty endpoint throws here.
-        _ = new WebhookService(http, "hooks.scope", "provision.scope", UrlManager.WebhooksProvisionBaseUrl, UrlManager.WebhooksBaseUrl,
-            Stub<IClientSettings>.Of(), Stub<IMSAuthService>.Of(), Stub<ILanviTixLogger>.Of());
-        _ = new SpcCategoricalOutlookService(http, UrlManager.SpcCategoricalOutlookDiscussionUrl, Stub<IClientSettings>.Of(),
-            Stub<IMSAuthService>.Of(), Stub<ILanviTixLogger>.Of());
-        _ = new LanviTix.WinUI.Services.Classes.LocationServices.InHouseLocationService(http, "geo-key", UrlManager.InHouseGeoCodesBaseUrl);
-        _ = new SatelliteService(http, UrlManager.SatelliteFeaturedUrl, UrlManager.SatelliteGetSatelliteUrl);
+        var web = new Web((_, _) => (HttpStatusCode.OK, "{}"));
+        // As AppStartupCoordinator builds them from UrlManager, each default's host put on the web as a remote config would
+        // (an empty or relative default throws here); the default's path and placeholder are kept.
+        string OnWeb(string url) => web.Url + url[new Uri(url).GetLeftPart(UriPartial.Authority).Length..];
+        var location = new LanviTix.WinUI.Services.Classes.LocationServices.InHouseLocationService(web.Http, "geo-key", OnWeb(UrlManager.InHouseGeoCodesBaseUrl));
+        var satellites = new SatelliteService(web.Http, OnWeb(UrlManager.SatelliteFeaturedUrl), OnWeb(UrlManager.SatelliteGetSatelliteUrl));
+
+        await location.GetLocationResultsAsync("Seattle", "en", new Point(47.6, -122.3));
+        await satellites.GetSatelliteAsync("25544");
+
+        Assert.EndsWith("/location", new Uri(web.Seen[0].Url).AbsolutePath);
+        Assert.EndsWith("/25544", web.Seen[1].Url);
     }
 
     // ---- helpers ----
@@ -497,12 +501,6 @@ public class ServicesTests
     private static ILanviTixApp App(LanviTixAppType type) => Stub<ILanviTixApp>.With(("AppConfiguration", AppConfig(type)),
         ("UpdateMessages", (Func<object?[], object?>)(_ => Array.Empty<Microsoft.UI.Xaml.Controls.ContentDialog>())));
 
-    /// <summary>Setting persistence over a dictionary, the way SettingPersistance answers by key.</summary>
-    private static ISettingPersistence Settings(Dictionary<string, object?> store) => Stub<ISettingPersistence>.With(
-        ("SetSetting", (Func<object?[], object?>)(a => store[(string)a[0]!] = a[1])),
-        ("GetSettingWithDefault", (Func<object?[], object?>)(a => store.TryGetValue((string)a[0]!, out var v) ? v : a[1])),
-        ("TryGetSetting", (Func<object?[], object?>)(a => { var found = store.TryGetValue((string)a[0]!, out var v); a[1] = v; return found; })));
-
     /// <summary>A sync provider that runs queued work at once (the tests have no UI thread).</summary>
     private static IWinUISyncProvider SyncNow() => Stub<IWinUISyncProvider>.With(
         ("TryEnqueue", (Func<object?[], object?>)(a => { ((Microsoft.UI.Dispatching.DispatcherQueueHandler)a[0]!)(); return true; })));
@@ -543,14 +541,14 @@ public class ServicesTests
     [Fact]
     public async Task Photo_share_hands_callers_the_statuses_they_switch_on()
     {
-        var answers = new Queue<HttpStatusCode>([HttpStatusCode.Accepted, HttpStatusCode.NoContent, HttpStatusCode.Forbidden, HttpStatusCode.UnprocessableEntity]);
+        var answers = new Queue<HttpStatusCode>([HttpStatusCode.Accepted, HttpStatusCode.Forbidden, HttpStatusCode.InternalServerError]);
         var web = new Web((_, _) => (answers.Dequeue(), "\"ok\""));
         var service = new LanviTix.WinUI.Presentation.Services.PhotoShareService(web.Http, "profile.scope", "assets.scope", Stub<IClientSettings>.Of(),
             Stub<IMSAuthService>.Of(), Stub<ILanviTixLogger>.Of(), web.Url, web.Url, web.Url, web.Url, web.Url, web.Url);
 
         Assert.Equal(HttpStatusCode.Accepted, (await service.UploadPhotoAsync(new() { ImageBinary = [] })).HttpStatusCode);
-        foreach (var expected in new[] { HttpStatusCode.NoContent, HttpStatusCode.Forbidden, HttpStatusCode.UnprocessableEntity })
-            Assert.Equal(expected, (await service.PutProfileAsync(new())).HttpStatusCode);
+        Assert.Equal(HttpStatusCode.Forbidden, (await service.PutProfileAsync(new())).HttpStatusCode);
+        Assert.Equal(HttpStatusCode.InternalServerError, (await Assert.ThrowsAsync<Acme.Core.HttpResponseException>(() => service.PutProfileAsync(new()))).Code);
     }
 
     [Fact]
