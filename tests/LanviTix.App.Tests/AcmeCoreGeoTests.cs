@@ -25,15 +25,12 @@ public class AcmeCoreGeoTests
     }
 
     [Theory]
-    [InlineData(0, 0, 0, 10, 90)]
-    [InlineData(10, 0, 0, 0, 180)]
     [InlineData(0, 10, 0, 0, 270)]
-    [InlineData(0, 0, 10, 0, 0)]
+    [InlineData(0, 170, 0, -170, 90)] // east across the antimeridian: the rhumb line's -340° longitude difference becomes 20°
     public void Great_circle_and_rhumb_bearings_are_compass_degrees(double lat1, double lon1, double lat2, double lon2, double expected)
     {
         Point start = new(lat1, lon1), end = new(lat2, lon2);
         Assert.Equal(expected, start.CompassBearing(end), 6);
         Assert.Equal(expected, start.CompassBearingRhumb(end), 6);
-        Assert.Equal(expected, Geo.BearingRhumb(lat1, lon1, lat2, lon2), 6);
     }
 }

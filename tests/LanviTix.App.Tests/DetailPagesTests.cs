@@ -74,6 +74,10 @@ public class DetailPagesTests
         vm.MapObjects = [new UserPhotoObjectMapObject()];
         Assert.Equal(typeof(MyPicturesPage), log.Navigations.Last().Page);
 
+        var camera = new TectonicWinUI.Models.MapObjects.CameraStream.CameraStreamContainerMO { StreamologyInformation = new() { Title = "Pier cam" } };
+        vm.MapObjects = [camera];
+        Assert.Equal((typeof(CameraStreamMOPage), (object?)camera), log.Navigations.Last());
+
         vm.MapObjects = [new CustomDataOverlayInfo(), new UserPhotoObjectMapObject()];
         Assert.Equal(typeof(MapObjectDetailDefaultPage), log.Navigations.Last().Page);
     }
@@ -153,16 +157,5 @@ public class DetailPagesTests
         await step3.RegisterAsync();
         Assert.Same(step3.Request, Assert.Single(updates));
         Assert.Equal(typeof(PhotoShareLoadingPage), Assert.Single(log.Navigations).Page);
-    }
-
-    [Fact]
-    public void Camera_streams_open_the_camera_stream_page()
-    {
-        var (frame, log) = FrameLog.Create();
-        var vm = new MapObjectDetailsVM(Stub<ILanviTixLogger>.Of(), frame, InlineUi(), Stub<ITectonicSettings>.Of());
-
-        var camera = new TectonicWinUI.Models.MapObjects.CameraStream.CameraStreamContainerMO { StreamologyInformation = new() { Title = "Pier cam" } };
-        vm.MapObjects = [camera];
-        Assert.Equal((typeof(CameraStreamMOPage), (object?)camera), log.Navigations.Last());
     }
 }

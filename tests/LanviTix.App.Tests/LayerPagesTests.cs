@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.IdentityServices;
@@ -7,10 +6,8 @@ using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Core.Interfaces.Blade;
 using LanviTix.WinUI.Core.Models;
-using LanviTix.WinUI.Core.Settings;
 using LanviTix.WinUI.Presentation.Controls.Blade.LayerPages;
 using Microsoft.UI.Xaml;
-using ReactiveUI.Primitives.Reactive.Concurrency;
 using TectonicWinUI;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.LayerPages;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapTypePages;
@@ -76,15 +73,10 @@ public class LayerPagesTests
         Assert.NotEmpty(navigated);
     }
 
-    /// <summary>The app's own map settings object, kept in memory (no persistence store); its pointer scheduler is only stored.</summary>
-    static TectonicSettings RealSettings() => new(Stub<ILanviTixApp>.Of(),
-        Stub<IWinUISyncProvider>.With(("QueueScheduler", RuntimeHelpers.GetUninitializedObject(typeof(DispatcherQueueSequencer)))),
-        null!, Stub<IClientSettings>.Of(), new SettingNameMapper([]), null!);
-
     [Fact]
     public void Classic_radar_is_stored_as_itself_and_its_gear_opens_the_classic_page()
     {
-        var settings = RealSettings();
+        var settings = MapTests.NewSettings();
         var (frame, log) = DetailPagesTests.FrameLog.Create();
         var vm = new LayersDefaultPageVM(Stub<ILanviTixLogger>.Of(), Stub<IStringResourceObtainer>.Of(), Stub<IClientSettings>.Of(), settings,
             frame, Stub<ILanviTixApp>.Of(), Stub<IWinUISyncProvider>.Of(), Stub<IIdentityServices>.Of(), Stub<IObservablesService>.Of());
@@ -100,7 +92,7 @@ public class LayerPagesTests
     [Fact]
     public async Task Loading_the_orbital_tracking_page_lists_featured_and_saved_satellites_and_a_saved_one_can_be_removed()
     {
-        var settings = RealSettings();
+        var settings = MapTests.NewSettings();
         settings.UserSatelliteListJson = """[{"id":"25544","display_name":"ISS"}]""";
         var service = Stub<ISatelliteService>.With(("GetFeaturedSatellitesAsync",
             Task.FromResult<IEnumerable<Satellite>>([new Satellite { Id = "33591", Name = "NOAA 19" }])));
@@ -117,7 +109,7 @@ public class LayerPagesTests
     [Fact]
     public void Switching_hurricanes_to_historical_shows_the_storm_list_and_hides_the_loading_ring()
     {
-        var settings = RealSettings();
+        var settings = MapTests.NewSettings();
         var vm = new HurricaneSettingsPageVM(Stub<ILanviTixLogger>.Of(), Stub<IStringResourceObtainer>.Of(), settings, Stub<IFrameContainer>.Of(),
             Stub<IHistoricalHurricaneService>.Of(), Stub<IHurricaneCollectionViewContainer>.Of());
 

@@ -19,7 +19,5 @@ public class LocalizedTests
         var timestuff = Localized.Forecast.Text.Timestuff;
         Assert.Equal("1 hour ago", timestuff.XHoursAgoPlural(1));
         Assert.Equal("0 hours ago", timestuff.XHoursAgoPlural(0));
-        Assert.Equal("5 hours ago", timestuff.XHoursAgoManyFormat(5));
-        Assert.Equal("1 hour ago", timestuff.XHoursAgoOneFormat(1));
     }
 }

@@ -24,7 +24,7 @@ public class MapTests
 {
     /// <summary>The settings as InitTectonicSettings builds them, keeping values in memory (no persistence); the sync
     /// provider's scheduler is only stored, never run.</summary>
-    private static TectonicSettings NewSettings() => new(Stub<ILanviTixApp>.Of(), Stub<IWinUISyncProvider>.With(("QueueScheduler",
+    internal static TectonicSettings NewSettings() => new(Stub<ILanviTixApp>.Of(), Stub<IWinUISyncProvider>.With(("QueueScheduler",
         RuntimeHelpers.GetUninitializedObject(typeof(ReactiveUI.Primitives.Reactive.Concurrency.DispatcherQueueSequencer)))), null!, Stub<IClientSettings>.Of(),
         new SettingNameMapper([typeof(TectonicSettings).GetTypeInfo(), typeof(SettingsManager).GetTypeInfo()]), NullLogger.Instance);
 

@@ -11,11 +11,7 @@ using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Presentation.Classes.Blade;
 using LanviTix.WinUI.Presentation.Interfaces.ToastPush;
 using LanviTix.WinUI.Presentation.Services;
-using LanviTix.WinUI.Presentation.ViewModels;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade;
-using LanviTix.WinUI.Presentation.ViewModels.Video;
-using LanviTix.WinUI.Presentation.ViewModels.Video.AdVideoPlayer;
-using LanviTix.WinUI.Presentation.ViewModels.MessageBanner;
 using LanviTix.WinUI.Services.Messaging;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
@@ -32,7 +28,7 @@ namespace LanviTix.App.Tests;
 /// and builds the host. The steps themselves also make the window, frame, resources and logger, which need a running
 /// WinUI app: what the callbacks capture of those is an uninitialised stand-in, registered and never used. Then the
 /// coordinator's own check, BladeViewModelFactory.FindUnresolvable, must find a satisfiable constructor for every type
-/// registered and for MainPageVM and the blade view models, and what the launch takes from the container must be there.
+/// registered (MainPageVM among them) and for the blade view models, and what the launch takes from the container must be there.
 /// </summary>
 public class StartupTests
 {
@@ -50,17 +46,22 @@ public class StartupTests
             new LanviTixLogger(NullLogger.Instance, Path.Combine(Path.GetTempPath(), "startup-test.txt"), Microsoft.Extensions.Logging.LogLevel.None));
         StandIns(coordinator, coordinator);
 
+        // Each step's callbacks are its lambdas (<Step>b__) and local functions (<Step>g__) that take the service collection.
+        var steps = new[] { "InitializeMinimalStartupServicesAsync", "InitializeSettingProvidersAsync", "SetLoggingLevel", "CreateMainWindow", "InitializeLoginServices" }
+            .Select(step => (step, callbacks: typeof(AppStartupCoordinator).GetNestedTypes(BindingFlags.NonPublic).Prepend(typeof(AppStartupCoordinator))
+                .SelectMany(t => t.GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                .Where(m => (m.Name.StartsWith($"<{step}>b__") || m.Name.StartsWith($"<{step}>g__")) && m.GetParameters().LastOrDefault()?.ParameterType == typeof(IServiceCollection))
+                .ToList())).ToList();
+        Assert.Empty(steps.Where(s => s.callbacks.Count == 0).Select(s => s.step));
+
         IServiceCollection collection = null!;
         builder.ConfigureServices(services =>
         {
             collection = services;
-            foreach (var step in new[] { "InitializeMinimalStartupServicesAsync", "InitializeSettingProvidersAsync", "SetLoggingLevel", "CreateMainWindow", "InitializeLoginServices" })
-                foreach (var callback in typeof(AppStartupCoordinator).GetNestedTypes(BindingFlags.NonPublic).Prepend(typeof(AppStartupCoordinator))
-                             .SelectMany(t => t.GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                             .Where(m => m.Name.StartsWith($"<{step}>b__") && m.GetParameters().LastOrDefault()?.ParameterType == typeof(IServiceCollection)))
-                    callback.Invoke(callback.DeclaringType == typeof(AppStartupCoordinator) ? coordinator
-                            : StandIns(RuntimeHelpers.GetUninitializedObject(callback.DeclaringType!), coordinator, deep: true),
-                        callback.GetParameters().Length == 2 ? [null, services] : [services]);
+            foreach (var callback in steps.SelectMany(s => s.callbacks))
+                callback.Invoke(callback.DeclaringType == typeof(AppStartupCoordinator) ? coordinator
+                        : StandIns(RuntimeHelpers.GetUninitializedObject(callback.DeclaringType!), coordinator, deep: true),
+                    callback.GetParameters().Length == 2 ? [null, services] : [services]);
         });
 
         typeof(AppStartupCoordinator).GetMethod("InitializeRemainingServices", BindingFlags.Instance | BindingFlags.NonPublic)!
@@ -70,8 +71,6 @@ public class StartupTests
         var registered = collection.Where(d => d.ImplementationType is { IsGenericTypeDefinition: false } t && t.Namespace?.StartsWith("LanviTix") == true)
             .Select(d => d.ImplementationType!);
         var unresolvable = BladeViewModelFactory.FindUnresolvable(isService, registered.Distinct())
-            .Concat(BladeViewModelFactory.FindUnresolvable(isService, [typeof(MainPageVM), typeof(MessageBannerVM),
-                typeof(VideoPortalVM), typeof(AdVideoPlayerVM), typeof(FullscreenVideoPlayerVM), typeof(BladeVM)]))
             .Concat(BladeViewModelFactory.FindUnresolvable(isService,
                 BladeViewModelFactory.ContainerBuiltViewModelTypes(typeof(AppStartupCoordinator).Assembly), typeof(IFrameContainer)))
             .Concat(BladeViewModelFactory.FindUnresolvable(isService, [typeof(MapObjectDetailsVM), typeof(UploadOptionsVM)], typeof(IFrameContainer)))
