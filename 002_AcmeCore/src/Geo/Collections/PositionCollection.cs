@@ -191,16 +191,16 @@ public class PositionCollection : ICollection<Position>
 			var last = internalCollection.LastOrDefault();
 			var any = internalCollection.Any();
 			// Only appends when the collection is empty or the new item differs from the last one
-			// in time, latitude and longitude alike. Matching any single field drops it, and once
-			// a null last entry is present nothing more is ever added.
-			if (any && (last == null || last.Time == item.Time || last.Lat == item.Lat || last.Lon == item.Lon))
+			// in time, latitude or longitude. An item matching the last one in all three is dropped.
+			if (any && last != null && last.Time == item.Time && last.Lat == item.Lat && last.Lon == item.Lon)
 				return;
 
 			internalCollection.Add(item);
-			// Re-sorting after each add keeps the list in time order. This replaces the list
-			// object, so a thread blocked on the old list's lock can enter while another thread
-			// already holds the new one.
-			internalCollection = internalCollection.OrderBy(p => p.Time).ToList();
+			// Re-sorting after each add keeps the list in time order. The contents are replaced in
+			// place so the list object, and so the lock, stays the same.
+			var sorted = internalCollection.OrderBy(p => p.Time).ToList();
+			internalCollection.Clear();
+			internalCollection.AddRange(sorted);
 		}
 	}
 
@@ -239,16 +239,8 @@ public class PositionCollection : ICollection<Position>
 	{
 		lock (internalCollection)
 		{
-			// This copies from arrayIndex in this collection onward, not into the array at
-			// arrayIndex. The resize swaps in a new array local to this method, so the caller's
-			// array is left unchanged.
-			var length = internalCollection.Count - arrayIndex;
-			if (length > 0)
-			{
-				Array.Resize(ref array, length);
-				for (var i = arrayIndex; i < internalCollection.Count; i++)
-					array[i - arrayIndex] = internalCollection[i];
-			}
+			// This copies every item into the caller's array, starting at arrayIndex in the array.
+			internalCollection.CopyTo(array, arrayIndex);
 		}
 	}
 
@@ -313,7 +305,11 @@ public class PositionCollection : ICollection<Position>
 	public void SortPositions()
 	{
 		lock (internalCollection)
-			internalCollection = internalCollection.OrderBy(p => p.Time).ToList();
+		{
+			var sorted = internalCollection.OrderBy(p => p.Time).ToList();
+			internalCollection.Clear();
+			internalCollection.AddRange(sorted);
+		}
 	}
 
 	#endregion
