@@ -130,14 +130,13 @@ namespace Acme.Core.Geo
         }
 
         /// <summary>
-        /// Compares hash codes only, so distinct points whose hashes collide are reported equal;
-        /// for example swapping Lat and Lon gives the same XOR.
+        /// Compares Lat, Lon and Srid of both points.
         /// </summary>
         public static bool operator ==(Point one, Point otherOne)
         {
-            var objAsInt = one?.GetHashCode();
-            var objBAsInt = otherOne?.GetHashCode();
-            return objAsInt == objBAsInt;
+            if (ReferenceEquals(one, otherOne)) return true;
+            if (one is null || otherOne is null) return false;
+            return one.Lat.Equals(otherOne.Lat) && one.Lon.Equals(otherOne.Lon) && one.Srid == otherOne.Srid;
         }
 
         public static bool operator !=(Point one, Point otherOne)
@@ -194,7 +193,9 @@ namespace Acme.Core.Geo
             double decimalHours = (int) degrees;
             double decimalMinutes = minutes/60;
             double decimalSeconds = seconds/3600;
-            double decimalDegrees = decimalHours + decimalMinutes + decimalSeconds;
+            double decimalDegrees = degrees < 0
+                ? decimalHours - decimalMinutes - decimalSeconds
+                : decimalHours + decimalMinutes + decimalSeconds;
             if (!isNorthOrEast)
                 decimalDegrees *= -1;
             return decimalDegrees;
