@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using System;
+using System.Globalization;
 
 namespace Acme.Core.Helpers.JsonConversion;
 
@@ -55,14 +56,14 @@ public class EpochDateTimeConverter : JsonConverter
 
             if (objectType == typeof(DateTime))
 			{
-				var parsed = (DateTime.Parse(asString));
-                // Parse may move a string with an offset to local time. The ticks are then labeled
+				var parsed = (DateTime.Parse(asString, CultureInfo.CurrentCulture, DateTimeStyles.AdjustToUniversal));
+                // Parse moves a string with an offset to UTC. The ticks are then labeled
                 // UTC without shifting.
                 return new DateTime(parsed.Ticks, DateTimeKind.Utc);
             }
 			else if (objectType == typeof(DateTime?))
 			{
-                var parsed = (DateTime.Parse(asString));
+                var parsed = (DateTime.Parse(asString, CultureInfo.CurrentCulture, DateTimeStyles.AdjustToUniversal));
                 DateTime? dtn = new DateTime(parsed.Ticks, DateTimeKind.Utc);
                 return dtn;
             }
@@ -116,7 +117,7 @@ public class EpochDateTimeConverter : JsonConverter
 		else if (value is DateTimeOffset localValueTo)
 		{
 			if (!localValueTo.Equals(DateTimeOffset.MinValue))
-				seconds = JsonExtensions.ToEpoch(localValueTo.DateTime);
+				seconds = JsonExtensions.ToEpoch(localValueTo.UtcDateTime);
 			else
 				seconds = Int32.MinValue;
         }
@@ -124,7 +125,7 @@ public class EpochDateTimeConverter : JsonConverter
         {
             var localValueToN = (DateTimeOffset?)value;
             if (!localValueToN.Value.Equals(DateTimeOffset.MinValue))
-                seconds = JsonExtensions.ToEpoch(localValueToN.Value.DateTime);
+                seconds = JsonExtensions.ToEpoch(localValueToN.Value.UtcDateTime);
             else
                 seconds = Int32.MinValue;
         }
