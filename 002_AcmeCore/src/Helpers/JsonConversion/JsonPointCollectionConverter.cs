@@ -136,9 +136,11 @@ namespace Acme.Core.Helpers.JsonConversion
                 writer.WritePropertyName("Altitude");
                 writer.WriteValue(pos.Altitude);
                 writer.WritePropertyName("Time");
-                // Time.Value throws when Time is null, so a Position without a time cannot be
-                // written.
-                writer.WriteValue(pos.Time.Value.UtcDateTime.ToEpoch());
+                // A Position without a time is written with a null Time.
+                if (pos.Time.HasValue)
+                    writer.WriteValue(pos.Time.Value.UtcDateTime.ToEpoch());
+                else
+                    writer.WriteNull();
             }
             writer.WriteEndObject();
         }
