@@ -98,13 +98,13 @@ public class JsonPositionCollectionConverter : JsonTPointCollectionConverter<Pos
             else
             {
                 // Without the array, positions keep only their coordinates.
-                Debugger.Break();
+                if (Debugger.IsAttached) Debugger.Break();
                 return;
             }
         }
         else
         {
-            Debugger.Break();
+            if (Debugger.IsAttached) Debugger.Break();
         }
     }
 
