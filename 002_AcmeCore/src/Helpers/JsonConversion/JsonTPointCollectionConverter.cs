@@ -122,6 +122,11 @@ namespace Acme.Core.Helpers.JsonConversion
         {
             if (typeof(ICollection<TPoint>).IsAssignableFrom(objectType))
             {
+                if (objectType.IsInterface && objectType.IsAssignableFrom(typeof(List<TPoint>)))
+                {
+                    return new List<TPoint>();
+                }
+
                 return (ICollection<TPoint>) Activator.CreateInstance(objectType);
             }
 
