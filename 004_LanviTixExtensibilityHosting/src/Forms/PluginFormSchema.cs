@@ -238,7 +238,7 @@ public sealed class PluginFormSchema
 
     private static PluginFormField? ParseField(string name, JsonObject property, bool required, List<string> problems)
     {
-        var type = property["type"]?.GetValue<string>();
+        var type = ReadString(property, "type");
         var format = property["format"]?.GetValue<string>();
         var title = property["title"]?.GetValue<string>();
         var displayTitle = string.IsNullOrWhiteSpace(title) ? name : title;
