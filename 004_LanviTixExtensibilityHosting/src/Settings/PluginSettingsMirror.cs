@@ -22,6 +22,10 @@ public sealed class PluginSettingsMirror : IPluginSettings
   private readonly HashSet<string> _readable;
   private readonly HashSet<string> _writable;
   private readonly Func<string, JsonNode?, CancellationToken, Task<bool>> _write;
+  /// <summary>
+  /// The last queued round of change handlers; each push's handlers run after the previous push's.
+  /// </summary>
+  private Task _dispatch = Task.CompletedTask;
 
   public PluginSettingsMirror(IEnumerable<string> readable, IEnumerable<string> writable, Func<string, JsonNode?, CancellationToken, Task<bool>> write)
   {
@@ -73,33 +77,33 @@ public sealed class PluginSettingsMirror : IPluginSettings
           applied.Add(new PluginSettingChangedEventArgs { Name = name, Value = value?.DeepClone() });
         }
       }
-    }
 
-    // Nothing is applied or no one listens: no background task is started.
-    if (applied.Count == 0 || Changed is not { } subscribers)
-      return;
+      // Nothing is applied or no one listens: no background task is started.
+      if (applied.Count == 0 || Changed is not { } subscribers)
+        return;
 
-    // Subscribers are captured now, so a handler added after this call doesn't see these changes.
-    var subscriberDelegates = subscribers.GetInvocationList();
-    // Handlers run off the caller's thread and outside the lock; the caller returns before any
-    // handler has run.
-    _ = Task.Run(() =>
-    {
-      foreach (var args in applied)
+      // Subscribers are captured now, so a handler added after this call doesn't see these changes.
+      var subscriberDelegates = subscribers.GetInvocationList();
+      // Handlers run off the caller's thread and outside the lock; the caller returns before any
+      // handler has run. Rounds are queued in the order the values were applied.
+      _dispatch = _dispatch.ContinueWith(_ =>
       {
-        foreach (EventHandler<PluginSettingChangedEventArgs> subscriber in subscriberDelegates)
+        foreach (var args in applied)
         {
-          try
+          foreach (EventHandler<PluginSettingChangedEventArgs> subscriber in subscriberDelegates)
           {
-            subscriber(this, args);
-          }
-          catch (Exception)
-          {
-            // A misbehaving handler doesn't stop the rest.
+            try
+            {
+              subscriber(this, args);
+            }
+            catch (Exception)
+            {
+              // A misbehaving handler doesn't stop the rest.
+            }
           }
         }
-      }
-    });
+      }, TaskScheduler.Default);
+    }
   }
 
   public JsonNode? Get(string name)
