@@ -501,9 +501,10 @@ internal sealed class ManagedPlugin
             {
                 if (DeclaresHeartbeat)
                 {
-                    // A plugin that has sent no heartbeat yet is timed from when this process came
-                    // up. Its first heartbeat therefore has the whole limit to arrive.
-                    TimeSpan silentFor = DateTimeOffset.UtcNow - (LastHeartbeatUtc ?? healthySince);
+                    // A plugin that has sent no heartbeat since this process came up is timed from
+                    // then. Its first heartbeat therefore has the whole limit to arrive.
+                    DateTimeOffset heardSince = LastHeartbeatUtc is { } beat && beat > healthySince ? beat : healthySince;
+                    TimeSpan silentFor = DateTimeOffset.UtcNow - heardSince;
                     if (silentFor > limit)
                     {
                         return $"plugin stopped responding (no heartbeat for {(int)silentFor.TotalSeconds} s, limit {(int)limit.TotalSeconds} s)";
