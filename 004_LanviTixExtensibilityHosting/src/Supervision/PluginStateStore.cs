@@ -13,6 +13,8 @@ public sealed class PluginStateStore
     private readonly string _path;
     private Dictionary<string, PluginState>? _states;
     private readonly object _gate = new();
+    /// <summary>Set while the file could not be read: it is read again on the next call and not written over.</summary>
+    private bool _unread;
 
     public PluginStateStore(string directory) => _path = Path.Combine(directory, FileName);
 
@@ -71,15 +73,19 @@ public sealed class PluginStateStore
 
     private void Save()
     {
+        // Writing over a file that could not be read would lose every setting it holds.
+        if (_unread) throw new IOException($"\"{_path}\" could not be read; the change is not saved");
         Directory.CreateDirectory(Path.GetDirectoryName(_path)!);
         File.WriteAllText(_path, JsonSerializer.Serialize(_states, new JsonSerializerOptions { WriteIndented = true }));
     }
 
     private void Load()
     {
-        // Loads once per instance; later changes to the file on disk are not seen.
-        if (_states is not null) return;
+        // Loads once per instance; later changes to the file on disk are not seen. A file that
+        // could not be read is tried again on the next call.
+        if (_states is not null && !_unread) return;
         _states = new Dictionary<string, PluginState>(StringComparer.Ordinal);
+        _unread = false;
         try
         {
             // A missing or non-object file leaves an empty map, so every add-on reads with
@@ -89,14 +95,17 @@ public sealed class PluginStateStore
             foreach (var (id, node) in document)
             {
                 // An older file format stores a bare true/false per add-on, read as the enabled
-                // flag with the other settings at their defaults; any other value kind is skipped.
+                // flag with the other settings at their defaults; any other value kind, and an
+                // object that does not read as settings, is skipped.
                 if (node is JsonValue value && value.TryGetValue<bool>(out var enabled))
                     _states[id] = new PluginState { Enabled = enabled };
                 else if (node is JsonObject limits)
-                    _states[id] = JsonSerializer.Deserialize<PluginState>(limits) ?? new PluginState();
+                    try { _states[id] = JsonSerializer.Deserialize<PluginState>(limits) ?? new PluginState(); } catch (JsonException) { }
             }
         }
-        catch (Exception exception) when (exception is IOException or UnauthorizedAccessException or JsonException) { _states.Clear(); }
+        // A file that cannot be read, or is not JSON, reads with defaults. Only the unreadable one is
+        // read again later and kept from being written over.
+        catch (Exception exception) when (exception is IOException or UnauthorizedAccessException or JsonException) { _states.Clear(); _unread = exception is not JsonException; }
     }
 
     private sealed class PluginState
