@@ -592,7 +592,13 @@ public sealed class PluginSupervisor : IPluginSupervisor
         // Active is published under the gate before Start, so a Disable or Restart racing with the
         // start can find this plugin and stop it.
         lock (_gate)
+        {
+            // Another caller already published a plugin for this entry; this one is never started.
+            if (entry.Active is not null)
+                return;
+
             entry.Active = plugin;
+        }
 
         plugin.Start();
     }
