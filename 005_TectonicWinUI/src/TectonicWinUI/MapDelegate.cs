@@ -500,14 +500,14 @@ public partial class MapDelegate : ReactiveObject, TectonicMapDelegate, IDisposa
         if (_tectonicMapControl.IsLoaded)
         {
             var newPointAdj = (Point)newPoint;
+            Interlocked.Exchange(ref loopCount, 0);
             // This is a work-around for inexplicably the tectonic map not changing its center on occasion
             while (!IsCloseEnough(this._tectonicMapControl.Center, newPointAdj))
             {
                 // More debugging of the 'work around' sync issue
                 var loops = Interlocked.Increment(ref loopCount);
-                // loopCount is static and shared by every delegate, and it is only reset when the
-                // limit is hit, so the limit counts retries across calls and panes rather than per
-                // call.
+                // loopCount is static and shared by every delegate; it is reset at the start of
+                // each call and when the limit is hit.
                 if (loops > kloopLimit)
                 {
                     Logger?.Log(ApplyUtfEncoding($"MapDelegate.SetMapCenterFromUser: Looping on {nameof(SetMapCenterFromUser)} for {loopCount} times"), LogLevel.Error);
