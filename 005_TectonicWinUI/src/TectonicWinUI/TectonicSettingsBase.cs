@@ -706,7 +706,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
         set { SetSetting(nameof(ClassicRadarTilesUrl), value); }
     }
 
-    readonly string[] tectonicMapLocaleLanguages = new[] { "cs-CZ", "da-DK", "nl-NL", "nl-BE", "en-US", "en-AU", "en-CA", "en-IN", "en-GB", "fi-FI", "fr-FR", "fr-BE", "fr-CA", "fr-CH", "de-DE", "it-IT", "ja-JP", "Ko-KR", "nb-NO", "pl-PL", "pt-BR", "pt-PT", "ru-RU", "es-MX", "es-ES", "es-US", "sv-SE" };
+    readonly string[] tectonicMapLocaleLanguages = new[] { "cs-CZ", "da-DK", "nl-NL", "nl-BE", "en-US", "en-AU", "en-CA", "en-IN", "en-GB", "fi-FI", "fr-FR", "fr-BE", "fr-CA", "fr-CH", "de-DE", "it-IT", "ja-JP", "ko-KR", "nb-NO", "pl-PL", "pt-BR", "pt-PT", "ru-RU", "es-MX", "es-ES", "es-US", "sv-SE" };
     [TectonicKey("kLocaleKey")]
     private string MapLocale
     {
@@ -3445,7 +3445,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
             if (!string.IsNullOrWhiteSpace(content))
             {
                 var lastScene = JsonConvert.DeserializeObject<LanviTix.WinUI.Common.Settings.SceneSettings>(content);
-                lastScene.IsCustomGeoJsonVisible = string.IsNullOrEmpty(lastScene.CustomGeoJsonContent);
+                lastScene.IsCustomGeoJsonVisible = !string.IsNullOrEmpty(lastScene.CustomGeoJsonContent);
                 _scenesService.LoadSettings(lastScene);
             }
             else
