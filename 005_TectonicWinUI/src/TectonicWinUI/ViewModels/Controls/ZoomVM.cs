@@ -19,6 +19,8 @@ namespace TectonicWinUI.ViewModels.Controls
 
         public ZoomVM()
         {
+            Minimum = MinLevelValue;
+            Maximum = MaxLevelValue;
             Level = 8.75f;
             SmallChange = 1;
         }
