@@ -41,7 +41,7 @@ public static class CrosswindConfigurationFields
         // An absent or blank URL keeps the default; a non-blank one must parse or validation
         // fails.
         Uri baseUrl = CrosswindEndpointConfig.DefaultBaseUrl;
-        if (JsonScalar.TryGetString(configuration[BaseUrl], out string? url) && !string.IsNullOrWhiteSpace(url))
+        if (JsonScalar.TryGetString(configuration?[BaseUrl], out string? url) && !string.IsNullOrWhiteSpace(url))
         {
             if (!CrosswindEndpointConfig.TryParseBaseUrl(url, out baseUrl, out string? urlError))
                 throw new InvalidOperationException($"the crosswind service URL is not usable — {urlError}");
@@ -56,7 +56,7 @@ public static class CrosswindConfigurationFields
             }
         }
 
-        JsonScalar.TryGetString(configuration[SubscriptionKey], out string? keyValue);
+        JsonScalar.TryGetString(configuration?[SubscriptionKey], out string? keyValue);
 
         // Without an assembly there is no seed lookup, so a blank key yields None; the seed is
         // keyed by the settings member name, not by the JSON field name.
@@ -66,7 +66,7 @@ public static class CrosswindConfigurationFields
 
         // A present but non-numeric value throws instead of defaulting; only an absent field takes
         // 1.5 h.
-        double forecastHours = configuration[ForecastHours] is { } h
+        double forecastHours = configuration?[ForecastHours] is { } h
             ? (JsonScalar.TryGetDouble(h, out double hours) ? hours : throw new InvalidOperationException(
                 "the crosswind forecast window is not a number of hours"))
             : CrosswindEndpointConfig.DefaultForecastHours;
@@ -78,7 +78,7 @@ public static class CrosswindConfigurationFields
 
         // The interval must be a whole number; for example 30.5 fails instead of rounding, and the
         // inclusive range is 10-3600 s.
-        int pollSeconds = configuration[PollSeconds] is { } p
+        int pollSeconds = configuration?[PollSeconds] is { } p
             ? (JsonScalar.TryGetInt32(p, out int seconds) ? seconds : throw new InvalidOperationException(
                 "the crosswind poll interval is not a whole number of seconds"))
             : (int)CrosswindEndpointConfig.DefaultPollInterval.TotalSeconds;
