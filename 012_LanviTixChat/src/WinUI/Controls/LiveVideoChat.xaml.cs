@@ -875,7 +875,7 @@ namespace LanviTix.Chat.WinUI.Controls
                 nameof(AutocallbackCredentialProviderFunc),
                 typeof(Func<Task<string?>>),
                 typeof(LiveVideoChat),
-                new PropertyMetadata(null));
+                new PropertyMetadata(null, OnChatParameterChanged));
 
 
         public bool AreReactionsAvailable
