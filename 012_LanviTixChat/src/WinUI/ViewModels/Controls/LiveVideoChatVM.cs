@@ -276,6 +276,12 @@ namespace LanviTix.Chat.WinUI.ViewModels.Controls
         /// </summary>
         private void InsertMessage(LVCMessage message, bool sentLocally = false)
         {
+            if (this.Messages is null)
+            {
+                this.Messages = new ObservableCollection<MessageViewModel>();
+                this.SubscribeToMessages();
+            }
+
             var existingMessage = this.Messages.FirstOrDefault(m => m.Message.Serial == message.Serial);
             if (existingMessage is not null)
             {
@@ -394,9 +400,9 @@ namespace LanviTix.Chat.WinUI.ViewModels.Controls
                 var messagePage = await this.ChatroomManager.StartByTokenAsync();
                 this.IsConversationMissing = messagePage.IsConversationMissing;
                 // The page is reversed to build the collection oldest first, matching the order
-                // InsertMessage keeps.
+                // InsertMessage keeps. Messages that arrived while it loaded are newer and follow it.
                 this.Messages = new ObservableCollection<MessageViewModel>(messagePage.Items.Select(e =>
-                    this.CreateMessageViewModel(e)).Reverse());
+                    this.CreateMessageViewModel(e)).Reverse().Concat(this.Messages ?? []));
                 // Must run after Messages is assigned, because the handler is attached to this
                 // collection instance.
                 this.SubscribeToMessages();
