@@ -123,17 +123,18 @@ namespace LanviTix.Controls
                 {
                     SetValue(TimeZoneInfoProperty, value);
 
-                    // BaseUtcOffset is used, so the offset follows the zone's standard offset.
+                    // The zone's offset at the stored instant is used, so daylight saving is honoured.
                     // ToOffset keeps the instant and moves the wall clock: 12:00 +00:00 with a
-                    // zone of base +02:00 becomes 14:00 +02:00, so the picked date can change too.
-                    if (this.DateTimeOffset.Offset != value.BaseUtcOffset)
+                    // zone at +02:00 becomes 14:00 +02:00, so the picked date can change too.
+                    TimeSpan zoneOffset = value.GetUtcOffset(this.DateTimeOffset);
+                    if (this.DateTimeOffset.Offset != zoneOffset)
                     {
                         RaisePropertyChanging(new(nameof(PickerDate)));
                         RaisePropertyChanging(new(nameof(PickerTimeSpan)));
 
                         // SetValue is called directly rather than through the setter, so only the
                         // notifications raised here go out.
-                        this.SetValue(DateTimeOffsetProperty, this.DateTimeOffset.ToOffset(value.BaseUtcOffset));
+                        this.SetValue(DateTimeOffsetProperty, this.DateTimeOffset.ToOffset(zoneOffset));
 
                         RaisePropertyChanged(new(nameof(PickerTimeSpan)));
                         RaisePropertyChanged(new(nameof(PickerDate)));
@@ -166,7 +167,7 @@ namespace LanviTix.Controls
             {
                 // Only a change in the calendar date is written back, which keeps the picker from
                 // overwriting the time of day.
-                if (value?.Date != this.DateTimeOffset.Date)
+                if (value.HasValue && value.Value.Date != this.DateTimeOffset.Date)
                 {
                     // The new date is joined with the current time of day.
                     this.DateTimeOffset = value!.Value.Add(this.PickerTimeSpan);
@@ -187,7 +188,8 @@ namespace LanviTix.Controls
                 if (value != oldValue)
                 {
                     // The new time of day is placed on the current date.
-                    this.DateTimeOffset = PickerDate!.Value.Date.Add(value);
+                    DateTime wallTime = PickerDate!.Value.Date.Add(value);
+                    this.DateTimeOffset = new DateTimeOffset(wallTime, this.TimeZoneInfo.GetUtcOffset(wallTime));
                 }
             }
         }
