@@ -17,6 +17,7 @@ public sealed partial class AqiDisplayBar : UserControl
     public AqiDisplayBar()
     {
         this.InitializeComponent();
+        SizeChanged += (_, _) => CalculateOffset();
     }
 
     #endregion
@@ -26,8 +27,8 @@ public sealed partial class AqiDisplayBar : UserControl
     public int AqiValue {
         get => (int)GetValue(AqiValueProperty);
         set {
-            // Positions and colours are recomputed only when the value is assigned through this
-            // setter.
+            // Positions and colours are recomputed whenever the value changes or the control is
+            // resized.
             SetValue(AqiValueProperty, value);
             CalculateOffset();
         }
@@ -188,7 +189,12 @@ public sealed partial class AqiDisplayBar : UserControl
     public static readonly DependencyProperty AqiValueProperty = DependencyProperty.Register(nameof(AqiValue),
                                                                                              typeof(int?),
                                                                                              typeof(AqiDisplayBar),
-                                                                                             new PropertyMetadata(1));
+                                                                                             new PropertyMetadata(1, OnAqiValueChanged));
+
+    private static void OnAqiValueChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+    {
+        ((AqiDisplayBar)d).CalculateOffset();
+    }
 
     #endregion
 }
