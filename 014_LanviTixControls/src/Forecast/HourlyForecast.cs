@@ -30,6 +30,7 @@ namespace LanviTix.Controls.Forecast
 
         private readonly SectionDrawnSignal _drawnSignal;
         private readonly CompositeDisposable _disposables = new();
+        private readonly SerialDisposable _next24Subscription = new();
         private readonly HashSet<Image> _pendingIcons = new();
         private bool _iconLoadedSinceBegin;
 
@@ -47,7 +48,7 @@ namespace LanviTix.Controls.Forecast
         {
             if (ViewModel == null) return;
 
-            ViewModel.WhenAnyValueUnsafe(vm => vm.Next24)
+            _next24Subscription.Disposable = ViewModel.WhenAnyValueUnsafe(vm => vm.Next24)
                 .Subscribe(next24 =>
                 {
                     // Each new Next24 value restarts tracking.
@@ -60,13 +61,13 @@ namespace LanviTix.Controls.Forecast
                     {
                         _drawnSignal.Done();
                     }
-                })
-                .DisposeWith(_disposables);
+                });
         }
 
         private void OnUnloaded(object sender, RoutedEventArgs e)
         {
-            _disposables.Dispose();
+            _next24Subscription.Disposable = null;
+            _drawnSignal.Done();
         }
 
         private void HourIcon_Loaded(object sender, RoutedEventArgs e)
