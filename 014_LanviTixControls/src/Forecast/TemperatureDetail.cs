@@ -87,23 +87,23 @@ namespace LanviTix.Controls.Forecast
         {
             // WhenAnyValue emits the current DayData at once and again each time it is replaced.
             this.WhenAnyValue(v => v.DayData)
-                .Select(dd => dd.HighTempBrush)
+                .Select(dd => dd?.HighTempBrush)
                 .Subscribe(x => HighTempBrush = x)
                 .DisposeWith(disposables);
             this.WhenAnyValue(v => v.DayData)
-                .Select(dd => dd.HighTempLabel)
+                .Select(dd => dd?.HighTempLabel ?? "")
                 .Subscribe(x => HighTempLabel = x)
                 .DisposeWith(disposables);
             this.WhenAnyValue(v => v.DayData)
-                .Select(dd => dd.LowTempBrush)
+                .Select(dd => dd?.LowTempBrush)
                 .Subscribe(ltb => LowTempBrush = ltb)
                 .DisposeWith(disposables);
             this.WhenAnyValue(v => v.DayData)
-                .Select(dd => dd.LowTempLabel)
+                .Select(dd => dd?.LowTempLabel ?? "")
                 .Subscribe(ltl => LowTempLabel = ltl)
                 .DisposeWith(disposables);
             this.WhenAnyValue(v => v.DayData)
-                .Select(dd => dd.Hours)
+                .Select(dd => dd?.Hours)
                 .Subscribe((hours) => Hours = hours)
                 .DisposeWith(disposables);
 
