@@ -56,8 +56,8 @@ public class ChartSeriesViewModel : ReactiveObject
 
         var viewModel = new ChartSeriesViewModel
         {
-            MinTemp = (long)(Math.Round(min) + 2),
-            MaxTemp = (long)(Math.Round(max) - 2),
+            MinTemp = (long)(Math.Round(min) - 2),
+            MaxTemp = (long)(Math.Round(max) + 2),
             UtcOffsetByHour = utcOffset,
             Values = forecastViewModel.AllHours
                 .Select(h => new ChartSeriesItemViewModel
