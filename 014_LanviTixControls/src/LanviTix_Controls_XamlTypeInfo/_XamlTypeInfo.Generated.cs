@@ -243,13 +243,12 @@ namespace LanviTix.Controls.LanviTix_Controls_XamlTypeInfo
         }
         /// <summary>
         /// Unlike the other getters, this one does not treat instance as an object to read from. It
-        /// unboxes instance to bool and passes that flag to the static
-        /// TimeZoneInfo.GetSystemTimeZones. Anything other than a boxed bool, including null,
-        /// throws before the call.
+        /// ignores instance, which is null for this static member, and returns the result of the
+        /// static TimeZoneInfo.GetSystemTimeZones.
         /// </summary>
         private global::System.Object get_24_TimeZoneInfo_SystemTimeZones(global::System.Object instance)
         {
-            return TimeZoneInfo.GetSystemTimeZones((bool)instance);
+            return global::System.TimeZoneInfo.GetSystemTimeZones();
         }
         private global::System.Object get_25_AqiDisplayBar_AqiValue(global::System.Object instance)
         {
