@@ -85,7 +85,8 @@ namespace LanviTix.WinUI.Core.Classes
                 if (!File.Exists(filePath))
                 {
                     // No crash recovery file — first run or file was deleted
-                    return new StartupHealthData { IsFirstRun = true };
+                    PreloadedInstance = new StartupHealthData { IsFirstRun = true };
+                    return PreloadedInstance;
                 }
 
                 var json = File.ReadAllText(filePath);
@@ -96,7 +97,8 @@ namespace LanviTix.WinUI.Core.Classes
                 // A file that contains only "null" deserializes to null and counts as a first run.
                 if (dict == null)
                 {
-                    return new StartupHealthData { IsFirstRun = true };
+                    PreloadedInstance = new StartupHealthData { IsFirstRun = true };
+                    return PreloadedInstance;
                 }
 
                 // A file without the ValidState key counts as a first run even when other keys are
@@ -134,8 +136,7 @@ namespace LanviTix.WinUI.Core.Classes
                     LastKnownGoodSettingsJson = lastKnownGoodJson
                 };
 
-                // Every path except the missing and null file cases stores the result for
-                // TakePreloaded; those two only return it.
+                // Every path stores the result for TakePreloaded.
                 PreloadedInstance = result;
                 return result;
             }
