@@ -18,7 +18,7 @@ public class NullVisibilityConverter : IValueConverter
         if (visibleValue != null &&
             bool.TryParse(visibleValue, out inverse))
         {
-            result = inverse;
+            result = !inverse;
         }
         else
         {
