@@ -8,10 +8,10 @@ namespace LanviTix.WinUI.Core.Converters
     {
         public object Convert(object value, Type targetType, object parameter, string language)
         {
-            // Only the Visibility value itself is flipped; the parsed result is not used here.
+            // The parsed value is flipped, so a string naming a member is flipped as well.
             if (TryParseValue(value, targetType, out var parsed))
             {
-                var retVal = ((Visibility)value == Visibility.Visible) ? Visibility.Collapsed : Visibility.Visible;
+                var retVal = (parsed == Visibility.Visible) ? Visibility.Collapsed : Visibility.Visible;
                 return retVal;
             }
             // Values that cannot be read as an enum of the target type come back unchanged.
@@ -38,7 +38,7 @@ namespace LanviTix.WinUI.Core.Converters
         private static bool TryParseValue(object value, Type enumType, out Visibility parsed)
         {
             // Checks run in order and each later match overwrites the earlier result, so
-            // Enum.IsDefined has the last word.
+            // Enum.IsDefined has the last word for non-string values.
             bool Retval = false;
             parsed = Visibility.Visible;
             if (!enumType.IsEnum)
@@ -60,7 +60,7 @@ namespace LanviTix.WinUI.Core.Converters
                     Retval = Enum.TryParse(value as string, out parsed);
                 }
                 // Other
-                if (Enum.IsDefined(enumType, value))
+                else if (Enum.IsDefined(enumType, value))
                 {
                     parsed = (Visibility)value;
                     Retval = true;
