@@ -70,10 +70,9 @@ public enum GraphicNameType {
     [GraphicName("SnowNight")] nsn,
     [GraphicName("Thunderstorm")] tsra,
     /// <summary>
-    /// The only member with no GraphicName attribute, so any lookup of that attribute finds nothing
-    /// here.
+    /// Scattered thunderstorms share the Thunderstorm graphic.
     /// </summary>
-    scttsra,
+    [GraphicName("Thunderstorm")] scttsra,
     [GraphicName("ThunderstormNight")] ntsra,
     [GraphicName("ThunderstormNight")] nscttsra,
     [GraphicName("ThunderstormInVicinity")] hi_tsra,
