@@ -67,10 +67,15 @@ namespace LanviTix.WinUI.Common.Converters
                     var href = node.GetAttributeValue("href", string.Empty);
                     if (!string.IsNullOrEmpty(href))
                     {
-                        // new Uri throws UriFormatException for a relative or malformed href.
+                        // A relative or malformed href is shown as plain text.
+                        if (!Uri.TryCreate(href, UriKind.Absolute, out var navigateUri))
+                        {
+                            targetTextBlock.Inlines.Add(new Run { Text = HtmlEntity.DeEntitize(node.InnerText) });
+                            continue;
+                        }
                         var hyperlink = new Hyperlink()
                         {
-                            NavigateUri = new Uri(href)
+                            NavigateUri = navigateUri
                         };
 
                         hyperlink.Inlines.Add(new Run()
