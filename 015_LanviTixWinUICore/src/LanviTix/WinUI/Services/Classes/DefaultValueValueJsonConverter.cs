@@ -48,6 +48,11 @@ public class DefaultValueValueJsonConverter : JsonConverter
             return Convert.ToBoolean(reader.Value, System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        if (reader.TokenType == JsonToken.StartObject)
+        {
+            return serializer.Deserialize(reader, objectType)!;
+        }
+
         // A null token gives a null string here, and the null-forgiving operator then passes it on
         // to DeserializeObject.
         var value = serializer.Deserialize<string>(reader); // This will deserialize the inner 'value'.
