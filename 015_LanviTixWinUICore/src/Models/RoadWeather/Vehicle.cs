@@ -147,14 +147,30 @@ public partial class Vehicle : ReactiveObject, IDisposable
     public Waypoint TripStartPoint
     {
         get => _tripStartPoint;
-        set => this.RaiseAndSetIfChanged(ref _tripStartPoint, value);
+        set
+        {
+            if (!ReferenceEquals(_tripStartPoint, value))
+            {
+                this.RaisePropertyChanging();
+                _tripStartPoint = value;
+                this.RaisePropertyChanged();
+            }
+        }
     }
 
     private Waypoint _tripEndPoint;
     public Waypoint TripEndPoint
     {
         get => _tripEndPoint;
-        set => this.RaiseAndSetIfChanged(ref _tripEndPoint, value);
+        set
+        {
+            if (!ReferenceEquals(_tripEndPoint, value))
+            {
+                this.RaisePropertyChanging();
+                _tripEndPoint = value;
+                this.RaisePropertyChanged();
+            }
+        }
     }
 
     private PointCollection _route;
