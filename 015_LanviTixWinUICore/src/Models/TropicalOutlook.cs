@@ -122,9 +122,9 @@ public class TropicalOutlook : ReactiveObject
     {
         get
         {
-            // "hh" is the 12-hour clock with no AM/PM marker, so 14:30 and 02:30 look the same.
+            // "HH" is the 24-hour clock, so 14:30 and 02:30 read differently.
             // The text uses the current culture's month names.
-            var issueDate = IssueDate.ToString("MMM dd, yyyy hh:mm");
+            var issueDate = IssueDate.ToString("MMM dd, yyyy HH:mm");
             issueDate += " UTC";
 
             return issueDate;
