@@ -101,8 +101,8 @@ public class LocalFolderPropertySet: IPropertySet
         {
             return;
         }
-        // The flag is cleared only in PersistDataCoreAsync's finally, so a change made after
-        // serialization starts but before the flag clears is not written until the next change.
+        // The flag is cleared in PersistDataCoreAsync once the lock is held, before serialization,
+        // so a change made while a write is in progress queues another persist.
         await PersistDataCoreAsync().ConfigureAwait(false);
     }
 
@@ -117,6 +117,7 @@ public class LocalFolderPropertySet: IPropertySet
         await _persistLock.WaitAsync().ConfigureAwait(false);
         try
         {
+            Interlocked.Exchange(ref _persistQueued, 0);
             // Serialized once, outside the retry loop, so every attempt writes the same snapshot.
             var serializedData = await _values.SerializeToJsonAsync<ConcurrentDictionary<string, object>>();
             Exception? lastException = null;
