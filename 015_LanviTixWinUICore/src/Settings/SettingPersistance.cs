@@ -407,10 +407,9 @@ namespace LanviTix.WinUI.Core.Settings
         internal bool TrySetSetting(string key, object value)
         {
             var dataStore = GetDataStore(key);
-            // Comparison is by reference on boxed objects, so equal value-type values still count
-            // as changed. The indexer can also throw KeyNotFoundException for a key that is not
-            // present.
-            var changed = dataStore[key] != value;
+            // Comparison uses Object.Equals, so equal boxed values do not count as changed; a key
+            // that is not present counts as changed.
+            var changed = !dataStore.TryGetValue(key, out var existing) || !Equals(existing, value);
             if (changed)
             {
                 dataStore[key] = value;
