@@ -19,7 +19,7 @@ public static class DateTimeHelpers
     {
         DateTime dt = ToDateTime(secondsSinceEpoch);
         TimeSpan ts = TimeSpan.FromHours(offset);
-        DateTimeOffset dto = new(dt, ts );
+        DateTimeOffset dto = new DateTimeOffset(dt).ToOffset(ts);
         return dto;
     }
 }
