@@ -120,9 +120,9 @@ public class UKAlertMapObject : AlertMapObject
             }
 
             result.Header = headline;
-            // This second assignment replaces the headline set just above, so the header always
-            // ends up as the generic text.
-            result.Header = "Weather Alert";
+            // This second assignment keeps the headline set just above, and uses the generic
+            // text only when the headline is blank.
+            result.Header = !string.IsNullOrWhiteSpace(headline) ? headline : "Weather Alert";
 
             result.UiElement = new MapObjectRect(ColorExtensions.GetColorFromHexString("#" + color));
 
