@@ -169,9 +169,9 @@ public static class WebApiCallerService
             // A caller token replaces the shared source with a linked one, so both CancelWebCall
             // and the caller's token cancel it.
             _ctSource = CancellationTokenSource.CreateLinkedTokenSource(cancellation.Value);
+            _cancelToken = _ctSource.Token;
         }
-        // The cached token is refreshed only if it cannot be cancelled, so a caller token given
-        // later does not reach the existing _cancelToken.
+        // Without a caller token, the cached token is refreshed only if it cannot be cancelled.
         if (!_cancelToken.CanBeCanceled)
         {
             _cancelToken = _ctSource.Token;
