@@ -52,17 +52,19 @@ public class AppUpdateService : IAppUpdateService
 
                 // Each pass handles one major version, then moves to the next major with minor and
                 // build reset to 0, until the loop condition fails.
-                while ((major <= currentVersion.Major) && (minor <= currentVersion.Minor) && (build <= currentVersion.Minor))
+                while ((major < currentVersion.Major)
+                    || ((major == currentVersion.Major)
+                        && ((minor < currentVersion.Minor)
+                            || ((minor == currentVersion.Minor) && (build <= currentVersion.Build)))))
                 {
-                    // Only major 10 has migration steps; a major other than 10 that still meets
-                    // the loop condition is never advanced.
+                    // Only major 10 has migration steps; other majors are simply advanced.
                     if (major == 10)
                     {
                         // UpdateOn10 receives minor and build by reference and may move them
                         // forward while applying steps up to currentVersion.
                         new UpdateOn10().RunUpdates(_logger, clientSettings, currentVersion, ref minor, ref build);
-                        SetToNextMajor(ref major, ref minor, ref build);
                     }
+                    SetToNextMajor(ref major, ref minor, ref build);
                 }
             }
         }
