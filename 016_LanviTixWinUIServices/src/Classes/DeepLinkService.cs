@@ -20,7 +20,7 @@ namespace LanviTix.WinUI.Services.Classes
         private readonly ILogger _logger;
         private readonly ILanviTixApp _lanviTixApp;
         private readonly Dictionary<string, string> _parameters = new(StringComparer.OrdinalIgnoreCase);
-        private string[] _segments;
+        private string[] _segments = Array.Empty<string>();
 
         public DeepLinkService(
             ILogger logger,
