@@ -55,8 +55,7 @@ public class DeviceGeolocatorService : ReactiveObject
                 // Store atomically too (sync).
                 double oldLat = Interlocked.Exchange(ref _lastLat, lat);
                 // Interlocked.Exchange hands back the previous value, so the comparison below
-                // needs no separate read. Both fields are static, so every instance shares one
-                // last-known fix.
+                // needs no separate read. Each instance keeps its own last-known fix.
                 double oldLon = Interlocked.Exchange(ref _lastLon, lon);
 
                 // Coordinates are compared after rounding to five decimals, so jitter below that
@@ -188,8 +187,8 @@ public class DeviceGeolocatorService : ReactiveObject
   private readonly Geolocator geolocator;
 
   // Track the constructor defaults so first change of either still updates properly
-  private static double _lastLat = 37d;
-  private static double _lastLon = -96d;
+  private double _lastLat = 37d;
+  private double _lastLon = -96d;
 
   #region Status
   public GeolocationAccessStatus GeolocationAccessStatus { get; private set; }
