@@ -159,9 +159,14 @@ public class DeviceRegistrationService : IDeviceRegistrationService, IDisposable
         get
         {
             var deviceInfoEndpointsPt = this.GetStringSetting(this.RegistrationDataKey, () => "");
+            if (string.IsNullOrWhiteSpace(deviceInfoEndpointsPt))
+            {
+                return null;
+            }
+
             var resultString =
                 StringEncryption.Unprotect(deviceInfoEndpointsPt, _clientSettings.CryptographicId);
-            return JsonConvert.DeserializeObject<DeviceInfoEndpoints?>(resultString) ?? throw new NullReferenceException("Unable to deserialize RegistrationDataKey");
+            return JsonConvert.DeserializeObject<DeviceInfoEndpoints?>(resultString);
         }
 
         set
@@ -177,8 +182,8 @@ public class DeviceRegistrationService : IDeviceRegistrationService, IDisposable
     {
         get
         {
-            // Unlike the other encrypted properties, this one returns null when nothing is stored
-            // instead of throwing.
+            // Like DeviceInfoEndpoints and unlike InstallResponse, this one returns null when nothing
+            // is stored instead of throwing.
             var resultString = this.GetStringSetting(this.EdgeTicketInfoKey, () => "");
 
             if (string.IsNullOrWhiteSpace(resultString))
