@@ -48,9 +48,9 @@ namespace LanviTix.WinUI.Services.Classes
             string urlRemoteConfigApi = "https://firebaseremoteconfig.googleapis.com/") :
             this(httpClientService,
             new AssemblyStreamProvider(assembly, manifestResourceName),
+            LanviTix.WinUI.Presentation.Classes.PackageHelper.GetVersionNumericValues(),
             googleScope,
-            "https://www.googleapis.com/auth/firebase.remoteconfig",
-            "https://firebaseremoteconfig.googleapis.com/")
+            urlRemoteConfigApi)
         {
 
         }
