@@ -90,6 +90,7 @@ public class HttpClientService : IHttpClientService, IAsyncDisposable
 				using var requestMsg = new HttpRequestMessage(HttpMethod.Get, url);
 				httpRequestHeaderSet.UpdateHttpRequestHeaders(requestMsg.Headers);
 				HttpResponseMessage response = await _httpClient.SendAsync(requestMsg, linkedTokenSrc.Token);
+				response.EnsureSuccessStatusCode();
 				return await response.Content.ReadAsStringAsync();
 			}
 			string? responseBody = await _httpClient.GetStringAsync(requestUri: new Uri(url, UriKind.Absolute),
@@ -431,11 +432,12 @@ public class HttpClientService : IHttpClientService, IAsyncDisposable
 		// no request is made.
 		string urlFinal = !string.IsNullOrWhiteSpace(url) ? url : "http://airspace-cdn.example/alerts/details/" + warningId;
 		 
-		// An empty id clears the cached text but keeps _warningId. A later request with the
-		// previous id therefore returns an empty string without fetching.
+		// An empty id clears the cached text and _warningId. A later request with the
+		// previous id therefore fetches again.
 		if (string.IsNullOrWhiteSpace(warningId))
 		{
 			_rawWarningDetailString = string.Empty;
+			_warningId = string.Empty;
 			return string.Empty;
 		}
 
