@@ -26,6 +26,8 @@ namespace LanviTix.WinUI.Services.Classes
         private readonly Subject<LanviTixShortCutTypes> _shortCutSubject = new();
         private readonly Dictionary<int, LanviTixShortCutTypes> _shortCutDefinitions = LoadShortCutDefinitions();
         private KeyboardInputArgs? _lastKeyEvent;
+        private Windows.Foundation.TypedEventHandler<InputKeyboardSource, Microsoft.UI.Input.KeyEventArgs>? _keyDownHandler;
+        private Windows.Foundation.TypedEventHandler<InputKeyboardSource, Microsoft.UI.Input.KeyEventArgs>? _keyUpHandler;
         private readonly List<VirtualKey> _ignoreKeyPressList = [
             VirtualKey.Control,
             VirtualKey.Menu,
@@ -78,7 +80,7 @@ namespace LanviTix.WinUI.Services.Classes
                 return;
             }
 
-            this._keyboardSource.KeyDown += (s, e) =>
+            this._keyboardSource.KeyDown += _keyDownHandler = (s, e) =>
             {
                 // Bare Ctrl, Alt (Menu) and Shift presses are dropped here. They never reach
                 // subscribers and never replace the stored key-down that the next key-up pairs
@@ -98,7 +100,7 @@ namespace LanviTix.WinUI.Services.Classes
                 }
             };
 
-            this._keyboardSource.KeyUp += (s, e) =>
+            this._keyboardSource.KeyUp += _keyUpHandler = (s, e) =>
             {
                 if (_ignoreKeyPressList.Contains(e.VirtualKey))
                 {
@@ -117,8 +119,8 @@ namespace LanviTix.WinUI.Services.Classes
         {
             if (this._keyboardSource == null) return;
 
-            this._keyboardSource.KeyDown -= this.ForwardKeyDown;
-            this._keyboardSource.KeyUp -= this.ForwardKeyUp;
+            this._keyboardSource.KeyDown -= _keyDownHandler;
+            this._keyboardSource.KeyUp -= _keyUpHandler;
         }
 
         private void ProcessKeyDown(InputKeyboardSource s, Microsoft.UI.Input.KeyEventArgs e)
