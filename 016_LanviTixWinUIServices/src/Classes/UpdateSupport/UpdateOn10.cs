@@ -30,9 +30,12 @@ internal class UpdateOn10
                     }
                 }
 
-                // Only minors up to 8 advance here; a higher minor that is still at most
-                // current.Minor is never changed by this loop.
+                // Only minors up to 8 advance here; a higher minor ends the loop below.
                 AppUpdateService.SetToNextMinor(ref minor, ref build);
+            }
+            else
+            {
+                break;
             }
         }
     }
