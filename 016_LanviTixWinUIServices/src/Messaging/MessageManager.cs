@@ -200,16 +200,20 @@ namespace LanviTix.WinUI.Services.Messaging
             }
             else
             {
-                // The modal branch returns before banners are looked at, so a response carrying a
-                // modal never merges banner dismissals.
+                // A new modal id returns before banners are looked at; a same-id modal with banners
+                // goes on to merge banner dismissals.
                 if (newAcmeMessageLogicContainerV3.ModalInfo is not null)
                 {
-                    // Same modal id: the saved container and its dismiss flag are kept, and only
-                    // the message content is refreshed.
+                    // Same modal id: its dismiss flag is kept; without new banners the saved
+                    // container is kept and only the message content is refreshed.
                     if (currentAcmeMessageV3Container.ModalInfo?.AcmeMessageV3.Id == newAcmeMessageLogicContainerV3.ModalInfo.AcmeMessageV3.Id)
                     {
-                        currentAcmeMessageV3Container.ModalInfo.AcmeMessageV3 = newAcmeMessageLogicContainerV3.ModalInfo.AcmeMessageV3;
-                        return currentAcmeMessageV3Container;
+                        if (newAcmeMessageLogicContainerV3.BannerInfo is null)
+                        {
+                            currentAcmeMessageV3Container.ModalInfo.AcmeMessageV3 = newAcmeMessageLogicContainerV3.ModalInfo.AcmeMessageV3;
+                            return currentAcmeMessageV3Container;
+                        }
+                        newAcmeMessageLogicContainerV3.ModalInfo.IsDismissed = currentAcmeMessageV3Container.ModalInfo.IsDismissed;
                     }
                     else
                     {
@@ -218,7 +222,7 @@ namespace LanviTix.WinUI.Services.Messaging
                         return newAcmeMessageLogicContainerV3;
                     }
                 }
-                else if (newAcmeMessageLogicContainerV3.BannerInfo is not null)
+                if (newAcmeMessageLogicContainerV3.BannerInfo is not null)
                 {
                     if (currentAcmeMessageV3Container.BannerInfo is not null)
                     {
