@@ -23,9 +23,9 @@ public class InvestmentPopoverModel
 
 	/// <summary>
 	/// IsEnabled starts as the server value. The first run, or fewer launches than MinSessionCount,
-	/// forces it false. Otherwise a stored revision at or above Revision forces it true. A lower
+	/// forces it false. Otherwise a stored revision at or above Revision forces it false. A lower
 	/// stored revision is overwritten with Revision and the server value stays. So after the server
-	/// raises Revision, that launch uses the server flag, and later launches are enabled.
+	/// raises Revision, that launch uses the server flag, and later launches are disabled.
 	/// </summary>
 	internal bool ShouldShow(Common.Settings.SettingsManager settingsManager)
 	{
@@ -39,7 +39,7 @@ public class InvestmentPopoverModel
 			int revision = (int)((SettingPersistance)settingsManager).GetSettingWithDefault("InvestmentPopover_Revision", -100);
 			if (revision >= Revision)
 			{
-				IsEnabled = true;
+				IsEnabled = false;
 			}
 			else
 			{
