@@ -25,7 +25,7 @@ namespace Acme.Core.Classes
         public async Task<StorageFile> CompressFileAsync(StorageFile originalFile,string destinationFolder, string zipFileName = "compressedFile.zip")
         {
             StorageFolder compressedFolder = await StorageFolder.GetFolderFromPathAsync(destinationFolder);
-            Stream originalFileStream = await originalFile.OpenStreamForReadAsync();
+            using Stream originalFileStream = await originalFile.OpenStreamForReadAsync();
             // Rewinds so the whole file is copied even if the returned stream starts at a non-zero
             // position.
             originalFileStream.Seek(0, SeekOrigin.Begin);
