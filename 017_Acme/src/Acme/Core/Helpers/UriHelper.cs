@@ -28,7 +28,7 @@ public static class UriHelper
         var parameterValues = HttpUtility.ParseQueryString(uriBuilder.Query);
 
         foreach (var parameterValue in parameterValueList)
-            parameterValues[parameterValue.Key] = parameterValue.Value.ToString()!.ToLower();
+            parameterValues[parameterValue.Key] = parameterValue.Value?.ToString()?.ToLower();
 
         var parameters = parameterValues.ToString();
         uriBuilder.Query = parameters;
