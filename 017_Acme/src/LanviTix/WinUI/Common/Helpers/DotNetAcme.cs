@@ -118,7 +118,7 @@ namespace Acme.Core
                 // The equality checks stop the loop: a set that raises PropertyChanged calls back
                 // into the other handler, which then finds equal values and stops. An Equals that
                 // does not hold both ways could make them loop forever.
-                if (!rightInitial.Equals(leftInitial))
+                if (!EqualityComparer<TVal>.Default.Equals(rightInitial, leftInitial))
                 {
                     // The setter is found by name through reflection. When the property has no
                     // public instance setter that GetProperty can see, the value is skipped
@@ -136,7 +136,7 @@ namespace Acme.Core
                 {
                     TVal rightVal = rightAccessor(driver);
                     TVal leftVal = leftAccessor(partner);
-                    if (!rightVal.Equals(leftVal))
+                    if (!EqualityComparer<TVal>.Default.Equals(rightVal, leftVal))
                     {
                         var property = typeof(TPartner).GetProperty(
                             leftPropertyName);
@@ -151,7 +151,7 @@ namespace Acme.Core
                 {
                     TVal leftVal = leftAccessor(partner);
                     TVal rightVal = rightAccessor(driver);
-                    if (!leftVal.Equals(rightVal))
+                    if (!EqualityComparer<TVal>.Default.Equals(leftVal, rightVal))
                     {
                         var property = typeof(TDriver).GetProperty(
                             rightPropertyName);
