@@ -233,15 +233,19 @@ public static class MapObjectDetailHelper
             TimeSpan timeSpan = remaining.Value;
 
             string str;
-            // Reached only when there is no start; a past end gives negative components and a
-            // negative minute count.
-            if (timeSpan.Hours <= 0)
+            // Reached only when there is no start; a past end is reported as expired.
+            if (dt2 < DateTime.Now.ToLocalTime())
+            {
+                return "Expired";
+            }
+
+            if ((int)timeSpan.TotalHours <= 0)
             {
                 str = $"Ongoing until {dt2.Value.ToString("M/dd h:mm tt")} {tzAbbreviation}\n{timeSpan.Minutes} min remaining";
             }
             else
             {
-                str = $"Ongoing until {dt2.Value.ToString("M/dd h:mm tt")} {tzAbbreviation}\n{timeSpan.Hours} hr {timeSpan.Minutes} min remaining";
+                str = $"Ongoing until {dt2.Value.ToString("M/dd h:mm tt")} {tzAbbreviation}\n{(int)timeSpan.TotalHours} hr {timeSpan.Minutes} min remaining";
             }
 
             return str;
@@ -364,8 +368,8 @@ public static class MapObjectDetailHelper
 
                     // Hours and minutes are padded to two digits. Example: 45 min left gives "45",
                     // and 1 h 5 min gives "01" and "05".
-                    returnTuple.Item3 = timeSpan.Hours > 0 ?
-                        Stringsupport.WeatherAlertHrMinRemainingFormat(timeSpan.Hours.ToString("00", cultureInfo), timeSpan.Minutes.ToString("00", cultureInfo)) :
+                    returnTuple.Item3 = (int)timeSpan.TotalHours > 0 ?
+                        Stringsupport.WeatherAlertHrMinRemainingFormat(((int)timeSpan.TotalHours).ToString("00", cultureInfo), timeSpan.Minutes.ToString("00", cultureInfo)) :
                         Stringsupport.WeatherAlertMinRemainingFormat(timeSpan.Minutes.ToString("00", cultureInfo));
                 }
             }
