@@ -65,8 +65,8 @@ public static class PresetSlots
     /// </summary>
     public static string Shorten(string name)
     {
-        // Keeps the first eleven characters and adds three dots, so a long name becomes fourteen
+        // Keeps the first nine characters and adds three dots, so a long name becomes twelve
         // characters; names of twelve or fewer pass through unchanged.
-        return name.Length <= LabelLength ? name : name[..(LabelLength - 1)] + "...";
+        return name.Length <= LabelLength ? name : name[..(LabelLength - 3)] + "...";
     }
 }
