@@ -68,7 +68,7 @@ public sealed partial class WeatherAlertSettingsContent : UserControl, IBladeCon
         return new UIElement[]
         {
             CreateAlertToggle(group + "IsArealFloodWarningEnabled", BindingMode.OneWay, Alerttitles.ArealFloodWarningButtonText),
-            CreateAlertToggle(null, BindingMode.OneWay, Alerttitles.FloodWarningButtonText),
+            CreateAlertToggle(group + "IsFloodWarningEnabled", BindingMode.OneWay, Alerttitles.FloodWarningButtonText),
             CreateAlertToggle(group + "IsFLashFloodWatchEnabled", BindingMode.OneWay, Alerttitles.FlashFloodWatchButtonText),
             CreateAlertToggle(group + "IsFlashFloodWarningEnabled", BindingMode.OneWay, Alerttitles.FlashFloodWarningButtonText),
             CreateAlertToggle(group + "IsCoastFloodStatementEnabled", BindingMode.OneWay, Alerttitles.CoastalFloodStatementButtonText),
