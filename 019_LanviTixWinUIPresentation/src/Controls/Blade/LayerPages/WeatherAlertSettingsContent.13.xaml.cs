@@ -86,7 +86,7 @@ public sealed partial class WeatherAlertSettingsContent : UserControl, INotifyPr
         heavyFreezingSprayWatchToggle = CreateFloodCoastalToggle(nameof(FloodCoastalAlerts.IsHeavyFreezingSprayWatchEnabled), Alerttitles.HeavyFreezingSprayWatchButtonText);
         heavyFreezingSprayWarningToggle = CreateFloodCoastalToggle(nameof(FloodCoastalAlerts.IsHeavyFreezingSprayWarningEnabled), Alerttitles.HeavyFreezingSprayWarningButtonText);
         floodStatementToggle = CreateFloodCoastalToggle(nameof(FloodCoastalAlerts.IsFloodStatementEnabled), Alerttitles.FloodStatementButtonText);
-        arealFloodAdvisoryToggle = CreateFloodCoastalToggle(nameof(FloodCoastalAlerts.IsFloodWarningEnabled), Alerttitles.ArealFloodAdvisoryButtonText);
+        arealFloodAdvisoryToggle = CreateFloodCoastalToggle(nameof(FloodCoastalAlerts.IsArealFloodAdvisoryEnabled), Alerttitles.ArealFloodAdvisoryButtonText);
         floodAdvisoryToggle = CreateFloodCoastalToggle(nameof(FloodCoastalAlerts.IsFloodAdvisoryEnabled), Alerttitles.FloodAdvisoryButtonText);
         arealFloodWatchToggle = CreateFloodCoastalToggle(nameof(FloodCoastalAlerts.IsArealFloodWatchEnabled), Alerttitles.ArealFloodWatchButtonText);
         floodWatchToggle = CreateFloodCoastalToggle(nameof(FloodCoastalAlerts.IsFloodWatchEnabled), Alerttitles.FloodWatchButtonText);
