@@ -68,11 +68,11 @@ public sealed partial class NotificationPreferencesContent : UserControl, INotif
         dndPanel.Children.Add(new TextBlock { Text = Alerttitles.NotificationsWillAlwaysTextBlockText });
         dndPanel.Children.Add(new TextBlock { Text = Alerttitles.StartTextBlockText });
         var dndStartPicker = new TimePicker();
-        dndStartPicker.SetBinding(TimePicker.TimeProperty, ViewModelBinding(DndPath + "DndStart"));
+        dndStartPicker.SetBinding(TimePicker.TimeProperty, ViewModelBinding(DndPath + "DndStart", BindingMode.TwoWay));
         dndPanel.Children.Add(dndStartPicker);
         dndPanel.Children.Add(new TextBlock { Text = Alerttitles.EndTextBlockText });
         var dndEndPicker = new TimePicker();
-        dndEndPicker.SetBinding(TimePicker.TimeProperty, ViewModelBinding(DndPath + "DndEnd"));
+        dndEndPicker.SetBinding(TimePicker.TimeProperty, ViewModelBinding(DndPath + "DndEnd", BindingMode.TwoWay));
         dndPanel.Children.Add(dndEndPicker);
         dndExpander.Content = dndPanel;
         panel.Children.Add(dndExpander);
@@ -88,7 +88,7 @@ public sealed partial class NotificationPreferencesContent : UserControl, INotif
 
         // This toggle gets no label, unlike the others built with CreateAlertToggle.
         var webVideoToggle = new LanviTixToggleButton();
-        webVideoToggle.SetBinding(LanviTixToggleButton.IsOnProperty, ViewModelBinding(NotificationAlertsPath + "IsWebVideoAlertEnabled"));
+        webVideoToggle.SetBinding(LanviTixToggleButton.IsOnProperty, ViewModelBinding(NotificationAlertsPath + "IsWebVideoAlertEnabled", BindingMode.TwoWay));
         panel.Children.Add(webVideoToggle);
 
         // Avalanche danger
@@ -127,7 +127,7 @@ public sealed partial class NotificationPreferencesContent : UserControl, INotif
         // created and stored in the field before this line.
         var rainIntensityComboBox = new ComboBox { XYFocusDown = LighteningProximityToggleSwitch };
         rainIntensityComboBox.SetBinding(ItemsControl.ItemsSourceProperty, ViewModelBinding("RainAlertIntensityElements"));
-        rainIntensityComboBox.SetBinding(Selector.SelectedItemProperty, ViewModelBinding("SelectedRainAlertIntensity"));
+        rainIntensityComboBox.SetBinding(Selector.SelectedItemProperty, ViewModelBinding("SelectedRainAlertIntensity", BindingMode.TwoWay));
         panel.Children.Add(rainIntensityComboBox);
 
         // Hail
@@ -171,13 +171,13 @@ public sealed partial class NotificationPreferencesContent : UserControl, INotif
     }
 
     /// <summary>
-    /// Creates a labelled toggle whose on state follows the given view-model path, using the
-    /// default OneWay mode.
+    /// Creates a labelled toggle whose on state follows the given view-model path, using
+    /// TwoWay mode.
     /// </summary>
     private LanviTixToggleButton CreateAlertToggle(string isOnPath, string text)
     {
         var toggle = new LanviTixToggleButton { Text = text };
-        toggle.SetBinding(LanviTixToggleButton.IsOnProperty, ViewModelBinding(isOnPath));
+        toggle.SetBinding(LanviTixToggleButton.IsOnProperty, ViewModelBinding(isOnPath, BindingMode.TwoWay));
         return toggle;
     }
 
@@ -187,14 +187,14 @@ public sealed partial class NotificationPreferencesContent : UserControl, INotif
     private RadioButton CreateLevelRadioButton(string content, string isCheckedPath)
     {
         var radioButton = new RadioButton { Content = content };
-        radioButton.SetBinding(ToggleButton.IsCheckedProperty, ViewModelBinding(isCheckedPath));
+        radioButton.SetBinding(ToggleButton.IsCheckedProperty, ViewModelBinding(isCheckedPath, BindingMode.TwoWay));
         return radioButton;
     }
 
     /// <summary>
     /// Every binding uses this control as its source with a "ViewModel." prefix, so the ViewModel
     /// property must raise PropertyChanged when it is replaced, or all bindings keep the old
-    /// instance. Mode defaults to OneWay; only the quiet-hours expander passes TwoWay.
+    /// instance. Mode defaults to OneWay; editable inputs pass TwoWay.
     /// </summary>
     private Binding ViewModelBinding(string path, BindingMode mode = BindingMode.OneWay)
     {
