@@ -79,9 +79,10 @@ namespace LanviTix.WinUI.Presentation.Controls.Blade.SettingsUXPages
                 Localized.Presentation.Alerttitles.HeatAdvisoryButtonText));
             panel.Children.Add(CreateAlertToggle(specialPath + "IsExtremeHeatWatchEnabled",
                 Localized.Presentation.Alerttitles.ExtremeHeatWatchButtonText));
-            // Passing null keeps the toggle's default Text, because CreateAlertToggle assigns Text
-            // only when it is non-null.
-            panel.Children.Add(CreateAlertToggle(specialPath + "IsExtremeHeatWarningEnabled", null));
+            // CreateAlertToggle assigns Text only when it is non-null; passing null would keep the
+            // toggle's default Text.
+            panel.Children.Add(CreateAlertToggle(specialPath + "IsExtremeHeatWarningEnabled",
+                Localized.Presentation.Alerttitles.ExtremeHeatWarningButtonText));
             panel.Children.Add(CreateAlertToggle(specialPath + "IsFreezingFogAdvisoryEnabled",
                 Localized.Presentation.Alerttitles.FreezingFogAdvisoryButtonText));
             panel.Children.Add(CreateAlertToggle(specialPath + "IsDenseFogAdvisoryEnabled",
