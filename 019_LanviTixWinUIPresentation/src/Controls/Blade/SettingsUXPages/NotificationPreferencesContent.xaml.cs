@@ -73,6 +73,7 @@ public sealed partial class NotificationPreferencesContent : UserControl, INotif
 
             this.viewModel = value;
             this.viewModel.PropertyChanged += ViewModel_PropertyChanged;
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(ViewModel)));
         }
     }
 
