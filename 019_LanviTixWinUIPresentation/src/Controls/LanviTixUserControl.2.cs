@@ -32,6 +32,10 @@ public abstract class LanviTixUserControl<T> : LanviTixUserControlMin<T> where T
         vm = ((LanviTixApp)LanviTixApp.Current).CreateInstance<T>(Logger, StringResourceObtainer, ClientSettings, TectonicSettings);
         ExceptionEmitterHelper.ThrowWhenNull(vm, "");
         ViewModel = vm;
+        if (WinUISyncProvider != null)
+        {
+            vm.WinUISyncProvider = WinUISyncProvider;
+        }
         // Calls this class's own Initialize hook. It hides the base one-time Initialize rather
         // than overriding it, so this never creates a second view model.
         Initialize();
@@ -85,7 +89,7 @@ public abstract class LanviTixUserControl<T> : LanviTixUserControlMin<T> where T
     public IWinUISyncProvider? WinUISyncProvider { get => (IWinUISyncProvider?)GetValue(WinUISyncProviderProperty); set => SetValue(WinUISyncProviderProperty, value); }
     /// <summary>
     /// The view model constructor does not take this provider. A value set before the view model
-    /// exists reaches it only if the property changes again afterwards.
+    /// exists is copied to it when CreateVM runs.
     /// </summary>
     private static void WinUISyncProviderPropertyChangedCallback(DependencyObject d, DependencyPropertyChangedEventArgs e)
     {
