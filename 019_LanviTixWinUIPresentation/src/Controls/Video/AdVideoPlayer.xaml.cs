@@ -99,14 +99,15 @@ public sealed partial class AdVideoPlayer : LanviTixUserControl
     /// <summary>
     /// Initializes the WebView2 core once and subscribes to its messages. Both the page-load path
     /// and the command path await this first, so whichever runs first does the setup. The flag is
-    /// set only after the await, so two calls racing before it completes could each subscribe
-    /// OnPlayerMessage.
+    /// checked again after the await, so two calls racing before it completes subscribe
+    /// OnPlayerMessage only once.
     /// </summary>
     private async Task EnsureWebViewReadyAsync()
     {
         if (isWebViewReady) return;
 
         await adWebView.EnsureCoreWebView2Async();
+        if (isWebViewReady) return;
         CoreWebView2 core = adWebView.CoreWebView2;
         core.Settings.AreDefaultContextMenusEnabled = false;
         core.Settings.IsGeneralAutofillEnabled = false;
