@@ -94,7 +94,8 @@ namespace LanviTix.WinUI.Presentation.Controls.Video
             {
                 this.logger.Log($"Chat snapshot room mismatch. Expected: '{RoomName}'; received: '{response.Model?.Room ?? "<missing>"}'. Keeping the previous snapshot.", Microsoft.Extensions.Logging.LogLevel.Error);
             }
-            else if (response.HttpStatusCode != HttpStatusCode.Unauthorized
+            else if (response.HttpStatusCode.HasValue
+                && response.HttpStatusCode != HttpStatusCode.Unauthorized
                 && response.HttpStatusCode != HttpStatusCode.TooManyRequests
                 && (response.HttpStatusCode.Value < HttpStatusCode.InternalServerError || response.HttpStatusCode.Value >= (HttpStatusCode)600))
             {
