@@ -16,9 +16,12 @@ namespace LanviTix.WinUI.Presentation.Framework
     {
         protected readonly CompositeDisposable _disposables;
 
+        private readonly SerialDisposable _activation = new();
+
         protected UserControlBase()
         {
             _disposables = [];
+            _disposables.Add(_activation);
             Loading += OnControlLoading;
             Loaded += OnControlLoaded;
 
@@ -35,16 +38,18 @@ namespace LanviTix.WinUI.Presentation.Framework
 
         }
 
-        protected virtual void OnControlLoaded(object sender, RoutedEventArgs e)
+        protected virtual async void OnControlLoaded(object sender, RoutedEventArgs e)
         {
             while (!IsLoaded)
             {
-                Task.Delay(100);
+                await Task.Delay(100);
             }
 
             // Runs on every Loaded event, so a control that is unloaded and loaded again activates
-            // again into the same disposable set.
-            HandleActivation(_disposables);
+            // again into a fresh set that replaces the previous activation's set.
+            var activation = new CompositeDisposable();
+            _activation.Disposable = activation;
+            HandleActivation(activation);
 
         }
 
