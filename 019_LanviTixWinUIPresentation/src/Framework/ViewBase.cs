@@ -36,11 +36,11 @@ namespace LanviTix.WinUI.Presentation.Framework
 
         }
 
-        protected virtual void OnPageLoaded(object sender, RoutedEventArgs e)
+        protected virtual async void OnPageLoaded(object sender, RoutedEventArgs e)
         {
             while (!IsLoaded)
             {
-                Task.Delay(100);
+                await Task.Delay(100);
             }
 
             // Called on each Loaded event; a page that is navigated back to can activate more than
