@@ -289,8 +289,7 @@ namespace LanviTix.WinUI.Presentation.LanviTix_WinUI_Presentation_XamlTypeInfo
         }
         private object get_336_TimeZoneInfo_SystemTimeZones(object instance)
         {
-            return global::System.TimeZoneInfo.GetSystemTimeZones(
-                (bool)instance );
+            return global::System.TimeZoneInfo.GetSystemTimeZones();
         }
         private object get_337_WaypointDetailsView_Logger(object instance)
         {
