@@ -138,15 +138,17 @@ public sealed class DeepLinkCoordinator : ReactiveObject, IDisposable
                 break;
             case DeepLinkTargetType.MapObjectDetails_StreamologyCamera:
                 {
-                    var cameraName = _deepLinkService.Parameters["camera_name"];
-                    await TryCreateCameraMapObjectFromNameAsync(cameraName);
+                    if (_deepLinkService.Parameters.TryGetValue("camera_name", out var cameraName))
+                        await TryCreateCameraMapObjectFromNameAsync(cameraName);
                     _deepLinkService.WasHandled = true;
                     break;
                 }
             case DeepLinkTargetType.MapObjectDetails_Avalanche:
                 {
-                    var avalancheId = _deepLinkService.Parameters["id"];
-                    await TryCreateAvalancheMapObjectFromIdAsync(avalancheId);
+                    if (_deepLinkService.Parameters.TryGetValue("id", out var avalancheId))
+                        await TryCreateAvalancheMapObjectFromIdAsync(avalancheId);
+                    else
+                        await _presenter.ShowContentUnavailableAsync();
                     _deepLinkService.WasHandled = true;
                     break;
                 }
