@@ -100,15 +100,15 @@ internal static class HeadlessTests
                     "Microsoft.VisualStudio.TestTools.UnitTesting.TestClassAttribute");
 
                 var testClassMethods = type
-                    .GetMethods(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public);
+                    .GetMethods(BindingFlags.Instance | BindingFlags.Public);
                 var testMethods = testClassMethods.Where(m => m.GetCustomAttributes(true)
                     .Any(attr => attr.GetType().FullName ==
                         "Microsoft.VisualStudio.TestTools.UnitTesting.TestMethodAttribute")).ToList();
 
-                // A type with test methods runs even without the test-class attribute. Only public
-                // instance methods declared on the type itself count, so inherited ones are
+                // A type with test methods runs even without the test-class attribute. Public
+                // instance methods count, including inherited ones, and abstract types are
                 // skipped.
-                if (isTestClass || testMethods.Count != 0)
+                if (!type.IsAbstract && (isTestClass || testMethods.Count != 0))
                 {
                     foreach (var method in testMethods)
                     {
@@ -248,10 +248,10 @@ internal static class HeadlessTests
         {
             foreach (var setup in setupMethods)
             {
-                setup.Invoke(instance, null);
+                InvokeAndWait(setup, instance);
             }
 
-            test.TestMethod.Invoke(instance, null);
+            InvokeAndWait(test.TestMethod, instance);
         }
         finally
         {
@@ -262,6 +262,15 @@ internal static class HeadlessTests
                 try { cleanup.Invoke(instance, null); } catch { }
             }
         }
+    }
+
+    /// <summary>
+    /// Runs on the thread pool: the UI thread takes part in Parallel.ForEach, and an async test
+    /// resuming on it while it blocks here would never finish.
+    /// </summary>
+    private static void InvokeAndWait(MethodInfo method, object instance)
+    {
+        Task.Run(() => method.Invoke(instance, null) as Task ?? Task.CompletedTask).GetAwaiter().GetResult();
     }
 
     private static void WriteSummary(List<TestResultInfo> results)
