@@ -522,6 +522,12 @@ public partial class CategorySelectionViewModel : LanviTixViewModel
             AllStations.Add(s);
         ApplyFilter();
         UpdateNearestNonTdwrStations();
+        if (TectonicSettings is not null)
+        {
+            UpdateProductsList(TectonicSettings.PerStationId);
+            // The rebuild clears the live availability, so the last report is applied again.
+            ApplyWeatherAnimationStateReport(TectonicSettings.LastRouteCastWxStatus);
+        }
     }
 
     public string SearchText
