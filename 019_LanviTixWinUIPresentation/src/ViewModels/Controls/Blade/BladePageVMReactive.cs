@@ -18,6 +18,7 @@ public abstract class BladePageVMReactive : LanviTixUserControlVMReactive, IBlad
     private double _OnlyMapOpacity;
     private object? _Parameter;
     private bool _IsVerticalPortrait;
+    private IDisposable? _TitleSubscription;
 
     public BladePageVMReactive(ILanviTixLogger logger, IStringResourceObtainer stringResourceObtainer,
         IClientSettings clientSettings, ITectonicSettings tectonicSettings,
@@ -48,15 +49,20 @@ public abstract class BladePageVMReactive : LanviTixUserControlVMReactive, IBlad
     public ViewModelActivator Activator { get; }
 
     /// <summary>
-    /// Re-subscribes on every activation and adds to the same Disposables, so repeated activations
-    /// stack subscriptions until that collection is disposed.
+    /// Re-subscribes on every activation, replacing the subscription from any earlier activation
+    /// in the same Disposables.
     /// </summary>
     public override void HandleActivation()
     {
         base.HandleActivation();
         // Emits on any change of title, selection or container; the Where drops blank titles, so
         // deselecting never clears the displayed title.
-        this.WhenAnyValue(bvm => bvm.Title, bvm => bvm.IsSelected, bvm => bvm.TitleContainer,
+        if (_TitleSubscription != null)
+        {
+            Disposables.Remove(_TitleSubscription);
+            _TitleSubscription.Dispose();
+        }
+        _TitleSubscription = this.WhenAnyValue(bvm => bvm.Title, bvm => bvm.IsSelected, bvm => bvm.TitleContainer,
                 (title, isSelected, container) => isSelected ? title : string.Empty)
             .Where(title => !string.IsNullOrWhiteSpace(title) && TitleContainer != null)
             .Subscribe(title =>
