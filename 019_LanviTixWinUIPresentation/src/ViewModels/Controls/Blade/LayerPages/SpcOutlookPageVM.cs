@@ -307,8 +307,9 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.LayerPages
                 // Setting the same option instances hits the equality guards in the setters, which
                 // keeps the handler from looping with OnSelectedDayOptionChanged and
                 // OnSelectedTypeOptionChanged.
-                this.SelectedDayOption = DayOptionList.First(dayOption => dayOption.Value == this.TectonicSettings.LastSpcOutlookConfig.Day);
-                this.SelectedTypeOption = TypeOptionList.First(typeOption => typeOption.Value == this.TectonicSettings.LastSpcOutlookConfig.Type);
+                var externalConfig = this.TectonicSettings.LastSpcOutlookConfig;
+                this.SelectedDayOption = DayOptionList.First(dayOption => dayOption.Value == externalConfig.Day);
+                this.SelectedTypeOption = TypeOptionList.First(typeOption => typeOption.Value == externalConfig.Type);
             }
         }
 
