@@ -106,8 +106,8 @@ public partial class AvalancheMapObjectPageVM: MapObjectDetailPageVM<AvalancheMa
                 return;
             }
 
-            // The map button depends only on an already retrieved bounding box. After a fresh
-            // fetch it stays hidden for this load.
+            // The map button depends only on a retrieved bounding box. Missing details are fetched
+            // first, then the box is checked.
             if (Model.AreFieldsRetrievedFromAvalancheService)
             {
                 ShowMapVisibility = BoundingBoxHelper.IsUsableBoundingBox(Model.BoundingBox, out _, out _, out _, out _)
@@ -117,7 +117,9 @@ public partial class AvalancheMapObjectPageVM: MapObjectDetailPageVM<AvalancheMa
             else
             {
                 await Model.FillFetchDetailsAsync(Model, AvalancheService, Logger);
-                ShowMapVisibility = Visibility.Collapsed;
+                ShowMapVisibility = BoundingBoxHelper.IsUsableBoundingBox(Model.BoundingBox, out _, out _, out _, out _)
+                    ? Visibility.Visible
+                    : Visibility.Collapsed;
             }
 
             // Same fallback chain as the test branch, applied after any fetch has updated the
