@@ -147,6 +147,14 @@ public partial class EarthquakeDetailsPageVM : MapObjectDetailPageVM<Earthquake>
                     EarthquakeNewsArticleItemsControlItemsSource = earthquakeNewsArticles.Select(e => new EarthquakeDetailsPage.EarthquakeNewsArticleVM(e)).ToList();
                 }
             }
+            else
+            {
+                ErrorInfoMessage = CreateErrorInfoMessage();
+                EarthquakeDetailsDownloadingGridVisibility = Visibility.Collapsed;
+                EarthquakeDetailsGridVisibility = Visibility.Collapsed;
+                EarthquakeNewsArticleItemsControlVisibility = Visibility.Collapsed;
+                EarthquakeDownloadErrorMessageGridVisibility = Visibility.Visible;
+            }
         }
         catch (HttpResponseException e)
         {
