@@ -157,6 +157,7 @@ public class RouteCastViewModel : BladePageVM, IRouteCastViewModel
                     if (sfv != null)
                     {
                         ShowRouteWeatherForVehicle();
+                        _updateTectonicRouteData?.Dispose();
                         _updateTectonicRouteData = new CompositeDisposable();
                         sfv.WhenAnyValue(veh => veh.RouteData).Subscribe(routeData =>
                         {
@@ -203,7 +204,7 @@ public class RouteCastViewModel : BladePageVM, IRouteCastViewModel
         TectonicSettings.WhenAnyValue(o => o.IsCustomGeoJsonVisible)
             .Subscribe(iov =>
             {
-                if (TectonicSettings.IsRouteWxVisible)
+                if (!iov && TectonicSettings.IsRouteWxVisible)
                 {
                     ClearRoute();
                 }
