@@ -145,9 +145,7 @@ public partial class SettingsUXDefaultPageVM : BladePageVM
 		this.RaisePropertyChanged(nameof(LanviTixAccountFault));
 		this.RaisePropertyChanged(nameof(PushNotificationDescriptionVisibility));
 
-		// A deep link is honored once. Only the Help target is marked handled here. The
-		// LanviTixAccount target also navigates to the Help page but leaves WasHandled false, so it
-		// runs again on every activation.
+		// A deep link is honored once. Each target is marked handled before it navigates.
 		if (_deepLinkService.IsDeepLinkPresent && !_deepLinkService.WasHandled)
 		{
 			if (_deepLinkService.DeepLinkTarget == LanviTix.WinUI.Core.Interfaces.Services.DeepLinkTargetType.Help)
@@ -158,7 +156,8 @@ public partial class SettingsUXDefaultPageVM : BladePageVM
 
 			if (_deepLinkService.DeepLinkTarget == LanviTix.WinUI.Core.Interfaces.Services.DeepLinkTargetType.LanviTixAccount)
 			{
-				this.GotoHelpPage();
+				_deepLinkService.WasHandled = true;
+				this.GotoLanviTixAccountPage();
 			}
 		}
 	}
