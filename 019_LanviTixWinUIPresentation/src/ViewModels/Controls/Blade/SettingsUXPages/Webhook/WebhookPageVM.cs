@@ -415,6 +415,8 @@ public partial class WebhookPageVM : BladePageVM
 	{
 		// Clearing Webhook on leave hides the status panel and makes the button gates treat the
 		// URL as null.
+		if (webhook is not null)
+			webhook.PropertyChanged -= Webhook_PropertyChanged;
 		Webhook = null;
 	}
 
@@ -604,6 +606,12 @@ public partial class WebhookPageVM : BladePageVM
 		// Every field edit can change whether an update is pending, so the Update gate is
 		// re-evaluated before the Enabled special case below.
 		this.RaisePropertyChanged(nameof(UpdateButtonEnabled));
+
+		if (e.PropertyName == nameof(Webhook.Url))
+		{
+			this.RaisePropertyChanged(nameof(CreateButtonEnabled));
+			this.RaisePropertyChanged(nameof(WebhookStatusData));
+		}
 
 		if (e.PropertyName == nameof(Webhook.Enabled))
 			await OnWebhookEnabledChangedAsync();
