@@ -874,11 +874,11 @@ public partial class ShareOptionsDefaultPageVM : BladePageVM
     {
         try
         {
-            // The pattern reads as: NoAnimation, or (not Unknown and not NoAnimation). This
-            // accepts every type except Unknown. Each map must also be loaded. An exception is
+            // The pattern reads as: not Unknown and not NoAnimation. This
+            // accepts every type except Unknown and NoAnimation. Each map must also be loaded. An exception is
             // logged and counted as not ready, so the button stays disabled.
             return GetActiveMapImageGenerators()
-                .All(g => g.TectonicSettings.AnimationType is AnimationType.NoAnimation or not AnimationType.Unknown
+                .All(g => g.TectonicSettings.AnimationType is not AnimationType.Unknown
                     and not AnimationType.NoAnimation &&
                           g.IsTectonicLoaded);
         }
