@@ -15,6 +15,7 @@ using LanviTix.WinUI.Core.Models.PhotoShare;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
 using ReactiveUI;
 using System.ComponentModel;
+using System.Globalization;
 using System.Threading;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPages;
@@ -179,8 +180,8 @@ public partial class UploadPicturePageVM : UploadOptionsPageVM
                 var photoUploadRequest = new PhotoUploadRequestV2()
                 {
                     Description = Description,
-                    Latitude = TectonicSettings.MapCenterLatitude.ToString(),
-                    Longitude = TectonicSettings.MapCenterLongitude.ToString(),
+                    Latitude = TectonicSettings.MapCenterLatitude.ToString(CultureInfo.InvariantCulture),
+                    Longitude = TectonicSettings.MapCenterLongitude.ToString(CultureInfo.InvariantCulture),
                     SourceEnum = SnapshotSourceContainer.Source,
                     Platform = LanviTixApp.UserAgent,
                     ImageBinary = buffer,
