@@ -17,7 +17,7 @@ using System.Threading.Tasks;
 
 namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPages.V3
 {
-    public class PhotoShareRegStep2V3PageVM : UploadOptionsPageVM
+    public partial class PhotoShareRegStep2V3PageVM : UploadOptionsPageVM
     {
         // Note: This dictionary is used by the GetTexts() function below.
         public static Dictionary<string, string> MyStep2Texts = new();
