@@ -32,8 +32,9 @@ public partial class PhotoShareRegStep2V3PageVM : UploadOptionsPageVM
         {
             PhotoShareProfilePartialUpdateRequestV3New = new();
         }
-        // The request object is replaced on every load, so an earlier age attestation is lost
-        // while LegalAgeConfirmed keeps its old value.
+        // The request object is replaced on every load, so the attestation is reapplied from
+        // LegalAgeConfirmed.
+        OnLegalAgeConfirmedChanged(legalAgeConfirmed);
         await base.OnBladePageLoadedAsync();
     }
 
