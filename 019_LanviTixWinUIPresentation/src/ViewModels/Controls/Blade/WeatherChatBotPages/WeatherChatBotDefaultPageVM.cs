@@ -6,6 +6,7 @@ using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 
+using System.Globalization;
 using System.Text;
 using Microsoft.Extensions.Logging;
 
@@ -66,9 +67,9 @@ public partial class WeatherChatBotDefaultPageVM : BladePageVM
 			if (_deviceGeolocator.CurrentLocation is not null)
 			{
 				var pt = _deviceGeolocator.CurrentLocation;
-				// Coordinates use the current culture's number format.
-				uriString.AppendFormat("{0}{1}", _latParam, pt.Lat);
-				uriString.AppendFormat("{0}{1}", _lonParam, pt.Lon);
+				// Coordinates use the invariant culture's number format.
+				uriString.AppendFormat(CultureInfo.InvariantCulture, "{0}{1}", _latParam, pt.Lat);
+				uriString.AppendFormat(CultureInfo.InvariantCulture, "{0}{1}", _lonParam, pt.Lon);
 				var placeName = TryToAppendPlaceName(pt);
 				if (!string.IsNullOrWhiteSpace(placeName))
 				{
@@ -79,8 +80,8 @@ public partial class WeatherChatBotDefaultPageVM : BladePageVM
 			else if (ClientSettings.IsCurrentLocationAvailable)
 			{
 				var pt = new Acme.Core.Geo.Point(TectonicSettings.CurrentLocationPoint);
-				uriString.AppendFormat("{0}{1}", _latParam, pt.Lat);
-				uriString.AppendFormat("{0}{1}", _lonParam, pt.Lon);
+				uriString.AppendFormat(CultureInfo.InvariantCulture, "{0}{1}", _latParam, pt.Lat);
+				uriString.AppendFormat(CultureInfo.InvariantCulture, "{0}{1}", _lonParam, pt.Lon);
 				var placeName = TryToAppendPlaceName(pt);
 				if (!string.IsNullOrWhiteSpace(placeName))
 				{
