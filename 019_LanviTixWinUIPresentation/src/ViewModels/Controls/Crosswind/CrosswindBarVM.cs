@@ -699,7 +699,7 @@ public class CrosswindBarVM : LanviTixViewModel
 
         MaxRiskBrush = BrushFor(CrosswindRiskLevels.ColorFor(maxSpeed, levels, allClear, night));
 
-        HeaderText = HeaderNoPeak;
+        HeaderText = $"{HeaderNoPeak}: {CrosswindSpeedUnits.Format(maxSpeed, unit)}";
     }
 
     private static SolidColorBrush BrushFor(string hex) =>
