@@ -34,6 +34,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.FlightPlan
         private Visibility errorMessageVisibility;
         private Visibility warningMessageVisibility;
         private string _flightId;
+        private int lookupVersion;
 
         public FlightPlanVM(ILanviTixLogger logger, IStringResourceObtainer stringResourceObtainer, ITectonicSettings tectonicSettings, 
                             IFlightService flightService)
@@ -140,6 +141,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.FlightPlan
         /// </summary>
         private async void GetFlightDetails(string flightIdentifier)
         {
+            int version = ++lookupVersion;
             try
             {
                 LoadingFlightInformationVisibility = Visibility.Visible;
@@ -158,6 +160,12 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.FlightPlan
                 }
                
                 var wf = await GetFlightPlanInfoAsync(flightIdentifier);
+
+                // A newer search or an edit to FlightId supersedes this lookup.
+                if (version != lookupVersion)
+                {
+                    return;
+                }
 
                 // Only a status strictly between 1 and 10 counts as found; a null result, from a
                 // failed call or no data, takes the not-found path.
@@ -181,16 +189,22 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.FlightPlan
             }
             catch (Exception ex)
             {
-                string tmpErrorMessage = "There was an error retrieiving flight plan information.";
-                ErrorMessage = StringResourceObtainer?.GetStringLanguageValueByCallingAssemblyOrDefault("FlightPlan", "ErrorRetrievingFlighPlanInfo", tmpErrorMessage) ?? tmpErrorMessage;
-                ErrorMessageVisibility = Visibility.Visible;
+                if (version == lookupVersion)
+                {
+                    string tmpErrorMessage = "There was an error retrieiving flight plan information.";
+                    ErrorMessage = StringResourceObtainer?.GetStringLanguageValueByCallingAssemblyOrDefault("FlightPlan", "ErrorRetrievingFlighPlanInfo", tmpErrorMessage) ?? tmpErrorMessage;
+                    ErrorMessageVisibility = Visibility.Visible;
+                }
                 // Wraps the failure with the method's location before logging.
                 var exCore = new Exception("Lanvitix.Windows.Common.Controls.FlightPlan.GetFlightDetails Failed", ex);
                 Logger.LogException(exCore);
             }
             finally
             {
-                LoadingFlightInformationVisibility = Visibility.Collapsed;
+                if (version == lookupVersion)
+                {
+                    LoadingFlightInformationVisibility = Visibility.Collapsed;
+                }
             }
         }
 
@@ -237,6 +251,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.FlightPlan
         {
             if (e.PropertyName == nameof(FlightId))
             { 
+              lookupVersion++;
               CollapseAllInformationVisibilities();
             }
         }
