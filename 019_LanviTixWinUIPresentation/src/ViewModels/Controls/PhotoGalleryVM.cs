@@ -126,8 +126,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls
 
                     HttpStatusCodeResponse<string[]> result = await provider.GetPhotosAsync();
 
-                    // Any status other than OK ends the load silently, leaving the spinner visible
-                    // with no collection.
+                    // Any status other than OK switches the UI to the error view.
                     if (result.HttpStatusCode == HttpStatusCode.OK)
                     {
                         HttpStatusCodeResponse<PictureInfoVM[]?> photoResult = new(result.HttpStatusCode,
@@ -152,6 +151,10 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls
                         // Thumbnails, details and likes are fetched only after the list is shown,
                         // so tiles appear first and fill in gradually.
                         await ProcessObservablePictureCollectionAsync(currentProvider);
+                    }
+                    else
+                    {
+                        await GotoExceptionStateAsync();
                     }
                 }
             }
