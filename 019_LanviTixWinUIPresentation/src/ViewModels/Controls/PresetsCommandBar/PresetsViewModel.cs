@@ -79,7 +79,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PresetsCommandBar
                             var newsave = StringResourceObtainer.GetStringLanguageValueOrDefault("PresetsCommandbar", "SaveScene", "Save Preset");
                             SaveCloneMenuText = newsave;
                         }
-                        if (IsSearchVisible)
+                        if (isTrue && IsSearchVisible)
                         {
                             IsSearchVisible = false;
                         }
@@ -89,7 +89,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PresetsCommandBar
             this.WhenAnyValue(t => t.IsSearchVisible)
                 .Subscribe(isSearchVisible =>
                     {
-                        if (IsShowingPreset)
+                        if (isSearchVisible && IsShowingPreset)
                         {
                             IsShowingPreset = false;
                         }
@@ -335,10 +335,17 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.PresetsCommandBar
             }
             catch (Exception ex)
             {
-                // The dialog is awaited before the exception is logged, so the log entry is
-                // written only after the user closes it.
-                await dialog.ShowAsync();
+                // The exception is logged before the dialog is shown, and a failure to show the
+                // dialog is logged as well.
                 Logger.Log(ex);
+                try
+                {
+                    await dialog.ShowAsync();
+                }
+                catch (Exception showEx)
+                {
+                    Logger.Log(showEx);
+                }
             }
         }
 
