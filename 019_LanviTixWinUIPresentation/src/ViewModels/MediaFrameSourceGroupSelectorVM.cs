@@ -124,6 +124,10 @@ namespace LanviTix.WinUI.Presentation.ViewModels
                 // A null selection leaves the previous capture and preview in place.
                 if (SelectedMediaFrameSourceGroup != null)
                 {
+                    var previousSource = SelectedSource as IDisposable;
+                    SelectedSource = null;
+                    previousSource?.Dispose();
+                    MediaCapture?.Dispose();
                     MediaCapture = new MediaCapture();
 
                     // SharedReadOnly opens the device without taking exclusive control of it.
