@@ -95,6 +95,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.MessageBanner
             this.RaisePropertyChanged(nameof(this.FontSizePart1));
             this.RaisePropertyChanged(nameof(this.FontSizePart2));
             this.RaisePropertyChanged(nameof(this.FontSizePart3));
+            this.RaisePropertyChanged(nameof(this.ToggleIsOn));
         }
 
         public AcmeMessageBannerInfo? BannerInfo { get; private set; }
@@ -226,7 +227,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.MessageBanner
                     else
                     {
                         var splitArray = keyString.Split("{0}");
-                        return splitArray.Skip(1).First();
+                        return TypeIndex == 0 ? string.Empty : splitArray.Skip(1).First();
                     }
                 }
                 else
