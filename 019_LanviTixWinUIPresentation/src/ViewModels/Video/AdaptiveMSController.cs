@@ -327,13 +327,14 @@ public class AdaptiveMSController : ReactiveObject
     }
 
     /// <summary>
-    /// Removes only the DownloadFailed handler, matching SubscribeToAdaptiveMediaSource.
+    /// Removes the DownloadFailed and DownloadCompleted handlers, matching SubscribeToAdaptiveMediaSource.
     /// </summary>
     private void UnSubscribeToAdaptiveMediaSource(AdaptiveMediaSource adaptiveMediaSource)
     {
         if (adaptiveMediaSource is not null)
         {
             adaptiveMediaSource.DownloadFailed -= AdaptiveMediaSource_DownloadFailed;
+            adaptiveMediaSource.DownloadCompleted -= AdaptiveMediaSource_DownloadCompleted;
         }
     }
 
@@ -399,6 +400,7 @@ public class AdaptiveMSController : ReactiveObject
         if (adaptiveMediaSource is not null)
         {
             adaptiveMediaSource.DownloadFailed += AdaptiveMediaSource_DownloadFailed;
+            adaptiveMediaSource.DownloadCompleted += AdaptiveMediaSource_DownloadCompleted;
         }
     }
 
