@@ -31,6 +31,7 @@ public partial class WebVideoPlayerVM : VideoPlayerBaseVM
             // Listeners run between the changing and changed notifications and may receive null.
             OnVideoEntryChanged(value);
             this.RaisePropertyChanged();
+            this.RaisePropertyChanged(nameof(ThumbnailImageSource));
         }
     }
 
