@@ -341,7 +341,10 @@ public partial class VideoPortalVM : LanviTixViewModel, IRecipient<VideoPortalNa
                 }
             }
 
-            categoryVideoListToUpdate.AddRange(newInfosToAdd);
+            await this.WinUISyncProvider.EnqueueAsync(() =>
+            {
+                categoryVideoListToUpdate.AddRange(newInfosToAdd);
+            }, DispatcherQueuePriority.Normal);
         }
     }
 
@@ -354,7 +357,7 @@ public partial class VideoPortalVM : LanviTixViewModel, IRecipient<VideoPortalNa
     {
         if (lastPushNotificationVideoId.HasValue)
         {
-            if (VideoInformation?.Gallery?.Featured.Id == lastPushNotificationVideoId)
+            if (VideoInformation?.Gallery?.Featured?.Id == lastPushNotificationVideoId)
             {
                 LastPushNotificationVideoEntry = VideoInformation.Gallery.Featured;
             }
