@@ -324,7 +324,7 @@ public partial class WildFirePanelVM : LanviTixViewModel
     #region Panel constructor
     private void FillDiscussion(WildfireV5 wildFireData)
     {
-        DiscussionText = wildFireData.Details.InciWeb.Description;
+        DiscussionText = wildFireData.Details?.InciWeb?.Description;
         HasDiscussion = !string.IsNullOrWhiteSpace(DiscussionText);
     }
 
@@ -432,36 +432,36 @@ public partial class WildFirePanelVM : LanviTixViewModel
     {
         POO poo = wildFireData.Details.POO;
         // Interpolation turns null parts into empty text, so this check still works when poo is
-        // null and only hides the section when every part is blank. The lines after it read poo
-        // without a null check.
+        // null and only hides the section when every part is blank. The lines after it also read poo
+        // with a null check.
         HasPooDetails = !string.IsNullOrWhiteSpace($"{poo?.State}{wildFireData.Details?.Incident?.Description}{poo?.City}{poo?.County}{poo?.LandownerCategory}{poo?.LandownerKind}");
 
         // The ", " goes in only when both State and the incident description have text, so a lone
         // value never gets a stray separator. For example, "CA" and "Near Redding" give "CA, Near
         // Redding", while "" and "Near Redding" give "Near Redding".
-        PooLocation = poo.State + (!string.IsNullOrWhiteSpace(poo.State) && !string.IsNullOrWhiteSpace(wildFireData.Details.Incident?.Description) ? ", " : "") + wildFireData.Details.Incident?.Description;
+        PooLocation = poo?.State + (!string.IsNullOrWhiteSpace(poo?.State) && !string.IsNullOrWhiteSpace(wildFireData.Details.Incident?.Description) ? ", " : "") + wildFireData.Details.Incident?.Description;
 
-        if (!string.IsNullOrWhiteSpace(poo.City ?? ""))
+        if (!string.IsNullOrWhiteSpace(poo?.City ?? ""))
         {
             string cityText = StringResourceObtainer.GetStringLanguageValueByCallingAssembly("WildFirePanel", "City") ?? "City";
             PooCity = cityText + ": " + poo.City;
         }
-        if (!string.IsNullOrWhiteSpace(poo.County ?? ""))
+        if (!string.IsNullOrWhiteSpace(poo?.County ?? ""))
         {
             string countyText = StringResourceObtainer.GetStringLanguageValueByCallingAssembly("WildFirePanel", "County") ?? "County";
             PooCounty = countyText + ": " + poo.County;
         }
-        if (!string.IsNullOrWhiteSpace(poo.LandownerCategory ?? ""))
+        if (!string.IsNullOrWhiteSpace(poo?.LandownerCategory ?? ""))
         {
             string landownerCategoryText = StringResourceObtainer.GetStringLanguageValueByCallingAssembly("WildFirePanel", "LandownerCategory") ?? "Landowner Category";
             PooOwner = landownerCategoryText + ": " + poo.LandownerCategory;
         }
-        if (!string.IsNullOrWhiteSpace(poo.LandownerKind ?? ""))
+        if (!string.IsNullOrWhiteSpace(poo?.LandownerKind ?? ""))
         {
             string landownerKindText = StringResourceObtainer.GetStringLanguageValueByCallingAssembly("WildFirePanel", "LandownerKind") ?? "Landowner Kind";
             PooOwnerKind = landownerKindText + ": " + poo.LandownerKind;
         }
-        if (!string.IsNullOrWhiteSpace(poo.CouncilArea ?? ""))
+        if (!string.IsNullOrWhiteSpace(poo?.CouncilArea ?? ""))
         {
             string councilAreaText = StringResourceObtainer.GetStringLanguageValueByCallingAssembly("WildFirePanel", "CouncilArea") ?? "Council Area";
             PooCouncilArea = councilAreaText + ": " + poo.CouncilArea;
