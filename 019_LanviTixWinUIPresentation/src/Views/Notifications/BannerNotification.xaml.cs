@@ -18,7 +18,7 @@ public sealed partial class BannerNotification : UserControl
     public static readonly DependencyProperty MessageProperty =
         DependencyProperty.Register(nameof(Message), typeof(AcmeMessage), typeof(BannerNotification), new PropertyMetadata(null));
     public static readonly DependencyProperty DetailsLinkGridVisibltyProperty =
-            DependencyProperty.Register(nameof(DetailsLinkGridVisiblty), typeof(Visibility), typeof(BannerNotification), new PropertyMetadata(Visibility.Visible));
+            DependencyProperty.Register(nameof(DetailsLinkGridVisiblty), typeof(Visibility), typeof(BannerNotification), new PropertyMetadata(Visibility.Collapsed));
 
     private readonly MainPageMessagesVM _messages;
     private const string kShowPremiumTrial = "store/offers/premiumtrial";
