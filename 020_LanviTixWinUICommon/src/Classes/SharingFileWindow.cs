@@ -38,6 +38,7 @@ namespace LanviTix.WinUI.Common.Classes
                 if (!DataTransferManager.IsSupported())
                 {
                     logger.LogError("SharingFileWindow->TryShareFile This Device does not support sharing");
+                    return;
                 }
 
                 IntPtr hwnd = winUISyncProvider.GetHwnd();
@@ -54,8 +55,8 @@ namespace LanviTix.WinUI.Common.Classes
                 dataRequestedValue = new TypedEventHandler<DataTransferManager, DataRequestedEventArgs>((DataTransferManager dtm, DataRequestedEventArgs args) =>
                 {
                     DataRequest request = args.Request;
-                    request.Data.Properties.Title = "Share Image";
-                    request.Data.Properties.Description = "Sharing an image from my app";
+                    request.Data.Properties.Title = string.IsNullOrWhiteSpace(title) ? file.Name : title;
+                    request.Data.Properties.Description = string.IsNullOrWhiteSpace(description) ? file.Name : description;
                     request.Data.SetStorageItems(new List<StorageFile> { file });
                     // Both events call the same callback, so the caller hears of the end whether
                     // the share was completed or cancelled.
