@@ -140,7 +140,7 @@ public class WinUISyncProvider(DispatcherQueue dispatcherQueue, Window window, J
             }
         }
 
-        return Task.FromResult(ContentDialogResult.Primary).AsAsyncOperation();
+        return Task.FromResult(ContentDialogResult.None).AsAsyncOperation();
     }
 
     public IAsyncOperation<ContentDialogResult> ShowModalAsync(Microsoft.UI.Xaml.UIElement uIElement)
