@@ -26,13 +26,13 @@ public static class UIElementHelper
         return false;
     }
     /// <summary>
-    /// True when any element under the pointer, relative to ascendant, is the control or sits
+    /// True when any element in ascendant's subtree under the pointer is the control or sits
     /// inside it. FindElementsInHostCoordinates returns only hit-testable elements.
     /// </summary>
     public static bool IsControlClickedFromAscendant(this UIElement control, UIElement ascendant, PointerRoutedEventArgs pointRoutedArgs)
     {
         //https://stackoverflow.com/questions/67023100/how-do-i-know-what-control-is-clicked-in-uwp  
-        List<UIElement>? elements = VisualTreeHelper.FindElementsInHostCoordinates(pointRoutedArgs.GetCurrentPoint(ascendant).Position, ascendant).ToList();
+        List<UIElement>? elements = VisualTreeHelper.FindElementsInHostCoordinates(pointRoutedArgs.GetCurrentPoint(null).Position, ascendant).ToList();
         foreach (var elem in elements)
         {
             if (elem == control || elem.IsControlDescendantOf(control))
