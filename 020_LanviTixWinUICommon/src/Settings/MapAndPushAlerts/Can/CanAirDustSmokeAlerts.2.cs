@@ -8,7 +8,7 @@ using LanviTix.WinUI.Core.Interfaces.Settings;
 /// <summary>
 /// Air quality group with a single alert type.
 /// </summary>
-public class CanAirDustSmokeAlerts : MapAndPushAlertGroupBase
+public partial class CanAirDustSmokeAlerts : MapAndPushAlertGroupBase
 {
     public CanAirDustSmokeAlerts(
         AlertUsageType usage,
