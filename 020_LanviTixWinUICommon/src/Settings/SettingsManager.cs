@@ -504,13 +504,12 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
         set
         {
             _tecSet = value;
-            // Assigning null keeps the old subscriptions alive and bound to the previous instance.
-            // A non-null assignment drops the old subscriptions before adding new ones.
+            // Every assignment drops the old subscriptions. A non-null assignment then adds new ones.
+            _techSettingHandlers.Dispose();
+            _techSettingHandlers = new CompositeDisposable();
             if ( _tecSet != null)
             {
                 ExceptionEmitterHelper.ThrowWhenNull(TectonicSettings);
-                _techSettingHandlers.Dispose();
-                _techSettingHandlers = new CompositeDisposable();
                 _tecSet.WhenAnyValue(t => t.MapCenter)
                     .Subscribe(mapCenter =>
                     {
@@ -684,7 +683,11 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
         get
         {
             // Loaded lazily from storage. With empty storage, OverlayModel.Default is used.
-            _currentUserOverlayModel ??= CurrentUserOverlayModelStored;
+            if (_currentUserOverlayModel == null)
+            {
+                _currentUserOverlayModel = CurrentUserOverlayModelStored;
+                OnCurrentUserOverlayModelChanged(null, _currentUserOverlayModel);
+            }
             return _currentUserOverlayModel;
         }
         set
