@@ -1,9 +1,9 @@
 namespace LanviTix.Extensibility.Hosting.Supervision;
 
 /// <summary>
-/// Combined status reads over the supervised plugins (issue #35). A consumer that depends on an area — Data Sources' "are we getting
+/// Combined status reads over the supervised plugins. A consumer that depends on an area — Data Sources' "are we getting
 /// surveillance data?" — must consider <b>every</b> running plugin that publishes that area, not just whichever one spoke first, and a
-/// Running plugin's own "Error" must not read as a whole problem (issue #36).
+/// Running plugin's own "Error" must not read as a whole problem.
 /// </summary>
 public static class PluginAreaStatuses
 {

@@ -1,11 +1,11 @@
 namespace LanviTix.Extensibility.Hosting.Supervision;
 
 /// <summary>
-/// The operator's per-plugin supervision overrides (#37). A field left <c>null</c> means "no operator override" — the engine then uses
+/// The operator's per-plugin supervision overrides. A field left <c>null</c> means "no operator override" — the engine then uses
 /// the plugin's recorded characteristics and the global <see cref="PluginRestartPolicy"/> defaults. An operator restart limit is never raised
 /// above the plugin's declared recommended maximum (<see cref="EffectiveMaxRestarts"/>).
 /// </summary>
-/// <param name="StaleAfter">Override freshness: the period after which a <b>running</b> plugin's data is expected to arrive on a configured channel; <c>null</c> keeps the plugin's declared <c>expectedFreshnessDays</c> (#40).</param>
+/// <param name="StaleAfter">Override freshness: the period after which a <b>running</b> plugin's data is expected to arrive on a configured channel; <c>null</c> keeps the plugin's declared <c>expectedFreshnessDays</c>.</param>
 /// <param name="MaxAutomaticRestarts">Override the per-plugin automatic-restart limit; <c>null</c> keeps the plugin's declared hint and then the global default. A value above the plugin's declared hint is clamped, never trusted.</param>
 public sealed record PluginOperatorLimits(TimeSpan? StaleAfter, int? MaxAutomaticRestarts)
 {

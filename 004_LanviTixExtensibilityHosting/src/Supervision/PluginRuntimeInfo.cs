@@ -3,10 +3,10 @@ using LanviTix.Extensibility.Hosting.Discovery;
 namespace LanviTix.Extensibility.Hosting.Supervision;
 
 /// <summary>
-/// A plugin's combined discovery and runtime status as surfaced to the operator (FR-80–FR-87): identity, what was discovered,
+/// A plugin's combined discovery and runtime status as surfaced to the operator: identity, what was discovered,
 /// whether it is trusted and enabled, its supervision state with a restart count and last known error, the plugin's own area-keyed
-/// status publications (<see cref="AreaStatuses"/>, issue #35), its version and declared contract version, its signer, and when data
-/// last arrived — including the per-plugin health signals operators need to spot a hung or failing plugin (#37): the last heartbeat,
+/// status publications (<see cref="AreaStatuses"/>), its version and declared contract version, its signer, and when data
+/// last arrived — including the per-plugin health signals operators need to spot a hung or failing plugin: the last heartbeat,
 /// the expected heartbeat interval, the operator supervision limits now in force, and whether the plugin's data is gone stale.
 /// </summary>
 public sealed record PluginRuntimeInfo(

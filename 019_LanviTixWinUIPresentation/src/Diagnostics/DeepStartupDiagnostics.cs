@@ -15,7 +15,7 @@ using LanviTix.WinUI.Core.Interfaces;
 namespace LanviTix.WinUI.Presentation.Diagnostics;
 
 /// <summary>
-/// Deep diagnostics for investigating a start-up that fails or stalls on the network, Issue #1822.
+/// Deep diagnostics for investigating a start-up that fails or stalls on the network.
 /// <para/>
 /// Runs once per process in the background: the endpoint and path MTU probes start at once, while the environment,
 /// network configuration, proxy, hosts file, security software, graphics and Windows event probes run in turn.
