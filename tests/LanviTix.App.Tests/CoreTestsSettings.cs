@@ -1,5 +1,6 @@
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using LanviTix.WinUI.Common.Models;
 using LanviTix.WinUI.Common.Settings;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Settings;
@@ -66,6 +67,20 @@ public class CoreTestsSettings
 
         var second = await OpenAsync();
         Assert.False(second.GetSettingWithDefault(nameof(TectonicSettingsBase.LocalGeoJsonStatus), false));
+    }
+
+    [Fact]
+    public async Task A_refresh_interval_set_on_the_overlay_loaded_from_storage_is_saved()
+    {
+        var first = await OpenAsync();
+        first.CurrentUserOverlayModel = new OverlayModel { Source = "https://example.com/overlay.geojson" };
+        await first.FlushSettingsAsync();
+
+        var second = await OpenAsync();
+        second.CurrentUserOverlayModel.RefreshInterval = TimeSpan.FromMinutes(5);
+        await second.FlushSettingsAsync();
+
+        Assert.Equal(TimeSpan.FromMinutes(5), (await OpenAsync()).CurrentUserOverlayModel.RefreshInterval);
     }
 
     [Fact]
