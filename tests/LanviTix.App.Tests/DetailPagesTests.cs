@@ -15,6 +15,7 @@ using LanviTix.WinUI.Presentation.Controls.PushNotification.Pages;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages.V3;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade;
+using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailPages;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPages.V3;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification;
 using Microsoft.UI.Xaml;
@@ -109,6 +110,18 @@ public class DetailPagesTests
         Assert.Equal(4, log.Navigations.Count);
         Assert.Equal("n42", Assert.IsType<MeteorologyNoteMapObject>(Assert.Single(shown)).Id);
         Assert.False(popup.IsSelected);
+    }
+
+    [Fact]
+    public async Task The_tropical_outlook_page_shows_an_afternoon_issue_time_on_the_24_hour_clock()
+    {
+        var outlook = new TropicalOutlook { Discussions = [], IssueDate = new DateTime(2024, 8, 1, 14, 30, 0, DateTimeKind.Utc) };
+        var vm = new AoiInfoPageVM(Stub<ILanviTixLogger>.Of(), Stub<IStringResourceObtainer>.Of(), FrameLog.Create().Frame, new TropicalOutlookInfo(),
+            Stub<IHttpClientService>.With(("GetDataAsync", Task.FromResult(outlook))));
+
+        await vm.OnBladePageLoadedAsync();
+
+        Assert.EndsWith("14:30 UTC", vm.TropicalOutlook.IssueDateFormatted);
     }
 
     static IPhotoShareManager Manager(string? handle) => Stub<IPhotoShareManager>.With(("PhotoShareProfileResponseV3",
