@@ -416,6 +416,19 @@ public class ServicesTests
         Assert.DoesNotContain(Stub<IClientSettings>.Get(client).Values.Keys, k => k.StartsWith("Is"));
     }
 
+    [Fact]
+    public async Task Remote_config_reads_a_default_value_given_as_an_object()
+    {
+        var json = "{\"parameters\":{\"WinEnt\":{\"defaultValue\":{\"value\":{\"featureSettingOverrides\":{\"IsWebhooksActivated\":true}}}}}}";
+        var web = new Web((_, _) => (HttpStatusCode.OK, json));
+        var remote = new TokenlessFirebase(web, Stub<IStreamProvider>.With(("CreateStream", (Func<object?[], object?>)(_ => new MemoryStream(Encoding.UTF8.GetBytes("{\"project_id\":\"p\"}"))))));
+        var client = Stub<IClientSettings>.Of();
+
+        await new ConfigOverrideManager(Stub<ILanviTixLogger>.Of(), AppConfig(LanviTixAppType.Enterprise), client, Stub<ITectonicSettings>.Of(), remote).StartAsync();
+
+        Assert.Equal(true, Stub<IClientSettings>.Get(client).Values["IsWebhooksActivated"]);
+    }
+
     // ---- Endpoint defaults ----
 
     [Fact]
