@@ -12,6 +12,7 @@ using TectonicWinRT;
 using TectonicWinUI;
 using TectonicWinUI.Models.Alerts;
 using TectonicWinUI.Models.MapObjects;
+using TectonicWinUI.ViewModels.Controls;
 using Xunit;
 
 namespace LanviTix.App.Tests;
@@ -120,5 +121,14 @@ public class MapTests
 
         process.Invoke(md, ["""[{"tectonic_object_type":"smoke","density":16}]"""]);
         Assert.Equal(("Medium", "Smoke Hazard"), (md.TooltipTitle, md.TooltipSubtitle));
+    }
+
+    [Fact]
+    public void Zoom_starts_at_its_default_level_and_steps_from_there()
+    {
+        var zoom = new ZoomVM();
+        Assert.Equal(8.75f, zoom.Level);
+        zoom.ZoomIn();
+        Assert.Equal(9.75f, zoom.Level);
     }
 }
