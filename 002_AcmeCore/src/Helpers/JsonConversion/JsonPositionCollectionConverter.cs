@@ -57,8 +57,8 @@ public class JsonPositionCollectionConverter : JsonTPointCollectionConverter<Pos
                 writer.WriteValue(pos.Altitude);
 
                 writer.WritePropertyName(nameof(Position.Time));
-                // Time must be set; it is written as epoch seconds.
-                writer.WriteValue(pos.Time.Value.UtcDateTime.ToEpoch());
+                // Written as epoch seconds, or null for a Position without a time.
+                writer.WriteValue(pos.Time?.UtcDateTime.ToEpoch());
 
                 writer.WriteEndObject();
             }
