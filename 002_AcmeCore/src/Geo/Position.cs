@@ -61,8 +61,7 @@ namespace Acme.Core.Geo
             if (leftIsNull) return rightIsNUll; //if left is null, then only return true if otherOne is also null,
             if (rightIsNUll) return false; //if right is null, but left aint that means left aint.
 
-            // Casting to Point calls the hash-based Point equality, so the hash-collision caveat
-            // carries over.
+            // Casting to Point compares Lat, Lon and Srid first.
             if ((Point) one == (Point) otherOne)
             {
                 //We are both not null, so only check the parent if it says we are the same..no need to do silly extra work
