@@ -1,5 +1,6 @@
 using Acme.Core;
 using Acme.Core.Geo;
+using Acme.Core.Geo.Collections;
 using Xunit;
 
 namespace LanviTix.App.Tests;
@@ -32,5 +33,14 @@ public class AcmeCoreGeoTests
         Point start = new(lat1, lon1), end = new(lat2, lon2);
         Assert.Equal(expected, start.CompassBearing(end), 6);
         Assert.Equal(expected, start.CompassBearingRhumb(end), 6);
+    }
+
+    [Fact]
+    public void Position_collection_keeps_a_later_fix_sharing_a_coordinate_and_drops_an_exact_repeat()
+    {
+        var noon = new DateTimeOffset(2024, 7, 1, 12, 0, 0, TimeSpan.Zero);
+        var track = new PositionCollection { new Position(50, 1, noon), new Position(50, 2, noon.AddMinutes(1)),
+            new Position(51, 2, noon.AddMinutes(2)), new Position(51, 2, noon.AddMinutes(2)) };
+        Assert.Equal(new[] { (50.0, 1.0), (50.0, 2.0), (51.0, 2.0) }, track.Select(p => (p.Lat, p.Lon)));
     }
 }
