@@ -46,6 +46,16 @@ public class AcmeCoreJsonTests
     }
 
     [Fact]
+    public void Positions_without_a_time_are_written_with_a_null_time()
+    {
+        var back = JsonConvert.DeserializeObject<Position>(JsonConvert.SerializeObject(new Position(51.5, -0.125)))!;
+        Assert.Equal((51.5, -0.125, (DateTimeOffset?)null), (back.Lat, back.Lon, back.Time));
+
+        var route = JsonConvert.DeserializeObject<PositionCollection>(JsonConvert.SerializeObject(new PositionCollection { new Position(50, 1) }))!;
+        Assert.Null(Assert.Single(route).Time);
+    }
+
+    [Fact]
     public void Point_collection_reads_only_a_LineString_geometry()
     {
         var line = JsonConvert.DeserializeObject<PointCollection>(JsonConvert.SerializeObject(new PointCollection { new(1, 2), new(3, 4) }))!;
