@@ -38,15 +38,15 @@ namespace LanviTix.WinUI.Presentation.Classes.Blade {
         private readonly SemaphoreSlim RetrievePhotoVoteSemaphoreSlim = new SemaphoreSlim(1, 1);
         private readonly SemaphoreSlim RetrievePhotoCommentsSemaphoreSlim = new SemaphoreSlim(1, 1);
 
-        private ImageSource bsm;
+        private ImageSource _thumbnailImageSource;
         private bool LikeCommandExecuting;
-        private PhotoDataResponse bsn;
-        private IStringResourceObtainer bso;
-        private PhotoShareVote? bsp;
-        private ISinglePhotoViewer bsq;
-        private ObservableCollection<PhotoShareCommentResponse> bsr;
-        private Visibility bss = Visibility.Collapsed;
-        private bool bst;
+        private PhotoDataResponse _data;
+        private IStringResourceObtainer _stringResourceObtainer;
+        private PhotoShareVote? _vote;
+        private ISinglePhotoViewer _singlePhotoViewer;
+        private ObservableCollection<PhotoShareCommentResponse> _comments;
+        private Visibility _commentsVisibility = Visibility.Collapsed;
+        private bool _thumbnailNotAvailable;
 
         public PictureInfoVM(
             string id,
@@ -71,17 +71,17 @@ namespace LanviTix.WinUI.Presentation.Classes.Blade {
 
 
         public ImageSource ThumbnailImageSource {
-            get { return bsm; }
-            set { this.RaiseAndSetIfChanged(ref bsm, value); }
+            get { return _thumbnailImageSource; }
+            set { this.RaiseAndSetIfChanged(ref _thumbnailImageSource, value); }
         }
 
         public string Id { get; }
 
         public PhotoDataResponse Data {
-            get { return bsn; }
+            get { return _data; }
             set {
                 // TruncatedDescription is derived from Data, so it is notified alongside it.
-                this.RaiseAndSetIfChangedAlso(ref bsn, value, [nameof(TruncatedDescription)]);
+                this.RaiseAndSetIfChangedAlso(ref _data, value, [nameof(TruncatedDescription)]);
             }
         }
 
@@ -117,18 +117,18 @@ namespace LanviTix.WinUI.Presentation.Classes.Blade {
         public IPhotoShareManager PhotoShareManager { get; }
         public ILanviTixLogger Logger { get; }
         public IStringResourceObtainer StringResourceObtainer {
-            get { return bso; }
+            get { return _stringResourceObtainer; }
             set {
                 // ThumbnailMessage is re-raised because its text comes from this resource lookup.
-                this.RaiseAndSetIfChangedAlso(ref bso, value, [nameof(ThumbnailMessage)]);
+                this.RaiseAndSetIfChangedAlso(ref _stringResourceObtainer, value, [nameof(ThumbnailMessage)]);
             }
         }
 
         public PhotoShareVote? Vote {
-            get { return bsp; }
+            get { return _vote; }
             set {
                 // Both dependent properties are derived from Vote and are refreshed with it.
-                this.RaiseAndSetIfChangedAlso(ref bsp, value, [nameof(IsEnabledLikeCommand), nameof(IsLikedOn)]);
+                this.RaiseAndSetIfChangedAlso(ref _vote, value, [nameof(IsEnabledLikeCommand), nameof(IsLikedOn)]);
             }
         }
 
@@ -198,8 +198,8 @@ namespace LanviTix.WinUI.Presentation.Classes.Blade {
 
         public bool RetrievePhotoCommentsExecuting { get; private set; }
         public ISinglePhotoViewer SinglePhotoViewer {
-            get { return bsq; }
-            set { this.RaiseAndSetIfChanged(ref bsq, value); }
+            get { return _singlePhotoViewer; }
+            set { this.RaiseAndSetIfChanged(ref _singlePhotoViewer, value); }
         }
 
         [RelayCommand]
@@ -268,11 +268,11 @@ namespace LanviTix.WinUI.Presentation.Classes.Blade {
         }
 
         public ObservableCollection<PhotoShareCommentResponse> Comments {
-            get { return bsr; }
+            get { return _comments; }
             set {
                 // ImageGridColumn is raised here too, so the layout re-evaluates whenever the
                 // comments are replaced.
-                this.RaiseAndSetIfChangedAlso(ref bsr, value, [nameof(ImageGridColumn)]);
+                this.RaiseAndSetIfChangedAlso(ref _comments, value, [nameof(ImageGridColumn)]);
             }
         }
 
@@ -296,9 +296,9 @@ namespace LanviTix.WinUI.Presentation.Classes.Blade {
         }
 
         public Visibility CommentsVisibility {
-            get { return bss; }
+            get { return _commentsVisibility; }
             set {
-                this.RaiseAndSetIfChangedAlso(ref bss, value, [nameof(ImageGridColumn)]);
+                this.RaiseAndSetIfChangedAlso(ref _commentsVisibility, value, [nameof(ImageGridColumn)]);
             }
         }
 
@@ -381,10 +381,10 @@ namespace LanviTix.WinUI.Presentation.Classes.Blade {
         public IWinUISyncProvider WinUISyncProvider { get; }
 
         public bool ThumbnailNotAvailable {
-            get { return bst; }
+            get { return _thumbnailNotAvailable; }
             set {
                 // ThumbnailMessage depends on this flag, so it is notified along with it.
-                this.RaiseAndSetIfChangedAlso(ref bst, value, [nameof(ThumbnailMessage)]);
+                this.RaiseAndSetIfChangedAlso(ref _thumbnailNotAvailable, value, [nameof(ThumbnailMessage)]);
             }
         }
 
