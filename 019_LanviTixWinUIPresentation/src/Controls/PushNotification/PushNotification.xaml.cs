@@ -23,7 +23,7 @@ namespace LanviTix.WinUI.Presentation.Controls.PushNotification
 
         private IFrameContainer _sectionFrame;
         private XamlRoot _hookedXamlRoot;
-        private PushNotificationPopupVM bop;
+        private PushNotificationPopupVM _viewModel;
 
 
         public static readonly DependencyProperty VideoNavigatorProperty = DependencyProperty.Register(
@@ -179,10 +179,10 @@ namespace LanviTix.WinUI.Presentation.Controls.PushNotification
 
         public PushNotificationPopupVM ViewModel
         {
-            get { return this.bop; }
+            get { return this._viewModel; }
             set
             {
-                bop = value;
+                _viewModel = value;
 
                 this.DataContext = value;
 
