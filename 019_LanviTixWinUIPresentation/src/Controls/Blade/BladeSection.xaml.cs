@@ -90,15 +90,15 @@ public partial class BladeSection : UserControl,IFrameContainerContainer
     }
 
     // The activator that builds a page's view model.
-    BladePageActivator? bpd;
+    BladePageActivator? pageActivator;
     public BladePageActivator? PageActivator
     {
-        get => bpd;
+        get => pageActivator;
         set
         {
             // Setting the activator late still activates a page that was navigated to before it
             // existed.
-            bpd = value;
+            pageActivator = value;
             // Activate the page already shown if it has no view model yet.
             if (value is not null
                 && frame?.Content is BladePage bladePage
