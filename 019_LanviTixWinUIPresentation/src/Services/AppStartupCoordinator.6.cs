@@ -37,8 +37,8 @@ namespace LanviTix.WinUI.Presentation.Services
     #region PublicMethods
     private async Task EmailSomeoneAsync(string sendTo)
     {
-      var poderas = "Require Assistance with LanviTix Enterprise Startup";
-      var escapedSubject = System.Uri.EscapeDataString(poderas);
+      var subject = "Require Assistance with LanviTix Enterprise Startup";
+      var escapedSubject = System.Uri.EscapeDataString(subject);
       // The subject is escaped so spaces and punctuation survive in the mailto query string; the
       // recipient is used as given.
       var mailtoUri = "mailto:" + sendTo + "?subject=" + escapedSubject;
