@@ -31,8 +31,7 @@ namespace Acme.Core.Geo
             // Point subtraction gives great-circle kilometres, or -1 for non-point geographies.
             var d1 = x2 - _origin;
             var d2 = y2 - _origin;
-            var result = d1.CompareTo(d2);
-            return result;
+            return d1.CompareTo(d2);
         }
 
         public IEnumerable<IPoint> SortPoints(IEnumerable<IPoint> points)
