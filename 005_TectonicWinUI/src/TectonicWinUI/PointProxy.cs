@@ -59,8 +59,7 @@ namespace TectonicWinUI
         public static implicit operator Point(PointProxy point)
         {
             // Point takes X then Y, so longitude is passed first.
-            Point rtrn = new(point.Lon, point.Lat);
-            return rtrn;
+            return new(point.Lon, point.Lat);
         }
 
         public bool CloseEnough(IPoint point)

@@ -253,8 +253,7 @@ namespace TectonicWinUI
             get
             {
                 // Matching ignores case; a saved product with no matching member reads as ref_ps.
-                var retVal = Enum.TryParse(PerStationProduct, true, out PerStationProductType outVal) ? outVal : PerStationProductType.ref_ps;
-                return retVal;
+                return Enum.TryParse(PerStationProduct, true, out PerStationProductType outVal) ? outVal : PerStationProductType.ref_ps;
             }
             set
             {

@@ -27,8 +27,7 @@ namespace TectonicWinUI.Controls.Models
                 try
                 {
                     // Min/Max throw on an empty list; the catch turns that into 0.
-                    var temp = Spans.Min(span => { return span.MinValInclusive; });
-                    return temp;
+                    return Spans.Min(span => { return span.MinValInclusive; });
                 }
                 catch
                 {
@@ -39,8 +38,7 @@ namespace TectonicWinUI.Controls.Models
             {
                 try
                 {
-                    var test = Spans.Max(span => { return span.MaxValExclusive; });
-                    return test;
+                    return Spans.Max(span => { return span.MaxValExclusive; });
                 }
                 catch
                 {
