@@ -13,8 +13,7 @@ namespace LanviTix.WinUI.Core.Converters
             var start = TimeSpan.FromMinutes((int) ((double) value * 5));
             // Today's date is used only to format the time of day.
             var dt = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, start.Hours, start.Minutes, 0);
-            var tstr = $"{dt.ToShortTimeString()}-{dt.AddHours(2).ToShortTimeString()}";
-            return tstr;
+            return $"{dt.ToShortTimeString()}-{dt.AddHours(2).ToShortTimeString()}";
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, string language)

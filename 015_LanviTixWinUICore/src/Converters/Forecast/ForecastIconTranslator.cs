@@ -48,8 +48,7 @@ namespace LanviTix.WinUI.Core.Converters.Forecast
             // kForecastUnknownLarge.svg.
             var src = $"ms-appx:///lanvitix.winui.resources/Assets/svg/kForecast{iconName}Large.svg";
             Uri su = new (src);
-            SvgImageSource ss = new (su);
-            return ss;
+            return new SvgImageSource(su);
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, string language)

@@ -25,8 +25,7 @@ namespace LanviTix.WinUI.Core.Converters.Forecast
 
             var src = $"ms-appx:///lanvitix.winui.resources/Assets/svg/moonphase_{vl}.svg";
             Uri su = new (src);
-            SvgImageSource ss = new (su);
-            return ss;
+            return new SvgImageSource(su);
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, string language)

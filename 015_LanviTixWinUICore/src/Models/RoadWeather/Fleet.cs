@@ -162,8 +162,7 @@ namespace LanviTix.WinUI.Core.Models.RoadWeather
 				using (StreamReader file = new StreamReader(objStream))
 				{
 					string json = await file.ReadToEndAsync();
-					var rtrn = JsonConvert.DeserializeObject<Fleet>(json);
-					return rtrn;
+					return JsonConvert.DeserializeObject<Fleet>(json);
 				}
 			}
 		}
