@@ -69,14 +69,12 @@ namespace LanviTix.WinUI.Services.Classes
 
         public async Task<Response<SearchFuzzyResponse>> GetSearchFuzzyAsync(SearchFuzzyRequest request)
         {
-            var rslt = await _azureServices.GetSearchFuzzy(request);
-            return rslt;
+            return await _azureServices.GetSearchFuzzy(request);
         }
 
         public async Task<Response<SearchAddressResponse>> GetSearchAdressAsync(SearchAddressRequest request)
         {
-            var rslt = await _azureServices.GetSearchAddress(request);
-            return rslt;
+            return await _azureServices.GetSearchAddress(request);
         }
 
         /// <summary>

@@ -29,8 +29,7 @@ public class WildfireService : IWildfireService<WildfireV5, NewsArticle>
             throw new HttpRequestException($"Wildfire news articles request failed with {(int)code}", null, code);
 
         // Deserialization result is passed through unchecked; a body of "null" yields null.
-        var result = JsonConvert.DeserializeObject<List<NewsArticle>>(json);
-        return result;
+        return JsonConvert.DeserializeObject<List<NewsArticle>>(json);
     }
 
     public async Task<WildfireV5> GetWildfireV5Async(string wildfireUrl)
@@ -39,7 +38,6 @@ public class WildfireService : IWildfireService<WildfireV5, NewsArticle>
         if (!code.IsSuccessCode())
             throw new HttpRequestException($"Wildfire detail request failed with {(int)code}", null, code);
 
-        var result = JsonConvert.DeserializeObject<WildfireV5>(json);
-        return result;
+        return JsonConvert.DeserializeObject<WildfireV5>(json);
     }
 }
