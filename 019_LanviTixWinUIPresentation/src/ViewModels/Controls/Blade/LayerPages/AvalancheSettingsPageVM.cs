@@ -23,8 +23,7 @@ public class AvalancheSettingsPageVM : BladePageVM
         {
             // The resource lookup runs on every read, so the title follows the current language;
             // the last argument is the fallback text.
-            var txt = StringResourceObtainer.GetStringLanguageValueOrDefault("AvalancheSettingsPage", "Title", "Avalanche Settings");
-            return txt;
+            return StringResourceObtainer.GetStringLanguageValueOrDefault("AvalancheSettingsPage", "Title", "Avalanche Settings");
         }
     }
 }

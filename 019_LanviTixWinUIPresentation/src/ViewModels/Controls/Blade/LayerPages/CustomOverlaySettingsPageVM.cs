@@ -151,8 +151,7 @@ public partial class CustomOverlaySettingsPageVM : BladePageVM
     {
         get
         {
-            var result = StringResourceObtainer?.GetStringLanguageValueOrDefault( "CustomOverlaySettingsPage", "Title", "Custom User Overlay" );
-            return result;
+            return StringResourceObtainer?.GetStringLanguageValueOrDefault( "CustomOverlaySettingsPage", "Title", "Custom User Overlay" );
         }
     }
 

@@ -462,8 +462,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
 
             // The time is UTC and labelled "GMT"; only month names follow the current language,
             // e.g. 1700000000 becomes "14 Nov 2023 at 22:13 GMT" in English.
-            var result = dateTime.ToString(format: "dd MMM yyyy '" +atString + "' HH:mm 'GMT'", provider:new CultureInfo(ClientSettings.CurrentLanguage));
-            return result;
+            return dateTime.ToString(format: "dd MMM yyyy '" +atString + "' HH:mm 'GMT'", provider:new CultureInfo(ClientSettings.CurrentLanguage));
         }
 
         public ISharingFileWindow SharingFileWindow { get; }

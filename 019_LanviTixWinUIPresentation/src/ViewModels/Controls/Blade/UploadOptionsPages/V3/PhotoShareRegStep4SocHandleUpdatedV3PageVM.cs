@@ -33,8 +33,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPag
 			{
 				// The previous page passes the server-assigned handle as a string; any other
 				// parameter gives null.
-				string? returnValue = Parameter as string;
-				return returnValue;
+				return Parameter as string;
 			}
 		}
 
