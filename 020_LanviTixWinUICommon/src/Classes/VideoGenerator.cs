@@ -302,8 +302,7 @@ namespace LanviTix.WinUI.Common.Classes
 
 			}
 
-			var result= await GenerateVideoFromImagesAsync(storageImageFiles, outputFilePath, frameDuration, width, height);
-			return result;
+			return await GenerateVideoFromImagesAsync(storageImageFiles, outputFilePath, frameDuration, width, height);
 
 		}
 

@@ -347,8 +347,7 @@ namespace LanviTix.WinUI.Common.Settings
                 // example, all opacities and loop lengths here are 0. Keys such as
                 // "IsShowingHistoricalRadar" and "Blade" have no matching property and do not set
                 // anything.
-                SceneSettings ss = JsonConvert.DeserializeObject<SceneSettings>(kForHistoricalJson);
-                return ss;
+                return JsonConvert.DeserializeObject<SceneSettings>(kForHistoricalJson);
             });
 
         /// <summary>
