@@ -9,13 +9,13 @@ public class BoolToObjectConverter : DependencyObject, IValueConverter
 {
     public object TrueValue
     {
-        get { return (object)GetValue(TrueValueProperty); }
+        get { return GetValue(TrueValueProperty); }
         set { SetValue(TrueValueProperty, value); }
     }
 
     public object FalseValue
     {
-        get { return (object)GetValue(FalseValueProperty); }
+        get { return GetValue(FalseValueProperty); }
         set { SetValue(FalseValueProperty, value); }
     }
 

@@ -138,7 +138,7 @@ public static class SystemInformation
         if (localSettings.Values.TryGetValue(LaunchCountKey, out var count) && count is int)
         {
             var c = (int)count;
-            LaunchCount = (int)c + 1;
+            LaunchCount = c + 1;
         }
         else
         {
