@@ -59,14 +59,14 @@ public sealed partial class LanviTixToggleButton {
     public static readonly DependencyProperty RightContentProperty =
         DependencyProperty.Register(nameof(RightContent), typeof(object), typeof(LanviTixToggleButton), new PropertyMetadata(default(object)));
     public object RightContent {
-        get => (object)GetValue(RightContentProperty);
+        get => GetValue(RightContentProperty);
         set => SetValue(RightContentProperty, value);
     }
 
     public static readonly DependencyProperty DownContentProperty =
         DependencyProperty.Register(nameof(DownContent), typeof(object), typeof(LanviTixToggleButton), new PropertyMetadata(default(object)));
     public object DownContent {
-        get => (object)GetValue(DownContentProperty);
+        get => GetValue(DownContentProperty);
         set => SetValue(DownContentProperty, value);
     }
 

@@ -36,7 +36,7 @@ namespace LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages
 
         public object Model
         {
-            get => (object)this.GetValue(ModelProperty);
+            get => this.GetValue(ModelProperty);
             set => this.SetValue(ModelProperty, value);
         }
 

@@ -42,7 +42,7 @@ public static class WinUIControlExtensions
         // ScrollIntoView runs first so the item is realized, and the centering waits on the
         // dispatcher queue until layout has updated the visible range.
         listView.ScrollIntoView(item);
-        ((ListView)listView).DispatcherQueue.TryEnqueue(() =>
+        listView.DispatcherQueue.TryEnqueue(() =>
         {
 
             // These indexes are read inside the queued callback, so they reflect the list after

@@ -375,13 +375,13 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailP
                             // Amber and Yellow are light backgrounds and take the inverse text
                             // brush with black as fallback; Red takes the primary brush with
                             // white.
-                            result = (Microsoft.UI.Xaml.Media.Brush)TokenBrushes.Get("TextInverseBrush", Microsoft.UI.ColorHelper.FromArgb(255, 0, 0, 0));
+                            result = TokenBrushes.Get("TextInverseBrush", Microsoft.UI.ColorHelper.FromArgb(255, 0, 0, 0));
                             break;
                         case UKAlertColor.Yellow:
-                            result = (Microsoft.UI.Xaml.Media.Brush)TokenBrushes.Get("TextInverseBrush", Microsoft.UI.ColorHelper.FromArgb(255, 0, 0, 0));
+                            result = TokenBrushes.Get("TextInverseBrush", Microsoft.UI.ColorHelper.FromArgb(255, 0, 0, 0));
                             break;
                         case UKAlertColor.Red:
-                            result = (Microsoft.UI.Xaml.Media.Brush)TokenBrushes.Get("TextPrimaryBrush", Microsoft.UI.ColorHelper.FromArgb(255, 255, 255, 255));
+                            result = TokenBrushes.Get("TextPrimaryBrush", Microsoft.UI.ColorHelper.FromArgb(255, 255, 255, 255));
                             break;
                         default:
                             break;
