@@ -349,10 +349,17 @@ public class RouteCastViewModel : BladePageVM, IRouteCastViewModel
         }
         catch (Exception ex)
         {
+            Logger.Log(ex);
             helpDialog.Content = helpDialog.Content?.ToString() + errorMessageTranslated + ": " + ex.Message;
 
-            await helpDialog.ShowAsync();
-            Logger.Log(ex);
+            try
+            {
+                await helpDialog.ShowAsync();
+            }
+            catch (Exception showEx)
+            {
+                Logger.Log(showEx);
+            }
         }
     }
 
