@@ -33,4 +33,20 @@ public class MainPageControlsTests
         Assert.True(portal.IsSelected);
         Assert.True(featured.IsFromPushNotification);
     }
+
+    [Fact]
+    public async Task Watch_on_a_video_push_marks_that_video_in_its_category_when_the_gallery_has_no_featured_video()
+    {
+        var pushed = new VideoEntry { Id = 42 };
+        var service = Stub<IVideoService>.With(
+            ("GetVideoInformationAsync", Task.FromResult(new VideoInformation { Gallery = new() { Categories = [new() { Id = 1 }] } })),
+            ("GetCategoryVideosAsync", Task.FromResult(new VideosListing { Videos = [new VideoEntry { Id = 41 }, pushed] })));
+        var portal = new VideoPortalVM(Stub<ILanviTixLogger>.Of(), Stub<IClientSettings>.Of(), service, DetailPagesTests.InlineUi(), null!,
+            new StrongReferenceMessenger(), Stub<IExecuter>.With(("CreateTimer", Stub<ITimer>.Of())));
+        await portal.StartAsync();
+
+        portal.GotoVideo("video/42");
+
+        Assert.True(pushed.IsFromPushNotification);
+    }
 }
