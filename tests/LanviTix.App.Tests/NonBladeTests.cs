@@ -104,6 +104,22 @@ public class NonBladeTests
     }
 
     [Fact]
+    public void Showing_a_preset_closes_search_and_opening_search_closes_the_preset()
+    {
+        var favourites = new ObservableCollection<ISceneSettings> { Stub<ISceneSettings>.With(("Id", Guid.NewGuid().ToString()), ("Name", "Pier")) };
+        var keys = new Subject<LanviTixShortCutTypes>();
+        var vm = new PresetsViewModel(Stub<ILanviTixLogger>.Of(), Stub<IStringResourceObtainer>.Of(), Stub<IScenesService>.With(("Favorites", favourites), ("HasPresets", true)),
+            Stub<ILanviTixApp>.Of(), Stub<IWinUISyncProvider>.Of(), Stub<IKeyboardInputService>.With(("ShortCutObservable", keys)));
+
+        vm.IsSearchVisible = true;
+        keys.OnNext(LanviTixShortCutTypes.Preset1);
+        Assert.Equal((true, false), (vm.IsShowingPreset, vm.IsSearchVisible));
+
+        vm.IsSearchVisible = true;
+        Assert.Equal((false, true), (vm.IsShowingPreset, vm.IsSearchVisible));
+    }
+
+    [Fact]
     public void Presets_fill_the_four_slots_in_order_free_slots_save_and_what_is_hidden_goes_to_the_menu()
     {
         var favourites = Enumerable.Range(1, 6).Select(n => ($"id{n}", n == 1 ? "Harbour entrance north" : $"Place {n}")).ToList();
