@@ -2,6 +2,7 @@ using System.Net;
 using System.Reflection;
 using System.Reflection.Emit;
 using CommunityToolkit.Mvvm.Messaging;
+using LanviTix.WinUI.Common.Interfaces.Services;
 using LanviTix.WinUI.Core.Enums.PhotoShare;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
@@ -14,11 +15,15 @@ using LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages;
 using LanviTix.WinUI.Presentation.Controls.PushNotification.Pages;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages.V3;
+using LanviTix.WinUI.Presentation.ViewModels;
+using LanviTix.WinUI.Presentation.ViewModels.Controls;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.MapObjectDetailPages;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.Blade.UploadOptionsPages.V3;
 using LanviTix.WinUI.Presentation.ViewModels.Controls.PushNotification;
+using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;
+using Newtonsoft.Json.Linq;
 using TectonicWinUI.Models;
 using TectonicWinUI.Models.MapObjects;
 using Xunit;
@@ -170,5 +175,68 @@ public class DetailPagesTests
         await step3.RegisterAsync();
         Assert.Same(step3.Request, Assert.Single(updates));
         Assert.Equal(typeof(PhotoShareLoadingPage), Assert.Single(log.Navigations).Page);
+    }
+
+    [Fact]
+    public async Task Step_two_still_sends_the_age_confirmation_after_the_page_loads_again()
+    {
+        var (frame, log) = FrameLog.Create();
+        var step2 = new PhotoShareRegStep2V3PageVM(frame, Stub<IPhotoShareService>.Of(), Manager(null));
+        await step2.OnBladePageLoadedAsync();
+        step2.LegalAgeConfirmed = true;
+        await step2.OnBladePageLoadedAsync();
+        step2.GotoPhotoShareProfileRequirementsResponsePage();
+
+        var sent = Assert.IsAssignableFrom<PhotoShareProfilePartialUpdateRequestV3>(Assert.Single(log.Navigations).Parameter);
+        Assert.Equal(AgeAttestStatus.over_18, sent.AgeAttestation?.Attestation);
+    }
+
+    [Fact]
+    public async Task Earthquake_details_the_service_does_not_return_show_the_error_instead_of_loading()
+    {
+        var quake = new Earthquake(JObject.Parse("""{"properties":{"magnitude":4.5,"detail":"https://quakes.example/q1"}}"""), Stub<IStringResourceObtainer>.Of());
+        var vm = new EarthquakeDetailsPageVM(Stub<ILanviTixLogger>.Of(), Stub<IStringResourceObtainer>.Of(), Stub<IFrameContainer>.Of(),
+            quake, Stub<IEarthquakeService<EarthquakeNewsArticle>>.Of(), Stub<ISharingFileWindow>.Of());
+        await vm.OnBladePageLoadedAsync();
+        Assert.Equal((Visibility.Collapsed, Visibility.Visible), (vm.EarthquakeDetailsDownloadingGridVisibility, vm.EarthquakeDownloadErrorMessageGridVisibility));
+    }
+
+    /// <summary>The gallery with its UI queue and background work run inline.</summary>
+    class InlineGallery : PhotoGalleryVM
+    {
+        protected override DispatcherQueue CreateDispatcherQueue() => null!;
+        protected override Task EnqueueAsync(Action action) { action(); return Task.CompletedTask; }
+        protected override void Run(Action action) => action();
+    }
+
+    [Fact]
+    public void Photo_gallery_shows_the_error_view_when_the_photo_server_fails()
+    {
+        var gallery = new InlineGallery
+        {
+            PhotoProvider = Stub<IPhotoProvider>.With(("GetPhotosAsync", Task.FromResult<HttpStatusCodeResponse<string[]>?>(new(HttpStatusCode.InternalServerError, null))))
+        };
+        Assert.Equal((Visibility.Collapsed, Visibility.Visible), (gallery.LoadingVisibility, gallery.ExceptionVisibility));
+    }
+
+    [Theory]
+    [InlineData(false, true)]
+    [InlineData(true, false)]
+    public void Wildfire_reports_without_an_incident_web_section_or_a_point_of_origin_still_show(bool inciWeb, bool origin)
+    {
+        var report = new WildfireV5
+        {
+            Title = "Creek Fire",
+            Details = new()
+            {
+                Behaviors = new(), Causes = new(), Measurements = new(), Incident = new(), Fuel = new(),
+                InciWeb = inciWeb ? new() { Description = "Crews hold the line." } : null,
+                POO = origin ? new() { State = "CA" } : null,
+            },
+        };
+        var service = Stub<IWildfireService<WildfireV5, NewsArticle>>.With(("GetWildfireV5Async", Task.FromResult(report)));
+        var fire = new Wildfire(JObject.Parse("""{"properties":{"detail":"https://fires.example/1"}}"""), Stub<IStringResourceObtainer>.Of());
+        var vm = new WildFirePanelVM(Stub<ILanviTixLogger>.Of(), Stub<IStringResourceObtainer>.Of(), fire, service, Stub<ISharingFileWindow>.Of());
+        Assert.Equal((Visibility.Visible, Visibility.Collapsed), (vm.WildfireDetailsScrollViewerVisibility, vm.WildfireDownloadErrorMessageGridVisibility));
     }
 }
