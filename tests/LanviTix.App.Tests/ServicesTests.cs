@@ -429,6 +429,24 @@ public class ServicesTests
         Assert.Equal(true, Stub<IClientSettings>.Get(client).Values["IsWebhooksActivated"]);
     }
 
+    // ---- App updates ----
+
+    [Theory]
+    [InlineData("10.3.0", "10.9.2")] // a stored minor above 8
+    [InlineData("10.1.0", "11.2.0")] // into the next major
+    public async Task Settings_migration_after_an_update_comes_to_an_end(string previous, string current)
+    {
+        static Windows.ApplicationModel.PackageVersion V(string v) { var p = v.Split('.').Select(ushort.Parse).ToArray(); return new(p[0], p[1], p[2], 0); }
+        foreach (var (name, value) in new (string, object)[] { ("IsAppUpdated", true), ("PreviousVersion", V(previous)), ("CurrentVersion", V(current)) })
+            typeof(LanviTix.WinUI.Core.StaticHelpers.SystemInformation).GetProperty(name)!.SetValue(null, value);
+        var service = new AppUpdateService(Stub<ILanviTixLogger>.Of(), Stub<IClientSettings>.Of(), Stub<ITectonicSettings>.Of());
+
+        var run = Task.Run(service.RunUpdates);
+
+        Assert.Same(run, await Task.WhenAny(run, Task.Delay(TimeSpan.FromSeconds(5))));
+        OrdinaryLaunch();
+    }
+
     // ---- Endpoint defaults ----
 
     [Fact]
