@@ -155,6 +155,25 @@ public class ServicesTests
     }
 
     [Fact]
+    public async Task A_response_repeating_the_saved_modal_brings_its_new_banners_and_keeps_the_dismissal()
+    {
+        static string Json(string banner) => "{\"banners\":[{\"id\":\"" + banner + "\",\"presentation\":\"banner\"}],\"modals\":[{\"id\":\"m1\",\"presentation\":\"modal\"}]}";
+        var answers = new Queue<string>([Json("b1"), Json("b2")]);
+        var web = new Web((_, _) => (HttpStatusCode.OK, answers.Dequeue()));
+        var service = new MessageService(web.Http, web.Url + "/v3", Stub<IClientSettings>.Of(), Stub<ILanviTixLogger>.Of());
+        var saved = new LanviTix.WinUI.Services.Messaging.Models.V3.AcmeMessageLogicContainerV3((await service.GetAcmeMessageV3ContainerAsync())!);
+        saved.ModalInfo!.IsDismissed = true;
+        var client = Stub<IClientSettings>.With(("CurrentAcmeMessageLogicContainerV3", saved));
+        var manager = new MessageManager(service, client, Stub<ILanviTixLogger>.Of(), Stub<IWinUISyncProvider>.Of(), App(LanviTixAppType.Ad));
+        OrdinaryLaunch();
+
+        await manager.StartProcessAsync();
+
+        var merged = manager.CurrentAcmeMessageLogicContainerV3!;
+        Assert.Equal(("b2", true), (merged.BannerInfo!.Top!.AcmeMessageV3.Id, merged.ModalInfo!.IsDismissed));
+    }
+
+    [Fact]
     public async Task Whats_new_shows_the_first_unseen_banner_and_remembers_it()
     {
         var web = new Web((_, _) => (HttpStatusCode.OK,
