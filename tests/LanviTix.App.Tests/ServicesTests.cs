@@ -307,6 +307,17 @@ public class ServicesTests
         await Assert.ThrowsAsync<InvalidOperationException>(() => empty.GetChatAccessAsync());
     }
 
+    [Fact]
+    public async Task A_weather_warning_is_fetched_again_after_a_call_without_an_id()
+    {
+        var web = new Web((_, _) => (HttpStatusCode.OK, "{\"id\":\"w1\"}"));
+
+        await web.Http.GetRawWeatherWarningAsync(web.Url + "/w1", "w1");
+        await web.Http.GetRawWeatherWarningAsync(web.Url + "/w1", "");
+
+        Assert.Equal("{\"id\":\"w1\"}", await web.Http.GetRawWeatherWarningAsync(web.Url + "/w1", "w1"));
+    }
+
     // ---- Notification tags ----
 
     [Fact]
