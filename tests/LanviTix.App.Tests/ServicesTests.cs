@@ -318,6 +318,20 @@ public class ServicesTests
         Assert.Equal("{\"id\":\"w1\"}", await web.Http.GetRawWeatherWarningAsync(web.Url + "/w1", "w1"));
     }
 
+    [Fact]
+    public async Task Route_is_requested_with_decimal_points_under_a_decimal_comma_culture()
+    {
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        var web = new Web((_, _) => (HttpStatusCode.OK, "{\"points\":\"_p~iF~ps|U\"}"));
+        var overrides = typeof(UrlManager).GetProperty("Overrides", BindingFlags.NonPublic | BindingFlags.Static)!.GetValue(null)!;
+        overrides.GetType().GetProperty("RouteCastRootUrl")!.SetValue(overrides, web.Url + "/");
+        var vehicle = new LanviTix.WinUI.Core.Models.RoadWeather.Vehicle { TripStartPoint = new() { Point = new Point(47.6, -122.3) }, TripEndPoint = new() { Point = new Point(45.5, -122.7) } };
+
+        await new RouteWXService(web.Http, Stub<ILanviTixLogger>.Of()).RecalculateRouteAsync(Stub<LanviTix.WinUI.Core.Interfaces.Presentation.IRouteCastViewModel>.Of(), vehicle);
+
+        Assert.Equal(web.Url + "/driving_route?origin=47.600000,-122.300000&destination=45.500000,-122.700000&routeEngine=azure", web.Seen.Single().Url);
+    }
+
     // ---- Notification tags ----
 
     [Fact]
