@@ -1087,11 +1087,11 @@ public partial class MapDelegate
     /// </summary>
     private bool ProcessMouseHoveredV2(TectonicGraphicEvent geo)
     {
-        var itemz = geo.mapObjects;
+        var mapObjects = geo.mapObjects;
         this.Logger?.Log("GraphicsMouseHovered fired; TectonicMapObjectData = " + geo.jsonPayloadRaw, LogLevel.Trace);
 
         var ret = false;
-        foreach (var item in itemz)
+        foreach (var item in mapObjects)
         {
             if (geo.delgateId == _myId)
             {

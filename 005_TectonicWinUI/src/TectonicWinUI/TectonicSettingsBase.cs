@@ -2105,9 +2105,8 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
         get
         {
             // Unknown or empty product names read as Ref_Ps. Setting null stores "ref_ps".
-            var match = Enum.TryParse<PerStationProductType>(PerStationProduct, ignoreCase: true, out var enumrep);
-            var ret = match ? enumrep : PerStationProductType.ref_ps;
-            return ret;
+            var match = Enum.TryParse<PerStationProductType>(PerStationProduct, ignoreCase: true, out var parsed);
+            return match ? parsed : PerStationProductType.ref_ps;
         }
         set
         {
@@ -3693,8 +3692,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
     /// </summary>
     private DateTimeOffset RationalizeForFiveMinute(DateTimeOffset startAt)
     {
-        var rat5 = startAt.AddMinutes(-(startAt.Minute % 5));
-        return rat5;
+        return startAt.AddMinutes(-(startAt.Minute % 5));
     }
 
     public long HistoricalRadarUtcUnixTimeSeconds

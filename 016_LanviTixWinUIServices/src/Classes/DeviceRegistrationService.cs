@@ -552,8 +552,8 @@ public class DeviceRegistrationService : IDeviceRegistrationService, IDisposable
                 // or less and any value over 16, so one reply cannot stall startup for long.
                 if (backoffSecs is < 1 or > 16)
                 {
-                    var ostra = $"failed validate to registration push {(response.HasException ? response.Exception.Message : "no message")}";
-                    _logger.Log(new BackendServiceException(ostra, DeviceRegisteredUrl));
+                    var message = $"failed validate to registration push {(response.HasException ? response.Exception.Message : "no message")}";
+                    _logger.Log(new BackendServiceException(message, DeviceRegisteredUrl));
                     return false;
                 }
 

@@ -33,9 +33,7 @@ public static class UriHelper
         var parameters = parameterValues.ToString();
         uriBuilder.Query = parameters;
         
-        var ritit = uriBuilder.ToString();
-        
-        return ritit;
+        return uriBuilder.ToString();
     }
 
     public static string CreateUriWithParameterAvoidDefaultValues(string uriString,

@@ -611,8 +611,7 @@ public partial class SettingsUXDefaultPageVM : BladePageVM
 		{
 			// Signed in means only that a non-blank bearer token is stored. Whether the token is
 			// valid is checked separately below.
-			bool YoSi = string.IsNullOrWhiteSpace(ClientSettings.UserAcmeMsalInfo.BearerToken) == false;
-			return YoSi;
+			return string.IsNullOrWhiteSpace(ClientSettings.UserAcmeMsalInfo.BearerToken) == false;
 		}
 	}
 
