@@ -18,9 +18,12 @@ namespace LanviTix.WinUI.Presentation.Framework
         protected readonly CompositeDisposable _disposables;
         protected abstract void HandleActivation(CompositeDisposable disposables);
 
+        private readonly SerialDisposable _activation = new();
+
         protected ViewBase()
         {
             _disposables = new();
+            _disposables.Add(_activation);
             Loading += OnPageLoading;
             Loaded += OnPageLoaded;
         }
@@ -43,9 +46,11 @@ namespace LanviTix.WinUI.Presentation.Framework
                 await Task.Delay(100);
             }
 
-            // Called on each Loaded event; a page that is navigated back to can activate more than
-            // once into the same set.
-            HandleActivation(_disposables);
+            // Called on each Loaded event; a page that is navigated back to activates again into a
+            // fresh set that replaces the previous activation's set.
+            var activation = new CompositeDisposable();
+            _activation.Disposable = activation;
+            HandleActivation(activation);
 
         }
 
