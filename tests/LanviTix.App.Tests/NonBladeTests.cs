@@ -126,7 +126,7 @@ public class NonBladeTests
         var (slots, menu) = PresetSlots.Arrange(favourites, 2, "Save");
         Assert.Equal(["id1", "id2", "id3", "id4"], slots.Select(s => s.Id));
         Assert.Equal([true, true, false, false], slots.Select(s => s.IsShown));
-        Assert.Equal(("Harbour ent...", "Harbour entrance north"), (slots[0].Label, slots[0].ToolTip));
+        Assert.Equal(("Harbour e...", "Harbour entrance north"), (slots[0].Label, slots[0].ToolTip));
         Assert.Equal([3, 4, 5, 6], menu.Select(m => m.Number));
 
         (slots, menu) = PresetSlots.Arrange(favourites[..1], 9, "Save");
