@@ -2,6 +2,7 @@ using System.Net;
 using System.Reflection;
 using System.Reflection.Emit;
 using CommunityToolkit.Mvvm.Messaging;
+using LanviTix.Languages;
 using LanviTix.WinUI.Common.Interfaces.Services;
 using LanviTix.WinUI.Core.Enums.PhotoShare;
 using LanviTix.WinUI.Core.Interfaces;
@@ -27,6 +28,7 @@ using Newtonsoft.Json.Linq;
 using TectonicWinUI.Models;
 using TectonicWinUI.Models.MapObjects;
 using Xunit;
+using MapObjectDetailHelper = LanviTix.WinUI.Presentation.Classes.Blade.MapObjectDetailPages.MapObjectDetailHelper;
 
 namespace LanviTix.App.Tests;
 
@@ -127,6 +129,18 @@ public class DetailPagesTests
         await vm.OnBladePageLoadedAsync();
 
         Assert.EndsWith("14:30 UTC", vm.TropicalOutlook.IssueDateFormatted);
+    }
+
+    [Fact]
+    public void Alert_times_count_whole_days_in_the_hours_left_and_a_past_end_is_expired()
+    {
+        static int In(TimeSpan span) => (int)DateTimeOffset.UtcNow.Add(span).ToUnixTimeSeconds();
+        var twoDaysAhead = In(new TimeSpan(2, 0, 30, 30));
+
+        Assert.Equal("Expired", MapObjectDetailHelper.BuildStartEndString(0, In(TimeSpan.FromMinutes(-5))));
+        Assert.EndsWith("\n48 hr 30 min remaining", MapObjectDetailHelper.BuildStartEndString(0, twoDaysAhead));
+        Assert.Equal(Localized.Presentation.Stringsupport.WeatherAlertHrMinRemainingFormat("48", "30"),
+            MapObjectDetailHelper.BuildStartEndStringV2(In(TimeSpan.FromHours(-1)), twoDaysAhead).Item3);
     }
 
     static IPhotoShareManager Manager(string? handle) => Stub<IPhotoShareManager>.With(("PhotoShareProfileResponseV3",
