@@ -515,7 +515,7 @@ internal sealed class ManagedPlugin
                 // about, so only the ping can fault it.
                 if (!DeclaresHeartbeat && _plugin.Manifest.Publishes.Count > 0)
                 {
-                    TimeSpan quietFor = DateTimeOffset.UtcNow - (LastPayloadUtc ?? healthySince);
+                    TimeSpan quietFor = DateTimeOffset.UtcNow - (LastPayloadUtc is { } last && last > healthySince ? last : healthySince);
                     if (quietFor > limit)
                     {
                         return $"no data for {(int)quietFor.TotalSeconds} s (limit {(int)limit.TotalSeconds} s)";
@@ -558,7 +558,7 @@ internal sealed class ManagedPlugin
     {
         bool stale = staleAfter is { } limit
                      && _plugin.Manifest.Publishes.Count > 0
-                     && DateTimeOffset.UtcNow - (LastPayloadUtc ?? healthySince) > limit;
+                     && DateTimeOffset.UtcNow - (LastPayloadUtc is { } last && last > healthySince ? last : healthySince) > limit;
 
         if (stale == DataStale)
         {
