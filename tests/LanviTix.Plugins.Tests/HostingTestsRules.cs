@@ -96,6 +96,18 @@ public sealed class HostingTestsRules : IDisposable
     }
 
     [Fact]
+    public void StateStoreKeepsTheOtherPluginsWhenOneEntryIsMalformed()
+    {
+        string directory = Directory.CreateDirectory(Path.Combine(_fixture.Root, "state")).FullName;
+        File.WriteAllText(Path.Combine(directory, "plugin-state.json"), """{"a":{"enabled":"yes"},"b":{"enabled":false,"staleAfterSeconds":90}}""");
+
+        new PluginStateStore(directory).SetEnabled("c", false);
+
+        var reread = new PluginStateStore(directory);
+        Assert.Equal((false, TimeSpan.FromSeconds(90), false), (reread.IsEnabled("b"), reread.GetLimits("b").StaleAfter, reread.IsEnabled("c")));
+    }
+
+    [Fact]
     public void RestartPolicyIsOnlyEverMadeSaferByThePlugin()
     {
         var policy = new PluginRestartPolicy { BaseRestartDelay = TimeSpan.FromSeconds(2), MaxAutomaticRestarts = 3 };
