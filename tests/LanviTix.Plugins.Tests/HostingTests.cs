@@ -153,6 +153,7 @@ public sealed class HostingTests : IAsyncLifetime
     private readonly BlockingCollection<JsonNode> _echoes = new();
     private PluginSupervisor? _supervisor;
     private JsonNode _stored = new JsonObject { ["mode"] = "run" };
+    private Action<string>? _onLog;
 
     public Task InitializeAsync() => Task.CompletedTask;
 
@@ -168,7 +169,7 @@ public sealed class HostingTests : IAsyncLifetime
         _fixture.AddPlugin(manifest);
         var options = new PluginHostLaunchOptions { LogDirectory = _fixture.LogDirectory };
         _supervisor = new PluginSupervisor(
-            [_fixture.Catalog()], policy, d => new OutOfProcPluginProxy(d, options, _log.Enqueue), _log.Enqueue);
+            [_fixture.Catalog()], policy, d => new OutOfProcPluginProxy(d, options, _log.Enqueue), line => { _log.Enqueue(line); _onLog?.Invoke(line); });
         _supervisor.UserInputRequested += (_, request) =>
         {
             Assert.True(PluginFormSchema.TryParse(request.Schema, out PluginFormSchema? form, out IReadOnlyList<string> _));
@@ -255,5 +256,23 @@ public sealed class HostingTests : IAsyncLifetime
         Assert.Equal("run", (string?)restarted["config"]!["mode"]);
         Assert.Equal(3, new[] { first, enabled, restarted }.Select(e => (int)e["pid"]!).Distinct().Count());
         await HostingFixture.Until(() => Info.Runtime == PluginRuntimeState.Running);
+    }
+
+    [Fact]
+    public async Task TwoEnablesAtOnceStartOneProcess()
+    {
+        PluginSupervisor supervisor = await StartAsync(new PluginRestartPolicy(), HostingFixture.Manifest());
+        NextEcho();
+        await HostingFixture.Until(() => Info.Runtime == PluginRuntimeState.Running);
+        await supervisor.DisableAsync(HostingFixture.PluginId);
+
+        // Both calls have found the plugin parked before either goes on to start it.
+        using var bothParked = new Barrier(2);
+        _onLog = line => { if (line.Contains("enabled by the operator")) bothParked.SignalAndWait(TimeSpan.FromSeconds(10)); };
+        await Task.WhenAll(Task.Run(() => supervisor.EnableAsync(HostingFixture.PluginId)), Task.Run(() => supervisor.EnableAsync(HostingFixture.PluginId)));
+
+        NextEcho();
+        await Task.Delay(TimeSpan.FromSeconds(2));
+        Assert.Equal(2, _log.Count(line => line.Contains("started plugin host pid")));
     }
 }
