@@ -33,8 +33,7 @@ public class EpochDateTimeConverter : JsonConverter
 			}
 			else if (objectType == typeof(DateTime?))
 			{
-				DateTime? dtn = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(epoch);
-				return dtn;
+				return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(epoch);
 			}
             else if (objectType == typeof(DateTimeOffset))
             {
@@ -44,8 +43,7 @@ public class EpochDateTimeConverter : JsonConverter
             }
             else if (objectType == typeof(DateTimeOffset?))
             {
-                DateTimeOffset? dtn = new DateTimeOffset(new DateTime(1970, 1, 1), TimeSpan.Zero).AddSeconds(epoch);
-                return dtn;
+                return new DateTimeOffset(new DateTime(1970, 1, 1), TimeSpan.Zero).AddSeconds(epoch);
             }
 
         }
@@ -64,8 +62,7 @@ public class EpochDateTimeConverter : JsonConverter
 			else if (objectType == typeof(DateTime?))
 			{
                 var parsed = (DateTime.Parse(asString, CultureInfo.CurrentCulture, DateTimeStyles.AdjustToUniversal));
-                DateTime? dtn = new DateTime(parsed.Ticks, DateTimeKind.Utc);
-                return dtn;
+                return new DateTime(parsed.Ticks, DateTimeKind.Utc);
             }
             else if (objectType == typeof(DateTimeOffset))
             {
@@ -73,8 +70,7 @@ public class EpochDateTimeConverter : JsonConverter
             }
 			else if(objectType == typeof(DateTimeOffset?))
 			{
-                DateTimeOffset? dtn = DateTimeOffset.Parse(asString);
-                return dtn;
+                return DateTimeOffset.Parse(asString);
             }
         }
         else if (reader.TokenType == JsonToken.Date) 

@@ -219,13 +219,13 @@ public partial class CategorySelectionViewModel : LanviTixViewModel
         this.WhenAnyValue(t => t.IsViewingWeatherLoops, t => t.IsSelectingStation, t => t.TectonicSettings!.PerStationId)
                 .Subscribe(viewingSelections =>
                 {
-                    var ishd = viewingSelections.Property1;
+                    var isViewingWeatherLoops = viewingSelections.Property1;
                     var isSelectingStation = viewingSelections.Property2;
-                    PickAnimationProduct = ishd ? Microsoft.UI.Xaml.Visibility.Visible : Microsoft.UI.Xaml.Visibility.Collapsed;
+                    PickAnimationProduct = isViewingWeatherLoops ? Microsoft.UI.Xaml.Visibility.Visible : Microsoft.UI.Xaml.Visibility.Collapsed;
                     // The settings card shows for weather loops, and for per-station only once
                     // per-station is the selected animation type.
-                    AnimationSettingsVisibility = ishd ? Microsoft.UI.Xaml.Visibility.Visible : TectonicSettings.IsPerStationSelected ? Microsoft.UI.Xaml.Visibility.Visible : Microsoft.UI.Xaml.Visibility.Collapsed;
-                    if (ishd)
+                    AnimationSettingsVisibility = isViewingWeatherLoops ? Microsoft.UI.Xaml.Visibility.Visible : TectonicSettings.IsPerStationSelected ? Microsoft.UI.Xaml.Visibility.Visible : Microsoft.UI.Xaml.Visibility.Collapsed;
+                    if (isViewingWeatherLoops)
                     {
                         PickPerStationProductVisibility = Microsoft.UI.Xaml.Visibility.Collapsed;
                         PickStationVisibility = Microsoft.UI.Xaml.Visibility.Collapsed;
@@ -583,8 +583,7 @@ public partial class CategorySelectionViewModel : LanviTixViewModel
         get
         {
             var currentStationId = TectonicSettings?.PerStationId;
-            var hmm = AllStations.FirstOrDefault(sd => sd.Name == currentStationId);
-            return hmm;
+            return AllStations.FirstOrDefault(sd => sd.Name == currentStationId);
         }
         set
         {
@@ -722,8 +721,7 @@ public partial class CategorySelectionViewModel : LanviTixViewModel
     {
         get
         {
-            var hmm = ProductItems.Where(pi => !pi.IsHeaderEntry && !pi.IsSeperator).FirstOrDefault(pi => pi.PerStationProduct == TectonicSettings.SelectedStationProduct);
-            return hmm;
+            return ProductItems.Where(pi => !pi.IsHeaderEntry && !pi.IsSeperator).FirstOrDefault(pi => pi.PerStationProduct == TectonicSettings.SelectedStationProduct);
         }
 
         set
@@ -872,8 +870,7 @@ public partial class CategorySelectionViewModel : LanviTixViewModel
         // Each parenthesised part, together with the whitespace around it, becomes one space if
         // that whitespace existed, and is removed otherwise. So "A (b) C" becomes "A C" and "A(b)"
         // becomes "A".
-        var ha = MesoscaleTitleRegex().Replace(title, match => match.Value.StartsWith(" ") || match.Value.EndsWith(" ") ? " " : "");
-        return ha;
+        return MesoscaleTitleRegex().Replace(title, match => match.Value.StartsWith(" ") || match.Value.EndsWith(" ") ? " " : "");
     }
 
     public bool IsRadarStationPickHintVisible
