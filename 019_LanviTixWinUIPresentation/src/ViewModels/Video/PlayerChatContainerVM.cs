@@ -191,7 +191,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Video
         /// </summary>
         public bool ShowJoinPrompt => !IsUserSignedIn || IsChatProvisioningRequired;
 
-        /// <summary>Whether the message composer (text box and reaction strip) is displayed; hidden when the join prompt is shown instead.</summary>
+        /// <summary>Whether the composer area is displayed. It also holds the join prompt, so it hides only when the user can neither write nor join; the text box itself hides while the join prompt shows.</summary>
         public Visibility ComposerVisibility => !CanWriteChat && !ShowJoinPrompt ? Visibility.Collapsed : Visibility.Visible;
 
         private bool IsChatModerated
