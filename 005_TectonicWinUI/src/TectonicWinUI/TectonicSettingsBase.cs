@@ -1295,8 +1295,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
         {
             // An empty stored string gives a list with one empty entry, not an empty list.
             var parts = MapAlertEnabledPhenoms.Split(',');
-            var result = parts.ToList();
-            return result;
+            return parts.ToList();
         }
         set
         {
@@ -1406,8 +1405,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
         get
         {
             bool defaultEarthquakesValue = true;
-            var result = (bool)GetSettingWithDefault(nameof(IsDisplayingEarthquakes), defaultEarthquakesValue);
-            return result;
+            return (bool)GetSettingWithDefault(nameof(IsDisplayingEarthquakes), defaultEarthquakesValue);
 
         }
         set
@@ -2055,8 +2053,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
         get
         {
             var defaultInt = 2;
-            var result = (int)GetSettingWithDefault(nameof(AreasOfInterestModuleVersion), defaultInt);
-            return result;
+            return (int)GetSettingWithDefault(nameof(AreasOfInterestModuleVersion), defaultInt);
         }
         set { SetSetting(nameof(AreasOfInterestModuleVersion), value); }
     }
@@ -2580,8 +2577,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
     {
         get
         {
-            var result = (float)GetSettingWithDefault(nameof(MesoscaleDiscussionsOpacity), 0.25f);
-            return result;
+            return (float)GetSettingWithDefault(nameof(MesoscaleDiscussionsOpacity), 0.25f);
         }
         set
         {
@@ -2594,8 +2590,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
     {
         get
         {
-            var result = (string)GetSettingWithDefault(nameof(MesoscaleDiscussionsUrl), UrlManager.MesoscaleDiscussionsUrl);
-            return result;
+            return (string)GetSettingWithDefault(nameof(MesoscaleDiscussionsUrl), UrlManager.MesoscaleDiscussionsUrl);
         }
         set
         {
@@ -2621,8 +2616,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
     {
         get
         {
-            var result = (float)GetSettingWithDefault(nameof(MeteorologyNotesOpacity), 0.25f);
-            return result;
+            return (float)GetSettingWithDefault(nameof(MeteorologyNotesOpacity), 0.25f);
         }
         set
         {
@@ -2635,8 +2629,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
     {
         get
         {
-            var result = (string)GetSettingWithDefault(nameof(MeteorologyNotesUrl), UrlManager.MeteorologyNotesUrl);
-            return result;
+            return (string)GetSettingWithDefault(nameof(MeteorologyNotesUrl), UrlManager.MeteorologyNotesUrl);
         }
         set
         {
@@ -2650,8 +2643,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
         get
         {
             var defaultVal = "";
-            var result = (string)GetSettingWithDefault(nameof(PushReceiptTimeHurricane), defaultVal);
-            return result;
+            return (string)GetSettingWithDefault(nameof(PushReceiptTimeHurricane), defaultVal);
         }
         set
         {
@@ -2665,8 +2657,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
         get
         {
             var defaultVal = "";
-            var result = (string)GetSettingWithDefault(nameof(PushReceiptTimeEarthquakes), defaultVal);
-            return result;
+            return (string)GetSettingWithDefault(nameof(PushReceiptTimeEarthquakes), defaultVal);
         }
         set
         {
@@ -2680,8 +2671,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
         get
         {
             var defaultVal = "";
-            var result = (string)GetSettingWithDefault(nameof(PushReceiptTimeAqi), defaultVal);
-            return result;
+            return (string)GetSettingWithDefault(nameof(PushReceiptTimeAqi), defaultVal);
         }
         set
         {
@@ -2695,8 +2685,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
         get
         {
             var defaultVal = "";
-            var result = (string)GetSettingWithDefault(nameof(PushReceiptTimeWildfire), defaultVal);
-            return result;
+            return (string)GetSettingWithDefault(nameof(PushReceiptTimeWildfire), defaultVal);
         }
         set
         {
@@ -2710,8 +2699,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
         get
         {
             var defaultVal = "";
-            var result = (string)GetSettingWithDefault(nameof(PushReceiptTimeHail), defaultVal);
-            return result;
+            return (string)GetSettingWithDefault(nameof(PushReceiptTimeHail), defaultVal);
         }
         set
         {
@@ -2725,8 +2713,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
         get
         {
             var defaultVal = "";
-            var result = (string)GetSettingWithDefault(nameof(PushReceiptTimeWarnings), defaultVal);
-            return result;
+            return (string)GetSettingWithDefault(nameof(PushReceiptTimeWarnings), defaultVal);
         }
         set
         {
@@ -2779,8 +2766,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
         get
         {
             var defaultVal = "";
-            var result = (string)GetSettingWithDefault(nameof(PushReceiptTimeMesoDiscussion), defaultVal);
-            return result;
+            return (string)GetSettingWithDefault(nameof(PushReceiptTimeMesoDiscussion), defaultVal);
         }
         set
         {
@@ -2794,8 +2780,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
         get
         {
             var defaultVal = "";
-            var result = (string)GetSettingWithDefault(nameof(PushReceiptTimeMeteorologyNotes), defaultVal);
-            return result;
+            return (string)GetSettingWithDefault(nameof(PushReceiptTimeMeteorologyNotes), defaultVal);
         }
         set
         {
@@ -2824,8 +2809,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
         {
             var README = false;
             //Default to off
-            var result = (bool)GetSettingWithDefault(nameof(IsDisplayingPowerOutages), README);
-            return result;
+            return (bool)GetSettingWithDefault(nameof(IsDisplayingPowerOutages), README);
         }
         set { SetSetting(nameof(IsDisplayingPowerOutages), value); }
     }
@@ -2843,8 +2827,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
         get
         {
             //default to off
-            var result = (bool)GetSettingWithDefault(nameof(IsDisplayingAqi), false);
-            return result;
+            return (bool)GetSettingWithDefault(nameof(IsDisplayingAqi), false);
         }
         set { SetSetting(nameof(IsDisplayingAqi), value); }
     }
@@ -2854,8 +2837,7 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
     {
         get
         {
-            var result = (string)GetSettingWithDefault(nameof(AqiUrl), "https://aqi.example/v1/aqi/contours/combined");
-            return result;
+            return (string)GetSettingWithDefault(nameof(AqiUrl), "https://aqi.example/v1/aqi/contours/combined");
         }
         set { SetSetting(nameof(AqiUrl), value); }
     }
