@@ -2341,15 +2341,15 @@ public abstract class TectonicSettingsBase : ReactiveObject, IDisposable, ITecto
             AnimationType.PerStation => ((double)TimeSpan.FromMinutes(PerStationFrameInterval).TotalSeconds, PerStationLoopLength),
             _ => (0, 0)
         };
-        var radarType = type is AnimationType.SatelliteImagery ? 36 : 24;
+        var maxFrameCount = type is AnimationType.SatelliteImagery ? 36 : 24;
         // Examples: MorphingRadar uses 300 s frames and 120 min, giving 120 / 5 = 24. Satellite
         // uses 600 s and 600 min, giving 60, which is clamped to 36. Velocity uses 3600 s and 720,
         // giving 12. An unlisted type uses interval 0, giving -1, which is clamped to 0.
-        var productDurationMin = imageIntervalSeconds != 0 ? (int)(loopLength / (imageIntervalSeconds / (TimeSpan.FromMinutes(1).TotalSeconds))) : -1;
+        var frameCount = imageIntervalSeconds != 0 ? (int)(loopLength / (imageIntervalSeconds / (TimeSpan.FromMinutes(1).TotalSeconds))) : -1;
 
-        productDurationMin = Math.Max(0, Math.Min(productDurationMin, radarType));
+        frameCount = Math.Max(0, Math.Min(frameCount, maxFrameCount));
 
-        return productDurationMin;
+        return frameCount;
     }
 
     [TectonicKey("kMorphingRadarMorphvectionEnabled2")]
