@@ -32,16 +32,16 @@ namespace Acme.Core.Geo
 			isNorthOrEast = decimalDegrees > 0;
 			decimalDegrees = Math.Abs(decimalDegrees);
 
-			double decimalHours = Math.Truncate(decimalDegrees); // it WILL be whole
-			double decimalMinutes = decimalDegrees - decimalHours; // is a non-whole
-			double decimalSeconds = Math.Truncate(decimalMinutes * 60);
+			double wholeDegrees = Math.Truncate(decimalDegrees); // it WILL be whole
+			double fractionalDegrees = decimalDegrees - wholeDegrees; // is a non-whole
+			double wholeMinutes = Math.Truncate(fractionalDegrees * 60);
 			// Rounding to 7 places absorbs floating error. For 10.5125: degrees 10, minutes 30,
 			// seconds 45.
-			double decimalTenseconds = Math.Round((decimalDegrees - decimalHours - decimalSeconds/60) * 3600, 7);
+			double roundedSeconds = Math.Round((decimalDegrees - wholeDegrees - wholeMinutes/60) * 3600, 7);
 
-			degrees = (int) decimalHours;
-			minutes = (int) decimalSeconds;
-			seconds = (int) decimalTenseconds;
+			degrees = (int) wholeDegrees;
+			minutes = (int) wholeMinutes;
+			seconds = (int) roundedSeconds;
 			// Caps seconds at 59 so the value never reads as a full minute.
 			if (seconds > 59)
 				seconds = 59;

@@ -190,12 +190,12 @@ namespace Acme.Core.Geo
         {
             // The (int) cast drops any fractional degrees, and a negative degree value is not made
             // positive before the sign flag is applied.
-            double decimalHours = (int) degrees;
+            double wholeDegrees = (int) degrees;
             double decimalMinutes = minutes/60;
             double decimalSeconds = seconds/3600;
             double decimalDegrees = degrees < 0
-                ? decimalHours - decimalMinutes - decimalSeconds
-                : decimalHours + decimalMinutes + decimalSeconds;
+                ? wholeDegrees - decimalMinutes - decimalSeconds
+                : wholeDegrees + decimalMinutes + decimalSeconds;
             if (!isNorthOrEast)
                 decimalDegrees *= -1;
             return decimalDegrees;
