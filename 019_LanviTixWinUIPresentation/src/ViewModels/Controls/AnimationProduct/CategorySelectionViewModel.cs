@@ -935,8 +935,8 @@ public partial class CategorySelectionViewModel : LanviTixViewModel
             // snapped length. For example, 130 gives 5, rounded to 4, so the stored loop length is
             // 96, and 30 gives 1, rounded to 0, raised to 2, giving 48. This property itself keeps
             // the raw value it was given.
-            int fourPerHour = (int)(value / 24);
-            int evenValue = fourPerHour - fourPerHour % 2;
+            int frameInterval = (int)(value / 24);
+            int evenValue = frameInterval - frameInterval % 2;
             if (evenValue < 2) evenValue = 2;
             TectonicSettings.MesoAnimationFrameInterval = evenValue;
             TectonicSettings.MesoAnimationLoopLength = evenValue * 24;
