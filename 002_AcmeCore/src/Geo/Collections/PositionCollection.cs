@@ -85,8 +85,7 @@ public class PositionCollection : ICollection<Position>
 		if (end < 1)
 			return -1;
 
-		var start = end - 1;
-		return Speed(start, end, speedUnit);
+		return Speed(end - 1, end, speedUnit);
 	}
 
 	/// <summary>
@@ -157,8 +156,7 @@ public class PositionCollection : ICollection<Position>
 		distance = Conversions.LengthIn(distance, unit);
 		// This is length per second, scaled to per hour. For example, 0.5 km over 30 s gives
 		// 0.01667 km/s, times 3600, which is 60 kph.
-		var value = distance.Value / seconds;
-		return value * 60 * 60;
+		return distance.Value / seconds * 60 * 60;
 	}
 
 	#region Collection wrapper

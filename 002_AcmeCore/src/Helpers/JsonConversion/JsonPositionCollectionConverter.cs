@@ -44,8 +44,7 @@ public class JsonPositionCollectionConverter : JsonTPointCollectionConverter<Pos
         writer.WriteStartArray();
 
         // One entry per position, in the same order; the reader pairs them by index.
-        var posArray = value.ToArray();
-        foreach (var pos in posArray)
+        foreach (var pos in value.ToArray())
         {
             // A null throws rather than leaving a gap that would misalign later entries with their
             // coordinates.
@@ -87,9 +86,8 @@ public class JsonPositionCollectionConverter : JsonTPointCollectionConverter<Pos
                 {
                     if (i < asArray.Length)
                     {
-                        var v = (Position)target.ElementAt(i);
                         // Populate fills the existing Position in place.
-                        serializer.Populate(asArray[i].CreateReader(), v);
+                        serializer.Populate(asArray[i].CreateReader(), target.ElementAt(i));
                     }
                     else
                     { break; }
