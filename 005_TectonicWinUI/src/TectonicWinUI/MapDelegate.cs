@@ -582,8 +582,7 @@ public partial class MapDelegate : ReactiveObject, TectonicMapDelegate, IDisposa
     {
         // Force UTF-8 encoding to standardize input
         var bytes = Encoding.Default.GetBytes(rawJson);
-        var adjusted = Encoding.UTF8.GetString(bytes);
-        return adjusted;
+        return Encoding.UTF8.GetString(bytes);
     }
 
     /// <summary>
