@@ -189,8 +189,7 @@ namespace LanviTix.Chat.WinUI.Services
             // The sender handle goes with every message; a null result means the reply did not
             // deserialize.
             var json = await chatBridge.CallAsync("send", text, SocialHandle);
-            var message = Newtonsoft.Json.JsonConvert.DeserializeObject<LVCMessage>(json.GetRawText());
-            return message;
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<LVCMessage>(json.GetRawText());
         }
 
         public async Task ReactAsync(string serial, string name, bool remove)
