@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using Microsoft;
 using Microsoft.UI.Xaml;
 
@@ -88,31 +87,26 @@ namespace LanviTix.Controls
 
         private static DateTimeOffset RoundedToMinutes(DateTimeOffset input)
         {
-            DateTimeOffset result;
             // A one-minute unit is passed to RoundUp, so results land on whole minutes.
-            result = LanviTix.WinUI.Common.Helpers.Utilities.RoundUp(input, TimeSpan.FromMinutes(1));
-            return result;
+            return LanviTix.WinUI.Common.Helpers.Utilities.RoundUp(input, TimeSpan.FromMinutes(1));
         }
 
         private static TimeSpan RoundedToMinutes(TimeSpan input)
         {
-            TimeSpan result;
             // Seconds and smaller units are dropped without rounding: 10:15:42.5 becomes 10:15:00.
-            result = new TimeSpan(
+            return new TimeSpan(
                 input.Days,
                 input.Hours,
                 input.Minutes,
                 0,
                 0);
-            return result;
         }
 
         public TimeZoneInfo TimeZoneInfo
         {
             get
             {
-                TimeZoneInfo timeZoneInfo = (TimeZoneInfo)GetValue(TimeZoneInfoProperty);
-                return timeZoneInfo;
+                return (TimeZoneInfo)GetValue(TimeZoneInfoProperty);
             }
 
             set
@@ -199,8 +193,7 @@ namespace LanviTix.Controls
             get
             {
                 System.Globalization.DateTimeFormatInfo formatInfo = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat;
-                ReadOnlyCollection<TimeZoneInfo> result = TimeZoneInfo.GetSystemTimeZones();
-                return result;
+                return TimeZoneInfo.GetSystemTimeZones();
             }
         }
 
