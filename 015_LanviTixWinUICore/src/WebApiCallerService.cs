@@ -361,8 +361,7 @@ public static class WebApiCallerService
                     }
                     if (DateTime.TryParse(retryAfterValue, out DateTime retryAfterDate))
                     {
-                        TimeSpan timeSpan = retryAfterDate - DateTime.Now;
-                        retryAfter = (int)timeSpan.TotalSeconds;
+                        retryAfter = (int)(retryAfterDate - DateTime.Now).TotalSeconds;
                         break;
                     }
                 }

@@ -11,8 +11,7 @@ namespace LanviTix.WinUI.Core.Converters
             // The parsed value is flipped, so a string naming a member is flipped as well.
             if (TryParseValue(value, targetType, out var parsed))
             {
-                var retVal = (parsed == Visibility.Visible) ? Visibility.Collapsed : Visibility.Visible;
-                return retVal;
+                return (parsed == Visibility.Visible) ? Visibility.Collapsed : Visibility.Visible;
             }
             // Values that cannot be read as an enum of the target type come back unchanged.
             return value;

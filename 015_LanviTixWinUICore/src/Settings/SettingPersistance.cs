@@ -296,8 +296,7 @@ namespace LanviTix.WinUI.Core.Settings
         /// <returns></returns>
         public bool TryGetSetting(string key, out object value)
         {
-            var dataStore = GetDataStore(key);
-            return dataStore.TryGetValue(key, out value);
+            return GetDataStore(key).TryGetValue(key, out value);
         }
         public bool TryGetSettingString(string key, [MaybeNullWhen(false)] out string value)
         {
@@ -349,8 +348,7 @@ namespace LanviTix.WinUI.Core.Settings
                 return default;
             }
 
-            var contents = SyncWinRT(() => FileIO.ReadTextAsync(settingsFile));
-            return contents;
+            return SyncWinRT(() => FileIO.ReadTextAsync(settingsFile));
 
         }
 
@@ -363,8 +361,7 @@ namespace LanviTix.WinUI.Core.Settings
                 return default;
             }
 
-            var contents = await FileIO.ReadTextAsync(settingsFile);
-            return contents;
+            return await FileIO.ReadTextAsync(settingsFile);
 
         }
 

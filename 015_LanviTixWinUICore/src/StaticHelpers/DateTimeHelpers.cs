@@ -19,7 +19,6 @@ public static class DateTimeHelpers
     {
         DateTime dt = ToDateTime(secondsSinceEpoch);
         TimeSpan ts = TimeSpan.FromHours(offset);
-        DateTimeOffset dto = new DateTimeOffset(dt).ToOffset(ts);
-        return dto;
+        return new DateTimeOffset(dt).ToOffset(ts);
     }
 }
