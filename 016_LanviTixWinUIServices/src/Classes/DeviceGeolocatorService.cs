@@ -98,8 +98,7 @@ public class DeviceGeolocatorService : ReactiveObject
     RecordHeading(geoposition, nameof(GetGeopositionAsync));
     double lat = Math.Round(geoposition.Coordinate.Point.Position.Latitude, 5, MidpointRounding.AwayFromZero);
     double lon = Math.Round(geoposition.Coordinate.Point.Position.Longitude, 5, MidpointRounding.AwayFromZero);
-    Point point = new(lat, lon);
-    return point;
+    return new Point(lat, lon);
   }
   #region Heading (Windows 11 moving map)
   /// <summary>

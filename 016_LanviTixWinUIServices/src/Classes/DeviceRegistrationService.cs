@@ -367,8 +367,7 @@ public class DeviceRegistrationService : IDeviceRegistrationService, IDisposable
         // registration follows.
         this.AreProductsRegistered = false;
         this.DeviceRegisteredUrl = null;
-        var rtrn = await this.CheckAcmeRegistrationAsync(forceRegisterInstall);
-        return rtrn;
+        return await this.CheckAcmeRegistrationAsync(forceRegisterInstall);
     }
 
     /// <summary>
@@ -488,8 +487,7 @@ public class DeviceRegistrationService : IDeviceRegistrationService, IDisposable
             installPutData.Adi = _clientSettings.UserAcmeMsalInfo.Claims_AccountId.ToString("N");
         }
 
-        var rtrn = installPutData;
-        return rtrn;
+        return installPutData;
     }
 
     private async Task<bool> ValidateDeviceRegistrationAsync()

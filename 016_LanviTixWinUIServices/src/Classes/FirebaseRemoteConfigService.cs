@@ -88,8 +88,7 @@ namespace LanviTix.WinUI.Services.Classes
         {
             using (var stream = serviceAccountJsonStreamProvider.CreateStream())
             {
-                var accessToken = await GetAccessTokenAsync(stream);
-                return accessToken;
+                return await GetAccessTokenAsync(stream);
             }
         }
 
@@ -106,8 +105,7 @@ namespace LanviTix.WinUI.Services.Classes
                 KeyId = credential.KeyId
             };
             var serviceAccountCredential = new ServiceAccountCredential(initializer);
-            var accessToken = await serviceAccountCredential.GetAccessTokenForRequestAsync();
-            return accessToken;
+            return await serviceAccountCredential.GetAccessTokenForRequestAsync();
         }
 
         [Obsolete]
@@ -116,8 +114,7 @@ namespace LanviTix.WinUI.Services.Classes
             var credential = GoogleCredential
                 .FromStream(stream)
                 .CreateScoped(googleScope);
-            var accessToken = await credential.UnderlyingCredential.GetAccessTokenForRequestAsync();
-            return accessToken;
+            return await credential.UnderlyingCredential.GetAccessTokenForRequestAsync();
         }
 
         public async Task<RemoteConfigParameterInfo<TRemoteConfig>> FetchRemoteConfigAsync<TRemoteConfig>()
@@ -133,8 +130,7 @@ namespace LanviTix.WinUI.Services.Classes
                 var jsonSettings = new JsonSerializerSettings();
                 jsonSettings.Converters.Add(new VersionedConverter<TRemoteConfig>(appVersion));
                 jsonSettings.Converters.Add(new VersionedConverter<FeatureSettings>(appVersion));
-                var parameter = JsonConvert.DeserializeObject<RemoteConfigParameterInfo<TRemoteConfig>>(dataString, jsonSettings);
-                return parameter;
+                return JsonConvert.DeserializeObject<RemoteConfigParameterInfo<TRemoteConfig>>(dataString, jsonSettings);
             }
 
             var errorBody = dataString; // Leer el cuerpo del error

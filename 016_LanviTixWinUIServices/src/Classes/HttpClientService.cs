@@ -93,9 +93,8 @@ public class HttpClientService : IHttpClientService, IAsyncDisposable
 				response.EnsureSuccessStatusCode();
 				return await response.Content.ReadAsStringAsync();
 			}
-			string? responseBody = await _httpClient.GetStringAsync(requestUri: new Uri(url, UriKind.Absolute),
+			return await _httpClient.GetStringAsync(requestUri: new Uri(url, UriKind.Absolute),
 				cancellationToken: linkedTokenSrc.Token).ConfigureAwait(continueOnCapturedContext: false);
-			return responseBody;
 		}
 		catch (OperationCanceledException) when (_cts.IsCancellationRequested)
 		{
@@ -156,11 +155,9 @@ public class HttpClientService : IHttpClientService, IAsyncDisposable
 
 	public async Task<HttpResponseMessage> PostAsync(string url, string jsonPayload, Core.Classes.Services.HttpRequestHeaderSet? httpRequestHeaderSet = null)
 	{
-		HttpResponseMessage string_content = await PostDataCodeAuxAsync(url: url
+		return await PostDataCodeAuxAsync(url: url
 			  , httpContent: new StringContent(content: jsonPayload, encoding: System.Text.Encoding.UTF8, mediaType: "application/json"),
 			 httpRequestHeaderSet: httpRequestHeaderSet);
-
-		return string_content;
 	}
 
 	/// <summary>
@@ -210,8 +207,7 @@ public class HttpClientService : IHttpClientService, IAsyncDisposable
 			}
 			// A null content leaves the request without a body.
 			requestMsg.Content = httpContent;
-			HttpResponseMessage response = await _httpClient.SendAsync(requestMsg, linkedTokenSrc.Token);
-			return response;
+			return await _httpClient.SendAsync(requestMsg, linkedTokenSrc.Token);
 		}
 		catch (OperationCanceledException) when (_cts.IsCancellationRequested)
 		{
@@ -257,9 +253,7 @@ public class HttpClientService : IHttpClientService, IAsyncDisposable
 					 new StringContent(content: jsonPayload, encoding: System.Text.Encoding.UTF8,
 						mediaType: "application/json");
 
-			HttpResponseMessage response = await _httpClient.SendAsync(requestMsg, linkedTokenSrc.Token);
-
-			return response;
+			return await _httpClient.SendAsync(requestMsg, linkedTokenSrc.Token);
 		}
 		catch (OperationCanceledException) when (_cts.IsCancellationRequested)
 		{
@@ -303,9 +297,7 @@ public class HttpClientService : IHttpClientService, IAsyncDisposable
 					 new StringContent(content: jsonPayload, encoding: System.Text.Encoding.UTF8,
 						mediaType: "application/json");
 
-			HttpResponseMessage response = await _httpClient.SendAsync(requestMsg, linkedTokenSrc.Token);
-
-			return response;
+			return await _httpClient.SendAsync(requestMsg, linkedTokenSrc.Token);
 		}
 		catch (OperationCanceledException) when (_cts.IsCancellationRequested)
 		{
@@ -378,8 +370,7 @@ public class HttpClientService : IHttpClientService, IAsyncDisposable
 			{
 				using var requestMsg = new HttpRequestMessage(HttpMethod.Get, url);
 				httpRequestHeaderSet.UpdateHttpRequestHeaders(requestMsg.Headers);
-				HttpResponseMessage response = await _httpClient.SendAsync(requestMsg, linkedTokenSrc.Token);
-				return response;
+				return await _httpClient.SendAsync(requestMsg, linkedTokenSrc.Token);
 			}
 			// Without a header set, the plain GetAsync path is used. It shares the same timeout
 			// and shutdown token as the header path.

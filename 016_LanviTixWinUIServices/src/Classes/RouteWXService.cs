@@ -69,7 +69,6 @@ public class RouteWXService
 		// F6 gives six decimals, about 0.1 m of latitude, e.g. 47.6062095 becomes 47.606210; the
 		// format uses the invariant culture.
 		var url = FormattableString.Invariant($"{UrlManager.RouteCastRootUrl}driving_route?origin={origin.Lat:F6},{origin.Lon:F6}&destination={destination.Lat:F6},{destination.Lon:F6}&routeEngine=azure");
-		var result = await _downloadService.GetDataAsync(url);
-		return result;
+		return await _downloadService.GetDataAsync(url);
 	}
 }
