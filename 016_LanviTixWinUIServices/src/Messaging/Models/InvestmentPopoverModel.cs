@@ -1,5 +1,4 @@
 using Microsoft.UI.Xaml.Controls;
-using LanviTix.WinUI.Core.Settings;
 using LanviTix.WinUI.Core.StaticHelpers;
 using LanviTix.WinUI.Services.Messaging.Notifications;
 using Newtonsoft.Json;
@@ -36,14 +35,14 @@ public class InvestmentPopoverModel
 		{
 			// -100 is used when nothing is stored, so any Revision above -100 takes the overwrite
 			// branch the first time.
-			int revision = (int)((SettingPersistance)settingsManager).GetSettingWithDefault("InvestmentPopover_Revision", -100);
+			int revision = settingsManager.GetSettingWithDefault("InvestmentPopover_Revision", -100);
 			if (revision >= Revision)
 			{
 				IsEnabled = false;
 			}
 			else
 			{
-				((SettingPersistance)settingsManager).SetSetting("InvestmentPopover_Revision", Revision);
+				settingsManager.SetSetting("InvestmentPopover_Revision", Revision);
 			}
 		}
 		return IsEnabled;
