@@ -15,8 +15,7 @@ namespace Acme.Core.Classes
         public async Task<StorageFile> CompressFileAsync(string originalFile, string destinationFolder, string zipFileName = "compressedFile.zip")
         {
             StorageFile storageFile = await StorageFile.GetFileFromPathAsync(originalFile);
-            StorageFile newStorageFile = await CompressFileAsync(storageFile, destinationFolder, zipFileName);
-            return newStorageFile;
+            return await CompressFileAsync(storageFile, destinationFolder, zipFileName);
         }
 
         /// <summary>
