@@ -123,14 +123,13 @@ namespace LanviTix.WinUI.Presentation.Controls.Video
             }
 
             this.messageSerialHashset = new HashSet<string>();
-            var missingResult = new LVCMessagePage
+            return new LVCMessagePage
             {
                 Items = new List<LVCMessage>(),
                 IsConversationMissing = this.LastResponse?.HttpStatusCode == HttpStatusCode.NotFound,
                 HasNext = false,
                 IsLast = true
             };
-            return missingResult;
         }
 
         public async Task ReactAsync(string serial, string name, bool remove)
@@ -146,8 +145,7 @@ namespace LanviTix.WinUI.Presentation.Controls.Video
         {
             // Unlike StartByTokenAsync, this fetches once and starts no polling.
             this.isStopped = false;
-            var result = await this.GetOlderMessagePageAsync();
-            return result;
+            return await this.GetOlderMessagePageAsync();
         }
 
         public async Task<LVCMessagePage?> StartByTokenAsync()

@@ -111,8 +111,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.MessageBanner
         {
             get
             {
-                var visibility = (MessageManager.CurrentAcmeMessageLogicContainerV3?.BannerInfo?.Top?.AcmeMessageV3?.Presentation == AcmePresentationV3Type.layer_banner) ? Microsoft.UI.Xaml.Visibility.Visible : Microsoft.UI.Xaml.Visibility.Collapsed;
-                return visibility;
+                return (MessageManager.CurrentAcmeMessageLogicContainerV3?.BannerInfo?.Top?.AcmeMessageV3?.Presentation == AcmePresentationV3Type.layer_banner) ? Microsoft.UI.Xaml.Visibility.Visible : Microsoft.UI.Xaml.Visibility.Collapsed;
             }
         }
 
@@ -194,8 +193,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.MessageBanner
                     var keyString = LanviTix.Languages.Localized.Presentation.Messagelayerbanner.ShowToggleContextLayerOnMap;
                     if (TypeIndex == 0)
                     {
-                        var typeString = GetTypeTranslation(layerId);
-                        return typeString;
+                        return GetTypeTranslation(layerId);
                     }
                     else
                     {
@@ -221,8 +219,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.MessageBanner
                     var keyString = LanviTix.Languages.Localized.Presentation.Messagelayerbanner.ShowToggleContextLayerOnMap;
                     if (TypeIndex == 1)
                     {
-                        var typeString = GetTypeTranslation(layerId);
-                        return typeString;
+                        return GetTypeTranslation(layerId);
                     }
                     else
                     {
@@ -248,8 +245,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.MessageBanner
                     var keyString = LanviTix.Languages.Localized.Presentation.Messagelayerbanner.ShowToggleContextLayerOnMap;
                     if (TypeIndex == 2)
                     {
-                        var typeString = GetTypeTranslation(layerId);
-                        return typeString;
+                        return GetTypeTranslation(layerId);
                     }
                     else
                     {

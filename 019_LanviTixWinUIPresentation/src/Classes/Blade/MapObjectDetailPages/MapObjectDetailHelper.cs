@@ -147,8 +147,7 @@ public static class MapObjectDetailHelper
 
         // ToDictionary throws if two pages share a model type, so each model may map to only one
         // detail page.
-        var dictionary = collection.ToDictionary(x => x.modelType!, x => x.t);
-        return dictionary;
+        return collection.ToDictionary(x => x.modelType!, x => x.t);
     }
 
     public static bool IsMapObjectDetailPage(Type? type, out Type? modelType)

@@ -91,8 +91,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.FlightPlan
                 // longer than three characters passes without the regex; only one to three
                 // characters must match it and also start with "N" or "C-", e.g. "N12" passes
                 // while "AAL" does not.
-                bool retVal = string.IsNullOrWhiteSpace(this.FlightId) || FlightId.Length > 3 ||  ( FlightIdPlausibleRegex.IsMatch(FlightId) && ( FlightId.StartsWith("N", StringComparison.OrdinalIgnoreCase) || FlightId.StartsWith("C-", StringComparison.OrdinalIgnoreCase) ) );
-                return retVal;
+                return string.IsNullOrWhiteSpace(this.FlightId) || FlightId.Length > 3 ||  ( FlightIdPlausibleRegex.IsMatch(FlightId) && ( FlightId.StartsWith("N", StringComparison.OrdinalIgnoreCase) || FlightId.StartsWith("C-", StringComparison.OrdinalIgnoreCase) ) );
             }
         }
 
@@ -267,8 +266,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls.FlightPlan
             string RegexAlphaPreX = "C-.*";
             // The three alternatives are joined with OR, so the input only has to match one of
             // them.
-            string pattern = $"({RegexIcaoIataAlpha_123})|({RegexNumPrefix})|({RegexAlphaPreX})";
-            return pattern;
+            return $"({RegexIcaoIataAlpha_123})|({RegexNumPrefix})|({RegexAlphaPreX})";
         }
     }
 }

@@ -861,8 +861,7 @@ public partial class ShareOptionsDefaultPageVM : BladePageVM
         // is checked.
         if (WarnOnDualPane == false)
         {
-            IEnumerable<IMapImageGenerator> activeMapImageGenerators = [MapShareFileGenerator.MapList.First()];
-            return activeMapImageGenerators;
+            return [MapShareFileGenerator.MapList.First()];
         }
         else
         {

@@ -123,8 +123,7 @@ public partial class WeatherChatBotDefaultPageVM : BladePageVM
 				var completedTask = await System.Threading.Tasks.Task.WhenAny(task, delayTask);
 				if (completedTask == task)
 				{
-					var locationName = await task;
-					return locationName;
+					return await task;
 				}
 				else
 				{
