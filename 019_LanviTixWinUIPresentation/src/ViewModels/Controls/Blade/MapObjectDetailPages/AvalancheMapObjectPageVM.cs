@@ -54,7 +54,7 @@ public partial class AvalancheMapObjectPageVM: MapObjectDetailPageVM<AvalancheMa
 	/// <summary>
 	/// A missing model or URL goes through ToSafeUri as null rather than being dereferenced here.
 	/// </summary>
-	public Uri? CenterUri => (Model?.CenterUrl).ToSafeUri((ILogger) Logger, "AvalancheMapObjectPageVM.CenterUri");
+	public Uri? CenterUri => (Model?.CenterUrl).ToSafeUri(Logger, "AvalancheMapObjectPageVM.CenterUri");
 
     [RelayCommand]
     public void ShareDeepLink()
@@ -63,8 +63,7 @@ public partial class AvalancheMapObjectPageVM: MapObjectDetailPageVM<AvalancheMa
 	    // the UI.
 	    try
 	    {
-		    var deepLinkUrl = $"layers/avalanches/details/{Model.Id}";
-		    var uri = DeeplinkHelper.GenerateDeeplinkUri(deepLinkUrl, null);
+		    var uri = DeeplinkHelper.GenerateDeeplinkUri($"layers/avalanches/details/{Model.Id}", null);
             SharingFileWindow.TryShareUri(uri, Title, Localized.Presentation.Avalanchemapobjectpage.ShareAvalancheDetails);
 	    }
 	    catch (Exception exception)
