@@ -143,8 +143,7 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
     {
         get
         {
-            bool result = GetSettingWithDefault(nameof(IsOptOut3rdParty), true);
-            return result;
+            return GetSettingWithDefault(nameof(IsOptOut3rdParty), true);
         }
         set => SetSetting(nameof(IsOptOut3rdParty), value);
     }
@@ -153,8 +152,7 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
     {
         get
         {
-            bool result = GetSettingWithDefault(nameof(IsDisplayingForecast), false);
-            return result;
+            return GetSettingWithDefault(nameof(IsDisplayingForecast), false);
         }
         set => SetSetting(nameof(IsDisplayingForecast), value);
     }
@@ -163,8 +161,7 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
     {
         get
         {
-            bool result = GetSettingWithDefault(nameof(IsForecastLocked), false);
-            return result;
+            return GetSettingWithDefault(nameof(IsForecastLocked), false);
         }
         set => SetSetting(nameof(IsForecastLocked), value);
     }
@@ -173,8 +170,7 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
     {
         get
         {
-            double result = GetSettingWithDefault(nameof(ForecastLockedLatitude), 0.0);
-            return result;
+            return GetSettingWithDefault(nameof(ForecastLockedLatitude), 0.0);
         }
         set => SetSetting(nameof(ForecastLockedLatitude), value);
     }
@@ -183,8 +179,7 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
     {
         get
         {
-            double result = GetSettingWithDefault(nameof(ForecastLockedLongitude), 0.0);
-            return result;
+            return GetSettingWithDefault(nameof(ForecastLockedLongitude), 0.0);
         }
         set => SetSetting(nameof(ForecastLockedLongitude), value);
     }
@@ -472,8 +467,7 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
     {
         get
         {
-            var result = GetSettingWithDefault(nameof(Win10WarnCurrentIteration), 0);
-            return result;
+            return GetSettingWithDefault(nameof(Win10WarnCurrentIteration), 0);
         }
         set => SetSetting(nameof(Win10WarnCurrentIteration), value);
     }
@@ -543,8 +537,7 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
     {
         get
         {
-            var result = (RainAlertIntensity)GetSettingWithDefault(nameof(SelectedRainAlertIntensity), (int)RainAlertIntensity.Moderate);
-            return result;
+            return (RainAlertIntensity)GetSettingWithDefault(nameof(SelectedRainAlertIntensity), (int)RainAlertIntensity.Moderate);
         }
         set => SetSetting(nameof(SelectedRainAlertIntensity), (int)value);
     }
@@ -583,8 +576,7 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
     {
         get
         {
-            var result = GetSettingWithDefault(nameof(IsCameraStreamologyActivated), false);
-            return result;
+            return GetSettingWithDefault(nameof(IsCameraStreamologyActivated), false);
         }
         set => SetSetting(nameof(IsCameraStreamologyActivated), value);
     }
@@ -619,8 +611,7 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
                 return null;
             }
 
-            var result = Newtonsoft.Json.JsonConvert.DeserializeObject<LanviTix.WinUI.Services.Messaging.Models.V3.AcmeMessageLogicContainerV3>(json);
-            return result;
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<LanviTix.WinUI.Services.Messaging.Models.V3.AcmeMessageLogicContainerV3>(json);
         }
         set => SetSetting(nameof(CurrentAcmeMessageLogicContainerV3), Newtonsoft.Json.JsonConvert.SerializeObject(value)); 
     }
@@ -713,10 +704,9 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
         get
         {
             var json = (string)GetSettingWithDefault(nameof(CurrentUserOverlayModelStored), "");
-            OverlayModel result = !string.IsNullOrWhiteSpace(json) 
+            return !string.IsNullOrWhiteSpace(json) 
                 ? Newtonsoft.Json.JsonConvert.DeserializeObject<OverlayModel>(json) 
                 : OverlayModel.Default;
-            return result;
         }
         set => SetSetting(nameof(CurrentUserOverlayModelStored), Newtonsoft.Json.JsonConvert.SerializeObject(value));
     }
@@ -873,8 +863,7 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
     {
         get
         {
-            var result = GetSettingWithDefault(nameof(IsPhotoShareV3Activated), false);
-            return result;
+            return GetSettingWithDefault(nameof(IsPhotoShareV3Activated), false);
         }
         set => SetSetting(nameof(IsPhotoShareV3Activated), value);
     }
@@ -883,8 +872,7 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
     {
         get
         {
-            var result = GetSettingWithDefault(nameof(IsWebhooksActivated), false);
-            return result;
+            return GetSettingWithDefault(nameof(IsWebhooksActivated), false);
         }
         set => SetSetting(nameof(IsWebhooksActivated), value);
     }
@@ -893,8 +881,7 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
     {
         get
         {
-            var result = GetSettingWithDefault(nameof(IsPanelPlacementActivated), false);
-            return result;
+            return GetSettingWithDefault(nameof(IsPanelPlacementActivated), false);
         }
         set => SetSetting(nameof(IsPanelPlacementActivated), value);
     }
@@ -903,8 +890,7 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
     {
         get
         {
-            var result = GetSettingWithDefault(nameof(IsPanelFloatingLookActivated), false);
-            return result;
+            return GetSettingWithDefault(nameof(IsPanelFloatingLookActivated), false);
         }
         set => SetSetting(nameof(IsPanelFloatingLookActivated), value);
     }
@@ -913,8 +899,7 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
     {
         get
         {
-            var result = GetSettingWithDefault(nameof(IsYoutubeVideoV3Activated), false);
-            return result;
+            return GetSettingWithDefault(nameof(IsYoutubeVideoV3Activated), false);
         }
         set => SetSetting(nameof(IsYoutubeVideoV3Activated), value);
     }
@@ -923,8 +908,7 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
     {
         get
         {
-            var result = GetSettingWithDefault(nameof(IsVideoCountsEnabled), true);
-            return result;
+            return GetSettingWithDefault(nameof(IsVideoCountsEnabled), true);
         }
         set => SetSetting(nameof(IsVideoCountsEnabled), value);
     }
@@ -933,8 +917,7 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
     {
         get
         {
-            var result = GetSettingWithDefault(nameof(IsMesoscaleDiscussionsActivated), true);
-            return result;
+            return GetSettingWithDefault(nameof(IsMesoscaleDiscussionsActivated), true);
         }
         set => SetSetting(nameof(IsMesoscaleDiscussionsActivated), value);
     }
