@@ -245,7 +245,7 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
 
     public bool ExternalLocationCrosswindEnabled
     {
-        get => (bool)GetSettingWithDefault(nameof(ExternalLocationCrosswindEnabled), false);
+        get => GetSettingWithDefault(nameof(ExternalLocationCrosswindEnabled), false);
         set => SetSetting(nameof(ExternalLocationCrosswindEnabled), value);
     }
 
@@ -261,7 +261,7 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
         {
             // Empty storage, or JSON that fails to parse, falls back to the default levels. Parsed
             // rows go through Normalize on both read and write.
-            var json = (string)GetSettingWithDefault(nameof(CrosswindRiskLevels), string.Empty);
+            var json = GetSettingWithDefault(nameof(CrosswindRiskLevels), string.Empty);
             if (string.IsNullOrWhiteSpace(json))
             {
                 return Core.Models.CrosswindRiskLevels.Defaults;
@@ -703,7 +703,7 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
     {
         get
         {
-            var json = (string)GetSettingWithDefault(nameof(CurrentUserOverlayModelStored), "");
+            var json = GetSettingWithDefault(nameof(CurrentUserOverlayModelStored), "");
             return !string.IsNullOrWhiteSpace(json) 
                 ? Newtonsoft.Json.JsonConvert.DeserializeObject<OverlayModel>(json) 
                 : OverlayModel.Default;
@@ -971,7 +971,7 @@ public class SettingsManager : SettingPersistance, IClientSettings, MapAndPushAl
     {
         get
         {
-            var json = (string)GetSettingWithDefault(nameof(PhotoShareLikeCacheList), JsonConvert.SerializeObject(new List<(string Key, PhotoShareVoteResponse Response)>()));
+            var json = GetSettingWithDefault(nameof(PhotoShareLikeCacheList), JsonConvert.SerializeObject(new List<(string Key, PhotoShareVoteResponse Response)>()));
             return JsonConvert.DeserializeObject<List<(string Key, PhotoShareVoteResponse Response)>>(json)!;
         }
         set => SetSetting(nameof(PhotoShareLikeCacheList), JsonConvert.SerializeObject(value));
