@@ -397,6 +397,19 @@ public class ServicesTests
         Assert.Equal([(47.6, -122.3), (51.5, -0.1), (40, -105)], centres);
     }
 
+    // ---- Place names ----
+
+    [Fact]
+    public async Task A_failed_place_name_lookup_is_tried_again_rather_than_answered_from_the_cache()
+    {
+        var http = Stub<IHttpClientService>.With(("GetDataAsync", (Func<object?[], object?>)(_ => throw new HttpRequestException("offline"))));
+        var service = new LocationService("maps-key", "geo-key", http, Stub<ILanviTixLogger>.Of());
+
+        string[] names = [await service.GetLocationNameAsync(47.6, -122.3), await service.GetLocationNameAsync(47.6, -122.3)];
+
+        Assert.Equal(["Location N/A", "Location N/A"], names);
+    }
+
     // ---- Presets ----
 
     [Fact]

@@ -158,14 +158,12 @@ namespace LanviTix.WinUI.Services.Classes
                 // the last one looked up.
                 if (testPt.Latitude == LastLookupPoint.Latitude && testPt.Longitude == LastLookupPoint.Longitude) { return LastNameLookup; }
 
-                // The point is recorded before the lookup finishes, so if the lookup throws, a
-                // repeat call for the same point returns the previous cached name instead of
-                // retrying.
-                LastLookupPoint = testPt;
-
                 var findThisGeopoint = new Geopoint(testPt);
 
                 rtrn = await CallKalesReverseLookupAsync(rtrn, findThisGeopoint, language);
+                // The point is recorded only with its name, once the lookup has finished, so a
+                // failed or still pending lookup never pairs it with another point's name.
+                LastLookupPoint = testPt;
                 LastNameLookup = rtrn;
 
                 return rtrn;
