@@ -43,6 +43,7 @@ namespace LanviTix.WinUI.Services
         private ExternalLocationFeedState _externalLocationState = ExternalLocationFeedState.Disabled;
         private readonly CompositeDisposable _disposables = new();
         private bool _geolocatorNotUpdating = true;
+        private bool _geolocatorStarted;
         #endregion
 
         /// <summary>
@@ -75,9 +76,8 @@ namespace LanviTix.WinUI.Services
         /// <returns></returns>
         public async Task InternalStartGeoLocatorAsync()
         {
-            // Runs again from InternalEnableLocationManagerAsync once access is Allowed, so when
-            // called through StartGeoLocatorAsync the event handlers and subscriptions below can
-            // be attached twice, and each position or heading is then handled more than once.
+            // Runs again from InternalEnableLocationManagerAsync once access is Allowed, so the
+            // event handlers and subscriptions below are attached only on the first call.
             try
             {
                 // Done before MicrosoftGeolocatorNotUpdating is cleared, so
@@ -86,6 +86,9 @@ namespace LanviTix.WinUI.Services
                 UpdateIsCurrentLocationAvailable();
 
                 MicrosoftGeolocatorNotUpdating = false;	
+                if (_geolocatorStarted)
+                    return;
+                _geolocatorStarted = true;
                 ClientSettings.PropertyChanged += ClientSettings_PropertyChanged;
 
                 _externalLocationFeed.PositionReceived += OnExternalPositionReceived;

@@ -397,6 +397,29 @@ public class ServicesTests
         Assert.Equal([(47.6, -122.3), (51.5, -0.1), (40, -105)], centres);
     }
 
+    [Fact]
+    public async Task Starting_the_geolocator_with_access_allowed_handles_each_device_heading_once()
+    {
+        var (manager, headings, _) = Geolocator(PositionStatus.NotInitialized, ExternalLocationFeedState.Disabled, fixedLocation: false);
+
+        await manager.StartGeoLocatorAsync();
+
+        Assert.Equal([90.0], headings);
+    }
+
+    /// <summary>A manager over a device whose access is Allowed and whose compass reads 90, recording the headings set.</summary>
+    private static (DeviceGeolocatorManager, List<double?>, IClientSettings) Geolocator(PositionStatus status, ExternalLocationFeedState feedState, bool fixedLocation)
+    {
+        var client = Stub<IClientSettings>.With(("IsFixedLocationEnabled", fixedLocation), ("FixedLocationPoint", new Point(40, -105)));
+        var headings = new List<double?>();
+        var tectonic = Stub<ITectonicSettings>.With(("SetHeading", (Func<object?[], object?>)(a => { headings.Add((double?)a[0]); return null; })));
+        var device = Stub<IDeviceGeolocatorService>.With(("LocationStatus", status), ("GeolocationAccessStatus", GeolocationAccessStatus.Allowed), ("CurrentHeading", (double?)90.0),
+            ("GetGeopositionAsync", (Func<object?[], object?>)(_ => Task.FromResult<Acme.Core.IPoint?>(new Point(47.6, -122.3)))));
+        var manager = new DeviceGeolocatorManager(client, tectonic, Stub<ILanviTixLogger>.Of(), device, new InMemorySettingPersistance(), Stub<INotificationTagManager>.Of(),
+            SyncNow(), Stub<INetworkMonitor>.Of(), Stub<IExternalLocationFeed>.With(("State", feedState)));
+        return (manager, headings, client);
+    }
+
     // ---- Place names ----
 
     [Fact]
