@@ -555,8 +555,8 @@ namespace LanviTix.WinUI.Services
 
         private void OnDeviceHeadingChanged(double? heading)
         {
-            // The external feed has heading priority whenever it is connected.
-            if (_externalLocationFeed.State != ExternalLocationFeedState.Disabled)
+            // The external feed has heading priority while it owns the position.
+            if (IsExternalLocationActive)
                 return;
 
             // Unusable readings, including null, are dropped here, so the Value access below never

@@ -407,6 +407,16 @@ public class ServicesTests
         Assert.Equal([90.0], headings);
     }
 
+    [Fact]
+    public async Task Device_headings_are_used_while_the_external_feed_is_disconnected()
+    {
+        var (manager, headings, _) = Geolocator(PositionStatus.Ready, ExternalLocationFeedState.Disconnected, fixedLocation: false);
+
+        await manager.StartGeoLocatorAsync();
+
+        Assert.Equal([90.0], headings);
+    }
+
     /// <summary>A manager over a device whose access is Allowed and whose compass reads 90, recording the headings set.</summary>
     private static (DeviceGeolocatorManager, List<double?>, IClientSettings) Geolocator(PositionStatus status, ExternalLocationFeedState feedState, bool fixedLocation)
     {
