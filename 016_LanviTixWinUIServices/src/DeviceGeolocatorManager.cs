@@ -473,10 +473,9 @@ namespace LanviTix.WinUI.Services
 
         private void UpdateIsCurrentLocationAvailable()
         {
-            // Both branches also require a Ready status, so with fixed location on and the
-            // geolocator not Ready, the location is reported as unavailable even though a fixed
-            // point is set.
-            bool bIsCurrentLocationAvailable = (ClientSettings.IsFixedLocationEnabled || geolocationService.GeolocationAccessStatus == GeolocationAccessStatus.Allowed) && geolocationService.LocationStatus == PositionStatus.Ready;
+            // A fixed point is always available, as in IsReady; the geolocator needs access and a
+            // Ready status.
+            bool bIsCurrentLocationAvailable = ClientSettings.IsFixedLocationEnabled || (geolocationService.GeolocationAccessStatus == GeolocationAccessStatus.Allowed && geolocationService.LocationStatus == PositionStatus.Ready);
             if (bIsCurrentLocationAvailable != ClientSettings.IsCurrentLocationAvailable)
             {
                 ClientSettings.IsCurrentLocationAvailable = bIsCurrentLocationAvailable;

@@ -417,6 +417,17 @@ public class ServicesTests
         Assert.Equal([90.0], headings);
     }
 
+    [Fact]
+    public async Task A_fixed_location_is_available_while_the_geolocator_is_not_ready()
+    {
+        var (manager, _, client) = Geolocator(PositionStatus.NotInitialized, ExternalLocationFeedState.Disabled, fixedLocation: true);
+
+        await manager.StartGeoLocatorAsync();
+
+        Assert.True(manager.IsReady);
+        Assert.Equal(true, Stub<IClientSettings>.Get(client).Values["IsCurrentLocationAvailable"]);
+    }
+
     /// <summary>A manager over a device whose access is Allowed and whose compass reads 90, recording the headings set.</summary>
     private static (DeviceGeolocatorManager, List<double?>, IClientSettings) Geolocator(PositionStatus status, ExternalLocationFeedState feedState, bool fixedLocation)
     {
