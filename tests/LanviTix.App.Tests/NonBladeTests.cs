@@ -246,4 +246,15 @@ public class NonBladeTests
         Assert.Same(kept, shown[0].VideosListing[0].VideoEntry);
         Assert.Equal(9, kept.PlayCount);
     }
+
+    [Fact]
+    public void Config_toggle_tap_takes_a_config_parameter_changed_while_the_config_command_is_set()
+    {
+        var vm = new LanviTix.WinUI.Presentation.ViewModels.Controls.ConfigToggleButtonVM("flyout") { ConfigCommand = Stub<System.Windows.Input.ICommand>.Of(), ConfigCommandParameter = "a" };
+        var bound = vm.RealTappedCommandParameter;
+        vm.PropertyChanged += (_, e) => { if (e.PropertyName == nameof(vm.RealTappedCommandParameter)) bound = vm.RealTappedCommandParameter; };
+
+        vm.ConfigCommandParameter = "b";
+        Assert.Equal("b", bound);
+    }
 }

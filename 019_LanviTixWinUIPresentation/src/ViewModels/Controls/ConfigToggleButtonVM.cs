@@ -38,7 +38,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls
         public object ConfigCommandParameter
         {
             get => _ConfigCommandParameter;
-            set => this.RaiseAndSetIfChanged(ref _ConfigCommandParameter, value);
+            set => this.RaiseAndSetIfChangedAlso(ref _ConfigCommandParameter, value, [nameof(RealTappedCommandParameter)]);
         }
 
         private bool _IsOn;
