@@ -257,4 +257,18 @@ public class NonBladeTests
         vm.ConfigCommandParameter = "b";
         Assert.Equal("b", bound);
     }
+
+    [Fact]
+    public void Config_toggle_tap_parameter_follows_a_flyout_or_config_command_set_after_load()
+    {
+        var vm = new LanviTix.WinUI.Presentation.ViewModels.Controls.ConfigToggleButtonVM("flyout");
+        var bound = vm.RealTappedCommandParameter;
+        vm.PropertyChanged += (_, e) => { if (e.PropertyName == nameof(vm.RealTappedCommandParameter)) bound = vm.RealTappedCommandParameter; };
+
+        vm.HasConfigFlyout = true;
+        Assert.Equal("flyout", bound);
+        vm.ConfigCommandParameter = "a";
+        vm.ConfigCommand = Stub<System.Windows.Input.ICommand>.Of();
+        Assert.Equal("a", bound);
+    }
 }

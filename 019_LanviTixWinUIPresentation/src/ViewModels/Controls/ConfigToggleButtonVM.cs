@@ -31,7 +31,7 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls
         public ICommand ConfigCommand
         {
             get => _ConfigCommand;
-            set => this.RaiseAndSetIfChangedAlso(ref _ConfigCommand, value, [nameof(ConfigVisibility), nameof(RealTappedCommand)]);
+            set => this.RaiseAndSetIfChangedAlso(ref _ConfigCommand, value, [nameof(ConfigVisibility), nameof(RealTappedCommand), nameof(RealTappedCommandParameter)]);
         }
 
         private object _ConfigCommandParameter;
@@ -103,9 +103,9 @@ namespace LanviTix.WinUI.Presentation.ViewModels.Controls
         public bool HasConfigFlyout
         {
             get => _HasConfigFlyout;
-            // ConfigVisibility and RealTappedCommand depend on this flag, so their change
-            // notifications are raised with it.
-            set => this.RaiseAndSetIfChangedAlso(ref _HasConfigFlyout, value, [nameof(ConfigVisibility), nameof(RealTappedCommand)]);
+            // ConfigVisibility, RealTappedCommand and RealTappedCommandParameter depend on this
+            // flag, so their change notifications are raised with it.
+            set => this.RaiseAndSetIfChangedAlso(ref _HasConfigFlyout, value, [nameof(ConfigVisibility), nameof(RealTappedCommand), nameof(RealTappedCommandParameter)]);
         }
 
         private Visibility _IsOnVisibility;
