@@ -8,11 +8,14 @@ using LanviTix.WinUI.Core.Enums.PhotoShare;
 using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.PageNavigation;
 using LanviTix.WinUI.Core.Interfaces.Services;
+using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Core.Models;
 using LanviTix.WinUI.Core.Models.PhotoShare;
+using LanviTix.WinUI.Presentation.Classes.Blade;
 using LanviTix.WinUI.Presentation.Classes.Blade.Messages;
 using LanviTix.WinUI.Presentation.Classes.ToastPush;
 using LanviTix.WinUI.Presentation.Controls.Blade.MapObjectDetailPages;
+using LanviTix.WinUI.Presentation.Enums.Blade;
 using LanviTix.WinUI.Presentation.Controls.PushNotification.Pages;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages;
 using LanviTix.WinUI.Presentation.Controls.Blade.UploadOptionsPages.V3;
@@ -117,6 +120,21 @@ public class DetailPagesTests
         Assert.Equal(4, log.Navigations.Count);
         Assert.Equal("n42", Assert.IsType<MeteorologyNoteMapObject>(Assert.Single(shown)).Id);
         Assert.False(popup.IsSelected);
+    }
+
+    [Fact]
+    public void A_section_container_opens_its_section_and_sends_the_page_no_parameter_when_none_is_given()
+    {
+        var (frame, log) = FrameLog.Create();
+        var blade = new BladeVM(Stub<ILanviTixLogger>.Of(), Stub<IStringResourceObtainer>.Of(), Stub<IClientSettings>.Of(), Stub<ITectonicSettings>.Of(),
+            Stub<ILanviTixApp>.Of(), InlineUi(), null!, null!, null!) { FrameContainer = frame };
+        var settings = new SectionFrameContainer(blade, BladeSectionType.Settings);
+
+        settings.Navigate<MyPicturesPage>();
+        settings.NavigateClearBackStack<MyPicturesPage>();
+
+        Assert.Equal(BladeSectionType.Settings, blade.SelectedSection);
+        Assert.All(log.Navigations, n => Assert.Equal((typeof(MyPicturesPage), (object?)null), n));
     }
 
     [Fact]

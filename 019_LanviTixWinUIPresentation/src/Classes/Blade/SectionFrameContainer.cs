@@ -102,10 +102,9 @@ namespace LanviTix.WinUI.Presentation.Classes.Blade
             OpenFrame().Navigate(sourcePageType, parameter);
 
         /// <summary>
-        /// Without an explicit parameter the generic overload passes this container as the page's
-        /// parameter, unlike the Type overload, which passes null.
+        /// Without an explicit parameter the generic overload passes null, as the Type overload does.
         /// </summary>
-        public bool Navigate<T>() => Navigate<T>(this);
+        public bool Navigate<T>() => Navigate<T>(null);
 
         public bool Navigate<T>(object parameter) => OpenFrame().Navigate<T>(parameter);
 
