@@ -59,6 +59,17 @@ public class LayerPagesTests
     }
 
     [Fact]
+    public void The_hi_def_page_shows_the_morphing_settings_it_writes_and_opening_it_keeps_them()
+    {
+        var (settings, values) = Settings(("AnimationType", AnimationType.HdRadar), ("HDRadarOpacity", 0.7), ("MorphingOpacity", 0.65));
+
+        var vm = new HiDefRadarSettingsPageVM(Stub<IStringResourceObtainer>.Of(), settings, Stub<IFrameContainer>.Of());
+
+        Assert.Equal(0.65, vm.HDRadarOpacitySliderValue);
+        Assert.Equal(0.65, values["MorphingOpacity"]);
+    }
+
+    [Fact]
     public void Aviation_charts_without_a_licence_leave_the_base_map_and_open_the_purchase_preview()
     {
         var (settings, values) = Settings(("MapTileType", (int)MapTileTypeEnum.Roads));

@@ -32,9 +32,9 @@ public partial class HiDefRadarSettingsPageVM : BladePageVM
 
 	private void InitializeValues()
 	{
-		// FLOW, MORPHING and HDRADAR load the HDRadar settings. All other types load the Morphing
-		// settings.
-		if (TectonicSettings.AnimationType == AnimationType.CompositeRadar || TectonicSettings.AnimationType == AnimationType.HdRadar || TectonicSettings.AnimationType == AnimationType.HdRadar)
+		// FLOW loads the HDRadar settings. All other types load the Morphing settings, the ones the
+		// sliders write.
+		if (TectonicSettings.AnimationType == AnimationType.CompositeRadar)
 		{
 			HDRadarOpacitySliderValue = TectonicSettings.HDRadarOpacity;
 			HDRadarAnimationSpeedSliderValue = TectonicSettings.HDRadarAnimationSpeed;
