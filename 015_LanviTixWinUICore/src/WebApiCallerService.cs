@@ -44,15 +44,15 @@ public static class WebApiCallerService
         // and the retry.
         if (!IsInternetAccessAvailable) { return (false, "No internet access available"); }
 
-        // The loop repeats only when the server sent a Retry-After hint; any other failure returns
-        // at once.
+        // The loop repeats once, only when the server sent a Retry-After hint; any other failure,
+        // or a second hint, returns at once.
         bool triedAgain = false;
         do
         {
             (bool succeeded, string dataString, int? retryAfter) = await AttemptGetApiDataAsync(httpClientService, uriString, userAgent, cancellation).ConfigureAwait(continueOnCapturedContext: false);
             if (succeeded) { return (true, dataString); }
 
-            if (retryAfter is int retryAfterInt)
+            if (retryAfter is int retryAfterInt && !triedAgain)
             {
                 // Retry-After is in seconds, so 30 becomes a 30000 ms delay. A negative value from
                 // a past date makes Task.Delay throw, and cancelling the shared token throws too.

@@ -1,7 +1,9 @@
+using System.Net;
 using System.Net.Http.Headers;
 using LanviTix.WinUI.Core;
 using LanviTix.WinUI.Core.Enums.Webhook;
 using LanviTix.WinUI.Core.Helpers;
+using LanviTix.WinUI.Core.Interfaces.Services;
 using LanviTix.WinUI.Core.Models.ColorMaps;
 using LanviTix.WinUI.Core.StaticHelpers;
 using Windows.ApplicationModel;
@@ -70,6 +72,23 @@ public class CoreTestsHelpers
         Assert.Equal(received, HttpRetryAfterHelper.GetRetryAtUtc(With("Sun, 01 Mar 2026 11:00:00 GMT"), received));
         Assert.Equal(received.AddMinutes(1), HttpRetryAfterHelper.GetRetryAtUtc(With("soon"), received));
         Assert.Equal(received.AddMinutes(1), HttpRetryAfterHelper.GetRetryAtUtc(With(null), received));
+    }
+
+    [Fact]
+    public async Task A_get_retries_once_on_a_retry_after_hint_and_then_gives_up()
+    {
+        var calls = 0;
+        var http = Stub<IHttpClientService>.With(("GetResponseMessageAsync", (Func<object?[], object?>)(_ =>
+        {
+            var response = new HttpResponseMessage(++calls < 3 ? HttpStatusCode.ServiceUnavailable : HttpStatusCode.OK) { Content = new StringContent("late") };
+            response.Headers.TryAddWithoutValidation("Retry-After", "0");
+            return Task.FromResult(response);
+        })));
+
+        var (succeeded, _) = await WebApiCallerService.TryGetApiDataAsync(http, "https://api.example.com/data", "agent");
+
+        Assert.False(succeeded);
+        Assert.Equal(2, calls);
     }
 
     [Fact]
