@@ -1,6 +1,7 @@
 using Acme.Core;
 using Acme.Core.Geo;
 using Acme.Core.Geo.Collections;
+using Acme.Core.Helpers.JsonConversion;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -29,6 +30,13 @@ public class AcmeCoreJsonTests
         var json = JsonConvert.SerializeObject(new Position(51.5, -0.125, Noon) { Altitude = "120 m" });
         var back = JsonConvert.DeserializeObject<Position>(json)!;
         Assert.Equal((51.5, -0.125, "120 m", Noon), (back.Lat, back.Lon, back.Altitude, back.Time!.Value));
+    }
+
+    [Fact]
+    public void Epoch_converter_writes_a_local_DateTime_as_its_UTC_epoch()
+    {
+        // Can fail only where the local zone is not UTC (e.g. run with TZ=Europe/Berlin).
+        Assert.Equal(Noon.ToUnixTimeSeconds().ToString(), JsonConvert.SerializeObject(Noon.LocalDateTime, new EpochDateTimeConverter()));
     }
 
     [Fact]
