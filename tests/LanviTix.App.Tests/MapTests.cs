@@ -7,9 +7,11 @@ using LanviTix.WinUI.Core.Interfaces;
 using LanviTix.WinUI.Core.Interfaces.Settings;
 using LanviTix.WinUI.Core.Settings;
 using Microsoft.Extensions.Logging.Abstractions;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using TectonicWinRT;
 using TectonicWinUI;
+using TectonicWinUI.Controls.Models;
 using TectonicWinUI.Models.Alerts;
 using TectonicWinUI.Models.MapObjects;
 using TectonicWinUI.ViewModels.Controls;
@@ -121,6 +123,20 @@ public class MapTests
 
         process.Invoke(md, ["""[{"tectonic_object_type":"smoke","density":16}]"""]);
         Assert.Equal(("Medium", "Smoke Hazard"), (md.TooltipTitle, md.TooltipSubtitle));
+    }
+
+    [Fact]
+    public void Legend_tooltip_takes_the_span_from_the_position_inside_the_hovered_segment()
+    {
+        var legend = JsonConvert.DeserializeObject<RadarPaletteCollection>("""
+            {"properties":{"units":"dbz"},"rows":[
+             {"weight":0.5,"spans":[{"min_val_inclusive":0,"max_val_exclusive":30}]},
+             {"weight":0.5,"spans":[{"min_val_inclusive":30,"max_val_exclusive":40,"annotation":"light"},
+                                    {"min_val_inclusive":40,"max_val_exclusive":50,"annotation":"heavy"}]}]}
+            """)!;
+        legend.SetParents();
+
+        Assert.Equal($"34 dBZ{Environment.NewLine}(light)", legend.ToolTipAtPercentage(0.6, NewSettings()));
     }
 
     [Fact]

@@ -117,13 +117,13 @@ public class RadarPaletteCollection : IRadarPaletteCollection
             {
                 // Hydro-class legends show a label instead of a number, so units and annotations
                 // are skipped.
-                retval = ToolTipAtPercentageForHydroClass(percentage, chosenPalette.palette);
+                retval = ToolTipAtPercentageForHydroClass(percentage, chosenPalette.percentage, chosenPalette.palette);
             }
             else if (chosenPalette.palette is { } palette)
             {
                 var valueString = NumericValueForTooltip(percentage, chosenPalette, palette, Properties.Units, settings);
 
-                var span = FindSpan(percentage, palette);
+                var span = FindSpan(percentage, chosenPalette.percentage, palette);
 
                 // Exact, case-sensitive match; a folded span keeps the "Range Folded" default.
                 var isRangeFolded = !string.IsNullOrWhiteSpace(span.Annotation) &&
@@ -314,13 +314,13 @@ public class RadarPaletteCollection : IRadarPaletteCollection
     /// Picks the hydrometeor label from the span's label_enum; a name that does not parse shows
     /// "Unknown".
     /// </summary>
-    private string? ToolTipAtPercentageForHydroClass(double percentage, Segment? chosenPalette)
+    private string? ToolTipAtPercentageForHydroClass(double percentage, double segmentStart, Segment? chosenPalette)
     {
         var retval = string.Empty;
 
         if (chosenPalette is not null)
         {
-            var span = FindSpan(percentage, chosenPalette);
+            var span = FindSpan(percentage, segmentStart, chosenPalette);
             if (span is null)
             {
                 var range = chosenPalette.Range;
@@ -390,13 +390,13 @@ public class RadarPaletteCollection : IRadarPaletteCollection
 
     /// <summary>
     /// Spans split the segment into equal slices regardless of their own value ranges, and the
-    /// whole-bar percentage picks the slice. Example: 4 spans at 0.6 give index 2; 1.0 is capped at
-    /// the last index.
+    /// position inside the segment picks the slice. Example: a segment starting at 0.5 with weight
+    /// 0.5 and 4 spans, at 0.8 gives index 2; the segment's end is capped at the last index.
     /// </summary>
-    private static Span? FindSpan(double percentage, Segment palette)
+    private static Span? FindSpan(double percentage, double segmentStart, Segment palette)
     {
         var spanCount = palette.Spans.Count;
-        var multipliedByCount = spanCount * percentage;
+        var multipliedByCount = spanCount * (percentage - segmentStart) / palette.Weight;
         var indexPos = Math.Min(Math.Floor(multipliedByCount), spanCount - 1);
         // Throws when the segment has no spans.
         var retval = palette.Spans[(int)indexPos];
