@@ -98,7 +98,7 @@ public class EpochDateTimeConverter : JsonConverter
 		{
 			// MinValue is written as Int32.MinValue, the same marker ToEpoch(null) uses.
 			if (!localValue.Equals(DateTime.MinValue))
-				seconds = JsonExtensions.ToEpoch(localValue.Kind == DateTimeKind.Local ? localValue.ToUniversalTime() : localValue);
+				seconds = JsonExtensions.ToEpoch(localValue);
 			else
 				seconds = Int32.MinValue;
 		}
@@ -106,7 +106,7 @@ public class EpochDateTimeConverter : JsonConverter
 		{
 			var localValueN = (DateTime?)value;
 			if (!localValueN.Value.Equals(DateTime.MinValue))
-				seconds = JsonExtensions.ToEpoch(localValueN.Value.Kind == DateTimeKind.Local ? localValueN.Value.ToUniversalTime() : localValueN.Value);
+				seconds = JsonExtensions.ToEpoch(localValueN.Value);
 			else
 				seconds = Int32.MinValue;
 		}

@@ -19,9 +19,9 @@ public static class JsonExtensions
 	}
 	public static int ToEpoch(this DateTime date)
 	{
-		// DateTime Kind is ignored, and fractions truncate: 1.9 s gives 1. Spans past about 68
-		// years from kEpoch do not fit in int.
-		return (int)(date - kEpoch).TotalSeconds;
+		// A local-kind date is taken to UTC first; other kinds count as UTC. Fractions truncate:
+		// 1.9 s gives 1. Spans past about 68 years from kEpoch do not fit in int.
+		return (int)((date.Kind == DateTimeKind.Local ? date.ToUniversalTime() : date) - kEpoch).TotalSeconds;
 	}
 
 
